@@ -1,0 +1,2535 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using Zalvovik.PelmeRia.DataCollection.IService;
+using System.Data;
+using Zalvovik.PelmeRia.DataCollection.Common;
+using Zalvovik.PelmeRia.DataCollection.DBUtility;
+using Zalvovik.PelmeRia.DataCollection.SysUtil;
+
+namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
+{
+    /// <summary>
+    /// 查询组件
+    /// </summary>
+    public class QueryService : MarshalByRefObject, IQueryService
+    {
+        /// <summary>
+        /// The connection string is read once, when the type is first used. Every instance shares
+        /// it.
+        /// </summary>
+        public static string ConnectionString = DataBaseConfigReader.GetDecryptConnectionString();
+
+        /// <summary>
+        /// Each instance creates its own Database for that shared connection string.
+        /// </summary>
+        private Database db = DatabaseFactory.CreateDatabase(DatabaseType.SQLServer, ConnectionString);
+        #region IQueryService 成员
+
+        /// <summary>
+        /// 查询单位公积金缴存打印信息
+        /// </summary>
+        /// <param name="corpsn"></param>
+        /// <returns></returns>
+        public DataSet QueryOffiCorpInfoForPrint(IList<string> corpsn)
+        {
+            // A null list throws NullReferenceException. An empty list is rejected because IN()
+            // with no values is invalid SQL.
+            if(corpsn.Count==0)
+            {
+                throw new ArgumentOutOfRangeException("corpsn", "单位标识为空");
+            }
+            string[] sArr = new string[corpsn.Count];
+            for (int i = 0; i < sArr.Length; i++)
+            {
+                sArr[i] = ToSqlNumber(corpsn[i]);
+            }
+            StringBuilder sb = new StringBuilder();
+            sb.Append(@"SELECT M_CORPORATION_COMMON.ORGCODE,M_CORPORATION_COMMON.SSN,M_CORPORATION_COMMON.NAME AS CORPNAME,M_CORPORATION_COMMON.SUPERIOR,
+            M_CORP_OFFI.CORPOFFIFLAG,M_CORP_OFFI.OFFICORPTYPE,
+            CASE WHEN M_CORP_OFFI.CORPOFFIFEETYPE='1' OR M_CORP_OFFI.CORPOFFIFEETYPE='3' THEN '√' ELSE '' END CAIZHENG,
+            CASE WHEN M_CORP_OFFI.CORPOFFIFEETYPE='2' OR M_CORP_OFFI.CORPOFFIFEETYPE='3' THEN '√' ELSE '' END CORPFEE,
+            M_CORP_OFFI.RETIRENUM,M_CORP_OFFI.ZAIZHINUM,M_CORP_OFFI.CAIZHENGNUM,M_CORP_OFFI.CORPFEENUM,M_CORP_OFFI.APPROVENUM,M_CORP_OFFI.ACTUALNUM,
+            D_CORPOFFIFLAG.NAME AS CORPOFFIFLAGNAME,D_CORPOFFIFEETYPE.NAME AS CORPOFFIFEETYPENAME,D_OFFICORPTYPE.NAME AS OFFICORPTYPENAME, 
+            D_CORPTYPE.NAME AS CORPTYPE,D_BELONG.NAME AS BELONG,D_FEEAREA.NAME AS FEEAREA,M_CORPORATION_COMMON1.NAME AS SUPERCORPNAME
+            From M_CORPORATION_COMMON INNER JOIN M_CORP_OFFI ON M_CORP_OFFI.CORPSN=M_CORPORATION_COMMON.CORPSN AND M_CORP_OFFI.CORPOFFIFLAG <> '0'");
+            sb.Append(@"
+            INNER JOIN M_CORPORATION_MEDICAL ON M_CORPORATION_COMMON.CORPSN = M_CORPORATION_MEDICAL.CORPSN");
+            sb.Append(@"
+            LEFT JOIN D_CORPOFFIFLAG ON D_CORPOFFIFLAG.CODE = M_CORP_OFFI.CORPOFFIFLAG 
+            LEFT JOIN D_CORPOFFIFEETYPE ON D_CORPOFFIFEETYPE.CODE =M_CORP_OFFI.CORPOFFIFEETYPE 
+            LEFT JOIN D_OFFICORPTYPE ON D_OFFICORPTYPE.CODE = M_CORP_OFFI.OFFICORPTYPE 
+            LEFT JOIN D_CORPTYPE ON M_CORPORATION_COMMON.CORPTYPE=D_CORPTYPE.CODE
+            LEFT JOIN D_BELONG ON M_CORPORATION_COMMON.BELONG=D_BELONG.CODE
+            LEFT JOIN D_FEEAREA ON M_CORPORATION_MEDICAL.FEEAREACODE= D_FEEAREA.CODE
+            LEFT JOIN M_CORPORATION_COMMON AS M_CORPORATION_COMMON1 ON M_CORPORATION_COMMON.SUPERIORCORP_CORPSN = M_CORPORATION_COMMON1.CORPSN
+
+ ");
+            sb.Append(string.Format(" WHERE M_CORPORATION_COMMON.CORPSN IN({0});", String.Join(",", sArr)));
+            return this.db.ExecuteDataSet(sb.ToString());
+        }
+        /// <summary>
+        /// 查询单位公积金缴存人员信息
+        /// </summary>
+        /// <param name="psnsn"></param>
+        /// <param name="corpSN"></param>
+        /// <param name="deptId"></param>
+        /// <param name="idCard"></param>
+        /// <param name="psnName"></param>
+        /// <returns></returns>
+        public DataSet QueryPsnOffiInfo(IList<string> psnsn, string corpSN, string deptId, string idCard, string psnName, string opStartDate, string opEndDate,string appInfo)
+        {
+            DataSet ds = new DataSet();
+            var sbSql = new StringBuilder();
+
+            sbSql.Append(@" SELECT M_CORPORATION_COMMON.SSN,M_CORPORATION_COMMON.NAME AS CORPNAME,M_CORPORATION_COMMON.CORPTYPE,M_CORPORATION_COMMON.BELONG,M_CORPORATION_COMMON.CORPSN,");
+            sbSql.Append("M_PERSON_OFFI.PSNOFFIFLAG,M_PERSON_OFFI.PSNOFFIFEETYPE,D_PSNOFFIFLAG.NAME AS PSNOFFIFLAG_NAME,D_PSNOFFIFEETYPE.NAME AS PSNOFFIFEETYPE_NAME,D_SEX.NAME SEX,D_MEDPSNTYPE.NAME MEDPSNTYPE,D_CORPOFFIFLAG.NAME CORPOFFIFLAG_NAME,D_OFFICORPTYPE.NAME OFFICORPTYPE_NAME, ");
+            sbSql.Append("M_PERSON_COMMON.NAME AS PSNNAME,M_PERSON_COMMON.IDCARD,M_PERSON_COMMON.PSNSN,M_PERSON_COMMON.DEPT_ID,");
+            sbSql.Append("D_CORPTYPE.NAME AS CORPTYPE_NAME,D_BELONG.NAME AS BELONG_NAME, ");
+            sbSql.Append("CASE WHEN M_PERSON_OFFI.PSNOFFIFEETYPE='1' THEN '√' ELSE '' END CAIZHENG, ");
+            sbSql.Append("CASE WHEN M_PERSON_OFFI.PSNOFFIFEETYPE='2' THEN '√' ELSE '' END CORPFEE ");
+
+            sbSql.Append("FROM M_PERSON_COMMON INNER JOIN M_DEPARTMENT ON M_PERSON_COMMON.DEPT_ID=M_DEPARTMENT.ID ");
+            sbSql.Append("INNER JOIN M_CORPORATION_COMMON ON M_DEPARTMENT.CORP_BELONG=M_CORPORATION_COMMON.CORPSN ");
+            sbSql.Append("INNER JOIN M_PERSON_OFFI ON M_PERSON_OFFI.PSNSN=M_PERSON_COMMON.PSNSN AND M_PERSON_OFFI.PSNOFFIFLAG <> '0'");
+            sbSql.Append("LEFT JOIN D_PSNOFFIFLAG ON D_PSNOFFIFLAG.CODE = M_PERSON_OFFI.PSNOFFIFLAG ");
+            sbSql.Append("LEFT JOIN D_PSNOFFIFEETYPE ON D_PSNOFFIFEETYPE.CODE = M_PERSON_OFFI.PSNOFFIFEETYPE ");
+            sbSql.Append("LEFT JOIN D_CORPTYPE ON D_CORPTYPE.CODE = M_CORPORATION_COMMON.CORPTYPE ");
+            sbSql.Append("LEFT JOIN D_BELONG ON D_BELONG.CODE = M_CORPORATION_COMMON.BELONG ");
+            sbSql.Append("LEFT JOIN M_PERSON_MEDICAL ON M_PERSON_MEDICAL.PSNSN=M_PERSON_COMMON.PSNSN ");
+            sbSql.Append("LEFT JOIN D_SEX ON D_SEX.CODE=M_PERSON_COMMON.SEX ");
+            sbSql.Append("LEFT JOIN D_MEDPSNTYPE ON D_MEDPSNTYPE.CODE=M_PERSON_MEDICAL.MEDPSNTYPE ");
+            sbSql.Append("INNER JOIN M_CORP_OFFI ON M_CORP_OFFI.CORPSN=M_CORPORATION_COMMON.CORPSN AND M_CORP_OFFI.CORPOFFIFLAG <> '0'");
+            sbSql.Append("LEFT JOIN D_CORPOFFIFLAG ON D_CORPOFFIFLAG.CODE = M_CORP_OFFI.CORPOFFIFLAG ");
+            sbSql.Append("LEFT JOIN D_OFFICORPTYPE ON D_OFFICORPTYPE.CODE = M_CORP_OFFI.OFFICORPTYPE ");
+            // "1=1" lets every optional filter start with AND, whichever ones are appended.
+            sbSql.Append(" Where 1=1 ");
+            if (psnsn != null)
+            {
+                // A null list means no person filter, while an empty list is an error. Callers
+                // must pass null, not an empty list, to skip this filter.
+                if(psnsn.Count==0)
+                {
+                    throw new ArgumentOutOfRangeException("psnsn", "个人打印标识为空");
+                }
+                string[] sArr = new string[psnsn.Count];
+                for (int i = 0; i < sArr.Length; i++)
+                {
+                    sArr[i] = ToSqlNumber(psnsn[i]);
+                }
+                sbSql.Append(string.Format("AND M_PERSON_COMMON.PSNSN IN({0})", string.Join(",", sArr)));
+            }
+            // The comparison ignores case. PTDW excludes company types 81 to 84, ZJRC keeps 82 and
+            // 83, and any other non-empty value keeps 81 and 84. Empty or null applies no filter.
+            if(!String.IsNullOrEmpty(appInfo))
+            {
+                if (appInfo.ToUpper().Equals("PTDW"))
+                {
+                    sbSql.AppendLine(" AND M_CORPORATION_COMMON.CORPTYPE NOT IN('81', '82', '83' ,'84') ");
+                }
+                else if (appInfo.ToUpper().Equals("ZJRC"))
+                {
+                    sbSql.AppendLine(" AND (M_CORPORATION_COMMON.CORPTYPE = '82' OR M_CORPORATION_COMMON.CORPTYPE = '83')"); 
+                }
+                else
+                {
+                    sbSql.AppendLine(" AND (M_CORPORATION_COMMON.CORPTYPE = '81' OR M_CORPORATION_COMMON.CORPTYPE = '84') ");
+                }
+            }
+            if (!String.IsNullOrEmpty(corpSN))
+            {
+                sbSql.AppendLine(string.Format(" AND M_CORPORATION_COMMON.CORPSN={0} ", ToSqlNumber(corpSN)));
+            }
+            if (!string.IsNullOrEmpty(deptId))
+            {
+                sbSql.AppendLine(string.Format(" AND M_DEPARTMENT.ID={0} ", ToSqlNumber(deptId)));
+            }
+            if (!string.IsNullOrEmpty(psnName))
+            {
+                sbSql.AppendLine(string.Format(" AND M_PERSON_COMMON.NAME='{0}' ", ToSqlText(psnName)));
+            }
+            if (!string.IsNullOrEmpty(idCard))
+            {
+                sbSql.AppendLine(string.Format(" AND IDCARD='{0}' ", ToSqlText(idCard)));
+            }
+            if (!string.IsNullOrEmpty(opStartDate))
+            {
+                // Dates are compared as numbers, so they must be digits only, for example in
+                // YYYYMMDD form. Any other character turns the bound into NULL and no rows match.
+                sbSql.AppendLine(string.Format(" AND M_PERSON_COMMON.OPDATE>={0} ", ToSqlNumber(opStartDate)));
+            }
+            if (!string.IsNullOrEmpty(opEndDate))
+            {
+                sbSql.AppendLine(string.Format(" AND M_PERSON_COMMON.OPDATE<={0} ", ToSqlNumber(opEndDate)));
+            }
+            DataTable dtNew = this.db.ExecuteDataTable(CommandType.Text, sbSql.ToString(), null);
+            // Callers read the result by the table name M_PERSON_OFFI.
+            dtNew.TableName = "M_PERSON_OFFI";
+            ds.Tables.Add(dtNew);
+            return ds;
+        }
+
+        /// <summary>
+        /// 查询单位基本信息
+        /// </summary>
+        /// <param name="corpsn"></param>
+        /// <returns></returns>
+        public DataSet QueryCorpInfo(string corpsn, string appInfo)
+        {
+            StringBuilder strSql = new StringBuilder(@"
+SELECT M_CORPORATION_COMMON.CORPSN,
+	M_CORPORATION_COMMON.SSN,
+	M_CORPORATION_COMMON.NAME,
+    M_CORPORATION_COMMON.SHORTNAME,
+    M_CORPORATION_COMMON.ORGCODE,
+    M_CORPORATION_COMMON.CORPTYPE,
+    M_CORPORATION_MEDICAL.FEEAREACODE,
+    M_CORPORATION_SIXIAN.FEEBELONGDEPT,
+	D_CORPTYPE.NAME AS CORPTYPENAME 
+FROM M_CORPORATION_COMMON 
+    LEFT JOIN M_CORPORATION_MEDICAL 
+        ON M_CORPORATION_MEDICAL.CORPSN = M_CORPORATION_COMMON.CORPSN
+    LEFT JOIN M_CORPORATION_SIXIAN
+        ON M_CORPORATION_SIXIAN.CORPSN = M_CORPORATION_COMMON.CORPSN
+    LEFT JOIN D_CORPTYPE
+        ON D_CORPTYPE.CODE = CORPTYPE 
+WHERE 1=1 ");
+            if (!string.IsNullOrEmpty(corpsn))
+            {
+                // The CORPSN is compared as quoted text rather than through ToSqlNumber.
+                strSql.Append(string.Format("AND M_CORPORATION_COMMON.CORPSN='{0}'", ToSqlText(corpsn)));
+            }
+            // Same three-way company-type filter as the other queries. Here the filter is skipped
+            // when appInfo is empty, which ConvertFieldNameToDisplay relies on.
+            if (!string.IsNullOrEmpty(appInfo))
+            {
+                if (appInfo.ToUpper().Equals("PTDW"))
+                {
+                    strSql.AppendLine(" AND CORPTYPE NOT IN('81', '82', '83','84') ");
+                }
+                else if (appInfo.ToUpper().Equals("ZJRC"))
+                {
+                    strSql.AppendLine(" AND (CORPTYPE = '82' OR CORPTYPE = '83')");
+                }
+                else
+                {
+                    strSql.AppendLine(" AND CORPTYPE IN( '81','84') ");
+                }
+            }
+
+
+            return db.ExecuteDataSet(strSql.ToString());
+        }
+
+        public DataSet GetCorpDetailInfo(IList<string> corpsn)
+        {
+            // An empty list is refused for the same reason, since IN() would be empty.
+            if(corpsn.Count==0)
+            {
+                throw new ArgumentOutOfRangeException("corpsn", "单位标识为空");
+            }
+            string[] sArr = new string[corpsn.Count];
+            for (int i = 0; i < sArr.Length; i++)
+            {
+                sArr[i] = ToSqlNumber(corpsn[i]);
+            }
+            StringBuilder strSql = new StringBuilder(@"
+SELECT 
+    M_CORPORATION_COMMON.CORPSN,
+    M_CORPORATION_COMMON.SSN,
+    M_CORPORATION_COMMON.NAME,
+    M_CORPORATION_COMMON.SHORTNAME,
+    D_CORPTYPE.NAME AS CORPTYPE,
+    D_BELONG.NAME AS BELONG,
+    D_ECOTYPE.NAME AS ECOTYPE,
+    D_TRADEPROPERTY.NAME AS TRADEPROPERTY,
+    D_TRADECODE.NAME AS TRADECODE,
+    D_TRADE.NAME AS TRADE,
+    M_CORPORATION_COMMON.SUPERIOR,
+    M_CORPORATION_COMMON.INCOREGADDR,
+    D_INCOLICENSETYPE.NAME AS INCOLICENSETYPE,
+    M_CORPORATION_COMMON.INCOLICENSENO,
+    STR(M_CORPORATION_COMMON.INCOLICENSEDATE) AS INCOLICENSEDATE,
+    M_CORPORATION_COMMON.INCOLICENSEUSEFULLIFE,
+    M_CORPORATION_COMMON.APPROVECORP,
+    STR(M_CORPORATION_COMMON.APPROVEDATE) AS APPROVEDATE,
+    M_CORPORATION_COMMON.APPROVEFILENO,
+    D_DELEGATECORPTYPE.NAME AS DELEGATECORPTYPE,
+    M_CORPORATION_COMMON.DELEGATENAME,
+    M_CORPORATION_COMMON.DELEGATEIDNO,
+    M_CORPORATION_COMMON.DELEGATETEL,
+    M_CORPORATION_COMMON.FEEMANAGER,
+    M_CORPORATION_COMMON.FEEMANAGERDEPT,
+    M_CORPORATION_COMMON.FEEMANAGERTEL,
+    M_CORPORATION_COMMON.FEEBANK,
+    P_FEEBANK.NAME FEEBANKNAME,
+    M_CORPORATION_COMMON.FEEBANKACCNAME,
+    M_CORPORATION_COMMON.FEEBANKACCOUNT,
+    M_CORPORATION_COMMON.PAYBANK,
+    P_PAYBANK.NAME PAYBANKNAME,
+    M_CORPORATION_COMMON.PAYBANKACCNAME,
+    M_CORPORATION_COMMON.PAYBANKACCOUNT,
+    M_CORPORATION_COMMON.ORGCODE,
+    --M_CORPORATION_COMMON.DISTRICTCODE,
+    D_DISTRICT.NAME AS DISTRICTCODE, 
+    M_CORPORATION_COMMON.ADDRESS,
+    M_CORPORATION_COMMON.ZIP,
+    M_CORPORATION_COMMON.TEL,
+    M_CORPORATION_COMMON.FAX,
+    M_CORPORATION_COMMON.URL,
+    M_CORPORATION_COMMON.EMAIL,
+    STR(M_CORPORATION_COMMON.ENDOWMENTDATE) AS ENDOWMENTDATE,
+    STR(M_CORPORATION_COMMON.UNEMPLOYMENTDATE) AS UNEMPLOYMENTDATE,
+    STR(M_CORPORATION_COMMON.COMPODATE) AS COMPODATE,
+    STR(M_CORPORATION_COMMON.MEDICALDATE) AS MEDICALDATE,
+    STR(M_CORPORATION_COMMON.BEARINGDATE) AS BEARINGDATE,
+    M_CORPORATION_COMMON.SUPERIORCORP_CORPSN,
+    SUPCORP.SSN AS SuperiorCorp_SSN,
+    SUPCORP.NAME AS SuperiorCorp,
+    SUPCORP.ORGCODE AS SuperiorCorp_OrgCode,
+    D_TC_ZJLX.NAME AS DELEGATECARDTYPE,
+	--四险
+	PAYMANAGER,
+	PAYMANAGERDEPT,
+	PAYMANAGERTEL,
+	D_CORPSPECIAL.NAME AS SPECIAL,
+	D_SSORG_SIXIAN.NAME AS FEEBELONGDEPT,
+	TRADERATE,  
+	D_JOINWAY.NAME AS JOINWAY,
+	--BALANCECYC,
+    D_PAYPERIOD.NAME AS BALANCECYC,
+	STR(CONSSTARTDATE) AS CONSSTARTDATE,
+	STR(CONSENDDATE) AS CONSENDDATE,
+	STR(MAINTSTARTDATE) AS MAINTSTARTDATE,
+	STR(MAINTENDDATE) AS MAINTENDDATE,
+	STR(FINISHDATE) AS FINISHDATE,
+	STR(DELAYDATE) AS DELAYDATE,
+    FEEAREACODE,
+	D_FEEAREA.NAME AS FEEAREA,
+	D_PAYAREA.NAME AS PAYAREA,
+	D_FEETYPE.NAME AS FEETYPE,
+	D_STATE.NAME AS INCOREGSTATE,
+	P_SSORG.NAME AS SSREGORG,
+	STR(LICENSEDDATE) AS LICENSEDDATE,
+	DIRECTORCODE,
+	D_FEEMETHOD.NAME AS FEEMETHOD,
+	FEEPERIOD,
+	D_DEALDELIVERTYPE.NAME AS DEALDELIVERTYPE,
+	D_CORPSRETFLAG.NAME AS SRETFLAG,
+	D_CORPSRETFEETYPE.NAME AS CORPSRETFEETYPE,
+	D_AGENCYTYPE.NAME AS AGENTTYPE,
+	DEPUTYBANK,
+	D_DEPUTYBANKNAME.NAME AS DEPUTYBANKNAME,
+	D_PSNACCTMANAGESTATEOFCORP.NAME AS PSNACCTMANAGESTATEOFCORP,
+	D_ISZGC.NAME AS ZGCORP, 
+	JOINDISEASEMONTH,
+	D_TRANSPEASANTS.NAME AS TRANSTYPE,
+	STR( CONFDATE) AS CONFDATE,
+	STR(M_CORPORATION_MEDICAL.JOINDATE) AS JOINDATE,
+    M_CORPSSINFO.CORPSSSTATE ENDOWMENTSTATE,
+	M_CORPSSINFO1.CORPSSSTATE MEDICALSTATE,
+	M_CORPSSINFO2.CORPSSSTATE UNEMPLOYMENTSTATE,
+	M_CORPSSINFO3.CORPSSSTATE COMPOSTATE,
+	M_CORPSSINFO4.CORPSSSTATE BEARINGSTATE,
+	D_CORPSSSTATE.NAME ENDOWMENT,		--养老险种状态
+	D_CORPSSSTATE1.NAME MEDICAL,		--医疗险种状态
+	D_CORPSSSTATE2.NAME UNEMPLOYMENT,		--失业险种状态
+	D_CORPSSSTATE3.NAME COMPO,		--工伤险种状态
+	D_CORPSSSTATE4.NAME BEARING,		--生育险种状态
+    M_CORP_OFFI.*
+FROM M_CORPORATION_COMMON 
+	LEFT JOIN M_CORPORATION_SIXIAN 
+		ON M_CORPORATION_COMMON.CORPSN = M_CORPORATION_SIXIAN.CORPSN
+	LEFT JOIN M_CORPORATION_MEDICAL 
+		ON M_CORPORATION_COMMON.CORPSN = M_CORPORATION_MEDICAL.CORPSN
+	LEFT JOIN D_CORPTYPE 
+		ON D_CORPTYPE.CODE = CORPTYPE 
+	LEFT JOIN D_BELONG 
+		ON D_BELONG.CODE = BELONG 
+	LEFT JOIN D_ECOTYPE 
+		ON D_ECOTYPE.CODE = ECOTYPE 
+	LEFT JOIN D_TRADEPROPERTY 
+		ON D_TRADEPROPERTY.CODE = TRADEPROPERTY 
+	LEFT JOIN D_TRADECODE 
+		ON D_TRADECODE.CODE = TRADECODE 
+	LEFT JOIN D_TRADE 
+		ON D_TRADE.CODE = TRADE 
+	LEFT JOIN D_INCOLICENSETYPE 
+		ON D_INCOLICENSETYPE.CODE = INCOLICENSETYPE 
+	LEFT JOIN D_DELEGATECORPTYPE 
+		ON D_DELEGATECORPTYPE.CODE = DELEGATECORPTYPE 
+	LEFT JOIN D_FEEAREA 
+		ON D_FEEAREA.CODE = FEEAREACODE 
+	LEFT JOIN D_PAYAREA 
+		ON D_PAYAREA.CODE = PAYAREA 
+	LEFT JOIN D_FEETYPE 
+		ON D_FEETYPE.CODE = FEETYPE 
+	LEFT JOIN D_STATE 
+		ON D_STATE.CODE = INCOREGSTATE 
+	LEFT JOIN D_FEEMETHOD 
+		ON D_FEEMETHOD.CODE = FEEMETHOD 
+	LEFT JOIN D_DEALDELIVERTYPE 
+		ON D_DEALDELIVERTYPE.CODE = DEALDELIVERTYPE 
+	LEFT JOIN D_CORPOFFIFLAG 
+		ON D_CORPOFFIFLAG.CODE = OFFIFLAG 
+	LEFT JOIN D_OFFICORPTYPE 
+		ON D_OFFICORPTYPE.CODE = OFFICORPTYPE 
+	LEFT JOIN D_FEETYPE CORPOFFIFEETYPE 
+		ON CORPOFFIFEETYPE.CODE = CORPOFFIFEETYPE 
+	LEFT JOIN D_CORPSRETFLAG 
+		ON D_CORPSRETFLAG.CODE = SRETFLAG 
+	LEFT JOIN D_CORPSRETFEETYPE 
+		ON D_CORPSRETFEETYPE.CODE = CORPSRETFEETYPE 
+	LEFT JOIN D_AGENCYTYPE 
+		ON D_AGENCYTYPE.CODE = AGENTTYPE 
+	LEFT JOIN D_DEPUTYBANKNAME 
+		ON D_DEPUTYBANKNAME.CODE = DEPUTYBANK 
+	LEFT JOIN D_PSNACCTMANAGESTATEOFCORP 	
+		ON D_PSNACCTMANAGESTATEOFCORP.CODE = PSNACCTMANAGESTATEOFCORP 
+	LEFT JOIN D_ISZGC 
+		ON D_ISZGC.CODE = ZGCCORP 
+	LEFT JOIN D_TRANSPEASANTS 
+		ON D_TRANSPEASANTS.CODE = TRANSTYPE 
+	LEFT JOIN D_CORPSPECIAL 
+		ON D_CORPSPECIAL.CODE = SPECIALID 
+	LEFT JOIN D_SSORG_SIXIAN 
+		ON D_SSORG_SIXIAN.CODE = FEEBELONGDEPT 
+    LEFT JOIN D_DISTRICT 
+        ON D_DISTRICT.CODE = DISTRICTCODE 
+    LEFT JOIN D_PAYPERIOD
+        ON D_PAYPERIOD.CODE = BALANCECYC
+	LEFT JOIN D_JOINWAY
+		ON D_JOINWAY.CODE = JOINWAY 
+    LEFT JOIN P_BANKNO P_FEEBANK
+		    ON P_FEEBANK.CODE = FEEBANK 
+    LEFT JOIN P_BANKNO P_PAYBANK
+		    ON P_PAYBANK.CODE = PAYBANK 
+    LEFT JOIN P_SSORG 
+            ON P_SSORG.CODE = SSREGORG
+	LEFT JOIN M_CORPORATION_COMMON SUPCORP
+			ON M_CORPORATION_COMMON.SUPERIORCORP_CORPSN = SUPCORP.CORPSN
+    LEFT JOIN M_CORPSSINFO
+	    ON M_CORPSSINFO.CORPSN = M_CORPORATION_COMMON.CORPSN
+		    AND M_CORPSSINFO.SSTYPE = '10'
+    LEFT JOIN D_CORPSSSTATE
+	    ON M_CORPSSINFO.CORPSSSTATE=D_CORPSSSTATE.CODE
+    LEFT JOIN M_CORPSSINFO M_CORPSSINFO1
+	    ON M_CORPSSINFO1.CORPSN = M_CORPORATION_COMMON.CORPSN
+		    AND M_CORPSSINFO1.SSTYPE = '21'
+    LEFT JOIN D_CORPSSSTATE D_CORPSSSTATE1
+	    ON M_CORPSSINFO1.CORPSSSTATE=D_CORPSSSTATE1.CODE
+    LEFT JOIN M_CORPSSINFO M_CORPSSINFO2
+	    ON M_CORPSSINFO2.CORPSN = M_CORPORATION_COMMON.CORPSN
+		    AND M_CORPSSINFO2.SSTYPE = '30'
+    LEFT JOIN D_CORPSSSTATE D_CORPSSSTATE2
+	    ON M_CORPSSINFO2.CORPSSSTATE=D_CORPSSSTATE2.CODE
+    LEFT JOIN M_CORPSSINFO M_CORPSSINFO3
+	    ON M_CORPSSINFO3.CORPSN = M_CORPORATION_COMMON.CORPSN
+		    AND M_CORPSSINFO3.SSTYPE = '40'
+    LEFT JOIN D_CORPSSSTATE D_CORPSSSTATE3
+	    ON M_CORPSSINFO3.CORPSSSTATE=D_CORPSSSTATE3.CODE
+    LEFT JOIN M_CORPSSINFO M_CORPSSINFO4
+	    ON M_CORPSSINFO4.CORPSN = M_CORPORATION_COMMON.CORPSN
+		    AND M_CORPSSINFO4.SSTYPE = '50'
+    LEFT JOIN D_CORPSSSTATE D_CORPSSSTATE4
+	    ON M_CORPSSINFO4.CORPSSSTATE=D_CORPSSSTATE4.CODE
+    LEFT JOIN M_CORP_OFFI ON M_CORPORATION_COMMON.CORPSN=M_CORP_OFFI.CORPSN
+    LEFT JOIN D_TC_ZJLX ON M_CORPORATION_COMMON.DELEGATECARDTYPE=D_TC_ZJLX.CODE
+
+ ");
+            strSql.Append(string.Format(" WHERE M_CORPORATION_COMMON.CORPSN IN({0});", string.Join(",", sArr)));
+            return db.ExecuteDataSet(strSql.ToString());
+        }
+
+        public DataSet QueryPsnInfo(string corpSN, string deptId, string idCard, string psnName, string feePsnType, string opStartDate, string opEndDate,string appInfo)
+        {
+            StringBuilder strSql = new StringBuilder();
+            strSql.AppendLine(@"
+SELECT 
+    M_CORPORATION_COMMON.CORPSN,
+    M_PERSON_COMMON.PSNSN,	
+	IDCARD,
+	M_PERSON_COMMON.NAME PSNNAME,
+	D_SEX.NAME AS SEX,
+	D_FEEPSNTYPE.NAME AS FEEPSNTYPE,
+    M_PERSON_COMMON.FEEPSNTYPE as  FeePsnTypeCode,
+	M_CORPORATION_COMMON.NAME AS CORPNAME,
+	M_CORPORATION_COMMON.SSN AS SSN,
+	D_BELONG.NAME AS BELONG,
+	D_CORPTYPE.NAME AS CORPTYPE,
+	D_MEDPSNTYPE.NAME AS MEDPSNTYPE,
+    M_PERSON_COMMON.WORKDATE,
+    CASE M_PSNSSINFO.PSNSSSTATE  WHEN '1' THEN M_PSNSSINFO.SSTYPE+  ',' ELSE ''  END +
+    CASE M_PSNSSINFO1.PSNSSSTATE  WHEN '1' THEN M_PSNSSINFO1.SSTYPE+ ',' ELSE ''  END +
+    CASE M_PSNSSINFO2.PSNSSSTATE  WHEN '1' THEN M_PSNSSINFO2.SSTYPE+ ',' ELSE ''  END +
+    CASE M_PSNSSINFO3.PSNSSSTATE  WHEN '1' THEN M_PSNSSINFO3.SSTYPE ELSE ''  END AS PSNSSTYPE,   --险种代码放在一个字段
+    --CASE M_PSNSSINFO4.PSNSSSTATE  WHEN '1' THEN M_PSNSSINFO4.SSTYPE ELSE ''  END AS PSNSSTYPE,   --险种代码放在一个字段
+    M_PERSON_COMMON.OUT_POSTPAY          --V4.12.0   外埠延期缴费标识   rqls
+FROM M_PERSON_COMMON 
+	LEFT JOIN M_PERSON_MEDICAL 
+		ON M_PERSON_COMMON.PSNSN = M_PERSON_MEDICAL.PSNSN
+	LEFT JOIN M_PERSON_SIXIAN 
+		ON M_PERSON_COMMON.PSNSN = M_PERSON_SIXIAN.PSNSN
+	LEFT JOIN M_DEPARTMENT 
+		ON M_DEPARTMENT.ID = DEPT_ID
+	LEFT JOIN D_SEX
+		ON D_SEX.CODE=SEX 
+	LEFT JOIN D_FEEPSNTYPE 
+		ON D_FEEPSNTYPE.CODE = FEEPSNTYPE 
+	LEFT JOIN D_MEDPSNTYPE 
+		ON D_MEDPSNTYPE.CODE = MEDPSNTYPE 
+	LEFT JOIN M_CORPORATION_COMMON
+		ON M_CORPORATION_COMMON.CORPSN = M_DEPARTMENT.CORP_BELONG
+	LEFT JOIN D_BELONG
+		ON D_BELONG.CODE = BELONG
+	LEFT JOIN D_CORPTYPE
+		ON D_CORPTYPE.CODE = CORPTYPE
+
+     LEFT JOIN M_PSNSSINFO
+	    ON M_PSNSSINFO.PSNSN = M_PERSON_COMMON.PSNSN
+		    AND M_PSNSSINFO.SSTYPE = '10'
+    LEFT JOIN D_PSNSSSTATE
+	    ON M_PSNSSINFO.PSNSSSTATE=D_PSNSSSTATE.CODE
+    LEFT JOIN M_PSNSSINFO M_PSNSSINFO1
+	    ON M_PSNSSINFO1.PSNSN = M_PERSON_COMMON.PSNSN
+		    AND M_PSNSSINFO1.SSTYPE = '21'
+    LEFT JOIN D_PSNSSSTATE D_PSNSSSTATE1
+	    ON M_PSNSSINFO1.PSNSSSTATE=D_PSNSSSTATE1.CODE
+    LEFT JOIN M_PSNSSINFO M_PSNSSINFO2
+	    ON M_PSNSSINFO2.PSNSN = M_PERSON_COMMON.PSNSN
+		    AND M_PSNSSINFO2.SSTYPE = '30'
+    LEFT JOIN D_PSNSSSTATE D_PSNSSSTATE2
+	    ON M_PSNSSINFO2.PSNSSSTATE=D_PSNSSSTATE2.CODE
+    LEFT JOIN M_PSNSSINFO M_PSNSSINFO3
+	    ON M_PSNSSINFO3.PSNSN = M_PERSON_COMMON.PSNSN
+		    AND M_PSNSSINFO3.SSTYPE = '40'
+    LEFT JOIN D_PSNSSSTATE D_PSNSSSTATE3
+	    ON M_PSNSSINFO3.PSNSSSTATE=D_PSNSSSTATE3.CODE
+    LEFT JOIN M_PSNSSINFO M_PSNSSINFO4
+	    ON M_PSNSSINFO4.PSNSN = M_PERSON_COMMON.PSNSN
+		    AND M_PSNSSINFO4.SSTYPE = '50'
+    LEFT JOIN D_PSNSSSTATE D_PSNSSSTATE4
+	    ON M_PSNSSINFO4.PSNSSSTATE=D_PSNSSSTATE4.CODE  
+
+WHERE 1=1 
+    --M_CORPORATION_COMMON.STATUS = '1'
+    --AND M_PERSON_COMMON.STATUS = '1'
+    --AND EXISTS (SELECT * FROM M_PSNSSINFO WHERE M_PSNSSINFO.PSNSN = M_PERSON_COMMON.PSNSN AND M_PSNSSINFO.PSNSSSTATE IN('0','1'))
+    ");
+
+            if (!string.IsNullOrEmpty(appInfo))
+            {
+                if (appInfo.ToUpper().Equals("PTDW"))
+                {
+                    strSql.AppendLine(" AND M_CORPORATION_COMMON.CORPTYPE <> '81' AND M_CORPORATION_COMMON.CORPTYPE <> '82' AND M_CORPORATION_COMMON.CORPTYPE <> '83' AND M_CORPORATION_COMMON.CORPTYPE <> '84' ");
+                }
+                else if (appInfo.ToUpper().Equals("ZJRC"))
+                {
+                    strSql.AppendLine(" AND (M_CORPORATION_COMMON.CORPTYPE = '82' OR M_CORPORATION_COMMON.CORPTYPE = '83')");
+                }
+                else
+                {
+                    strSql.AppendLine(" AND (M_CORPORATION_COMMON.CORPTYPE = '81' OR M_CORPORATION_COMMON.CORPTYPE = '84') ");
+                }
+            }
+            if (!String.IsNullOrEmpty(corpSN))
+            {
+                strSql.AppendLine(string.Format(" AND M_CORPORATION_COMMON.CORPSN={0} ", ToSqlNumber(corpSN)));
+            }
+            if (!string.IsNullOrEmpty(deptId))
+            {
+                strSql.AppendLine(string.Format(" AND M_DEPARTMENT.ID={0} ", ToSqlNumber(deptId)));
+            }
+            if (!string.IsNullOrEmpty(psnName))
+            {
+                strSql.AppendLine(string.Format(" AND M_PERSON_COMMON.NAME='{0}' ", ToSqlText(psnName)));
+            }
+            if (!string.IsNullOrEmpty(idCard))
+            {
+                strSql.AppendLine(string.Format(" AND IDCARD='{0}' ", ToSqlText(idCard)));
+            }
+            if (!string.IsNullOrEmpty(feePsnType))
+            {
+                strSql.AppendLine(string.Format(" AND feePsnType='{0}' ", ToSqlText(feePsnType)));
+            }
+            if (!string.IsNullOrEmpty(opStartDate))
+            {
+                strSql.AppendLine(string.Format(" AND M_PERSON_COMMON.OPDATE>={0} ", ToSqlNumber(opStartDate)));
+            }
+            if (!string.IsNullOrEmpty(opEndDate))
+            {
+                strSql.AppendLine(string.Format(" AND M_PERSON_COMMON.OPDATE<={0} ", ToSqlNumber(opEndDate)));
+            }
+            
+            return db.ExecuteDataSet(strSql.ToString());
+        }
+
+        /// <summary>
+        /// 获得个人明细信息
+        /// </summary>
+        /// <param name="psnsn"></param>
+        /// <returns></returns>
+        public DataSet GetPsnDetailInfo(IList<string> psnsn)
+        {
+            // An empty list is refused, so the temporary table always holds at least one row.
+            if(psnsn.Count==0)
+            {
+                throw new ArgumentOutOfRangeException("psnsn", "个人标识为空");
+            }
+            string[] sArr = new string[psnsn.Count];
+            for (int i = 0; i < sArr.Length; i++)
+            {
+                // The values are copied without ToSqlNumber because they go into the temporary
+                // table through Util rather than into the SQL text.
+                sArr[i] = psnsn[i];
+            }
+            // The business year fills both {0} placeholders. The salary and pension-base columns
+            // therefore come only from that year and are null when no row exists for it.
+            string bizYear = Util.GetBizYear();
+            StringBuilder strSql = new StringBuilder(@"
+SELECT M_PERSON_COMMON.PSNSN,
+    M_CORPORATION_COMMON.NAME AS CORPNAME,
+    M_CORPORATION_COMMON.SSN,
+    M_CORPORATION_COMMON.ORGCODE,
+	DEPT_ID,
+	M_DEPARTMENT.NAME AS DEPT,
+	IDCARD,
+	M_PERSON_COMMON.NAME PERSONNAME,
+	D_SEX.NAME AS SEX,
+	STR(BIRTH) AS BIRTH,
+	D_COUNTRY.NAME AS COUNTRY,
+	D_NATION.NAME AS NATION,
+	D_RESIDENTTYPE.NAME AS RESIDENTTYPE,
+	D_EDUCATION.NAME AS EDUCATION,
+	D_PSNSTATUS.NAME AS PSNSTATUS,
+	STR(WORKDATE) AS WORKDATE,
+	D_RESIDENT.NAME AS RESIDENT,
+	RESIDENTADDR,
+	RESIDENTZIP,
+	M_PERSON_COMMON.ADDRESS,
+	M_PERSON_COMMON.ZIP,
+	M_PERSON_COMMON.TEL,
+	LINKMAN,
+	LINKMANTEL,
+    CELLPHONE,
+	D_FEEPSNTYPE.NAME AS FEEPSNTYPE,
+    DEPUTYBANK,
+    D_DEPUTYBANK.NAME DEPUTYBANKNAME,
+	DEPUTYBANKACCOUNT,
+	D_TRANSPEASANTS.NAME AS TRANSTYPE,
+	STR(FEEFIRSTTIME) AS FEEFIRSTTIME,
+	STR(FEELASTTIME) AS FEELASTTIME,
+	PSNDELEFEEACCOUNT,
+	HOMEPLACE,
+	D_MARRIAGE.NAME AS MARRIAGE,
+	D_ADMINDUTY.NAME AS ADMINDUTY,
+	D_SPECDUTY.NAME AS SPECDUTY,
+	D_TECHLEVEL.NAME AS TECHLEVEL,
+	STR(RETIREDATE) AS RETIREDATE,
+	D_RETIRETYPE.NAME AS RETIRETYPE,
+	D_MEDPSNTYPE.NAME AS MEDPSNTYPE,
+	D_PSNACCTMANAGESTATE.NAME AS PSNACCTMANAGESTATE,
+	D_CASHMETHOD.NAME AS CASHMETHOD,
+	POSTBANKACCOUNT,
+	POSTOFFICENO,
+	EQUAL,
+	D_PSNOFFIFLAG.NAME AS PSNOFFIFLAGNAME,
+	D_PSNOFFIFEETYPE.NAME AS OFFIFEETYPENAME,
+	D_PSNSRETFEETYPE.NAME AS PSNSRETFEETYPENAME,
+	D_PSNDELEFEETYPE.NAME AS PSNDELEFEETYPE,
+	D_RETFEETYPE.NAME AS RETFEETYPE,
+	ICCARD,
+	FEEPERIOD,
+	SOCIALIZED_STREET,
+	D_SPECDISEASE.NAME AS SPECDISEASE,
+	REALCORPNAME,
+	STR(CONFDATE) AS CONFDATE,
+	AGEDMONTHS,
+	STR(SERVIEDDATE) AS SERVIEDDATE,
+	STR(RETFROMARMYDATE) AS RETFROMARMYDATE,
+	STR(M_PERSON_MEDICAL.JOINDATE) JOINDATE,
+	M_PSNYANGLAODANGCI.YangLaoJiShu AS BASELEV,
+	LISTADDR_CODE,
+	CASE LISTADDR_CODE 
+	WHEN '1'							--所在单位地址
+		THEN M_CORPORATION_COMMON.ADDRESS 	
+	WHEN '2'							--居住地(联系)地址
+		THEN M_PERSON_COMMON.ADDRESS	
+	WHEN '3'                            --户口所在地地址
+		THEN RESIDENTADDR
+	END LISTADDR,						--选择邮寄社会保险对账单地址
+    CASE LISTADDR_CODE 
+	WHEN '1'							--所在单位地址
+		THEN M_CORPORATION_COMMON.ZIP 	
+	WHEN '2'							--居住地(联系)地址
+		THEN M_PERSON_COMMON.ZIP	
+	WHEN '3'                            --户口所在地地址
+		THEN RESIDENTZIP 
+	END LISTADDRZIP,					--选择邮寄社会保险对账单地址
+	HANGDICAPCERTCODE,
+	D_SIDELINE.NAME AS SIDELINE,
+    D_TC_ZJLX.NAME AS ZJLX,             --证件类型
+    M_PERSON_COMMON.ZJLX ZJLX_CODE,
+    M_PERSON_COMMON.ZJHM AS ZJHM,       --证件号码
+    M_PERSON_SIXIAN.DYBS,   --D_PSNDYBS.NAME AS DYBS,             --待遇标识
+	RESIDENTCODE,
+	STR(RESIDENTENDTIME) AS RESIDENTENDTIME,
+    D_PSNSPECIAL.NAME AS PSNSPECIALID,
+	REGARDTIME,
+    M_PSNSALARY.AVGSALARY,
+    M_PERSON_MEDICAL.SOCIALIZED_STREET,
+    D_STREET.NAME AS STREET,
+    VIEW_AREA1.NAME AS HOSP_1,
+    VIEW_AREA2.NAME AS HOSP_2,
+    VIEW_AREA3.NAME AS HOSP_3,
+    VIEW_AREA4.NAME AS HOSP_4,
+    VIEW_AREA5.NAME AS HOSP_5,
+	M_PSNSSINFO.PSNSSSTATE ENDOWMENTSTATE,
+	M_PSNSSINFO1.PSNSSSTATE MEDICALSTATE,
+	M_PSNSSINFO2.PSNSSSTATE UNEMPLOYMENTSTATE,
+	M_PSNSSINFO3.PSNSSSTATE COMPOSTATE,
+	M_PSNSSINFO4.PSNSSSTATE BEARINGSTATE,
+    CASE M_PSNSSINFO.PSNSSSTATE  WHEN '1' THEN '√' ELSE ''  END ENDOWMENT,
+    CASE M_PSNSSINFO1.PSNSSSTATE WHEN '1' THEN '√' ELSE ''  END MEDICAL,
+    CASE M_PSNSSINFO2.PSNSSSTATE WHEN '1' THEN '√' ELSE ''  END UNEMPLOYMENT,
+    CASE M_PSNSSINFO3.PSNSSSTATE WHEN '1' THEN '√' ELSE ''  END COMPO,
+    CASE M_PSNSSINFO4.PSNSSSTATE WHEN '1' THEN '√' ELSE ''  END BEARING,
+	D_PSNSSSTATE.NAME ENDOWMENTSTATENAME,		--养老险种状态
+	D_PSNSSSTATE1.NAME MEDICALSTATENAME,		--医疗险种状态
+	D_PSNSSSTATE2.NAME UNEMPLOYMENTSTATENAME,		--失业险种状态
+	D_PSNSSSTATE3.NAME COMPOSTATENAME,		--工伤险种状态
+	D_PSNSSSTATE4.NAME BEARINGSTATENAME,		--生育险种状态
+    M_PERSON_SIXIAN.BXH,                     --电脑序号
+    D_UNEMPLOYINSURETYPE.NAME AS JOBLESSTYPE,  --享受失业保险金类别
+    M_PERSON_MEDICAL.ENJOYBEGINTIME,         --享受开始年月
+    M_PERSON_MEDICAL.CONTINUETIME,           --待遇续领日期
+    M_PERSON_MEDICAL.PREVIOUSIDENTITYENDDATE, --失业前身份终止日期
+    M_PERSON_OFFI.*,
+    D_WJ_ZHLX.NAME AS WJZJLX,                   --外国人证件类型                     
+    M_PERSON_COMMON.WJZJHM,                     --外国人证件号码
+    M_PERSON_COMMON.WJJLZHM,                    --外国人居留证号码
+    M_PERSON_SIXIAN.EMAIL,                      --电子邮件
+    D_GETBILLMETHOD.NAME AS GETBILLMETHOD,      --获取对账单方式
+    M_PERSON_COMMON.PHOTO,                      --照片
+    M_PERSON_COMMON.OUT_POSTPAY,                 --外埠延期标识
+    M_PERSON_SIXIAN.HM_FLAG,
+    M_PERSON_SIXIAN.HM_STARTDATE,
+    M_PERSON_SIXIAN.HM_ENDDATE,
+    M_PERSON_SIXIAN.POSTPRO,
+    D_POSTPROVINCE.NAME POSTPROVINCE,
+    M_PERSON_SIXIAN.POSTDIS,
+    D_POSTDISTRICT.NAME POSTDISTRICT,
+    M_PERSON_SIXIAN.POSTADDR,
+    M_PERSON_SIXIAN.LISTZIP
+FROM M_PERSON_COMMON ");
+            string tempSelectedTableName = "tempSelectedTable";
+            string tempID = "tempID";
+            // The INNER JOIN limits the result to the PSNSN values loaded into the temporary
+            // table.
+            strSql.AppendFormat(" INNER JOIN {0} ON  M_PERSON_COMMON.PSNSN = {0}.{1} ", tempSelectedTableName, tempID).AppendLine();
+            strSql.AppendFormat(@"
+	LEFT JOIN M_PERSON_MEDICAL 
+		ON M_PERSON_COMMON.PSNSN = M_PERSON_MEDICAL.PSNSN
+	LEFT JOIN M_PERSON_SIXIAN 
+		ON M_PERSON_COMMON.PSNSN = M_PERSON_SIXIAN.PSNSN
+	LEFT JOIN M_DEPARTMENT 
+		ON M_DEPARTMENT.ID = DEPT_ID
+    LEFT JOIN D_STREET
+        ON M_PERSON_MEDICAL.SOCIALIZED_STREET=D_STREET.CODE
+	LEFT JOIN D_SEX
+		ON D_SEX.CODE =SEX
+	LEFT JOIN D_NATION 
+		ON D_NATION.CODE = NATION 
+	LEFT JOIN D_COUNTRY
+		ON D_COUNTRY.CODE = COUNTRY
+	LEFT JOIN D_RESIDENTTYPE 
+		ON D_RESIDENTTYPE.CODE = RESIDENTTYPE 
+	LEFT JOIN D_EDUCATION 
+		ON D_EDUCATION.CODE = EDUCATION 
+	LEFT JOIN D_PSNSTATUS 
+		ON D_PSNSTATUS.CODE = PSNSTATUS 
+	LEFT JOIN D_RESIDENT 
+		ON D_RESIDENT.CODE = RESIDENT 
+	LEFT JOIN D_FEEPSNTYPE 
+		ON D_FEEPSNTYPE.CODE = FEEPSNTYPE 
+	LEFT JOIN D_TRANSPEASANTS 
+		ON D_TRANSPEASANTS.CODE = TRANSTYPE 
+	LEFT JOIN D_PSNDELEFEETYPE 
+		ON D_PSNDELEFEETYPE.CODE = M_PERSON_COMMON.PSNDELEFEETYPE 
+	LEFT JOIN D_MARRIAGE 
+		ON D_MARRIAGE.CODE = MARRIAGE 
+	LEFT JOIN D_ADMINDUTY 
+		ON D_ADMINDUTY.CODE = ADMINDUTY 
+	LEFT JOIN D_SPECDUTY 
+		ON D_SPECDUTY.CODE = SPECDUTY 
+	LEFT JOIN D_TECHLEVEL 
+		ON D_TECHLEVEL.CODE = TECHLEVEL 
+	LEFT JOIN D_RETIRETYPE 
+		ON D_RETIRETYPE.CODE = RETIRETYPE 
+	LEFT JOIN D_MEDPSNTYPE 
+		ON D_MEDPSNTYPE.CODE = MEDPSNTYPE 
+	LEFT JOIN D_PSNACCTMANAGESTATE 
+		ON D_PSNACCTMANAGESTATE.CODE = PSNACCTMANAGESTATE 
+	LEFT JOIN D_CASHMETHOD 
+		ON D_CASHMETHOD.CODE = CASHMETHOD 
+	LEFT JOIN D_PSNOFFIFLAG 
+		ON D_PSNOFFIFLAG.CODE = M_PERSON_MEDICAL.PSNOFFIFLAG 
+	LEFT JOIN D_PSNOFFIFEETYPE 
+		ON D_PSNOFFIFEETYPE.CODE = M_PERSON_MEDICAL.OFFIFEETYPE 
+	LEFT JOIN D_PSNSRETFEETYPE 
+		ON D_PSNSRETFEETYPE.CODE = M_PERSON_MEDICAL.PSNSRETFEETYPE 
+	LEFT JOIN D_RETFEETYPE 
+		ON D_RETFEETYPE.CODE = M_PERSON_MEDICAL.RETFEETYPE 
+	LEFT JOIN D_SPECDISEASE 
+		ON D_SPECDISEASE.CODE = SPECDISEASE 	
+    LEFT JOIN D_PSNSPECIAL
+        ON D_PSNSPECIAL.CODE = PSNSPECIALID    
+	LEFT JOIN M_CORPORATION_COMMON
+		ON M_CORPORATION_COMMON.CORPSN = M_DEPARTMENT.CORP_BELONG
+    LEFT JOIN M_PSNAPPOINTEDHOSPITAL 
+        ON M_PSNAPPOINTEDHOSPITAL.PSNSN = M_PERSON_COMMON.PSNSN
+	LEFT JOIN D_DEPUTYBANK 
+		ON D_DEPUTYBANK.CODE = DEPUTYBANK
+    LEFT JOIN M_PSNSSINFO
+	    ON M_PSNSSINFO.PSNSN = M_PERSON_COMMON.PSNSN
+		    AND M_PSNSSINFO.SSTYPE = '10'
+    LEFT JOIN D_PSNSSSTATE
+	    ON M_PSNSSINFO.PSNSSSTATE=D_PSNSSSTATE.CODE
+    LEFT JOIN M_PSNSSINFO M_PSNSSINFO1
+	    ON M_PSNSSINFO1.PSNSN = M_PERSON_COMMON.PSNSN
+		    AND M_PSNSSINFO1.SSTYPE = '21'
+    LEFT JOIN D_PSNSSSTATE D_PSNSSSTATE1
+	    ON M_PSNSSINFO1.PSNSSSTATE=D_PSNSSSTATE1.CODE
+    LEFT JOIN M_PSNSSINFO M_PSNSSINFO2
+	    ON M_PSNSSINFO2.PSNSN = M_PERSON_COMMON.PSNSN
+		    AND M_PSNSSINFO2.SSTYPE = '30'
+    LEFT JOIN D_PSNSSSTATE D_PSNSSSTATE2
+	    ON M_PSNSSINFO2.PSNSSSTATE=D_PSNSSSTATE2.CODE
+    LEFT JOIN M_PSNSSINFO M_PSNSSINFO3
+	    ON M_PSNSSINFO3.PSNSN = M_PERSON_COMMON.PSNSN
+		    AND M_PSNSSINFO3.SSTYPE = '40'
+    LEFT JOIN D_PSNSSSTATE D_PSNSSSTATE3
+	    ON M_PSNSSINFO3.PSNSSSTATE=D_PSNSSSTATE3.CODE
+    LEFT JOIN M_PSNSSINFO M_PSNSSINFO4
+	    ON M_PSNSSINFO4.PSNSN = M_PERSON_COMMON.PSNSN
+		    AND M_PSNSSINFO4.SSTYPE = '50'
+    LEFT JOIN D_PSNSSSTATE D_PSNSSSTATE4
+	    ON M_PSNSSINFO4.PSNSSSTATE=D_PSNSSSTATE4.CODE
+    LEFT JOIN VIEW_AREA VIEW_AREA1
+        ON VIEW_AREA1.MI_CODE = HOSP_1
+    LEFT JOIN VIEW_AREA VIEW_AREA2
+        ON VIEW_AREA2.MI_CODE = HOSP_2
+    LEFT JOIN VIEW_AREA VIEW_AREA3
+        ON VIEW_AREA3.MI_CODE = HOSP_3
+    LEFT JOIN VIEW_AREA VIEW_AREA4
+        ON VIEW_AREA4.MI_CODE = HOSP_4
+    LEFT JOIN VIEW_AREA VIEW_AREA5
+        ON VIEW_AREA5.MI_CODE = HOSP_5
+    LEFT JOIN D_SIDELINE 
+        ON D_SIDELINE.CODE = SIDELINE
+    LEFT JOIN D_TC_ZJLX
+        ON D_TC_ZJLX.CODE = M_PERSON_COMMON.ZJLX
+    LEFT JOIN D_PSNDYBS
+        ON D_PSNDYBS.CODE = DYBS
+    LEFT JOIN D_WJ_ZHLX
+        ON D_WJ_ZHLX.CODE = M_PERSON_COMMON.WJZJLX
+    LEFT JOIN D_GETBILLMETHOD
+        ON D_GETBILLMETHOD.CODE =M_PERSON_SIXIAN.GETBILLMETHOD
+
+    LEFT JOIN M_PSNSALARY 
+		ON M_PSNSALARY.PSNSN = M_PERSON_COMMON.PSNSN
+        AND M_PSNSALARY.YEAR = {0}
+
+    LEFT JOIN  M_PSNYANGLAODANGCI
+        ON M_PERSON_COMMON.PSNSN = M_PSNYANGLAODANGCI.PSNSN 
+        AND M_PSNYANGLAODANGCI.YEAR = {0}
+    
+    LEFT JOIN D_UNEMPLOYINSURETYPE ON D_UNEMPLOYINSURETYPE.CODE = M_PERSON_MEDICAL.JOBLESSTYPE
+    LEFT JOIN M_PERSON_OFFI ON M_PERSON_COMMON.PSNSN=M_PERSON_OFFI.PSNSN
+    LEFT JOIN D_POSTPROVINCE ON D_POSTPROVINCE.CODE = M_PERSON_SIXIAN.POSTPRO
+    LEFT JOIN D_POSTDISTRICT ON D_POSTDISTRICT.CODE = M_PERSON_SIXIAN.POSTDIS
+        
+", bizYear).AppendLine();
+            // The selected PSNSN values are written to a working table and joined, so the
+            // statement does not need a long IN list. The table name is fixed, and the table is
+            // dropped inside the same transaction before returning.
+            using (var conn = db.CreateConnection())
+            {
+                conn.Open();
+
+                using (var tran = db.BeginTransaction(conn))
+                {
+                    try
+                    {
+                        // The temporary table must exist before the query runs, because the SQL
+                        // joins tempSelectedTable.tempID.
+                        Util.CreatTempTableBySelectedList(psnsn, tempID, tempSelectedTableName, tran);
+                        DataSet ds = db.ExecuteDataSet(tran, CommandType.Text, strSql.ToString(), null);
+                        db.ExecuteNonQuery(tran, CommandType.Text, string.Format("DROP TABLE {0};", tempSelectedTableName));
+                        conn.Close();
+                        return ds;
+                    }
+                    catch (Exception ex)
+                    {
+                        // On any failure, the transaction is rolled back, the connection is closed
+                        // and the error is logged before the exception is rethrown.
+                        tran.Rollback();
+                        conn.Close();
+                        ExceptionManager.OutPutLog(ex);
+                        throw ex;
+                    }
+                }
+            }
+        }
+        public DataSet GetPsnChangeDetailRecordForReport(IList<string> psnSNlist, IList<string> psnCHGSNlist, string startDate, string endDate, string chgType)
+        {
+            var sbSql = new StringBuilder();
+            
+            sbSql.AppendLine(@"
+SELECT 
+    M_CORPORATION_COMMON.NAME CORPNAME,
+    M_CORPORATION_COMMON.SSN,
+    M_CORPORATION_COMMON.ORGCODE,
+    M_PSNCHGRECORD.PSNSN,
+    M_PERSON_COMMON.IDCARD,
+    M_PERSON_COMMON.NAME PERSONNAME,
+    D_SEX.NAME SEX,
+    M_PSNCHGRECORD.CHGMONTH,
+    M_PSNCHGDETAIL.PSNCHGSN,
+    M_PSNCHGDETAIL.TABLENAME,
+    M_PSNCHGDETAIL.FIELDNAME,
+    M_FIELDCANBECHANGED.FIELDDISPLAYNAME,
+    M_FIELDCANBECHANGED.FIELDTYPE,
+    M_PSNCHGDETAIL.OLDDISPLAYVALUE,
+    M_PSNCHGDETAIL.NEWDISPLAYVALUE,
+    D_CORPTYPE.NAME CORPTYPE,
+    D_BELONG.NAME BELONG,
+    D_CORPOFFIFLAG.NAME OFFICORP,
+    D_OFFICORPTYPE.NAME OFFICORPTYPE
+FROM M_PSNCHGRECORD
+    INNER JOIN M_PSNCHGDETAIL 
+    ON M_PSNCHGRECORD.PSNCHGSN = M_PSNCHGDETAIL.PSNCHGSN
+        AND M_PSNCHGDETAIL.FIELDNAME NOT IN('CHGREASON' ,'CHGREASON_SIXIAN') --不显示增减员原因
+      ");
+            if (!String.IsNullOrEmpty(chgType))
+            {
+                // The change type is compared case-insensitively and placed in the ON clause of
+                // the INNER JOIN, so it filters rows as WHERE would.
+                sbSql.AppendLine(string.Format(@"
+      AND UPPER(M_PSNCHGRECORD.CHGTYPE) = UPPER('{0}')", ToSqlText(chgType)));
+            }
+            sbSql.AppendLine(@"
+    LEFT JOIN M_FIELDCANBECHANGED 
+    ON M_FIELDCANBECHANGED.TABLENAME = M_PSNCHGDETAIL.TABLENAME        
+        AND M_FIELDCANBECHANGED.FIELDNAME = M_PSNCHGDETAIL.FIELDNAME
+        AND M_FIELDCANBECHANGED.FIELDNAME NOT IN ('JINGCARD','FEEPOSTOFFICE') --京卡卡号，代扣邮储账号不能重复显示
+    LEFT JOIN M_PERSON_COMMON
+    ON M_PERSON_COMMON.PSNSN = M_PSNCHGRECORD.PSNSN
+    LEFT JOIN D_SEX ON D_SEX.CODE = SEX
+	LEFT JOIN M_DEPARTMENT
+	ON M_DEPARTMENT.ID = M_PERSON_COMMON.DEPT_ID
+	LEFT JOIN M_CORPORATION_COMMON
+	ON M_CORPORATION_COMMON.CORPSN = M_DEPARTMENT.CORP_BELONG
+    LEFT JOIN D_CORPTYPE 
+    ON D_CORPTYPE.CODE = M_CORPORATION_COMMON.CORPTYPE
+    LEFT JOIN D_BELONG
+    ON D_BELONG.CODE = M_CORPORATION_COMMON.BELONG
+    LEFT JOIN M_CORP_OFFI 
+    ON M_CORP_OFFI.CORPSN=M_CORPORATION_COMMON.CORPSN 
+    LEFT JOIN D_CORPOFFIFLAG 
+    ON D_CORPOFFIFLAG.CODE = M_CORP_OFFI.CORPOFFIFLAG 
+    LEFT JOIN D_OFFICORPTYPE 
+    ON D_OFFICORPTYPE.CODE = M_CORP_OFFI.OFFICORPTYPE 
+    
+WHERE --M_PERSON_COMMON.STATUS = '1' 
+    1=1  AND M_PSNCHGDETAIL.FIELDNAME NOT IN ('JINGCARD','FEEPOSTOFFICE')
+");
+            if (psnSNlist != null && psnSNlist.Count != 0)
+            {
+                string[] sArr = new string[psnSNlist.Count];
+                for (int i = 0; i < sArr.Length; i++)
+                {
+                    sArr[i] = ToSqlNumber(psnSNlist[i]);
+                }
+                sbSql.AppendLine(string.Format(@"	AND M_PSNCHGRECORD.PSNSN IN({0})", String.Join(",", sArr)));
+            }
+
+            // When specific change serials are given, the active-insurance and company-status
+            // conditions in the else branch are not applied. Listed records are returned even for
+            // inactive people or companies.
+            if (psnCHGSNlist != null && psnCHGSNlist.Count > 0) //输入了具体的变更流水明细号
+            {
+                string[] sArr = new string[psnCHGSNlist.Count];
+                for (int i = 0; i < sArr.Length; i++)
+                {
+                    sArr[i] = ToSqlNumber(psnCHGSNlist[i]);
+                }
+                // sArr is never null here and has the same length as the list, so this check
+                // always passes.
+                if(sArr != null && sArr.Length > 0)
+                {
+                    sbSql.AppendLine(string.Format(@" AND M_PSNCHGRECORD.PSNCHGSN IN({0})", String.Join(",", sArr)));
+                }
+            }
+            else
+            {
+                // These conditions reference M_PERSON_COMMON and M_CORPORATION_COMMON, which are
+                // left-joined. A change record without a person or company is therefore excluded.
+                sbSql.AppendLine(@"
+    AND EXISTS (SELECT * FROM M_PSNSSINFO WHERE M_PSNSSINFO.PSNSN = M_PERSON_COMMON.PSNSN AND M_PSNSSINFO.PSNSSSTATE IN('0','1'))
+    AND M_CORPORATION_COMMON.STATUS = '1'
+");
+            }
+            if (!String.IsNullOrEmpty(startDate))
+            {
+                sbSql.AppendLine(string.Format(@" AND M_PSNCHGRECORD.OPDATE >= ({0})", ToSqlNumber(startDate)));
+            }
+            if (!String.IsNullOrEmpty(endDate))
+            {
+                sbSql.AppendLine(string.Format(@" AND M_PSNCHGRECORD.OPDATE <= ({0})", ToSqlNumber(endDate)));
+            }
+            // Rows are ordered by change serial, so all details of one change record stay
+            // together.
+            sbSql.AppendLine(" ORDER BY M_PSNCHGRECORD.PSNCHGSN ");
+            return db.ExecuteDataSet(sbSql.ToString());
+        }
+
+        public DataSet GetCorpChangeDetailRecordForReport(IList<string> corpSNList, IList<string> corpCHGSNList, string startDate, string endDate,string sBasic)
+        {
+            StringBuilder strSql = new StringBuilder();
+            strSql.AppendLine(@"
+SELECT
+    M_CORPCHGRECORD.CORPSN, 
+    M_CORPCHGRECORD.CHGDATE,
+    M_CORPORATION_COMMON.NAME,
+    M_CORPORATION_COMMON.SSN,
+    M_CORPORATION_COMMON.ORGCODE,
+    M_CORPORATION_COMMON.SHORTNAME,
+    D_OFFICORPTYPE.NAME AS OFFICORPTYPE_NAME,
+    D_CORPOFFIFLAG.NAME AS CORPOFFIFLAG_NAME,
+    D_BELONG.NAME AS BELONG,
+    D_CORPTYPE.NAME AS CORPTYPE,
+    M_CORPORATION_COMMON.ADDRESS,
+    M_CORPCHGDETAIL.CORPCHGSN,
+    M_CORPCHGDETAIL.TABLENAME,
+    M_CORPCHGDETAIL.FIELDNAME,
+    M_FIELDCANBECHANGED.FIELDDISPLAYNAME,
+    M_FIELDCANBECHANGED.FIELDTYPE,
+    M_CORPCHGDETAIL.OLDVALUE,
+    M_CORPCHGDETAIL.NEWVALUE,
+    M_CORPCHGDETAIL.OLDDISPLAYVALUE,
+    M_CORPCHGDETAIL.NEWDISPLAYVALUE
+FROM M_CORPCHGRECORD
+    LEFT JOIN M_CORPORATION_COMMON
+        ON M_CORPORATION_COMMON.CORPSN = M_CORPCHGRECORD.CORPSN
+    LEFT JOIN M_CORP_OFFI 
+        ON M_CORP_OFFI.CORPSN=M_CORPORATION_COMMON.CORPSN
+    LEFT JOIN D_OFFICORPTYPE 
+        ON D_OFFICORPTYPE.CODE = M_CORP_OFFI.OFFICORPTYPE 
+    LEFT JOIN D_CORPOFFIFLAG 
+        ON D_CORPOFFIFLAG.CODE = M_CORP_OFFI.CORPOFFIFLAG 
+    LEFT JOIN M_CORPCHGDETAIL 
+        ON M_CORPCHGRECORD.CORPCHGSN = M_CORPCHGDETAIL.CORPCHGSN
+    LEFT JOIN M_FIELDCANBECHANGED 
+        ON M_FIELDCANBECHANGED.TABLENAME = M_CORPCHGDETAIL.TABLENAME            
+            AND M_FIELDCANBECHANGED.FIELDNAME = M_CORPCHGDETAIL.FIELDNAME
+    LEFT JOIN D_BELONG 
+        ON D_BELONG.CODE = M_CORPORATION_COMMON.BELONG
+    LEFT JOIN D_CORPTYPE
+        ON D_CORPTYPE.CODE = M_CORPORATION_COMMON.CORPTYPE
+WHERE M_CORPORATION_COMMON.STATUS = '1'
+
+");
+            // "1" selects CORPCHGTYPE 'C' changes that are either not yet exported, or exported
+            // but at field level '0'. "2" selects type 'O'. Any other value applies no type
+            // filter.
+            if (sBasic == "1")
+            {
+                strSql.AppendLine(" AND M_CORPCHGRECORD.CORPCHGTYPE='C' ");
+                strSql.AppendLine("AND (M_CORPCHGRECORD.EXP_STATUS=0 OR (M_CORPCHGRECORD.EXP_STATUS=1 AND M_FIELDCANBECHANGED.FIELDLEVEL='0'))  ");
+            }
+            else if (sBasic == "2")
+            {
+                strSql.AppendLine(" AND M_CORPCHGRECORD.CORPCHGTYPE='O' ");
+            }
+            if(corpSNList != null)
+            {
+                // A list holding a single empty string is treated as "no company filter". A longer
+                // list is used as given, even if some entries are empty.
+                if (corpSNList.Count > 1 || (corpSNList.Count == 1 && !String.IsNullOrEmpty(corpSNList[0])))
+                {
+                    string[] sArr = new string[corpSNList.Count];
+                    for (int i = 0; i < sArr.Length; i++)
+                    {
+                        sArr[i] = ToSqlNumber(corpSNList[i]);
+                    }
+                    strSql.AppendLine(string.Format(@" AND M_CORPCHGRECORD.CORPSN IN ({0})", String.Join(",", sArr)));
+                }
+            }
+            if (corpCHGSNList != null && corpCHGSNList.Count > 0)
+            {
+                string[] sArrCHGSN = new string[corpCHGSNList.Count];
+                for (int i = 0; i < sArrCHGSN.Length; i++)
+                {
+                    sArrCHGSN[i] = ToSqlNumber(corpCHGSNList[i]);
+                }
+                strSql.AppendLine(string.Format(@" AND M_CORPCHGRECORD.CORPCHGSN IN ({0})", String.Join(",", sArrCHGSN)));
+            }
+            if (!String.IsNullOrEmpty(startDate))
+            {
+                strSql.AppendLine(string.Format(" AND M_CORPCHGRECORD.OPDATE >= ({0})", ToSqlNumber(startDate)));
+            }
+            if (!String.IsNullOrEmpty(endDate))
+            {
+                strSql.AppendLine(string.Format(" AND M_CORPCHGRECORD.OPDATE <= ({0})", ToSqlNumber(endDate)));
+            }
+            // The sort is by field level, then display name, then serial, so the rows added later
+            // by ConvertFieldNameToDisplay appear after the sorted rows.
+            strSql.Append(" ORDER BY  M_FIELDCANBECHANGED.FIELDLEVEL,M_FIELDCANBECHANGED.FIELDDISPLAYNAME,M_CORPCHGRECORD.CORPCHGSN");
+
+            DataSet dsCHGDetail = db.ExecuteDataSet(strSql.ToString());
+            ConvertFieldNameToDisplay(dsCHGDetail);
+            return dsCHGDetail;
+        }
+
+        /// <summary>
+        /// 将单位变更详细记录里面的记录转换为显示名称
+        /// </summary>
+        /// <param name="dsCHGDetail"></param>
+        internal void ConvertFieldNameToDisplay(DataSet dsCHGDetail)
+        {
+            // Nothing is done for an empty result. The rows to handle are selected into an array
+            // first, so removing rows and adding new ones does not disturb the loop, and the added
+            // rows are never revisited.
+            if (dsCHGDetail.Tables.Count > 0 && dsCHGDetail.Tables[0].Rows.Count > 0)
+            {
+                //如果有内部的标识字段,集中缴费单位需要特殊处理
+                DataRow[] drs = dsCHGDetail.Tables[0].Select("FIELDNAME IN('DIRECTORCODE','FEECORP','SUPERIORCORP_CORPSN')"); //主管部门，集中缴费单位
+                if (drs.Length > 0)
+                {
+                    #region
+                    for (int i = 0; i < drs.Length; i++)
+                    {
+                        switch (drs[i]["FIELDNAME"].ToString().ToUpper()) 
+                        {
+                            case "DIRECTORCODE":
+                            case "FEECORP":
+                                // Rows for these two fields are removed from the result entirely.
+                                dsCHGDetail.Tables[0].Rows.Remove(drs[i]);
+                                break;
+                            case "SUPERIORCORP_CORPSN":    
+                                #region
+                                //转换成社保登记证编码、组织机构代码和单位名称
+                                string oldValue = drs[i]["OLDVALUE"].ToString();
+                                string newValue = drs[i]["NEWVALUE"].ToString();
+
+                                // When both the old and new values are empty, the original row is
+                                // kept unchanged.
+                                if (!String.IsNullOrEmpty(oldValue) || !String.IsNullOrEmpty(newValue))
+                                {
+                                    DataSet dsOldCorpInfo = null;
+                                    if (!String.IsNullOrEmpty(oldValue))
+                                    {
+                                        // An empty appInfo means no company-type filter, so any
+                                        // company with this CORPSN is looked up. The value is
+                                        // matched as quoted text.
+                                        dsOldCorpInfo = QueryCorpInfo(oldValue, string.Empty);
+                                    }
+
+                                    DataSet dsNewCorpInfo = null;
+                                    if (!String.IsNullOrEmpty(newValue))
+                                    {
+                                        dsNewCorpInfo = QueryCorpInfo(newValue, string.Empty);
+                                    }
+
+                                    //社保登记证编码
+                                    DataRow newRow1 = dsCHGDetail.Tables[0].NewRow();
+                                    // Each new row copies all columns of the original row, then
+                                    // overrides the display name and values. If a lookup finds no
+                                    // company, that side keeps the raw CORPSN copied from the
+                                    // original row.
+                                    newRow1.ItemArray = drs[i].ItemArray;
+                                    newRow1["FIELDDISPLAYNAME"] = "集中缴费单位社会保险登记号";
+                                    if (dsOldCorpInfo != null && dsOldCorpInfo.Tables.Count > 0 && dsOldCorpInfo.Tables[0].Rows.Count > 0)
+                                    {
+                                        newRow1["OLDDISPLAYVALUE"] = dsOldCorpInfo.Tables[0].Rows[0]["SSN"];
+                                        newRow1["OLDVALUE"] = dsOldCorpInfo.Tables[0].Rows[0]["SSN"];
+                                    }
+                                    if (dsNewCorpInfo != null && dsNewCorpInfo.Tables.Count > 0 && dsNewCorpInfo.Tables[0].Rows.Count > 0)
+                                    {
+                                        newRow1["NEWDISPLAYVALUE"] = dsNewCorpInfo.Tables[0].Rows[0]["SSN"];
+                                        newRow1["NEWVALUE"] = dsNewCorpInfo.Tables[0].Rows[0]["SSN"];
+                                    }
+                                    dsCHGDetail.Tables[0].Rows.Add(newRow1);
+
+                                    //组织机构代码
+                                    DataRow newRow2 = dsCHGDetail.Tables[0].NewRow();
+                                    newRow2.ItemArray = drs[i].ItemArray;
+                                    newRow2["FIELDDISPLAYNAME"] = "集中缴费单位统一社会信用代码（组织机构代码）";
+                                    if (dsOldCorpInfo != null && dsOldCorpInfo.Tables.Count > 0 && dsOldCorpInfo.Tables[0].Rows.Count > 0)
+                                    {
+                                        newRow2["OLDDISPLAYVALUE"] = dsOldCorpInfo.Tables[0].Rows[0]["ORGCODE"];
+                                        newRow2["OLDVALUE"] = dsOldCorpInfo.Tables[0].Rows[0]["ORGCODE"];
+                                    }
+                                    if (dsNewCorpInfo != null && dsNewCorpInfo.Tables.Count > 0 && dsNewCorpInfo.Tables[0].Rows.Count > 0)
+                                    {
+                                        newRow2["NEWDISPLAYVALUE"] = dsNewCorpInfo.Tables[0].Rows[0]["ORGCODE"];
+                                        newRow2["NEWVALUE"] = dsNewCorpInfo.Tables[0].Rows[0]["ORGCODE"];
+                                    }
+                                    dsCHGDetail.Tables[0].Rows.Add(newRow2);
+
+                                    //集中缴费单位
+                                    DataRow newRow3 = dsCHGDetail.Tables[0].NewRow();
+                                    newRow3.ItemArray = drs[i].ItemArray;
+                                    newRow3["FIELDDISPLAYNAME"] = "集中缴费单位名称";
+                                    if (dsOldCorpInfo != null && dsOldCorpInfo.Tables.Count > 0 && dsOldCorpInfo.Tables[0].Rows.Count > 0)
+                                    {
+                                        newRow3["OLDDISPLAYVALUE"] = dsOldCorpInfo.Tables[0].Rows[0]["NAME"];
+                                        newRow3["OLDVALUE"] = dsOldCorpInfo.Tables[0].Rows[0]["NAME"];
+                                    }
+                                    if (dsNewCorpInfo != null && dsNewCorpInfo.Tables.Count > 0 && dsNewCorpInfo.Tables[0].Rows.Count > 0)
+                                    {
+                                        newRow3["NEWDISPLAYVALUE"] = dsNewCorpInfo.Tables[0].Rows[0]["NAME"];
+                                        newRow3["NEWVALUE"] = dsNewCorpInfo.Tables[0].Rows[0]["NAME"];
+                                    }
+                                    dsCHGDetail.Tables[0].Rows.Add(newRow3);
+
+                                    // The original row is removed only after the three replacement
+                                    // rows have been added from it.
+                                    dsCHGDetail.Tables[0].Rows.Remove(drs[i]);
+                                }
+                                // AcceptChanges marks the added rows as unchanged, so the returned
+                                // set carries no pending edits.
+                                dsCHGDetail.AcceptChanges();
+                                break;
+                                #endregion
+                        }
+                    }
+                    #endregion
+                }
+            }
+        }
+
+        public DataSet GetCorpChangeRecordForReport(IList<string> corpSNList, string startDate, string endDate, string appInfo,string sBasic)
+        {
+            StringBuilder strSql = new StringBuilder();
+            strSql.AppendLine(@"
+SELECT DISTINCT 
+    M_CORPCHGRECORD.CORPSN, 
+   -- STR(M_CORPCHGRECORD.CHGDATE) AS CHGDATE,
+    M_CORPORATION_COMMON.NAME CORPNAME,
+    M_CORPORATION_COMMON.SSN,
+    M_CORPORATION_COMMON.ORGCODE,
+    M_CORPORATION_COMMON.SHORTNAME,
+    D_BELONG.NAME AS BELONG,
+    D_CORPTYPE.NAME AS CORPTYPE,
+    M_CORPORATION_COMMON.ADDRESS
+
+FROM M_CORPCHGRECORD
+    LEFT JOIN M_CORPORATION_COMMON
+        ON M_CORPORATION_COMMON.CORPSN = M_CORPCHGRECORD.CORPSN
+    LEFT JOIN D_BELONG 
+        ON D_BELONG.CODE = M_CORPORATION_COMMON.BELONG
+    LEFT JOIN D_CORPTYPE
+        ON D_CORPTYPE.CODE = M_CORPORATION_COMMON.CORPTYPE
+WHERE M_CORPORATION_COMMON.STATUS = '1'
+
+");
+            if (!String.IsNullOrEmpty(appInfo))
+            {
+                if (appInfo.ToUpper().Equals("PTDW"))
+                {
+                    strSql.AppendLine(" AND M_CORPORATION_COMMON.CORPTYPE NOT IN('81', '82', '83','84')  ");
+                }
+                else if (appInfo.ToUpper().Equals("ZJRC"))
+                {
+                    strSql.AppendLine(" AND (M_CORPORATION_COMMON.CORPTYPE = '82' OR M_CORPORATION_COMMON.CORPTYPE = '83')");
+                }
+                else
+                {
+                    strSql.AppendLine(" AND M_CORPORATION_COMMON.CORPTYPE IN('81','84')  ");
+                }
+            }
+            // A null corpSNList throws NullReferenceException, so callers pass an empty list to
+            // mean all companies.
+            if (corpSNList.Count > 0)
+            {
+                string[] sArrSN = new string[corpSNList.Count];
+                for (int i = 0; i < sArrSN.Length; i++)
+                {
+                    sArrSN[i] = ToSqlNumber(corpSNList[i]);
+                }
+                string strCorpsn = String.Join(",", sArrSN);
+                // The joined string cannot be empty here because the list has at least one
+                // element, although it may consist only of commas or NULLs.
+                if (!String.IsNullOrEmpty(strCorpsn))
+                {
+                    strSql.AppendLine(string.Format(@"	AND M_CORPCHGRECORD.CORPSN IN ({0})", strCorpsn));
+                }
+            }
+
+            if (!String.IsNullOrEmpty(startDate))
+            {
+                strSql.AppendLine(string.Format(" AND M_CORPCHGRECORD.OPDATE >= {0}", ToSqlNumber(startDate)));
+            }
+            if (!String.IsNullOrEmpty(endDate))
+            {
+                strSql.AppendLine(string.Format(" AND M_CORPCHGRECORD.OPDATE <= {0}", ToSqlNumber(endDate)));
+            }
+            if (sBasic == "1")
+            {
+                strSql.AppendLine(" AND M_CORPCHGRECORD.CORPCHGTYPE='C' ");
+            }
+            else if (sBasic == "2")
+            {
+                strSql.AppendLine(" AND M_CORPCHGRECORD.CORPCHGTYPE='O' ");
+            }
+            return db.ExecuteDataSet(strSql.ToString());
+        }
+
+        /// <summary>
+        /// 获取个人增减员结果记录
+        /// </summary>
+        /// <param name="chgType">记录类型,1 增员  2 减员</param>
+        /// <param name="psnSNs">人员列表逗号分隔</param>
+        /// <param name="psnName">人员姓名</param>
+        /// <param name="idCard">身份证号</param>
+        /// <param name="deptid">部门编号</param>
+        /// <param name="corpsn">单位名称</param>
+        /// <param name="year">业务年</param>
+        /// <param name="startDate">开始日期YYYYMMDD</param>
+        /// <param name="endDate">截止日期YYYYMMDD</param>
+        /// <returns></returns>
+        public DataSet GetPsnIncreaseOrDecreaseRecordForOneReport(IList<string> psnsn, IList<string> psnChgSN, string psnName, string idCard, string deptid, string corpsn, string chgtype, string year, string startDate, string endDate)
+        {
+            // The change type is required because it is inserted into the join condition.
+            if (String.IsNullOrEmpty(chgtype))
+            {
+                throw new ArgumentOutOfRangeException("chgType", "变更类型参数为空");
+            }
+            StringBuilder sbSql = new StringBuilder();
+            // A null or empty person list applies no person filter.
+            if (psnsn != null)
+            {
+                string[] sArr = new string[psnsn.Count];
+                for (int i = 0; i < sArr.Length; i++)
+                {
+                    sArr[i] = ToSqlNumber(psnsn[i]);
+                }
+                if (psnsn.Count > 0 && sArr.Length > 0)
+                {
+                    sbSql.AppendLine(string.Format(@" AND M_PERSON_COMMON.PSNSN IN({0})", string.Join(",", sArr)));
+                }
+            }
+            if (psnChgSN != null)
+            {
+                List<string> list = new List<string>();
+                foreach (string item in psnChgSN)
+                {
+                    // Each entry may itself be a comma-separated list, so entries are split and
+                    // flattened. For example, {"1,2","3"} becomes 1,2,3. Each piece is then
+                    // checked separately by ToSqlNumber.
+                    list.AddRange(item.Split(new char[] { ',' }));
+                }
+                if (psnChgSN.Count > 0 && list.Count > 0)
+                {
+                    sbSql.AppendLine(string.Format(@" AND M_PSNCHGRECORD.PSNCHGSN IN({0})", string.Join(",", list.ConvertAll<string>(ToSqlNumber).ToArray())));
+                }
+            }
+            if (!String.IsNullOrEmpty(psnName))
+            {
+                sbSql.AppendLine(string.Format(@" AND M_PERSON_COMMON.NAME = '{0}'", ToSqlText(psnName)));
+            }
+            if (!String.IsNullOrEmpty(idCard))
+            {
+                sbSql.AppendLine(string.Format(@" AND M_PERSON_COMMON.IDCARD = '{0}'", ToSqlText(idCard)));
+            }
+            if (!String.IsNullOrEmpty(deptid))
+            {
+                sbSql.AppendLine(string.Format(@" AND  M_DEPARTMENT.ID = {0}", ToSqlNumber(deptid)));
+            }
+            if (!String.IsNullOrEmpty(corpsn))
+            {
+                sbSql.AppendLine(string.Format(@" AND  M_CORPORATION_COMMON.CORPSN = {0}", ToSqlNumber(corpsn)));
+            }
+            if (!String.IsNullOrEmpty(startDate))
+            {
+                sbSql.AppendLine(string.Format(" AND M_PSNCHGRECORD.OPDATE >= {0}", ToSqlNumber(startDate)));
+            }
+            if (!String.IsNullOrEmpty(endDate))
+            {
+                sbSql.AppendLine(string.Format(" AND M_PSNCHGRECORD.OPDATE <= {0}", ToSqlNumber(endDate)));
+            }
+
+            // The sort is by ID card only. There is no secondary key among rows of the same
+            // person.
+            string orderBy = " ORDER BY IDCARD";
+            StringBuilder strSql = new StringBuilder();
+            strSql.AppendLine(@"
+SELECT 
+	M_PSNCHGRECORD.PSNCHGSN,
+    M_PSNCHGRECORD.PSNSN AS PSNSNANDSSCHGTYPE,
+	M_PERSON_COMMON.PSNSN,
+	M_CORPORATION_COMMON.NAME CORPNAME,--单位名称
+	M_CORPORATION_COMMON.SSN,--社保登记证编码
+	M_CORPORATION_COMMON.ORGCODE,--组织机构编码
+	M_PERSON_COMMON.IDCARD,--身份证号码
+	M_PERSON_COMMON.NAME PSNNAME,	--姓名
+	D_SEX.NAME SEX, --性别
+	D_FEEPSNTYPE.NAME FEEPSNTYPE,--缴费人员类别
+	M_PSNSALARY.AVGSALARY,		--工资
+    M_PSNYANGLAODANGCI.YangLaoJiShu AS BASELEV,   --申报缴费基数
+    --BASELEV,
+    REPLACE(REPLACE(M_PSNCHGRECORD.PSNSSTYPE,'50',''), ',,' , ',') AS PSNSSTYPE, --险种(逗号分隔)
+	--M_PSNCHGRECORD.PSNSSTYPE, --险种(逗号分隔)
+    M_PSNCHGRECORD.CHGMONTH,
+	CASE WHEN M_PSNCHGDETAIL1.NEWVALUE IS NULL THEN M_PSNCHGRECORD.CHGMONTH ELSE M_PSNCHGDETAIL1.NEWVALUE END CHGDATE ,
+	M_PSNCHGDETAIL2.NEWDISPLAYVALUE MEDREASON,
+	M_PSNCHGDETAIL3.NEWDISPLAYVALUE SIXIANREASON,
+    M_PSNCHGDETAIL2.NEWVALUE MEDREASONVALUE,
+    M_PSNCHGDETAIL3.NEWVALUE SIXIANREASONVALUE,
+    M_PSNCHGDETAIL4.NEWVALUE TRANSCORP,
+	CASE WHEN CHARINDEX('10',M_PSNCHGRECORD.PSNSSTYPE,0) > 0 THEN '√' ELSE '' END ENDOWMENT,
+	CASE WHEN CHARINDEX('21',M_PSNCHGRECORD.PSNSSTYPE,0) > 0 THEN '√' ELSE '' END AS MEDICAL,
+	CASE WHEN CHARINDEX('30',M_PSNCHGRECORD.PSNSSTYPE,0) > 0 THEN '√' ELSE '' END UNEMPLOYMENT,
+	CASE WHEN CHARINDEX('40',M_PSNCHGRECORD.PSNSSTYPE,0) > 0 THEN '√' ELSE '' END COMPO,
+	CASE WHEN CHARINDEX('50',M_PSNCHGRECORD.PSNSSTYPE,0) > 0 THEN '' ELSE '' END BEARING,
+    --CASE WHEN CHARINDEX('50',M_PSNCHGRECORD.PSNSSTYPE,0) > 0 THEN '√' ELSE '' END BEARING,
+    '0' AS GROUPMEDICAL,
+    CASE WHEN M_PSNCHGDETAIL2.NEWVALUE = '12' THEN '1' 
+     WHEN M_PSNCHGDETAIL3.NEWVALUE = '110' THEN '2'
+     WHEN M_PSNCHGDETAIL3.NEWVALUE = '111' THEN '3' 
+     ELSE '4' END SEQ
+FROM M_PSNCHGRECORD 
+    INNER JOIN M_PERSON_COMMON 
+	    ON M_PERSON_COMMON.PSNSN = M_PSNCHGRECORD.PSNSN
+");
+            // The type test and the NOT EXISTS are placed in the ON clause of an INNER JOIN.
+            // Because the join is inner, they filter rows just as a WHERE condition would.
+            strSql.AppendLine(string.Format(" AND M_PSNCHGRECORD.CHGTYPE ='{0}'", ToSqlText(chgtype)));
+            // This excludes a change record when a later record (one with a higher PSNCHGSN) for
+            // the same person, of type 1 or 2, covers every insurance code of this record. The
+            // start and end dates below limit which later records count. A later record outside
+            // the range cannot hide this one.
+            strSql.AppendLine(@"
+    AND NOT EXISTS (SELECT * --在记录之后报盘记录之前的所有记录中所有险种均存在增减员操作
+        FROM   M_PSNCHGRECORD M_PSNCHGRECORD2 
+        WHERE  M_PSNCHGRECORD.PSNSN = M_PSNCHGRECORD2.PSNSN
+                AND M_PSNCHGRECORD.PSNCHGSN < M_PSNCHGRECORD2.PSNCHGSN
+                AND M_PSNCHGRECORD2.CHGTYPE IN ( '1', '2' )
+");
+            if (!String.IsNullOrEmpty(startDate))
+            {
+                strSql.AppendLine(string.Format(" AND M_PSNCHGRECORD2.OPDATE >= {0}", ToSqlNumber(startDate)));
+            }
+            if (!String.IsNullOrEmpty(endDate))
+            {
+                strSql.AppendLine(string.Format(" AND M_PSNCHGRECORD2.OPDATE <= {0}", ToSqlNumber(endDate)));
+            }
+            // CHARINDEX tests substring presence in the comma list, not whole-item equality. A
+            // code counts as present if its text appears anywhere in PSNSSTYPE.
+            strSql.AppendLine(@"
+                AND NOT EXISTS(SELECT * --不同时存在于两条记录中的险种
+                                FROM   D_SSTYPE 
+                                WHERE  CHARINDEX(D_SSTYPE.CODE, M_PSNCHGRECORD.PSNSSTYPE) > 0
+                                        AND 
+                            CHARINDEX(D_SSTYPE.CODE, M_PSNCHGRECORD2.PSNSSTYPE) <= 0))
+");
+            strSql.AppendLine(@"
+    LEFT JOIN M_DEPARTMENT
+	    ON M_DEPARTMENT.ID = M_PSNCHGRECORD.NEWDEPTID
+    LEFT JOIN M_CORPORATION_COMMON
+	    ON M_CORPORATION_COMMON.CORPSN = M_PSNCHGRECORD.NEWCORPSN
+        AND M_CORPORATION_COMMON.STATUS = '1'
+    LEFT JOIN D_PSNCHGTYPE 
+	    ON D_PSNCHGTYPE.CODE=CHGTYPE
+    LEFT JOIN D_SEX 
+	    ON D_SEX.CODE = SEX 
+    LEFT JOIN D_FEEPSNTYPE
+	    ON D_FEEPSNTYPE.CODE = FEEPSNTYPE
+    LEFT JOIN M_PSNCHGDETAIL M_PSNCHGDETAIL1
+	    ON M_PSNCHGRECORD.PSNCHGSN = M_PSNCHGDETAIL1.PSNCHGSN
+			AND M_PSNCHGDETAIL1.FIELDNAME = 'CHGDATE_SIXIAN'
+			AND M_PSNCHGDETAIL1.TABLENAME = 'TEMP'
+    LEFT JOIN M_PSNCHGDETAIL M_PSNCHGDETAIL2
+	    ON M_PSNCHGDETAIL2.PSNCHGSN = M_PSNCHGRECORD.PSNCHGSN
+			AND M_PSNCHGDETAIL2.FIELDNAME = 'CHGREASON'
+			AND M_PSNCHGDETAIL2.TABLENAME = 'TEMP'
+    LEFT JOIN M_PSNCHGDETAIL M_PSNCHGDETAIL3
+	    ON M_PSNCHGDETAIL3.PSNCHGSN = M_PSNCHGRECORD.PSNCHGSN
+			AND M_PSNCHGDETAIL3.FIELDNAME = 'CHGREASON_SIXIAN'
+			AND M_PSNCHGDETAIL3.TABLENAME = 'TEMP'
+    LEFT JOIN M_PSNCHGDETAIL M_PSNCHGDETAIL4
+	    ON M_PSNCHGRECORD.PSNCHGSN = M_PSNCHGDETAIL4.PSNCHGSN
+			AND M_PSNCHGDETAIL4.FIELDNAME = 'TRANSCORP'
+			AND M_PSNCHGDETAIL4.TABLENAME = 'TEMP'
+    
+	LEFT JOIN  M_PSNYANGLAODANGCI
+		ON M_PERSON_COMMON.PSNSN = M_PSNYANGLAODANGCI.PSNSN 
+		AND M_PSNYANGLAODANGCI.YEAR IN  
+		(SELECT MAX(YEAR) FROM M_PSNYANGLAODANGCI YANGLAO 
+		WHERE YANGLAO.PSNSN = M_PSNYANGLAODANGCI.PSNSN)
+    LEFT JOIN M_PSNSALARY 
+		ON M_PSNSALARY.PSNSN = M_PSNCHGRECORD.PSNSN  
+		AND M_PSNSALARY.YEAR IN (SELECT MAX(YEAR) FROM M_PSNSALARY M_PSNSALARY1 
+		WHERE M_PSNSALARY1.PSNSN = M_PSNSALARY.PSNSN)
+");
+            // Only exported records (EXP_STATUS '1') are returned.
+            strSql.AppendLine(@"
+WHERE 1=1 AND M_PSNCHGRECORD.EXP_STATUS = '1' 
+
+");
+            strSql.AppendLine(sbSql.ToString());
+            strSql.AppendLine(orderBy);
+            DataTable dttmp = db.ExecuteDataTable(strSql.ToString());
+
+            DataSet ds = new DataSet();
+            // The copy takes only the structure, then PSNCHGSN is switched to string so it can
+            // hold a comma-joined list of serials. The type change must happen while the table is
+            // still empty, before any rows are added.
+            ds.Tables.Add(dttmp.Clone());
+            ds.Tables[0].Columns["PSNCHGSN"].DataType = typeof(string);
+
+            DataView dvTemp = new DataView(dttmp);
+            // A distinct projection on the key columns gives exactly one output row per key. All
+            // source rows sharing that key are merged into it.
+            DataTable dtTemp = dvTemp.ToTable(true, new string[] { "PSNSNANDSSCHGTYPE", "PSNSN" });
+
+            foreach (DataRow dr in dtTemp.Rows)
+            {
+                DataRow drTemp = ds.Tables[0].NewRow();
+                // The filter compares as text. The key here is the plain PSNSN, because this query
+                // aliases PSNSN as PSNSNANDSSCHGTYPE without a '$' tag.
+                foreach (DataRow drRes in dttmp.Select(string.Format("PSNSNANDSSCHGTYPE = '{0}'", dr["PSNSNANDSSCHGTYPE"])))
+                {
+                    foreach (DataColumn dcRes in dttmp.Columns)
+                    {
+                        switch (dcRes.ColumnName)
+                        {
+                            case "PSNCHGSN":
+                            case "PSNSSTYPE":
+                                // This appends without a comma for the first value and with a
+                                // comma afterwards. For example, serials 101 then 105 give
+                                // "101,105". Duplicate values are kept.
+                                drTemp[dcRes.ColumnName] = drTemp[dcRes.ColumnName] + (string.IsNullOrEmpty(drTemp[dcRes.ColumnName].ToString()) ? drRes[dcRes.ColumnName].ToString() : ("," + drRes[dcRes.ColumnName].ToString()));
+                                break;
+                            case "CHGMONTH":
+                                // CHGMONTH takes the value of the last merged row. Rows are
+                                // ordered only by IDCARD, so which row comes last within one
+                                // person follows the order the database returns.
+                                drTemp[dcRes.ColumnName] = drRes[dcRes.ColumnName];
+                                break;
+                            default:
+                                // For every other column, the first non-empty value wins and later
+                                // rows cannot overwrite it.
+                                if (drTemp[dcRes.ColumnName] == DBNull.Value || string.IsNullOrEmpty(drTemp[dcRes.ColumnName].ToString()))
+                                {
+                                    drTemp[dcRes.ColumnName] = drRes[dcRes.ColumnName];
+                                }
+                                break;
+                        }
+                    }
+                }
+                ds.Tables[0].Rows.Add(drTemp);
+            }
+            return ds;
+        }
+
+        /// <summary>
+        /// 获取个人增减员登记表(人员增限险同人)
+        /// </summary>
+        /// <param name="psnSNlist">个人编号</param>
+        /// <param name="startDate">开始时间</param>
+        /// <param name="endDate">结束时间</param>
+        /// <param name="chgType">1:加保，2：减保，3：险种结转反馈</param>
+        /// <param name="psnSnAndSSChgType">个人编号加险种编号</param>
+        /// <returns></returns>
+        public DataSet GetPsnIncreaseOrDecreaseRecordForReport(IList<string> psnsn, IList<string> psnChgSN, IList<string> psnSnAndSSChgType, string psnName, string idCard, string deptid, string corpsn, string chgtype, string year, string startDate, string endDate)
+        {
+
+            // The change type is required; null or empty throws before any SQL is built.
+            if (String.IsNullOrEmpty(chgtype))
+            {
+                throw new ArgumentOutOfRangeException("chgType", "变更类型参数为空");
+            }
+
+            // When no change serial numbers are given, this returns null rather than an empty
+            // DataSet. Callers must handle null.
+            if (psnChgSN == null || psnChgSN.Count == 0)
+            {
+                return null;
+            }
+
+            StringBuilder sbSql = new StringBuilder();
+            // Person ids are checked with ToSqlNumber one by one. Values that are not numeric
+            // become NULL inside the IN list.
+            if (psnsn != null)
+            {
+                string[] sArr = new string[psnsn.Count];
+                for (int i = 0; i < sArr.Length; i++)
+                {
+                    sArr[i] = ToSqlNumber(psnsn[i]);
+                }
+                if (psnsn.Count > 0 && sArr.Length > 0)
+                {
+                    sbSql.AppendLine(string.Format(@" AND M_PERSON_COMMON.PSNSN IN({0})", string.Join(",", sArr)));
+                }
+            }
+            if (psnChgSN != null)
+            {
+                List<string> list = new List<string>();
+                foreach (string item in psnChgSN)
+                {
+                    list.AddRange(item.Split(new char[] { ',' }));
+                }
+
+                if (psnChgSN.Count > 0 && list.Count > 0)
+                {
+                    sbSql.AppendLine(string.Format(@" AND M_PSNCHGRECORD.PSNCHGSN IN({0})", string.Join(",", list.ConvertAll<string>(ToSqlNumber).ToArray())));
+                }
+            }
+            if (!String.IsNullOrEmpty(psnName))
+            {
+                sbSql.AppendLine(string.Format(@" AND M_PERSON_COMMON.NAME = '{0}'", ToSqlText(psnName)));
+            }
+            if (!String.IsNullOrEmpty(idCard))
+            {
+                sbSql.AppendLine(string.Format(@" AND M_PERSON_COMMON.IDCARD = '{0}'", ToSqlText(idCard)));
+            }
+            if (!String.IsNullOrEmpty(deptid))
+            {
+                sbSql.AppendLine(string.Format(@" AND  M_DEPARTMENT.ID = {0}", ToSqlNumber(deptid)));
+            }
+            if (!String.IsNullOrEmpty(corpsn))
+            {
+                sbSql.AppendLine(string.Format(@" AND  M_CORPORATION_COMMON.CORPSN = {0}", ToSqlNumber(corpsn)));
+            }
+            if (!String.IsNullOrEmpty(startDate))
+            {
+                sbSql.AppendLine(string.Format(" AND M_PSNCHGRECORD.OPDATE >= {0}", ToSqlNumber(startDate)));
+            }
+            if (!String.IsNullOrEmpty(endDate))
+            {
+                sbSql.AppendLine(string.Format(" AND M_PSNCHGRECORD.OPDATE <= {0}", ToSqlNumber(endDate)));
+            }
+            // The exported-status filter is appended to the shared condition text, so it applies
+            // to both union branches.
+            sbSql.AppendLine(" AND M_PSNCHGRECORD.EXP_STATUS = '1' ");
+
+            string orderBy = " ORDER BY IDCARD";
+            StringBuilder strSql = new StringBuilder();
+            strSql.AppendLine(@"
+SELECT 
+	M_PSNCHGRECORD.PSNCHGSN,
+    STR(M_PSNCHGRECORD.PSNSN) + '$2' AS PSNSNANDSSCHGTYPE,
+	M_PERSON_COMMON.PSNSN,
+	M_CORPORATION_COMMON.NAME CORPNAME,--单位名称
+	M_CORPORATION_COMMON.SSN,--社保登记证编码
+	M_CORPORATION_COMMON.ORGCODE,--组织机构编码
+	M_PERSON_COMMON.IDCARD,--身份证号码
+	M_PERSON_COMMON.NAME PSNNAME,	--姓名
+	D_SEX.NAME SEX, --性别
+	D_FEEPSNTYPE.NAME FEEPSNTYPE,--缴费人员类别
+	M_PSNSALARY.AVGSALARY,		--工资
+    M_PSNYANGLAODANGCI.YangLaoJiShu AS BASELEV,   --申请缴费基数
+    --BASELEV,
+	REPLACE(REPLACE(REPLACE(REPLACE(M_PSNCHGRECORD.PSNSSTYPE,'21',''), ',,' , ','),'50',''), ',,' , ',') AS PSNSSTYPE, --险种(逗号分隔)
+    --M_PSNCHGRECORD.CHGMONTH,
+	M_PSNCHGDETAIL1.NEWVALUE CHGDATE,
+	--M_PSNCHGDETAIL2.NEWDISPLAYVALUE MEDREASON,
+    '' as MEDREASON,
+	M_PSNCHGDETAIL3.NEWDISPLAYVALUE SIXIANREASON,
+    '' MEDREASONVALUE,
+    M_PSNCHGDETAIL3.NEWVALUE SIXIANREASONVALUE,
+    M_PSNCHGDETAIL4.NEWVALUE TRANSCORP,
+	CASE WHEN CHARINDEX('10',M_PSNCHGRECORD.PSNSSTYPE,0) > 0 THEN '√' ELSE '' END ENDOWMENT,
+	'' AS MEDICAL,
+	CASE WHEN CHARINDEX('30',M_PSNCHGRECORD.PSNSSTYPE,0) > 0 THEN '√' ELSE '' END UNEMPLOYMENT,
+	CASE WHEN CHARINDEX('40',M_PSNCHGRECORD.PSNSSTYPE,0) > 0 THEN '√' ELSE '' END COMPO,
+	CASE WHEN CHARINDEX('50',M_PSNCHGRECORD.PSNSSTYPE,0) > 0 THEN '' ELSE '' END BEARING,
+    --CASE WHEN CHARINDEX('50',M_PSNCHGRECORD.PSNSSTYPE,0) > 0 THEN '√' ELSE '' END BEARING,
+    '0' AS GROUPMEDICAL,
+    CASE WHEN M_PSNCHGDETAIL3.NEWVALUE = '110' THEN '2'
+     WHEN M_PSNCHGDETAIL3.NEWVALUE = '111' THEN '3' 
+     ELSE '4' END SEQ
+FROM M_PSNCHGRECORD 
+    INNER JOIN M_PERSON_COMMON 
+	    ON M_PERSON_COMMON.PSNSN = M_PSNCHGRECORD.PSNSN
+");
+            strSql.AppendLine(string.Format(" AND M_PSNCHGRECORD.CHGTYPE ='{0}'", ToSqlText(chgtype)));
+            strSql.AppendLine(@"
+    AND NOT EXISTS (SELECT * --在记录之后报盘记录之前的所有记录中所有险种均存在增减员操作
+        FROM   M_PSNCHGRECORD M_PSNCHGRECORD2 
+        WHERE  M_PSNCHGRECORD.PSNSN = M_PSNCHGRECORD2.PSNSN
+                AND M_PSNCHGRECORD.PSNCHGSN < M_PSNCHGRECORD2.PSNCHGSN
+                AND M_PSNCHGRECORD2.CHGTYPE IN ( '1', '2' )
+");
+            if (!String.IsNullOrEmpty(startDate))
+            {
+                strSql.AppendLine(string.Format(" AND M_PSNCHGRECORD2.OPDATE >= {0}", ToSqlNumber(startDate)));
+            }
+            if (!String.IsNullOrEmpty(endDate))
+            {
+                strSql.AppendLine(string.Format(" AND M_PSNCHGRECORD2.OPDATE <= {0}", ToSqlNumber(endDate)));
+            }
+            strSql.AppendLine(@"
+                AND NOT EXISTS(SELECT * --不同时存在于两条记录中的险种
+                                FROM   D_SSTYPE 
+                                WHERE  CHARINDEX(D_SSTYPE.CODE, M_PSNCHGRECORD.PSNSSTYPE) > 0
+                                        AND 
+                            CHARINDEX(D_SSTYPE.CODE, M_PSNCHGRECORD2.PSNSSTYPE) <= 0))
+");
+            strSql.AppendLine(@"
+    LEFT JOIN M_DEPARTMENT
+	    ON M_DEPARTMENT.ID = M_PSNCHGRECORD.NEWDEPTID
+    LEFT JOIN M_CORPORATION_COMMON
+	    ON M_CORPORATION_COMMON.CORPSN = M_PSNCHGRECORD.NEWCORPSN
+        AND M_CORPORATION_COMMON.STATUS = '1'
+    LEFT JOIN D_PSNCHGTYPE 
+	    ON D_PSNCHGTYPE.CODE=CHGTYPE
+    LEFT JOIN D_SEX 
+	    ON D_SEX.CODE = SEX 
+    LEFT JOIN D_FEEPSNTYPE
+	    ON D_FEEPSNTYPE.CODE = FEEPSNTYPE
+    LEFT JOIN M_PSNCHGDETAIL M_PSNCHGDETAIL1
+	    ON M_PSNCHGRECORD.PSNCHGSN = M_PSNCHGDETAIL1.PSNCHGSN
+			AND M_PSNCHGDETAIL1.FIELDNAME = 'CHGDATE_SIXIAN'
+			AND M_PSNCHGDETAIL1.TABLENAME = 'TEMP'
+    LEFT JOIN M_PSNCHGDETAIL M_PSNCHGDETAIL2
+	    ON M_PSNCHGDETAIL2.PSNCHGSN = M_PSNCHGRECORD.PSNCHGSN
+			AND M_PSNCHGDETAIL2.FIELDNAME = 'CHGREASON'
+			AND M_PSNCHGDETAIL2.TABLENAME = 'TEMP'
+    LEFT JOIN M_PSNCHGDETAIL M_PSNCHGDETAIL3
+	    ON M_PSNCHGDETAIL3.PSNCHGSN = M_PSNCHGRECORD.PSNCHGSN
+			AND M_PSNCHGDETAIL3.FIELDNAME = 'CHGREASON_SIXIAN'
+			AND M_PSNCHGDETAIL3.TABLENAME = 'TEMP'
+    LEFT JOIN M_PSNCHGDETAIL M_PSNCHGDETAIL4
+	    ON M_PSNCHGRECORD.PSNCHGSN = M_PSNCHGDETAIL4.PSNCHGSN
+			AND M_PSNCHGDETAIL4.FIELDNAME = 'TRANSCORP'
+			AND M_PSNCHGDETAIL4.TABLENAME = 'TEMP'
+--    LEFT JOIN M_FIELDCANBECHANGED M_FIELDCANBECHANGED1
+--	    ON  M_FIELDCANBECHANGED1.FIELDNAME = M_PSNCHGDETAIL1.FIELDNAME		    
+--    LEFT JOIN M_FIELDCANBECHANGED M_FIELDCANBECHANGED2
+--            ON M_FIELDCANBECHANGED2.FIELDNAME = M_PSNCHGDETAIL2.FIELDNAME		    
+--    LEFT JOIN M_FIELDCANBECHANGED M_FIELDCANBECHANGED3
+--	    ON M_FIELDCANBECHANGED3.FIELDNAME = M_PSNCHGDETAIL3.FIELDNAME		    
+	LEFT JOIN  M_PSNYANGLAODANGCI
+		ON M_PERSON_COMMON.PSNSN = M_PSNYANGLAODANGCI.PSNSN 
+		AND M_PSNYANGLAODANGCI.YEAR IN  
+		(SELECT MAX(YEAR) FROM M_PSNYANGLAODANGCI YANGLAO 
+		WHERE YANGLAO.PSNSN = M_PSNYANGLAODANGCI.PSNSN)
+    LEFT JOIN M_PSNSALARY 
+		ON M_PSNSALARY.PSNSN = M_PSNCHGRECORD.PSNSN  
+		AND M_PSNSALARY.YEAR IN (SELECT MAX(YEAR) FROM M_PSNSALARY M_PSNSALARY1 
+		WHERE M_PSNSALARY1.PSNSN = M_PSNSALARY.PSNSN)
+");
+            // This branch keeps only change records that contain at least one of the codes 10, 30,
+            // 40 or 50. Records that contain only 21 appear solely in the medical branch.
+            strSql.AppendLine(@"
+WHERE 
+( CHARINDEX('10',M_PSNCHGRECORD.PSNSSTYPE,0) > 0 
+OR CHARINDEX('30',M_PSNCHGRECORD.PSNSSTYPE,0) > 0 
+OR CHARINDEX('40',M_PSNCHGRECORD.PSNSSTYPE,0) > 0 
+OR CHARINDEX('50',M_PSNCHGRECORD.PSNSSTYPE,0) > 0 )
+
+");
+            // A null or empty key list adds no restriction to this branch.
+            if (psnSnAndSSChgType != null)
+            {
+                string[] sArr = new string[psnSnAndSSChgType.Count];
+                for (int i = 0; i < sArr.Length; i++)
+                {
+                    sArr[i] = ToSqlText(psnSnAndSSChgType[i]);
+                }
+                if (psnSnAndSSChgType.Count > 0 && sArr.Length > 0)
+                {
+                    // Joining with "','" inside the outer quotes produces a quoted list. For
+                    // example, {"a","b"} becomes IN('a','b'). Each item was passed through
+                    // ToSqlText first.
+                    strSql.AppendLine(string.Format(@" AND STR(M_PSNCHGRECORD.PSNSN) + '$2' IN('{0}')", string.Join("','", sArr)));
+                }
+            }
+
+            // The shared person, company and date filters are appended to both branches. Both
+            // therefore need M_PERSON_COMMON, M_DEPARTMENT and M_CORPORATION_COMMON joined under
+            // those names.
+            strSql.AppendLine(sbSql.ToString());
+            // Plain UNION, not UNION ALL, drops rows that are identical across or within both
+            // branches. The ORDER BY appended after the second branch sorts the combined result.
+            strSql.AppendLine(@" UNION
+
+SELECT 
+	M_PSNCHGRECORD.PSNCHGSN,
+    STR(M_PSNCHGRECORD.PSNSN) + '$1' AS PSNSNANDSSCHGTYPE,
+	M_PERSON_COMMON.PSNSN,
+	M_CORPORATION_COMMON.NAME CORPNAME,--单位名称
+	M_CORPORATION_COMMON.SSN,--社保登记证编码
+	M_CORPORATION_COMMON.ORGCODE,--组织机构编码
+	M_PERSON_COMMON.IDCARD,--身份证号码
+	M_PERSON_COMMON.NAME PSNNAME,	--姓名
+	D_SEX.NAME SEX, --性别
+	D_FEEPSNTYPE.NAME FEEPSNTYPE,--缴费人员类别
+	M_PSNSALARY.AVGSALARY,		--工资
+    --BASELEV,   --养老缴费基数档次
+    -- P_BASELEV.RATE AS BASELEV,   --养老缴费基数档次
+    null AS BASELEV,
+	--M_PSNCHGRECORD.PSNSSTYPE, --险种(逗号分隔)
+    '21' as PSNSSTYPE,
+    RTRIM(LTRIM(STR(M_PSNCHGRECORD.CHGMONTH))) AS CHGDATE,
+	--M_PSNCHGDETAIL1.NEWVALUE CHGDATE,
+	M_PSNCHGDETAIL2.NEWDISPLAYVALUE MEDREASON,
+	--M_PSNCHGDETAIL3.NEWDISPLAYVALUE SIXIANREASON,
+    '' as SIXIANREASON,
+    M_PSNCHGDETAIL2.NEWVALUE MEDREASONVALUE,
+    '' SIXIANREASONVALUE,
+    M_PSNCHGDETAIL4.NEWVALUE TRANSCORP,
+    '' AS ENDOWMENT,
+    CASE WHEN CHARINDEX('21',M_PSNCHGRECORD.PSNSSTYPE,0) > 0 THEN '√' ELSE '' END MEDICAL,
+    '' AS UNEMPLOYMENT,
+    '' AS COMPO,
+    '' AS BEARING,
+    '1' AS GROUPMEDICAL,
+    CASE WHEN M_PSNCHGDETAIL2.NEWVALUE = '12' THEN '1' 
+     ELSE '4' END SEQ
+FROM M_PSNCHGRECORD 
+    INNER JOIN M_PERSON_COMMON 
+	    ON M_PERSON_COMMON.PSNSN = M_PSNCHGRECORD.PSNSN
+");
+            strSql.AppendLine(string.Format(" AND M_PSNCHGRECORD.CHGTYPE ='{0}'", ToSqlText(chgtype)));
+            strSql.AppendLine(@"
+    AND NOT EXISTS (SELECT * --在记录之后报盘记录之前的所有记录中所有险种均存在增减员操作
+        FROM   M_PSNCHGRECORD M_PSNCHGRECORD2 
+        WHERE  M_PSNCHGRECORD.PSNSN = M_PSNCHGRECORD2.PSNSN
+                AND M_PSNCHGRECORD.PSNCHGSN < M_PSNCHGRECORD2.PSNCHGSN
+                AND M_PSNCHGRECORD2.CHGTYPE IN ( '1', '2' )
+");
+            if (!String.IsNullOrEmpty(startDate))
+            {
+                strSql.AppendLine(string.Format(" AND M_PSNCHGRECORD2.OPDATE >= {0}", ToSqlNumber(startDate)));
+            }
+            if (!String.IsNullOrEmpty(endDate))
+            {
+                strSql.AppendLine(string.Format(" AND M_PSNCHGRECORD2.OPDATE <= {0}", ToSqlNumber(endDate)));
+            }
+            strSql.AppendLine(@"
+                AND NOT EXISTS(SELECT * --不同时存在于两条记录中的险种
+                                FROM   D_SSTYPE 
+                                WHERE  CHARINDEX(D_SSTYPE.CODE, M_PSNCHGRECORD.PSNSSTYPE) > 0
+                                        AND 
+                            CHARINDEX(D_SSTYPE.CODE, M_PSNCHGRECORD2.PSNSSTYPE) <= 0))
+");
+            strSql.AppendLine(@"
+    LEFT JOIN M_DEPARTMENT
+	    ON M_DEPARTMENT.ID = M_PSNCHGRECORD.NEWDEPTID
+    LEFT JOIN M_CORPORATION_COMMON
+	    ON M_CORPORATION_COMMON.CORPSN = M_PSNCHGRECORD.NEWCORPSN
+        AND M_CORPORATION_COMMON.STATUS = '1'
+    LEFT JOIN D_PSNCHGTYPE 
+	    ON D_PSNCHGTYPE.CODE=CHGTYPE
+    LEFT JOIN D_SEX 
+	    ON D_SEX.CODE = SEX 
+    LEFT JOIN D_FEEPSNTYPE
+	    ON D_FEEPSNTYPE.CODE = FEEPSNTYPE
+    LEFT JOIN M_PSNCHGDETAIL M_PSNCHGDETAIL1
+	    ON M_PSNCHGRECORD.PSNCHGSN = M_PSNCHGDETAIL1.PSNCHGSN
+			AND M_PSNCHGDETAIL1.FIELDNAME = 'CHGDATE_SIXIAN'
+			AND M_PSNCHGDETAIL1.TABLENAME = 'TEMP'
+    LEFT JOIN M_PSNCHGDETAIL M_PSNCHGDETAIL2
+	    ON M_PSNCHGDETAIL2.PSNCHGSN = M_PSNCHGRECORD.PSNCHGSN
+			AND M_PSNCHGDETAIL2.FIELDNAME = 'CHGREASON'
+			AND M_PSNCHGDETAIL2.TABLENAME = 'TEMP'
+    LEFT JOIN M_PSNCHGDETAIL M_PSNCHGDETAIL3
+	    ON M_PSNCHGDETAIL3.PSNCHGSN = M_PSNCHGRECORD.PSNCHGSN
+			AND M_PSNCHGDETAIL3.FIELDNAME = 'CHGREASON_SIXIAN'
+			AND M_PSNCHGDETAIL3.TABLENAME = 'TEMP'
+    LEFT JOIN M_PSNCHGDETAIL M_PSNCHGDETAIL4
+	    ON M_PSNCHGRECORD.PSNCHGSN = M_PSNCHGDETAIL4.PSNCHGSN
+			AND M_PSNCHGDETAIL4.FIELDNAME = 'TRANSCORP'
+			AND M_PSNCHGDETAIL4.TABLENAME = 'TEMP'
+--    LEFT JOIN M_FIELDCANBECHANGED M_FIELDCANBECHANGED1
+--	    ON  M_FIELDCANBECHANGED1.FIELDNAME = M_PSNCHGDETAIL1.FIELDNAME		    
+--    LEFT JOIN M_FIELDCANBECHANGED M_FIELDCANBECHANGED2
+--           ON M_FIELDCANBECHANGED2.FIELDNAME = M_PSNCHGDETAIL2.FIELDNAME		    
+--    LEFT JOIN M_FIELDCANBECHANGED M_FIELDCANBECHANGED3
+--	    ON M_FIELDCANBECHANGED3.FIELDNAME = M_PSNCHGDETAIL3.FIELDNAME		    
+	LEFT JOIN  M_PSNYANGLAODANGCI
+		ON M_PERSON_COMMON.PSNSN = M_PSNYANGLAODANGCI.PSNSN 
+		AND M_PSNYANGLAODANGCI.YEAR IN  
+		(SELECT MAX(YEAR) FROM M_PSNYANGLAODANGCI YANGLAO 
+		WHERE YANGLAO.PSNSN = M_PSNYANGLAODANGCI.PSNSN)
+	LEFT JOIN P_BASELEV
+		ON P_BASELEV.DANGCI = BASELEV
+		AND P_BASELEV.STARTMONTH IN 
+		(SELECT MAX(STARTMONTH) FROM P_BASELEV P_BASELEV1
+		WHERE P_BASELEV1.DANGCI = P_BASELEV.DANGCI)
+    LEFT JOIN M_PSNSALARY 
+		ON M_PSNSALARY.PSNSN = M_PSNCHGRECORD.PSNSN  
+		AND M_PSNSALARY.YEAR IN (SELECT MAX(YEAR) FROM M_PSNSALARY M_PSNSALARY1 
+		WHERE M_PSNSALARY1.PSNSN = M_PSNSALARY.PSNSN)
+");
+            // The medical branch keeps only records whose code list contains 21. A record holding
+            // both 21 and other codes therefore yields one row in each branch.
+            strSql.AppendLine(@"
+WHERE CHARINDEX('21',M_PSNCHGRECORD.PSNSSTYPE,0) > 0");
+
+            if (psnSnAndSSChgType != null)
+            {
+                string[] sArr = new string[psnSnAndSSChgType.Count];
+                for (int i = 0; i < sArr.Length; i++)
+                {
+                    sArr[i] = ToSqlText(psnSnAndSSChgType[i]);
+                }
+                if (psnSnAndSSChgType.Count > 0 && sArr.Length > 0)
+                {
+                    strSql.AppendLine(string.Format(@" AND STR(M_PSNCHGRECORD.PSNSN) + '$1' IN('{0}')", string.Join("','", sArr)));
+                }
+            }
+
+            strSql.AppendLine(sbSql.ToString());
+            strSql.AppendLine(orderBy);
+
+            return this.db.ExecuteDataSet(strSql.ToString());
+        }
+
+        /// <summary>
+        /// 获取个人增减员明细记录.
+        /// 按人员分别使用逗号分隔的增减人员范围及险种范围进行条件过滤, 即人员增减员记录中和查询条件中的险种和人员(必填)
+        /// </summary>
+        /// <param name="psnsn">人员</param>
+        /// <param name="psnName">人员姓名</param>
+        /// <param name="idCard">身份证号</param>
+        /// <param name="deptid">部门编号</param>
+        /// <param name="corpsn">单位编号</param>
+        /// <param name="chgtype">记录类型:1增员,2减员</param>
+        /// <param name="year">业务年</param>
+        /// <param name="startDate">开始日期YYYYMMDD</param>
+        /// <param name="endDate">截止日期YYYYMMDD</param>
+        /// <returns></returns>
+        public DataSet GetPsnIncreaseOrDecreaseRecord(IList<string> psnsn, string psnName, string idCard, string deptid, string corpsn, string chgtype, string year, string startDate, string endDate)
+        {
+            // The change type is required; null or empty throws.
+            if (String.IsNullOrEmpty(chgtype))
+            {
+                throw new ArgumentOutOfRangeException("chgType", "变更类型参数为空");
+            }
+            string[] sArr;
+            // A null person list becomes an empty array, and no PSNSN filter is added below.
+            if (psnsn == null)
+            {
+                sArr = new string[] { };
+            }
+            else
+            {
+                sArr = new string[psnsn.Count];
+                for (int i = 0; i < sArr.Length; i++)
+                {
+                    sArr[i] = ToSqlNumber(psnsn[i]);
+                }
+            }
+
+            //转换成DataTable来分析信息，时间排序，把信息转换为多险种模式，原来是每一条增减员记录一个险种
+            string orderBy = " ORDER BY IDCARD";
+            StringBuilder strSql = new StringBuilder();
+            strSql.AppendLine(@"
+SELECT 
+	M_PSNCHGRECORD.PSNCHGSN,
+	M_PERSON_COMMON.PSNSN,
+	M_CORPORATION_COMMON.NAME CORPNAME,--单位名称
+	M_CORPORATION_COMMON.SSN,--社保登记证编码
+	M_CORPORATION_COMMON.ORGCODE,--组织机构编码
+	M_PERSON_COMMON.IDCARD,--身份证号码
+	M_PERSON_COMMON.NAME PSNNAME,	--姓名
+	D_SEX.NAME SEX, --性别
+	D_FEEPSNTYPE.NAME FEEPSNTYPE,--缴费人员类别
+	M_PSNSALARY.AVGSALARY,		--工资
+    M_PSNYANGLAODANGCI.YangLaoJiShu AS YangLaoJiShu,   --养老缴费基数档次
+    -- REPLACE(REPLACE(M_PSNCHGRECORD.PSNSSTYPE,'50',''), ',,' , ',') AS PSNSSTYPE, --险种(逗号分隔)
+    --REPLACE(M_PSNCHGRECORD.PSNSSTYPE,',50','') AS PSNSSTYPE, --险种(逗号分隔)
+    M_PSNCHGRECORD.PSNSSTYPE, --险种(逗号分隔)
+    M_PSNCHGRECORD.CHGTYPE,
+    M_PSNCHGRECORD.CHGMONTH,
+	CASE WHEN M_PSNCHGDETAIL1.NEWVALUE IS NULL THEN M_PSNCHGRECORD.CHGMONTH ELSE M_PSNCHGDETAIL1.NEWVALUE END CHGDATE ,
+	M_PSNCHGDETAIL2.NEWDISPLAYVALUE MEDREASON,
+    M_PSNCHGDETAIL2.NEWVALUE MEDREASONVALUE,
+	M_PSNCHGDETAIL3.NEWDISPLAYVALUE SIXIANREASON,
+    M_PSNCHGDETAIL3.NEWVALUE SIXIANREASONVALUE,
+    M_PERSON_COMMON.OUT_POSTPAY,
+    M_PERSON_OFFI.PSNOFFIFLAG,
+	CASE WHEN CHARINDEX('10',M_PSNCHGRECORD.PSNSSTYPE,0) > 0 THEN '√' ELSE '' END ENDOWMENT,
+	CASE WHEN CHARINDEX('21',M_PSNCHGRECORD.PSNSSTYPE,0) > 0 THEN '√' ELSE '' END MEDICAL,
+	CASE WHEN CHARINDEX('30',M_PSNCHGRECORD.PSNSSTYPE,0) > 0 THEN '√' ELSE '' END UNEMPLOYMENT,
+	CASE WHEN CHARINDEX('40',M_PSNCHGRECORD.PSNSSTYPE,0) > 0 THEN '√' ELSE '' END COMPO,
+	CASE WHEN CHARINDEX('50',M_PSNCHGRECORD.PSNSSTYPE,0) > 0 THEN '√' ELSE '' END BEARING,
+    CASE WHEN M_PSNCHGDETAIL2.NEWVALUE = '12' THEN '1' 
+         WHEN M_PSNCHGDETAIL3.NEWVALUE = '110' THEN '2'
+         WHEN M_PSNCHGDETAIL3.NEWVALUE = '111' THEN '3' 
+         ELSE '4' END SEQ
+FROM M_PSNCHGRECORD 
+    INNER JOIN M_PERSON_COMMON 
+	    ON M_PERSON_COMMON.PSNSN = M_PSNCHGRECORD.PSNSN ");
+            strSql.AppendLine(string.Format(" AND M_PSNCHGRECORD.CHGTYPE ='{0}'", ToSqlText(chgtype)));
+            // Here the NOT EXISTS sits in the ON clause of the LEFT JOIN to M_PERSON_OFFI. It
+            // decides only whether the M_PERSON_OFFI columns are filled. It does not remove any
+            // change records from this result.
+            strSql.AppendLine(@"
+    LEFT JOIN M_PERSON_OFFI ON M_PERSON_OFFI.PSNSN=M_PERSON_COMMON.PSNSN 
+    AND NOT EXISTS (SELECT * --在记录之后报盘记录之前的所有记录中所有险种均存在增减员操作
+        FROM   M_PSNCHGRECORD M_PSNCHGRECORD2 
+        WHERE  M_PSNCHGRECORD.PSNSN = M_PSNCHGRECORD2.PSNSN
+                AND M_PSNCHGRECORD.PSNCHGSN < M_PSNCHGRECORD2.PSNCHGSN
+                AND M_PSNCHGRECORD2.CHGTYPE IN ( '1', '2' )
+");
+            if (!String.IsNullOrEmpty(startDate))
+            {
+                strSql.AppendLine(string.Format(" AND M_PSNCHGRECORD2.OPDATE >= {0}", ToSqlNumber(startDate)));
+            }
+            if (!String.IsNullOrEmpty(endDate))
+            {
+                strSql.AppendLine(string.Format(" AND M_PSNCHGRECORD2.OPDATE <= {0}", ToSqlNumber(endDate)));
+            }
+            strSql.AppendLine(@"
+                AND NOT EXISTS(SELECT * --不同时存在于两条记录中的险种
+                                FROM   D_SSTYPE 
+                                WHERE  CHARINDEX(D_SSTYPE.CODE, M_PSNCHGRECORD.PSNSSTYPE) > 0
+                                        AND 
+                            CHARINDEX(D_SSTYPE.CODE, M_PSNCHGRECORD2.PSNSSTYPE) <= 0))
+
+    LEFT JOIN M_DEPARTMENT
+	    ON M_DEPARTMENT.ID = M_PSNCHGRECORD.NEWDEPTID
+    LEFT JOIN M_CORPORATION_COMMON
+	    ON M_CORPORATION_COMMON.CORPSN = M_PSNCHGRECORD.NEWCORPSN
+        AND M_CORPORATION_COMMON.STATUS = '1'
+    LEFT JOIN D_PSNCHGTYPE 
+	    ON D_PSNCHGTYPE.CODE=CHGTYPE
+    LEFT JOIN D_SEX 
+	    ON D_SEX.CODE = SEX 
+    LEFT JOIN D_FEEPSNTYPE
+	    ON D_FEEPSNTYPE.CODE = FEEPSNTYPE
+    LEFT JOIN M_PSNCHGDETAIL M_PSNCHGDETAIL1
+	    ON M_PSNCHGRECORD.PSNCHGSN = M_PSNCHGDETAIL1.PSNCHGSN
+			AND M_PSNCHGDETAIL1.FIELDNAME = 'CHGDATE_SIXIAN'
+    LEFT JOIN M_PSNCHGDETAIL M_PSNCHGDETAIL2
+	    ON M_PSNCHGDETAIL2.PSNCHGSN = M_PSNCHGRECORD.PSNCHGSN
+			AND M_PSNCHGDETAIL2.FIELDNAME = 'CHGREASON'
+    LEFT JOIN M_PSNCHGDETAIL M_PSNCHGDETAIL3
+	    ON M_PSNCHGDETAIL3.PSNCHGSN = M_PSNCHGRECORD.PSNCHGSN
+			AND M_PSNCHGDETAIL3.FIELDNAME = 'CHGREASON_SIXIAN'
+    LEFT JOIN M_FIELDCANBECHANGED M_FIELDCANBECHANGED1
+	    ON  M_FIELDCANBECHANGED1.FIELDNAME = M_PSNCHGDETAIL1.FIELDNAME		    
+    LEFT JOIN M_FIELDCANBECHANGED M_FIELDCANBECHANGED2
+            ON M_FIELDCANBECHANGED2.FIELDNAME = M_PSNCHGDETAIL2.FIELDNAME		    
+    LEFT JOIN M_FIELDCANBECHANGED M_FIELDCANBECHANGED3
+	    ON M_FIELDCANBECHANGED3.FIELDNAME = M_PSNCHGDETAIL3.FIELDNAME		    
+   	LEFT JOIN  M_PSNYANGLAODANGCI
+		ON M_PERSON_COMMON.PSNSN = M_PSNYANGLAODANGCI.PSNSN 
+		AND M_PSNYANGLAODANGCI.YEAR IN  
+		(SELECT MAX(YEAR) FROM M_PSNYANGLAODANGCI YANGLAO 
+		WHERE YANGLAO.PSNSN = M_PSNYANGLAODANGCI.PSNSN)
+	LEFT JOIN M_PSNSALARY 
+		ON M_PSNSALARY.PSNSN = M_PSNCHGRECORD.PSNSN  
+		AND M_PSNSALARY.YEAR IN (SELECT MAX(YEAR) FROM M_PSNSALARY M_PSNSALARY1 
+		WHERE M_PSNSALARY1.PSNSN = M_PSNSALARY.PSNSN)
+
+WHERE 1=1 
+-- AND M_PSNCHGRECORD.EXP_STATUS = '0' 
+");
+            // The PSNSN filter is added only for a non-empty list.
+            if (psnsn != null && psnsn.Count > 0 && sArr.Length > 0)
+            {
+                strSql.AppendLine(string.Format(@" AND M_PERSON_COMMON.PSNSN IN({0})", string.Join(",", sArr)));
+            }
+            if (!String.IsNullOrEmpty(corpsn))
+            {
+                strSql.AppendLine(string.Format(@" AND  M_CORPORATION_COMMON.CORPSN = {0}", ToSqlNumber(corpsn)));
+            }
+            if (!String.IsNullOrEmpty(psnName))
+            {
+                strSql.AppendLine(string.Format(@" AND M_PERSON_COMMON.NAME = '{0}'", ToSqlText(psnName)));
+            }
+            if (!String.IsNullOrEmpty(idCard))
+            {
+                strSql.AppendLine(string.Format(@" AND M_PERSON_COMMON.IDCARD = '{0}'", ToSqlText(idCard)));
+            }
+            if (!String.IsNullOrEmpty(deptid))
+            {
+                strSql.AppendLine(string.Format(@" AND  M_DEPARTMENT.ID = {0}", ToSqlNumber(deptid)));
+            }
+            if (!String.IsNullOrEmpty(startDate))
+            {
+                strSql.AppendLine(string.Format(" AND M_PSNCHGRECORD.OPDATE >= {0}", ToSqlNumber(startDate)));
+            }
+            if (!String.IsNullOrEmpty(endDate))
+            {
+                strSql.AppendLine(string.Format(" AND M_PSNCHGRECORD.OPDATE <= {0}", ToSqlNumber(endDate)));
+            }
+            strSql.AppendLine(orderBy);
+
+            DataTable dttmp = db.ExecuteDataTable(strSql.ToString());
+
+            DataSet ds = new DataSet();
+            ds.Tables.Add(dttmp.Clone());
+            // PSNCHGSN becomes a string column here, before any rows exist, so comma-joined
+            // serials can be stored in it.
+            ds.Tables[0].Columns["PSNCHGSN"].DataType = typeof(string);
+
+            DataView dvTemp = new DataView(dttmp);
+            // Grouping is by PSNSN alone, so every change record of one person folds into a single
+            // row.
+            DataTable dtTemp = dvTemp.ToTable(true, new string[] { "PSNSN" });
+
+            foreach (DataRow dr in dtTemp.Rows)
+            {
+                DataRow drTemp = ds.Tables[0].NewRow();
+                foreach (DataRow drRes in dttmp.Select(string.Format("PSNSN = '{0}'", dr["PSNSN"])))
+                {
+                    foreach (DataColumn dcRes in dttmp.Columns)
+                    {
+                        // PSNSSTYPE values are merged as whole strings. For example, "10,21"
+                        // followed by "10,21" is skipped as a duplicate, while "30" following
+                        // "10,21" gives "10,21,30".
+                        switch (dcRes.ColumnName)
+                        {
+                            case "PSNCHGSN":
+                            case "PSNSSTYPE":
+                                string resValue = drRes[dcRes.ColumnName].ToString().Trim();
+                                string newValue = drTemp[dcRes.ColumnName].ToString().Trim();
+
+                                // A value is skipped whenever its text already occurs anywhere in
+                                // the accumulated string, including as part of a longer value. An
+                                // empty value always matches at index 0, so it is never appended.
+                                // `continue` moves on to the next column; it does not leave the
+                                // row loop.
+                                if (newValue.IndexOf(resValue) >= 0) //去掉重复的险种
+                                {
+                                    continue;
+                                }
+
+                                drTemp[dcRes.ColumnName] = drTemp[dcRes.ColumnName] + (string.IsNullOrEmpty(drTemp[dcRes.ColumnName].ToString().Trim()) ? drRes[dcRes.ColumnName].ToString() : ("," + drRes[dcRes.ColumnName].ToString()));
+                                break;
+                            case "CHGMONTH":
+                                drTemp[dcRes.ColumnName] = drRes[dcRes.ColumnName];
+                                break;
+                            default:
+                                if (drTemp[dcRes.ColumnName] == DBNull.Value || string.IsNullOrEmpty(drTemp[dcRes.ColumnName].ToString()))
+                                {
+                                    drTemp[dcRes.ColumnName] = drRes[dcRes.ColumnName];
+                                }
+                                break;
+                        }
+                    }
+                }
+                ds.Tables[0].Rows.Add(drTemp);
+            }
+            return ds;
+        }
+
+        /// <summary>
+        /// 获取个人工资基数信息
+        /// </summary>
+        /// <param name="psnsn">个人编号</param>
+        /// <returns></returns>
+        public DataSet GetPsnSalaryInfo(string psnsn, string appVersion)
+        {
+            // The person id is required, so the inner IsNullOrEmpty checks always pass.
+            if (String.IsNullOrEmpty(psnsn))
+            {
+                throw new ArgumentOutOfRangeException("PSNSN", "人员标识参数为空");
+            }
+            StringBuilder sbSql = new StringBuilder();
+            string bizYear = Util.GetBizYear();
+            // A null appVersion throws NullReferenceException. PTDW reads per-year salary and fee
+            // bases; any other value reads the pension base by year.
+            if (appVersion.ToUpper().ToUpper() == "PTDW")
+            {
+                sbSql.AppendLine(@"
+SELECT PSNSN,
+	M_PSNSALARY.YEAR,
+	M_PSNSALARY.AVGSALARY,
+	FEEBASE,	
+    FEEBASE_YANGLAO, 
+    FEEBASE_GONGSHANG,
+    FEEBASE_SHENGYU,
+    FEEBASE_SHIYE,
+	S_USER.NAME OPERATOR,
+	M_PSNSALARY.OPDATE 
+FROM M_PSNSALARY     
+	LEFT JOIN S_USER 
+		ON S_USER.OPERATORSN = M_PSNSALARY.OPERATOR
+    WHERE 1=1 
+
+");
+                if (!String.IsNullOrEmpty(psnsn))
+                {
+                    sbSql.AppendLine(string.Format(" AND M_PSNSALARY.PSNSN = {0}", ToSqlNumber(psnsn)));
+                }
+            }
+            else
+            {
+                sbSql.AppendLine(@"
+SELECT M_PSNYANGLAODANGCI.PSNSN,
+	M_PSNYANGLAODANGCI.YEAR,
+	M_PSNYANGLAODANGCI.YangLaoJiShu AS BASELEV,
+	S_USER.NAME OPERATOR,
+	M_PSNYANGLAODANGCI.OPDATE 
+ FROM M_PSNYANGLAODANGCI
+    LEFT JOIN S_USER 
+		ON S_USER.OPERATORSN = M_PSNYANGLAODANGCI.OPERATOR
+  WHERE 1=1 
+
+");
+                if (!String.IsNullOrEmpty(psnsn))
+                {
+                    sbSql.AppendLine(string.Format(" AND M_PSNYANGLAODANGCI.PSNSN = {0}", ToSqlNumber(psnsn)));
+                }
+            }
+            return db.ExecuteDataSet(sbSql.ToString());
+        }
+
+        /// <summary>
+        /// 获取编制人员信息
+        /// </summary>
+        /// <param name="reportName"></param>
+        /// <param name="useDate"></param>
+        /// <returns></returns>
+        public DataSet GetTabUlationInfo(string reportName, string useDate)
+        {
+            // The report name is required and is matched exactly.
+            if (String.IsNullOrEmpty(reportName))
+            {
+                throw new ArgumentOutOfRangeException("ReportName", "报表名称不能为空");
+            }
+            StringBuilder sbSql = new StringBuilder();
+            // ENDTIME is assumed to be an eight-digit number laid out as year, month and day.
+            // Digits 1 to 4, 5 to 6 and 7 to 8 are joined with 年, 月 and 日.
+            sbSql.AppendLine(string.Format(@"
+SELECT 
+	TABLENAME,
+	BEGINMONTH,
+	REPORTNO,
+	APPROVEFILENO,
+	SUBSTRING(LTRIM(STR(ENDTIME)),1,4) 
+		+ '年'
+		+ SUBSTRING(LTRIM(STR(ENDTIME)),5,2) 
+		+ '月'
+		+ SUBSTRING(LTRIM(STR(ENDTIME)),7,2) 
+		+ '日' AS ENDTIME
+FROM P_TABULATIONINFO
+WHERE TABLENAME = '{0}'
+", ToSqlText(reportName)));
+            if (!String.IsNullOrEmpty(useDate))
+            {
+                // Only the first six characters (year and month) are compared with BEGINMONTH. A
+                // useDate shorter than six characters throws ArgumentOutOfRangeException.
+                sbSql.AppendLine(string.Format("  AND BEGINMONTH <= {0} ", ToSqlNumber(useDate.Substring(0, 6))));
+            }
+            return db.ExecuteDataSet(sbSql.ToString());
+        }
+
+        /// <summary>
+        /// 获取人员在职转退休记录
+        /// </summary>
+        /// <param name="corpsn"></param>
+        /// <param name="psnsns"></param>
+        /// <param name="psnName"></param>
+        /// <param name="idCard"></param>
+        /// <param name="deptid"></param>
+        /// <param name="startDate"></param>
+        /// <param name="endDate"></param>
+        /// <returns></returns>
+        public DataSet GetPsnActiveToRetireRecord(string corpsn, IList<string> psnsns, string psnName, string idCard, string deptid, string startDate, string endDate)
+        {
+            StringBuilder sbSql = new StringBuilder();
+            // CHGTYPE '3' is fixed in the join, so only records of that change type are read.
+            // DISTINCT removes duplicates caused by several detail rows.
+            sbSql.AppendLine(@"
+SELECT DISTINCT
+	M_CORPORATION_COMMON.NAME AS CORP_NAME,
+	M_CORPORATION_COMMON.SSN,
+	D_CORPTYPE.NAME AS CORPTYPE,
+	D_BELONG.NAME AS BELONG, 
+    M_PERSON_COMMON.PSNSN,
+	M_PERSON_COMMON.NAME AS PSN_NAME,
+	M_PERSON_COMMON.IDCARD,
+	D_SEX.NAME AS SEX,
+	D_RETIRETYPE.NAME AS RETIRETYPE,
+	M_PERSON_MEDICAL.RETIREDATE, 
+	D_FEEPSNTYPE.NAME AS FEEPSNTYPE,
+	D_MEDPSNTYPE.NAME AS MEDPSNTYPE, 
+	M_PSNCHGDETAIL.NEWDISPLAYVALUE AS RESIDENT 
+FROM M_PSNCHGRECORD
+	INNER JOIN M_PERSON_COMMON 
+		ON M_PERSON_COMMON.PSNSN = M_PSNCHGRECORD.PSNSN 
+		AND  M_PSNCHGRECORD.CHGTYPE = '3' 
+	LEFT JOIN M_DEPARTMENT 
+		ON M_PERSON_COMMON.DEPT_ID = M_DEPARTMENT.ID
+	LEFT JOIN M_CORPORATION_COMMON 
+		ON M_DEPARTMENT.CORP_BELONG = M_CORPORATION_COMMON.CORPSN 
+	LEFT JOIN D_CORPTYPE 
+		ON M_CORPORATION_COMMON.CORPTYPE = D_CORPTYPE.CODE 
+	LEFT JOIN D_BELONG 
+		ON M_CORPORATION_COMMON.BELONG = D_BELONG.CODE 
+	LEFT JOIN D_SEX 
+		ON M_PERSON_COMMON.SEX = D_SEX.CODE 
+	LEFT JOIN D_FEEPSNTYPE 
+		ON M_PERSON_COMMON.FEEPSNTYPE = D_FEEPSNTYPE.CODE 
+	LEFT JOIN M_PERSON_MEDICAL  
+		ON M_PERSON_COMMON.PSNSN=M_PERSON_MEDICAL.PSNSN
+	LEFT JOIN D_RETIRETYPE 
+		ON M_PERSON_MEDICAL.RETIRETYPE = D_RETIRETYPE.CODE 
+	LEFT JOIN D_MEDPSNTYPE 
+		ON M_PERSON_MEDICAL.MEDPSNTYPE = D_MEDPSNTYPE.CODE 
+	LEFT JOIN M_PSNCHGDETAIL 
+		ON M_PSNCHGDETAIL.PSNCHGSN = M_PSNCHGRECORD.PSNCHGSN
+			AND M_PSNCHGDETAIL.FIELDNAME = 'SHEBAOSHUO'
+WHERE 1=1  
+--AND M_CORPORATION_COMMON.STATUS = '1'
+   
+");
+            // A null or empty list applies no person filter.
+            if (psnsns != null)
+            {
+                string[] sArr = new string[psnsns.Count];
+                for (int i = 0; i < sArr.Length; i++)
+                {
+                    sArr[i] = ToSqlNumber(psnsns[i]);
+                }
+                if (sArr != null && psnsns.Count > 0 && sArr.Length > 0)
+                {
+                    sbSql.AppendLine(string.Format(" AND M_PERSON_COMMON.PSNSN IN({0})", string.Join(",", sArr)));
+                }
+            }
+            if (!String.IsNullOrEmpty(corpsn))
+            {
+                sbSql.AppendLine(string.Format(" AND M_CORPORATION_COMMON.CORPSN = {0}", ToSqlNumber(corpsn)));
+            }
+            if (!String.IsNullOrEmpty(startDate))
+            {
+                sbSql.AppendLine(string.Format(" AND M_PSNCHGRECORD.OPDATE >= {0}", ToSqlNumber(startDate)));
+            }
+            if (!String.IsNullOrEmpty(endDate))
+            {
+                sbSql.AppendLine(string.Format(" AND M_PSNCHGRECORD.OPDATE <= {0}", ToSqlNumber(endDate)));
+            }
+            if (!String.IsNullOrEmpty(psnName))
+            {
+                sbSql.AppendLine(string.Format(" AND M_PERSON_COMMON.NAME = '{0}'", ToSqlText(psnName)));
+            }
+            if (!String.IsNullOrEmpty(idCard))
+            {
+                sbSql.AppendLine(string.Format(" AND M_PERSON_COMMON.IDCARD = '{0}'", ToSqlText(idCard)));
+            }
+            if (!String.IsNullOrEmpty(deptid))
+            {
+                // The department is matched on the person's current DEPT_ID, not on the department
+                // stored in the change record.
+                sbSql.AppendLine(string.Format(" AND M_PERSON_COMMON.DEPT_ID = {0}", ToSqlNumber(deptid)));
+            }
+            return db.ExecuteDataSet(sbSql.ToString());
+        }
+
+        /// <summary>
+        /// 个人基本信息变更查询
+        /// </summary>
+        /// <param name="corpsn"></param>
+        /// <param name="psnsns"></param>
+        /// <param name="deptid"></param>
+        /// <param name="idcard"></param>
+        /// <param name="psnname"></param>
+        /// <param name="startDate"></param>
+        /// <param name="endDate"></param>
+        /// <param name="chgType"></param>
+        /// <returns></returns>
+        public DataSet GetPsnChangeRecordForReport(string corpsn, IList<string> psnsns, string deptid, string idcard,
+                                                    string psnname, string startDate, string endDate, string chgType)
+        {
+            var sbSql = new StringBuilder();
+            sbSql.AppendLine(@"
+
+SELECT 
+    M_CORPORATION_COMMON.NAME CORPNAME,
+    M_CORPORATION_COMMON.SSN,
+    M_CORPORATION_COMMON.ORGCODE,
+    M_PSNCHGRECORD.PSNSN,
+    M_PSNCHGRECORD.PSNCHGSN,
+    M_PERSON_COMMON.IDCARD,
+    M_PERSON_COMMON.NAME PERSONNAME,
+    D_SEX.NAME SEX,
+    D_BELONG.NAME BELONG,
+    D_CORPTYPE.NAME CORPTYPE,
+    M_PSNCHGRECORD.CHGMONTH,
+    S_USER.NAME AS OPERATOR,
+    M_PSNCHGRECORD.OPDATE,
+	D_PSNCHGTYPE.NAME AS CHGTYPE,
+    D_CORPOFFIFLAG.NAME OFFICORP,
+    D_OFFICORPTYPE.NAME OFFICORPTYPE,
+    M_PSNCHGRECORD.PSNSSTYPE
+FROM M_PSNCHGRECORD    
+    INNER JOIN M_PERSON_COMMON
+    ON M_PERSON_COMMON.PSNSN = M_PSNCHGRECORD.PSNSN ");
+            if (!String.IsNullOrEmpty(chgType))
+            {
+                sbSql.AppendLine(string.Format(@"
+       AND UPPER(M_PSNCHGRECORD.CHGTYPE) = UPPER('{0}')", ToSqlText(chgType)));
+            }
+            sbSql.AppendLine(@"
+    LEFT JOIN D_SEX ON D_SEX.CODE = SEX
+	LEFT JOIN M_DEPARTMENT
+	ON M_DEPARTMENT.ID = M_PERSON_COMMON.DEPT_ID
+	LEFT JOIN M_CORPORATION_COMMON
+	ON M_CORPORATION_COMMON.CORPSN = M_DEPARTMENT.CORP_BELONG
+    LEFT JOIN M_CORP_OFFI 
+    ON M_CORP_OFFI.CORPSN=M_CORPORATION_COMMON.CORPSN 
+    LEFT JOIN D_CORPOFFIFLAG 
+    ON D_CORPOFFIFLAG.CODE = M_CORP_OFFI.CORPOFFIFLAG 
+    LEFT JOIN D_OFFICORPTYPE 
+    ON D_OFFICORPTYPE.CODE = M_CORP_OFFI.OFFICORPTYPE 
+    LEFT JOIN D_CORPTYPE
+    ON D_CORPTYPE.CODE = CORPTYPE
+    LEFT JOIN D_BELONG
+    ON D_BELONG.CODE = BELONG
+    LEFT JOIN S_USER 
+		ON S_USER.OPERATORSN = M_PSNCHGRECORD.OPERATOR
+    LEFT JOIN D_PSNCHGTYPE 
+		ON D_PSNCHGTYPE.CODE = CHGTYPE
+WHERE 1=1 
+");
+            // Without a person list, the query limits itself to people with an insurance state of
+            // 0 or 1 outside code 50, to changes that have detail rows, and to companies with
+            // status 1. An explicit list bypasses all three conditions.
+            if (psnsns == null || psnsns.Count == 0)
+            {
+                sbSql.AppendLine(@"
+    AND EXISTS (SELECT * FROM M_PSNSSINFO WHERE M_PSNSSINFO.PSNSN = M_PERSON_COMMON.PSNSN AND M_PSNSSINFO.PSNSSSTATE IN('0','1') AND M_PSNSSINFO.SSTYPE<>'50')   
+    AND EXISTS (SELECT * FROM M_PSNCHGDETAIL WHERE M_PSNCHGRECORD.PSNCHGSN = M_PSNCHGDETAIL.PSNCHGSN)
+    AND M_CORPORATION_COMMON.STATUS = '1'
+");
+            }
+            else
+            {
+                string[] sArr = new string[psnsns.Count];
+                for (int i = 0; i < sArr.Length; i++)
+                {
+                    sArr[i] = ToSqlNumber(psnsns[i]);
+                }
+                if (sArr != null && psnsns.Count > 0 && sArr.Length > 0)
+                {
+                    sbSql.AppendLine(string.Format(@" AND M_PSNCHGRECORD.PSNSN IN({0})", string.Join(",", sArr)));
+                }
+            }
+            if (!String.IsNullOrEmpty(corpsn))
+            {
+                sbSql.AppendLine(string.Format(@" AND M_CORPORATION_COMMON.CORPSN = {0}", ToSqlNumber(corpsn)));
+            }
+            if (!String.IsNullOrEmpty(deptid))
+            {
+                sbSql.AppendLine(string.Format(@" AND M_DEPARTMENT.ID = {0}", ToSqlNumber(deptid)));
+            }
+            if (!String.IsNullOrEmpty(idcard))
+            {
+                sbSql.AppendLine(string.Format(@" AND M_PERSON_COMMON.IDCARD = '{0}'", ToSqlText(idcard)));
+            }
+            if (!String.IsNullOrEmpty(psnname))
+            {
+                sbSql.AppendLine(string.Format(@" AND M_PERSON_COMMON.NAME = '{0}'", ToSqlText(psnname)));
+            }
+            if (!String.IsNullOrEmpty(startDate))
+            {
+                sbSql.AppendLine(string.Format(" AND M_PSNCHGRECORD.OPDATE >= {0}", ToSqlNumber(startDate)));
+            }
+            if (!String.IsNullOrEmpty(endDate))
+            {
+                sbSql.AppendLine(string.Format(" AND M_PSNCHGRECORD.OPDATE <= {0}", ToSqlNumber(endDate)));
+            }
+            // Only change types 1 and 2 are folded into one row per person. Any other type returns
+            // one row per change record.
+            if (chgType == "1" || chgType == "2")
+            {
+                DataTable dttmp = db.ExecuteDataTable(sbSql.ToString());
+
+                DataSet ds = new DataSet();
+                ds.Tables.Add(dttmp.Clone());
+
+                DataView dvTemp = new DataView(dttmp);
+                DataTable dtTemp = dvTemp.ToTable(true, new string[] { "PSNSN" });
+
+                foreach (DataRow dr in dtTemp.Rows)
+                {
+                    DataRow drTemp = ds.Tables[0].NewRow();
+                    foreach (DataRow drRes in dttmp.Select(string.Format("PSNSN = '{0}'", dr["PSNSN"])))
+                    {
+                        foreach (DataColumn dcRes in dttmp.Columns)
+                        {
+                            switch (dcRes.ColumnName)
+                            {
+                                case "PSNCHGSN":
+                                    // Serials are joined with commas into the PSNCHGSN column of
+                                    // the cloned table. Unlike the other merge methods, this
+                                    // method does not change that column's type before adding
+                                    // rows.
+                                    drTemp[dcRes.ColumnName] = drTemp[dcRes.ColumnName] + (string.IsNullOrEmpty(drTemp[dcRes.ColumnName].ToString()) ? drRes[dcRes.ColumnName].ToString() : ("," + drRes[dcRes.ColumnName].ToString()));
+                                    break;
+                                case "CHGMONTH":
+                                    drTemp[dcRes.ColumnName] = drRes[dcRes.ColumnName];
+                                    break;
+                                default:
+                                    if (drTemp[dcRes.ColumnName] == DBNull.Value || string.IsNullOrEmpty(drTemp[dcRes.ColumnName].ToString()))
+                                    {
+                                        drTemp[dcRes.ColumnName] = drRes[dcRes.ColumnName];
+                                    }
+                                    break;
+                            }
+                        }
+                    }
+                    ds.Tables[0].Rows.Add(drTemp);
+                }
+                return ds;
+            }
+            else
+            {
+                return db.ExecuteDataSet(sbSql.ToString());
+            }
+        }
+
+        #endregion
+
+        /// <summary>
+        /// 转义SQL字符串常量中的单引号
+        /// </summary>
+        private static string ToSqlText(string value)
+        {
+            // Doubling each single quote keeps the value inside the surrounding '...' literal. For
+            // example, O'Neil becomes O''Neil. Null is passed through as null.
+            return value == null ? null : value.Replace("'", "''");
+        }
+
+        /// <summary>
+        /// 只允许数字形式的值拼入SQL，否则以NULL代替
+        /// </summary>
+        private static string ToSqlNumber(string value)
+        {
+            // A null input returns null, not "NULL". string.Format then inserts nothing, so
+            // callers only pass values they have already checked with IsNullOrEmpty.
+            if (value == null)
+            {
+                return null;
+            }
+            foreach (char c in value)
+            {
+                // The comma is allowed so that one argument can carry several ids for an IN list.
+                // For example, "101,105" stays as it is and expands to IN(101,105).
+                if ((c < '0' || c > '9') && c != ',' && c != '.' && c != '-' && !char.IsWhiteSpace(c))
+                {
+                    return "NULL";
+                }
+            }
+            // A value containing "--" is rejected even though '-' alone is allowed, because "--"
+            // would start an SQL line comment and cut off the rest of the statement. Allowed
+            // characters are digits, comma, dot, minus and whitespace. Any other character makes
+            // the whole value the literal NULL. A comparison with NULL is never true, so the
+            // filter then matches no rows instead of failing. For example, "20240131" passes
+            // unchanged, while "2024/01/31" becomes NULL.
+            return value.Contains("--") ? "NULL" : value;
+        }
+    }
+}
