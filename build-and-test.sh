@@ -7,10 +7,22 @@ packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages:
 runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 export MONO_IOMAP=all
 mapfile -t assemblies < <(find bin -maxdepth 2 -name '*.Tests.dll' | sort)
-xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" "${assemblies[@]}" -noshadow -xml bin/test-results.xml
-python3 - <<'PY'
-import xml.etree.ElementTree as ET
-r = ET.parse("bin/test-results.xml").getroot()
-n = lambda k: sum(int(a.get(k, 0)) for a in r.iter("assembly"))
-print(f"{n('passed')} passed, {n('failed') + n('errors')} failed, {n('skipped')} skipped")
+# One runner process per test assembly: Mono can crash when one process loads several that use SQLite.
+rm -f bin/*-results.xml bin/Zalrilin/*-results.xml
+status=0
+for assembly in "${assemblies[@]}"; do
+  xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" "$assembly" -noshadow -xml "${assembly%.dll}-results.xml" || status=1
+done
+python3 - "${assemblies[@]}" <<'PY'
+import os, sys, xml.etree.ElementTree as ET
+totals = {"passed": 0, "failed": 0, "skipped": 0}
+for dll in sys.argv[1:]:
+    path = dll[:-4] + "-results.xml"
+    if not os.path.exists(path):
+        print(f"{dll}: no results (the runner stopped)"); totals["failed"] += 1; continue
+    for a in ET.parse(path).getroot().iter("assembly"):
+        totals["passed"] += int(a.get("passed", 0)); totals["skipped"] += int(a.get("skipped", 0))
+        totals["failed"] += int(a.get("failed", 0)) + int(a.get("errors", 0))
+print(f"{totals['passed']} passed, {totals['failed']} failed, {totals['skipped']} skipped")
 PY
+exit $status

@@ -3187,12 +3187,12 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
                 sb.Append(" And CorpSN = " + operatorCorpSN + " ");
             }
 
-            //级别取值 Parent = 1, Child
-            if (corpLevel == CorporationLevel.Parent)
+            //级别取值 First = 1, Second
+            if (corpLevel == CorporationLevel.First)
             {
                 sb.Append(" And CorpSN = FeeCorp ");
             }
-            else if (corpLevel == CorporationLevel.Child)
+            else if (corpLevel == CorporationLevel.Second)
             {
                 sb.Append(" And CorpSN <> FeeCorp ");
             }

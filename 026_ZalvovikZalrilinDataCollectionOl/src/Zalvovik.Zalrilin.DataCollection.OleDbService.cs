@@ -275,11 +275,11 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
             {
                 sqlBuilder.Length = 0;
                 sqlBuilder.AppendFormat("Select Code, Name, Status From {0} ", tableNames[i]);
-                if (dictionaryItemStatus == DictionaryItemStatus.启用)
+                if (dictionaryItemStatus == DictionaryItemStatus.Available)
                 {
                     sqlBuilder.Append("Where Status = 1 ");
                 }
-                else if (dictionaryItemStatus == DictionaryItemStatus.禁用)
+                else if (dictionaryItemStatus == DictionaryItemStatus.Unavailable)
                 {
                     sqlBuilder.Append("Where Status = 0 ");
                 }

@@ -34,7 +34,7 @@ namespace Zalvovik.Zalrilin.DataCollection.DataBaseSetup
             string tmpStr = this.Context.Parameters["targetdir"].Trim('\\');
 
 
-            var oldPath = RegistryManager.GetValueWithRegView(RegistryHive.LocalMachine, GetRegeditPath_Old(GetSetupVerison(productName)), RegApp_Path);
+            var oldPath = RegistryManager.GetValueWithRegView(RegistryHive.LocalMachine, GetRegeditPath_Old(GetSetupVerison(productName)), RegApp_Path, RegistryView.Default);
             if (oldPath != null)
             { 
                 var oldDatabasePath =Path.Combine(oldPath.ToString(), DataBaseName);
@@ -158,7 +158,7 @@ namespace Zalvovik.Zalrilin.DataCollection.DataBaseSetup
                 }
 
 
-                RegistryManager.SetValueWithRegView(RegistryHive.LocalMachine, string.Format(@"Software\Zalvovik\zendetia\Ylyx\{0}", versionString), RegInstallPathKey, tmpStr,RegistryValueKind.String);
+                RegistryManager.SetValueWithRegView(RegistryHive.LocalMachine, string.Format(@"Software\Zalvovik\zendetia\Ylyx\{0}", versionString), RegInstallPathKey, tmpStr,RegistryValueKind.String, RegistryView.Default);
             }
             catch (Exception ex)
             {

@@ -1,0 +1,47 @@
+// Stand-in for System.Data.SqlServerCe.SqlCeTransaction (SQL Server Compact): a SQLite transaction
+// that reports the SqlCeConnection it belongs to.
+using System.Data.Common;
+using Mono.Data.Sqlite;
+
+namespace System.Data.SqlServerCe
+{
+    public sealed class SqlCeTransaction : DbTransaction
+    {
+        private SqlCeConnection connection;
+        internal readonly SqliteTransaction Inner;
+
+        internal SqlCeTransaction(SqlCeConnection connection, SqliteTransaction inner)
+        {
+            this.connection = connection;
+            this.Inner = inner;
+        }
+
+        protected override DbConnection DbConnection { get { return connection; } }
+
+        public override IsolationLevel IsolationLevel { get { return Inner.IsolationLevel; } }
+
+        public override void Commit()
+        {
+            try { Inner.Commit(); }
+            catch (SqliteException ex) { throw SqlCeException.From(ex, null); }
+            connection = null;
+        }
+
+        public override void Rollback()
+        {
+            try { Inner.Rollback(); }
+            catch (SqliteException ex) { throw SqlCeException.From(ex, null); }
+            connection = null;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                Inner.Dispose();
+                connection = null;
+            }
+            base.Dispose(disposing);
+        }
+    }
+}
