@@ -17,7 +17,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
     public class BankInfoService : MarshalByRefObject, IService.IBankInfoService
     {
         //链接DB
-        private Database db = DatabaseFactory.CreateDatabase(DatabaseType.SqlCe, ConnectionString);
+        private Database db = DatabaseFactory.CreateDatabase(DatabaseType.MsSqlCe, ConnectionString);
         /// <summary>
         /// This static field is assigned before any instance exists, because static initializers
         /// run before instance field initializers. That is why db, declared above it, already sees

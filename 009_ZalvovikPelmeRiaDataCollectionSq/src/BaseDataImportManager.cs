@@ -38,7 +38,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
         /// Created per instance from the shared connection string; each command container is given
         /// this same database object.
         /// </summary>
-        Database db = DatabaseFactory.CreateDatabase(DatabaseType.SqlCE, ConnectionString);
+        Database db = DatabaseFactory.CreateDatabase(DatabaseType.MsSqlCe, ConnectionString);
         #endregion
 
 

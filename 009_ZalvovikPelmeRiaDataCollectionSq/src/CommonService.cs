@@ -24,7 +24,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
 
 
 
-        Database db = DatabaseFactory.CreateDatabase(DatabaseType.SQLCE, ConnectionString);
+        Database db = DatabaseFactory.CreateDatabase(DatabaseType.MsSqlCe, ConnectionString);
 
 
 
@@ -126,7 +126,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
         /// <param name="appInfo">根据操作员权限和单位类型过滤</param>
         /// <param name="onlyNormal">仅返回状态为正常的集体</param>
         /// <returns></returns>
-        public DataSet GetOperatorCorps(string appInfo, string corpSN, bool onlyNormal)
+        public DataSet GetOperatorCorps(string appInfo, string corpSN, bool onlyNormal, bool Is9000 = false)
         {
             StringBuilder sb = new StringBuilder("SELECT SSN, NAME, CORPSN,ORGCODE FROM M_CORPORATION_COMMON WHERE 1=1");
             if (onlyNormal)
@@ -191,7 +191,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
         /// </summary>
         /// <param name="corpSN">操作员所在单位编号</param>
         /// <returns>返回操作员可以管理的部分单位信息</returns>
-        public DataSet GetOperatorPartCorps(string corpSN)
+        public DataSet GetOperatorPartCorps(string corpSN, bool Is9000 = false)
         {
             StringBuilder sb = new StringBuilder("SELECT SSN, NAME, CORPSN FROM M_CORPORATION_COMMON WHERE STATUS = '1' ");
             if (!corpSN.Equals("-1"))
@@ -293,10 +293,10 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
 
             switch (p_HospStatus)
             {
-                case ItemStatus.Normal:
+                case ItemStatus.AvailableItems:
                     sql += " AND VIEW_AREA.STATUS = 1 ";
                     break;
-                case ItemStatus.Cancel:
+                case ItemStatus.UnAvailableItems:
                     sql += " AND VIEW_AREA.STATUS = 0 ";
                     break;
                 default:
@@ -325,10 +325,10 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
 
             switch (p_HospStatus)
             {
-                case ItemStatus.Normal:
+                case ItemStatus.AvailableItems:
                     sql += " AND VIEW_AREA.STATUS = 1 AND D_HOSPITAL_PEASANTRY.STATUS = 1";
                     break;
-                case ItemStatus.Cancel:
+                case ItemStatus.UnAvailableItems:
                     sql += " AND VIEW_AREA.STATUS = 0 AND D_HOSPITAL_PEASANTRY.STATUS = 0";
                     break;
                 default:
@@ -916,5 +916,47 @@ WHERE   (TABLENAME = '{0}')", EscapeSqlValue(tableName)));
         #endregion
 
 
+
+        // [P-DATA]
+        public DataSet GetAllAppointedHospitalForPeasantry(string p_HospStatus)
+        {
+            throw new NotImplementedException();
+        }
+
+        // [P-DATA]
+        public DataSet GetAllAppointedHospitals(string p_HospStatus)
+        {
+            throw new NotImplementedException();
+        }
+
+        // [P-DATA]
+        public DataSet GetAppointedHospitalForPeasantry(string p_HospStatus)
+        {
+            throw new NotImplementedException();
+        }
+
+        // [P-DATA]
+        public DataSet GetAppointedHospitals(string p_HospStatus)
+        {
+            throw new NotImplementedException();
+        }
+
+        // [P-DATA]
+        public DataSet GetDictionarySStype(string status)
+        {
+            throw new NotImplementedException();
+        }
+
+        // [P-DATA]
+        public bool IsPersonInPilotEnterprise(string idCard)
+        {
+            throw new NotImplementedException();
+        }
+
+        // [P-DATA]
+        public bool IsPilotEnterprise(string corpsn)
+        {
+            throw new NotImplementedException();
+        }
     }
 }

@@ -841,13 +841,6 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
             return SbSql.ToString();
         }
 
-        /// <summary>
-        /// 字符串字面量中的单引号转义
-        /// </summary>
-        private static string EscapeSqlText(string value)
-        {
-            return value.Replace("'", "''");
-        }
         #endregion
 
 

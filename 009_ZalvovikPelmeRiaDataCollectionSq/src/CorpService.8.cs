@@ -274,7 +274,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
                                 //参保人员标识  
                                 db.SetParameterValue(MSSInfoUpdateCommand, "PSNSN", row["PSNSN"]);
                                 // 险种类型
-                                db.SetParameterValue(MSSInfoUpdateCommand, "SSTYPE", EnumHelper.GetEnumValueToString(SSTypeEnum.Entrepot));
+                                db.SetParameterValue(MSSInfoUpdateCommand, "SSTYPE", EnumHelper.GetEnumValueToString(SSTypeEnum.ShiYe));
                                 //  险种缴费状态类型	
                                 db.SetParameterValue(MSSInfoUpdateCommand, "PSNSSSTATE", "1");
                                 //  险种信息录入状态 
@@ -307,7 +307,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
                                 //参保人员标识  
                                 db.SetParameterValue(MSSInfoInsertCommand, "PSNSN", row["PSNSN"]);
                                 // 险种类型
-                                db.SetParameterValue(MSSInfoInsertCommand, "SSTYPE", EnumHelper.GetEnumValueToString(SSTypeEnum.Entrepot));
+                                db.SetParameterValue(MSSInfoInsertCommand, "SSTYPE", EnumHelper.GetEnumValueToString(SSTypeEnum.ShiYe));
                                 //  险种缴费状态类型	
                                 db.SetParameterValue(MSSInfoInsertCommand, "PSNSSSTATE", "1");
                                 //  险种信息录入状态 
@@ -321,28 +321,28 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
                                 db.SetParameterValue(MSSInfoInsertCommand, "OPERATOR", row["OPERATOR"]);
                                 //  经办时间	
                                 db.SetParameterValue(MSSInfoInsertCommand, "OPDATE", opdate);
-                                // The first social-insurance row for a new person is the Entrepot
+                                // The first social-insurance row for a new person is the ShiYe
                                 // type, with both states set to "1".
                                 MSSInfoInsertCommand.ExecuteNonQuery();
 
                                 //  险种类型
-                                db.SetParameterValue(MSSInfoInsertCommand, "SSTYPE", EnumHelper.GetEnumValueToString(SSTypeEnum.OccupationalDamage));
+                                db.SetParameterValue(MSSInfoInsertCommand, "SSTYPE", EnumHelper.GetEnumValueToString(SSTypeEnum.GongShang));
                                 //  险种缴费状态类型	
                                 db.SetParameterValue(MSSInfoInsertCommand, "PSNSSSTATE", "0");
                                 //  险种信息录入状态
                                 db.SetParameterValue(MSSInfoInsertCommand, "INPUTSSSTATE", "0");
-                                // This inserts the OccupationalDamage row with both states "0".
+                                // This inserts the GongShang row with both states "0".
                                 // The three rows that follow inherit these "0" states, because
                                 // only SSTYPE is changed before each one.
                                 MSSInfoInsertCommand.ExecuteNonQuery();
                                 //  险种类型
-                                db.SetParameterValue(MSSInfoInsertCommand, "SSTYPE", EnumHelper.GetEnumValueToString(SSTypeEnum.Old));
+                                db.SetParameterValue(MSSInfoInsertCommand, "SSTYPE", EnumHelper.GetEnumValueToString(SSTypeEnum.YangLao));
                                 MSSInfoInsertCommand.ExecuteNonQuery();
                                 //  险种类型
-                                db.SetParameterValue(MSSInfoInsertCommand, "SSTYPE", EnumHelper.GetEnumValueToString(SSTypeEnum.Maternal));
+                                db.SetParameterValue(MSSInfoInsertCommand, "SSTYPE", EnumHelper.GetEnumValueToString(SSTypeEnum.ShengYu));
                                 MSSInfoInsertCommand.ExecuteNonQuery();
                                 //  险种类型
-                                db.SetParameterValue(MSSInfoInsertCommand, "SSTYPE", EnumHelper.GetEnumValueToString(SSTypeEnum.Medical));
+                                db.SetParameterValue(MSSInfoInsertCommand, "SSTYPE", EnumHelper.GetEnumValueToString(SSTypeEnum.YiLiao));
                                 // In total, one new person gets five M_PSNSSINFO rows: one with
                                 // states "1" and four with states "0".
                                 MSSInfoInsertCommand.ExecuteNonQuery();

@@ -7,7 +7,6 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
 {
     public partial class CorpService : MarshalByRefObject, Zalvovik.PelmeRia.DataCollection.IService.ICorpService
     {
-        private Zalvovik.PelmeRia.DataCollection.DBUtility.Database db;
 
         #region Ҏ|I
         /// <summary>

@@ -14,7 +14,8 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
 {
     public partial class CorpService : MarshalByRefObject, ICorpService 
     {
-        Database db = DatabaseFactory.CreateDatabase(DatabaseType.SqlCe, ConnectionString);
+        public static string ConnectionString = DataBaseConfigReader.GetDecryptConnectionString();
+        Database db = DatabaseFactory.CreateDatabase(DatabaseType.MsSqlCe, ConnectionString);
 
         public CorpService()
         { }
@@ -747,6 +748,24 @@ WHERE M_DEPARTMENT.CORP_BELONG = {0}", ToSerialNumberText(corpSn));
             }
 
             return this.db.GetDataSet(strBuilder.ToString());
+        }
+
+        // [P-DATA]
+        internal void UpdateCountryCodeToNewVersion(string opDate, DbTransaction trans)
+        {
+            throw new NotImplementedException();
+        }
+
+        // [P-DATA]
+        public List<string> GetChildrenCorprationCorpSns(string corpSn)
+        {
+            throw new NotImplementedException();
+        }
+
+        // [P-DATA]
+        public bool IsCorpHasOffiFlag(string corpsn)
+        {
+            throw new NotImplementedException();
         }
     }
 }

@@ -653,25 +653,6 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
         }
         #endregion
 
-        /// <summary>
-        /// Turns a value into text that can be placed unquoted in SQL. The trimmed text must parse
-        /// as an invariant-culture decimal with only a leading sign and a decimal point, so "12",
-        /// "-3" and "4.5" pass, while "1,000", "1e3" and an empty or all-blank string throw
-        /// ArgumentException. A null value also throws, because its text is empty and does not
-        /// parse.
-        /// </summary>
-        private static string ToNumericLiteral(object value)
-        {
-            string text = Convert.ToString(value, CultureInfo.InvariantCulture);
-            decimal number;
-            if (text == null || !decimal.TryParse(text.Trim(), NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out number))
-            {
-                throw new ArgumentException("Value is not a number: " + text);
-            }
-            // The trimmed original text is returned as it was written, not a reformatted number.
-            // "007" therefore stays "007" and "+5" stays "+5".
-            return text.Trim();
-        }
     }
 
 }

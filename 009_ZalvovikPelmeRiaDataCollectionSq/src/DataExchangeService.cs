@@ -17,7 +17,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
         /// The static ConnectionString is set before any instance exists, so this initializer
         /// already sees the decrypted value.
         /// </summary>
-        private Database db = DatabaseFactory.CreateDatabase(DatabaseType.SQLCE, ConnectionString);
+        private Database db = DatabaseFactory.CreateDatabase(DatabaseType.MsSqlCe, ConnectionString);
         //本地数据库连接字符串
         public static string ConnectionString = DataBaseConfigReader.GetDecryptConnectionString();
         /// <summary>
@@ -714,7 +714,7 @@ FROM   M_PERSON_COMMON ");
        LEFT JOIN M_PSNAPPOINTEDHOSPITAL 
               ON M_PSNAPPOINTEDHOSPITAL.PSNSN = M_PERSON_COMMON.PSNSN  
 
-",Util.GetBizYear()).AppendLine();
+",SysUtil.Util.GetBizYear()).AppendLine();
             using (var conn = db.CreateConnection())
             {
                 conn.Open();

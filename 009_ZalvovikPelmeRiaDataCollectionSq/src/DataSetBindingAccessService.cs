@@ -63,7 +63,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
                         }
 	            		ConnectionString = CreateConnectionString(AccessFilePath);
                     }
-                    _db = DatabaseFactory.CreateDatabase(DatabaseType.Oledb, ConnectionString);
+                    _db = DatabaseFactory.CreateDatabase(DatabaseType.OleDb, ConnectionString);
                 }
                 return _db;
             }

@@ -8,41 +8,6 @@ using Zalvovik.PelmeRia.DataCollection.IService;
 namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
 {
     /// <summary>
-    /// Holds the insert, update and delete commands for one table, all bound to the import
-    /// connection and transaction.
-    /// </summary>
-    internal interface IImportDataCommandContainer
-    {
-
-        /// <summary>
-        /// 数库连接对象
-        /// </summary>
-        DbConnection Conn { get; set; }
-
-        /// <summary>
-        /// 增加协议
-        /// </summary>
-        DbCommand InsertCommand { get;  }
-
-        /// <summary>
-        /// 更新协议
-        /// </summary>
-        DbCommand UpdateCommand { get; }
-
-        /// <summary>
-        /// 删除协议
-        /// </summary>
-        DbCommand DeleteCommand { get; }
-
-        /// <summary>
-        /// 将行中的值填充到协议的参数值中
-        /// </summary>
-        /// <param name="command"></param>
-        /// <param name="row"></param>
-        void FillCommandParamsValues(DbCommand command, DataRow row);
-    }
-
-    /// <summary>
     /// Base class for the per-table containers: the constructor builds all three commands, so
     /// subclasses must not rely on their own fields in the Init methods.
     /// </summary>

@@ -21,7 +21,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
         /// Each instance builds its own Database from the connection string read once per AppDomain
         /// by the static field above, so a changed configuration takes effect only after a restart.
         /// </summary>
-        private Database db = DatabaseFactory.CreateDatabase(DatabaseType.SqlCE, ConnectionString);
+        private Database db = DatabaseFactory.CreateDatabase(DatabaseType.MsSqlCe, ConnectionString);
 
         /// <summary>
         /// 转义SQL字符串中的单引号

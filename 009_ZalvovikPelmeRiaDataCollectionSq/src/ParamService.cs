@@ -26,7 +26,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
         /// Each instance gets its own Database object, built from the shared connection string. All
         /// statements in this class are plain text run against SQL Server Compact.
         /// </summary>
-        private Database db = DatabaseFactory.CreateDatabase(DatabaseType.SqlServerCe, ParamService.ConnectionString);
+        private Database db = DatabaseFactory.CreateDatabase(DatabaseType.MsSqlCe, ParamService.ConnectionString);
 
         #region IParamService 成员
 

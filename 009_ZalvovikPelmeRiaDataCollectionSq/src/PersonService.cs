@@ -17,7 +17,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
         #region "连接 SQLCe  数据库"
 
         public static string ConnectionString = DataBaseConfigReader.GetDecryptConnectionString();
-        Database db = DatabaseFactory.CreateDatabase(DBUtility.DatabaseType.SQLCE, ConnectionString);
+        Database db = DatabaseFactory.CreateDatabase(DBUtility.DatabaseType.MsSqlCe, ConnectionString);
 
 
         #endregion
@@ -1617,7 +1617,7 @@ NOT EXISTS (SELECT * FROM
                             db.AddParameter(cmdCommon, "OPDATE");
 
                             db.SetParameterValue(cmdCommon, "PSNSN", sPsnSN);
-                            db.SetParameterValue(cmdCommon, "BIZYEAR", Util.GetBizYear());
+                            db.SetParameterValue(cmdCommon, "BIZYEAR", SysUtil.Util.GetBizYear());
                             db.SetParameterValue(cmdCommon, "AVGSALARY", dr["SALARY"].ToString());
                             db.SetParameterValue(cmdCommon, "OPERATOR", dr["OPERATOR"].ToString());
                             db.SetParameterValue(cmdCommon, "OPDATE", opDate);
@@ -1725,7 +1725,7 @@ NOT EXISTS (SELECT * FROM
                                 db.AddParameter(cmdCommon, "opdate");
 
                                 db.SetParameterValue(cmdCommon, "PSNSN", sPsnSN);
-                                db.SetParameterValue(cmdCommon, "BIZYEAR", Util.GetBizYear());
+                                db.SetParameterValue(cmdCommon, "BIZYEAR", SysUtil.Util.GetBizYear());
                                 db.SetParameterValue(cmdCommon, "YangLaoJiShu", dr["YangLaoJiShu"].ToString());
                                 db.SetParameterValue(cmdCommon, "operator", dr["OPERATOR"].ToString());
                                 db.SetParameterValue(cmdCommon, "opdate", opDate);

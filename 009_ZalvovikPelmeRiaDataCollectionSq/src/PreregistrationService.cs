@@ -24,7 +24,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
         /// <summary>
         /// 实例一个DataBase对象
         /// </summary>
-        private Database db = DatabaseFactory.CreateDatabase(DatabaseType.SqlCe, ConnectionString);
+        private Database db = DatabaseFactory.CreateDatabase(DatabaseType.MsSqlCe, ConnectionString);
 
         #region SelectPreregistrationInfoData
         /// <summary>

@@ -15,7 +15,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
         //数据库配置文件地址保存在DataBaseConfigReader类中
         public static string ConnectionString = DataBaseConfigReader.GetDecryptConnectionString();
         //获取数据库
-        Database db = DatabaseFactory.CreateDatabase(DatabaseType.SqlCe, ConnectionString);
+        Database db = DatabaseFactory.CreateDatabase(DatabaseType.MsSqlCe, ConnectionString);
 				
         #region IPsnChgService 成员
 
@@ -86,7 +86,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
                               DataSet dspsninfo = db.GetDataSet("SELECT * FROM M_PERSON_COMMON WHERE PSNSN=" + PsnSN);
                               string sIDCard = dspsninfo.Tables[0].Rows[0]["IDCARD"].ToString();
                               string sName = dspsninfo.Tables[0].Rows[0]["NAME"].ToString();
-                              string sYear = Util.GetBizYear();
+                              string sYear = SysUtil.Util.GetBizYear();
                               DataSet dssalary = db.GetDataSet("SELECT AVGSALARY FROM M_PSNSALARY WHERE PSNSN=" + PsnSN + " AND YEAR=" + sYear);
                               if (dssalary == null || dssalary.Tables[0].Rows.Count == 0)
                               {

@@ -24,7 +24,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
         /// <summary>
         /// Each instance creates its own Database for that shared connection string.
         /// </summary>
-        private Database db = DatabaseFactory.CreateDatabase(DatabaseType.SQLServer, ConnectionString);
+        private Database db = DatabaseFactory.CreateDatabase(DatabaseType.MsSqlCe, ConnectionString);
         #region IQueryService 成员
 
         /// <summary>
@@ -586,7 +586,7 @@ WHERE 1=1
             }
             // The business year fills both {0} placeholders. The salary and pension-base columns
             // therefore come only from that year and are null when no row exists for it.
-            string bizYear = Util.GetBizYear();
+            string bizYear = SysUtil.Util.GetBizYear();
             StringBuilder strSql = new StringBuilder(@"
 SELECT M_PERSON_COMMON.PSNSN,
     M_CORPORATION_COMMON.NAME AS CORPNAME,
@@ -2137,7 +2137,7 @@ WHERE 1=1
                 throw new ArgumentOutOfRangeException("PSNSN", "人员标识参数为空");
             }
             StringBuilder sbSql = new StringBuilder();
-            string bizYear = Util.GetBizYear();
+            string bizYear = SysUtil.Util.GetBizYear();
             // A null appVersion throws NullReferenceException. PTDW reads per-year salary and fee
             // bases; any other value reads the pension base by year.
             if (appVersion.ToUpper().ToUpper() == "PTDW")

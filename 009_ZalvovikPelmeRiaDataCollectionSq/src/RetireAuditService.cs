@@ -22,7 +22,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
         /// shared by every instance.
         /// </summary>
         public static string ConnectionString = DataBaseConfigReader.GetDecryptConnectionString();
-        private Database db = DatabaseFactory.CreateDatabase(DatabaseType.SqlServer2005, RetireAuditService.ConnectionString);
+        private Database db = DatabaseFactory.CreateDatabase(DatabaseType.MsSqlCe, RetireAuditService.ConnectionString);
         private DataTable dtResult;
 
         /// <summary>

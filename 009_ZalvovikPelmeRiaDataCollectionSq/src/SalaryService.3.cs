@@ -317,16 +317,5 @@ FROM      M_PERSON_COMMON LEFT OUTER JOIN
             return db.GetDataSet(sb.ToString());
         }
 
-        /// <summary>
-        /// Turns any text that parses as a long into its canonical digits and everything else into
-        /// the SQL literal NULL, so no caller text reaches the query unparsed. Example: " 42" gives
-        /// "42", "12a" and an empty string give "NULL". An equality against NULL is never true, so
-        /// a bad employer or department id yields an empty result rather than an error.
-        /// </summary>
-        private static string ToSqlNumber(string value)
-        {
-            long number;
-            return long.TryParse(value, out number) ? number.ToString() : "NULL";
-        }
     }
 }

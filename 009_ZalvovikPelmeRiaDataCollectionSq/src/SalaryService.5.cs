@@ -14,7 +14,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
     /// </summary>
     public partial class SalaryService : MarshalByRefObject, ISalaryService
     {
-        private Database db;
+        private Database db = DatabaseFactory.CreateDatabase(DatabaseType.MsSqlCe, ConnectionString);
 
         #region 取缴费比例
         /// <summary>
@@ -390,26 +390,6 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
             returnSql.Append(" AND A.REPORTMONTH = ").Append(SqlNumber(reportMonth));
 
             return db.GetDataSet(returnSql.ToString());
-        }
-
-        /// <summary>
-        /// 数值条件:是数字时原样拼入SQL,否则拼入NULL
-        /// </summary>
-        private static string SqlNumber(string value)
-        {
-            decimal number;
-            NumberStyles styles = NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite | NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint;
-            // Whitespace, a leading sign and a decimal point are accepted, but thousands
-            // separators and exponents are not, and parsing is culture-invariant. So " 202403 " is
-            // spliced as 202403, while "1,000" or "abc" becomes NULL.
-            if (value != null && decimal.TryParse(value, styles, CultureInfo.InvariantCulture, out number))
-            {
-                return value.Trim();
-            }
-            // A NULL operand makes every comparison in the WHERE clause unknown, so a bad month or
-            // code matches no rows. The rate lookups then return false with zeroed outputs, and
-            // the reports come back empty.
-            return "NULL";
         }
 
         /// <summary>

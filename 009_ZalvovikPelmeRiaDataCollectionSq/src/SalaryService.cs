@@ -196,5 +196,131 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
             sb.Append(" WHERE M_PSNSALARY.YEAR="+SqlNumber(year)+" AND M_PERSON_COMMON.IDCARD IN('").Append(string.Join("','", Array.ConvertAll(idcards, EscapeSqlLiteral))).Append("')");
             return this.db.GetDataSet(sb.ToString());
         }
+
+        // [P-DATA]
+        public decimal CalculatePersonFeeBase(decimal dFeeBaseHighest, decimal dFeeBaseLowest, decimal dPsnSalary)
+        {
+            throw new NotImplementedException();
+        }
+
+        // [P-DATA]
+        public decimal[] CalculatePersonSxFeeBase(string startmonth, string feepsntype, decimal spsaraly_gs, decimal spsaraly_sy, decimal spsaraly_yl, decimal spsaraly_shiye, decimal personSalary, DataSet[] dslist)
+        {
+            throw new NotImplementedException();
+        }
+
+        // [P-DATA]
+        public void ChangeBaselev(DataSet dsPara)
+        {
+            throw new NotImplementedException();
+        }
+
+        // [P-DATA]
+        public void ChangeSalary(DataSet dsPara)
+        {
+            throw new NotImplementedException();
+        }
+
+        // [P-DATA]
+        public void ChangeSalaryForSecData(DataSet dsPara)
+        {
+            throw new NotImplementedException();
+        }
+
+        // [P-DATA]
+        public void ChangeSalarysx(DataSet dsPara)
+        {
+            throw new NotImplementedException();
+        }
+
+        // [P-DATA]
+        public bool GetAverageSalary(string year, string sstype, out decimal averageSalary)
+        {
+            throw new NotImplementedException();
+        }
+
+        // [P-DATA]
+        public DataTable GetAvgSaralyByYearAndPsnsn(string year)
+        {
+            throw new NotImplementedException();
+        }
+
+        // [P-DATA]
+        public DataTable GetBaselevByYear(string year)
+        {
+            throw new NotImplementedException();
+        }
+
+        // [P-DATA]
+        public bool GetBeginAndEndMonthOfBizYear(string year, ref string startMonth, ref string endMonth)
+        {
+            throw new NotImplementedException();
+        }
+
+        // [P-DATA]
+        public decimal GetBottomSalary()
+        {
+            throw new NotImplementedException();
+        }
+
+        // [P-DATA]
+        public bool GetBusinessYear(string yearMonth, out string year)
+        {
+            throw new NotImplementedException();
+        }
+
+        // [P-DATA]
+        public DataSet GetDataSetOtherPalaceFeeBaseRateSX(string startmonth, string sstype)
+        {
+            throw new NotImplementedException();
+        }
+
+        // [P-DATA]
+        public DataSet GetDataSetTopBottomSX(string startmonth, string sstype, string corpnum)
+        {
+            throw new NotImplementedException();
+        }
+
+        // [P-DATA]
+        public DataSet GetPsnssinfoByIdcard(string idcard)
+        {
+            throw new NotImplementedException();
+        }
+
+        // [P-DATA]
+        public DataSet GetSalaryDangci()
+        {
+            throw new NotImplementedException();
+        }
+
+        // [P-DATA]
+        public bool GetTopBottomRate(string yearMonth, out decimal topRate, out decimal bottomRate)
+        {
+            throw new NotImplementedException();
+        }
+
+        // [P-DATA]
+        public bool GetTopBottomSalary(string month, ref decimal topSalary, ref decimal bottomSalary)
+        {
+            throw new NotImplementedException();
+        }
+
+        // [P-DATA]
+        public void InputSalary(DataSet dsPara)
+        {
+            throw new NotImplementedException();
+        }
+
+        // [P-DATA]
+        public bool IsHavePersonByIdcard(string idcard)
+        {
+            throw new NotImplementedException();
+        }
+
+        // [P-DATA]
+        public void MakeMonthReport(string operatorId, string accountMonth, string corpSN, bool includeSubCorp, out string errorMessage)
+        {
+            throw new NotImplementedException();
+        }
     }
 }

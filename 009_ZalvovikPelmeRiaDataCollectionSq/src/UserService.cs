@@ -17,7 +17,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
         /// </summary>
         public static string ConnectionString = DataBaseConfigReader.GetDecryptConnectionString();
 
-        private Database db = DatabaseFactory.CreateDatabase(DatabaseType.SqlCe, ConnectionString);
+        private Database db = DatabaseFactory.CreateDatabase(DatabaseType.MsSqlCe, ConnectionString);
 
         /// <summary>
         /// 将数值转换为sql数值常量

@@ -18,7 +18,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
         /// </summary>
         public static string ConnectionString = DataBaseConfigReader.GetDecryptConnectionString();
 
-        private static Database db = DatabaseFactory.CreateDatabase(DatabaseType.SqlCe,ConnectionString);
+        private static Database db = DatabaseFactory.CreateDatabase(DatabaseType.MsSqlCe,ConnectionString);
 
         /// <summary>
         /// 取当前流水号

@@ -16,7 +16,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
     public class VeteransService : MarshalByRefObject, IVeteransService
     {
         public static string ConnectionString = DataBaseConfigReader.GetDecryptConnectionString();
-        private Database db = DatabaseFactory.CreateDatabase(DatabaseType.SqlCE, ConnectionString);
+        private Database db = DatabaseFactory.CreateDatabase(DatabaseType.MsSqlCe, ConnectionString);
 
         public VeteransService()
         {

@@ -239,7 +239,7 @@ namespace Zalvovik.PelmeRia.DataCollection.Facade
         public void DeleteDept(string deptId, out string errorMessage)
         {
             errorMessage = "";
-            corpService.DeleteDept(deptId, ref errorMessage);
+            corpService.DeleteDept(deptId, out errorMessage);
         }
 
         /// <summary>

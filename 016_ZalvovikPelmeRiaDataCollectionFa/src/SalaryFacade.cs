@@ -220,7 +220,7 @@ namespace Zalvovik.PelmeRia.DataCollection.Facade
         public bool GetAverageSalary(string sYear, string sstype, out decimal dAvgSalary)
         {
             dAvgSalary = 0;
-            return salaryService.GetAverageSalary(sYear, sstype, ref dAvgSalary);
+            return salaryService.GetAverageSalary(sYear, sstype, out dAvgSalary);
         }
 
 
@@ -237,7 +237,7 @@ namespace Zalvovik.PelmeRia.DataCollection.Facade
             // only when the call returns true.
             topRate = 0;
             bottomRate = 0;
-            return salaryService.GetTopBottomRate(month, ref topRate, ref bottomRate);
+            return salaryService.GetTopBottomRate(month, out topRate, out bottomRate);
         }
 
         /// <summary>

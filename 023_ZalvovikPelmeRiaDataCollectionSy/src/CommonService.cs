@@ -18,7 +18,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SysUtil
         /// 数据库连接信息。直接执行从数据库返回数据的函数的数据库，主要是查询。
         /// </summary>
         public static string ConnectionString = Zalvovik.PelmeRia.DataCollection.Common.DataBaseConfigReader.GetDecryptConnectionString();
-        Database db = DatabaseFactory.CreateDatabase(DatabaseType.SqlServer, CommonService.ConnectionString);
+        Database db = DatabaseFactory.CreateDatabase(DatabaseType.MsSqlCe, CommonService.ConnectionString);
         #endregion
 
         private static string EscapeSqlString(string value)
@@ -880,5 +880,23 @@ WHERE M_PERSON_COMMON.IDCARD = '{0}' AND M_CORPORATION_SIXIAN.FEEBELONGDEPT IN (
         }
 
         #endregion
+
+        // [P-DATA]
+        public DataTable GetAllPersonsIdCardAndName(string allCorpSns)
+        {
+            throw new NotImplementedException();
+        }
+
+        // [P-DATA]
+        public DataSet GetAppointedHospitals(Common.ItemStatus p_HospStatus, bool includeOtherPorts)
+        {
+            throw new NotImplementedException();
+        }
+
+        // [P-DATA]
+        public DataTable GetDictionary(string tableName, string status)
+        {
+            throw new NotImplementedException();
+        }
     }
 }

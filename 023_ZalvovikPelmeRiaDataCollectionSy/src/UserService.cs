@@ -17,7 +17,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SysUtil
     {
         public static String ConnectionString = DataBaseConfigReader.GetDecryptConnectionString();
 
-        private Database db = DatabaseFactory.CreateDatabase(DatabaseType.OleDb, ConnectionString);
+        private Database db = DatabaseFactory.CreateDatabase(DatabaseType.MsSqlCe, ConnectionString);
 
         public bool CheckLogin(String username, String password, out DataSet operatorDataSet)
         {

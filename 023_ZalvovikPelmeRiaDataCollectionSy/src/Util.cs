@@ -16,7 +16,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SysUtil
     {
         public static String ConnectionString = DataBaseConfigReader.GetDecryptConnectionString();
 
-        private static Database db = DatabaseFactory.CreateDatabase(DatabaseType.OleDb, ConnectionString);
+        private static Database db = DatabaseFactory.CreateDatabase(DatabaseType.MsSqlCe, ConnectionString);
 
         public static string GetSerialNo(string itemName)
         {

@@ -182,9 +182,9 @@ namespace Zalvovik.PelmeRia.DataCollection.Common.Bussiness.TSComputer
 
         public override decimal ComputeAnnuities()
         {
-            if (Person.PersonType == CapInsurePersonType.OldAge)
+            if (Person.PersonType == TSPersonType.New)
             {
-                // OldAge persons get the ZBT here instead of the transitional amount.
+                // New persons get the ZBT here instead of the transitional amount.
                 return ComputeBaseAnnuities() + ComputePersonAccountAnnuities() + ComputePersonZBT();
             }
             else

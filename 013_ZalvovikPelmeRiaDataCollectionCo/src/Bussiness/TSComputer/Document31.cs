@@ -125,7 +125,7 @@ namespace Zalvovik.PelmeRia.DataCollection.Common.Bussiness.TSComputer
 
         public override decimal ComputeAnnuities()
         {
-            if (Person.PersonType == CapInsurePersonType.OldAge)
+            if (Person.PersonType == TSPersonType.New)
             {
                 return ComputeBaseAnnuities() + ComputePersonAccountAnnuities();
             }

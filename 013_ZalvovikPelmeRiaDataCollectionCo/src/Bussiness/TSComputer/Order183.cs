@@ -94,7 +94,7 @@ namespace Zalvovik.PelmeRia.DataCollection.Common.Bussiness.TSComputer
         public override decimal ComputeAnnuities()
         {
             decimal pay = 0;
-            if (Person.PersonType == Bussiness.TSComputer.CapInsurePersonType.OldAge)
+            if (Person.PersonType == TSPersonType.New)
             {
                 pay = ComputeBaseAnnuities() + ComputePersonAccountAnnuities();
             }

@@ -24,7 +24,7 @@ namespace Zalvovik.PelmeRia.DataCollection.Common.Bussiness.TSComputer
         public void InitData()
         {
 
-            if (Person.PersonType == CapInsurePersonType.OldAge)
+            if (Person.PersonType == TSPersonType.New)
             {
                 Base_JFBL = GetPersonJFPercent();
             }
@@ -106,13 +106,13 @@ namespace Zalvovik.PelmeRia.DataCollection.Common.Bussiness.TSComputer
 
         public override decimal ComputeAnnuities()
         {
-            if (Person.PersonType == CapInsurePersonType.OldAge)
+            if (Person.PersonType == TSPersonType.New)
             {
                 return ComputeBaseAnnuities() + ComputePersonAccountAnnuities();
             }
             else
             {
-                // The non-OldAge total adds Person.ZHBT directly and does not call ComputeZHXBT.
+                // The Middle total adds Person.ZHBT directly and does not call ComputeZHXBT.
                 return ComputeBaseAnnuities() + ComputePersonAccountAnnuities() + ComputeGDXAnnuitites() + Person.ZHBT;
             }
         }
@@ -222,13 +222,13 @@ namespace Zalvovik.PelmeRia.DataCollection.Common.Bussiness.TSComputer
         public decimal ComputerYB_JFJE(decimal yb_jfbl)
         {
             decimal pay;
-            if (Person.PersonType == CapInsurePersonType.OldAge)
+            if (Person.PersonType == TSPersonType.New)
             {
                 pay = ComputeBaseAnnuities() * yb_jfbl / 100;
             }
             else
             {
-                // yb_jfbl is treated as a percent. Non-OldAge persons include the transitional
+                // yb_jfbl is treated as a percent. Middle persons include the transitional
                 // amount and ComputeZHXBT in the base.
                 pay = (ComputeBaseAnnuities() + ComputeGDXAnnuitites() + ComputeZHXBT()) * yb_jfbl / 100;
             }
