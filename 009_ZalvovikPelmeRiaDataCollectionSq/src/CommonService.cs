@@ -917,46 +917,122 @@ WHERE   (TABLENAME = '{0}')", EscapeSqlValue(tableName)));
 
 
 
-        // [P-DATA]
-        public DataSet GetAllAppointedHospitalForPeasantry(string p_HospStatus)
-        {
-            throw new NotImplementedException();
-        }
-
-        // [P-DATA]
-        public DataSet GetAllAppointedHospitals(string p_HospStatus)
-        {
-            throw new NotImplementedException();
-        }
-
-        // [P-DATA]
-        public DataSet GetAppointedHospitalForPeasantry(string p_HospStatus)
-        {
-            throw new NotImplementedException();
-        }
-
-        // [P-DATA]
+        #region 医院（按状态文本：AvailableItems可用、UnAvailableItems不可用，其他为全部）
+        /// <summary>
+        /// 获取定点医院信息。p_HospStatus用于将定点医疗机构分为已有和所有两类。
+        /// </summary>
         public DataSet GetAppointedHospitals(string p_HospStatus)
         {
-            throw new NotImplementedException();
+            string sqlCommand = "SELECT VIEW_AREA.MI_CODE, VIEW_AREA.NAME, VIEW_AREA.SHORT_NAME, D_HOS_LEVEL.NAME AS HOS_LEVEL, VIEW_AREA.ADDR, VIEW_AREA.INPUT_METHOD,VIEW_AREA.HOS_CLASS FROM VIEW_AREA LEFT JOIN D_HOS_LEVEL ON VIEW_AREA.HOS_LEVEL = D_HOS_LEVEL.CODE ";
+            if (p_HospStatus.Equals("AvailableItems"))
+            {
+                sqlCommand += " WHERE VIEW_AREA.STATUS = 1 ";
+            }
+            else if (p_HospStatus.Equals("UnAvailableItems"))
+            {
+                sqlCommand += " WHERE VIEW_AREA.STATUS = 0 ";
+            }
+            sqlCommand += " ORDER BY MI_CODE ";
+            return db.GetDataSet(sqlCommand);
         }
 
-        // [P-DATA]
+        /// <summary>
+        /// 获得农民医院的相关信息
+        /// </summary>
+        public DataSet GetAppointedHospitalForPeasantry(string p_HospStatus)
+        {
+            string sqlCommand = "SELECT VIEW_AREA.MI_CODE, VIEW_AREA.NAME, VIEW_AREA.SHORT_NAME," +
+                                "D_HOS_LEVEL.NAME AS HOS_LEVEL,  D_HOS_TYPE.NAME AS HOS_TYPE, VIEW_AREA.ADDR, " +
+                                "VIEW_AREA.INPUT_METHOD,VIEW_AREA.HOS_CLASS FROM ((VIEW_AREA LEFT JOIN D_HOS_LEVEL ON VIEW_AREA.HOS_LEVEL = D_HOS_LEVEL.CODE) " +
+                                "LEFT JOIN D_HOS_TYPE ON VIEW_AREA.HOS_TYPE = D_HOS_TYPE.CODE) INNER JOIN D_HOSPITAL_PEASANTRY " +
+                                "ON VIEW_AREA.MI_CODE = D_HOSPITAL_PEASANTRY.MI_CODE ";
+            if (p_HospStatus.Equals("AvailableItems"))
+            {
+                sqlCommand += " WHERE VIEW_AREA.STATUS = 1 AND D_HOSPITAL_PEASANTRY.STATUS = 1";
+            }
+            else if (p_HospStatus.Equals("UnAvailableItems"))
+            {
+                sqlCommand += " WHERE VIEW_AREA.STATUS = 0 AND D_HOSPITAL_PEASANTRY.STATUS = 0";
+            }
+            sqlCommand += " ORDER BY MI_CODE ";
+            return db.GetDataSet(sqlCommand);
+        }
+
+        /// <summary>
+        /// 获取全部定点医院信息（读取修改信息时用，不按状态过滤）
+        /// </summary>
+        public DataSet GetAllAppointedHospitals(string p_HospStatus)
+        {
+            string sqlCommand = "SELECT VIEW_AREA.MI_CODE, VIEW_AREA.NAME, VIEW_AREA.SHORT_NAME, D_HOS_LEVEL.NAME AS HOS_LEVEL, VIEW_AREA.ADDR, VIEW_AREA.INPUT_METHOD,VIEW_AREA.HOS_CLASS FROM VIEW_AREA LEFT JOIN D_HOS_LEVEL ON VIEW_AREA.HOS_LEVEL = D_HOS_LEVEL.CODE ";
+            return db.GetDataSet(sqlCommand);
+        }
+
+        /// <summary>
+        /// 获取全部农民定点医院信息（读取修改信息时用，不按状态过滤）
+        /// </summary>
+        public DataSet GetAllAppointedHospitalForPeasantry(string p_HospStatus)
+        {
+            string sqlCommand = "SELECT VIEW_AREA.MI_CODE, VIEW_AREA.NAME, VIEW_AREA.SHORT_NAME," +
+                                "D_HOS_LEVEL.NAME AS HOS_LEVEL,  D_HOS_TYPE.NAME AS HOS_TYPE, VIEW_AREA.ADDR, " +
+                                "VIEW_AREA.INPUT_METHOD,VIEW_AREA.HOS_CLASS FROM ((VIEW_AREA LEFT JOIN D_HOS_LEVEL ON VIEW_AREA.HOS_LEVEL = D_HOS_LEVEL.CODE) " +
+                                "LEFT JOIN D_HOS_TYPE ON VIEW_AREA.HOS_TYPE = D_HOS_TYPE.CODE) INNER JOIN D_HOSPITAL_PEASANTRY " +
+                                "ON VIEW_AREA.MI_CODE = D_HOSPITAL_PEASANTRY.MI_CODE ";
+            return db.GetDataSet(sqlCommand);
+        }
+        #endregion
+
+        /// <summary>
+        /// 统筹类别
+        /// </summary>
         public DataSet GetDictionarySStype(string status)
         {
-            throw new NotImplementedException();
+            string[] sqlCommand = new string[] { "SELECT CODE, NAME FROM D_SSTYPE WHERE 1=1 " };
+            if (status.Equals("AvailableItems"))
+            {
+                sqlCommand[0] += "AND STATUS = 1 ";
+            }
+            else if (status.Equals("UnAvailableItems"))
+            {
+                sqlCommand[0] += "AND STATUS =0 ";
+            }
+            sqlCommand[0] += "ORDER BY CODE";
+            return db.GetDataSetFromTables(sqlCommand, new string[] { "D_SSTYPE" });
         }
 
-        // [P-DATA]
-        public bool IsPersonInPilotEnterprise(string idCard)
-        {
-            throw new NotImplementedException();
-        }
-
-        // [P-DATA]
+        /// <summary>
+        /// 判断该单位是否是试点企业（缴费所属部门为1070或7012），单位为空时判断是否有试点企业
+        /// </summary>
         public bool IsPilotEnterprise(string corpsn)
         {
-            throw new NotImplementedException();
+            StringBuilder strCmd = new StringBuilder("SELECT COUNT(*) FROM M_CORPORATION_SIXIAN WHERE 1=1 ");
+            List<DbParameter> parameters = new List<DbParameter>();
+            if (!string.IsNullOrEmpty(corpsn))
+            {
+                strCmd.Append(" AND CORPSN = @CORPSN ");
+                parameters.Add(db.CreateParameter("@CORPSN", DbType.Decimal, decimal.Parse(corpsn, CultureInfo.InvariantCulture)));
+            }
+            strCmd.Append(" AND FEEBELONGDEPT IN ('1070','7012') ");
+            return Convert.ToInt32(db.ExecuteScalar(CommandType.Text, strCmd.ToString(), parameters.ToArray())) > 0;
+        }
+
+        /// <summary>
+        /// 判断是否为试点企业职工
+        /// </summary>
+        public bool IsPersonInPilotEnterprise(string idCard)
+        {
+            if (string.IsNullOrEmpty(idCard))
+            {
+                throw new ArgumentNullException("身份证号参数不能为空！");
+            }
+            string strCmd = @"
+SELECT COUNT(*) 
+FROM M_PERSON_COMMON 
+    INNER JOIN M_DEPARTMENT 
+        ON M_PERSON_COMMON.DEPT_ID = M_DEPARTMENT.ID 
+    INNER JOIN M_CORPORATION_SIXIAN 
+        ON M_CORPORATION_SIXIAN.CORPSN = M_DEPARTMENT.CORP_BELONG 
+WHERE M_PERSON_COMMON.IDCARD = @IDCARD AND M_CORPORATION_SIXIAN.FEEBELONGDEPT IN ('1070','7012')";
+            return Convert.ToInt32(db.ExecuteScalar(CommandType.Text, strCmd, db.CreateParameter("@IDCARD", DbType.String, idCard))) > 0;
         }
     }
 }

@@ -750,22 +750,49 @@ WHERE M_DEPARTMENT.CORP_BELONG = {0}", ToSerialNumberText(corpSn));
             return this.db.GetDataSet(strBuilder.ToString());
         }
 
-        // [P-DATA]
+        /// <summary>
+        /// 更新人员代码表为新版国家代码：旧版数据没有证件类型，本次(opDate)写入且证件类型为空的人员
+        /// 按居民身份证(1)补上证件类型，证件号码取身份证号
+        /// </summary>
         internal void UpdateCountryCodeToNewVersion(string opDate, DbTransaction trans)
         {
-            throw new NotImplementedException();
+            db.ExecuteNonQuery(trans, CommandType.Text,
+                "UPDATE M_PERSON_COMMON SET ZJLX = '1', ZJHM = IDCARD WHERE OPDATE = @OPDATE AND (ZJLX IS NULL OR ZJLX = '')",
+                db.CreateParameter("@OPDATE", DbType.Decimal, decimal.Parse(opDate, CultureInfo.InvariantCulture)));
         }
 
-        // [P-DATA]
+        /// <summary>
+        /// 取单位的全部下属单位（各级SUPERIORCORP_CORPSN为该单位的单位，不含单位本身）
+        /// </summary>
         public List<string> GetChildrenCorprationCorpSns(string corpSn)
         {
-            throw new NotImplementedException();
+            List<string> children = new List<string>();
+            Queue<string> parents = new Queue<string>();
+            parents.Enqueue(corpSn);
+            while (parents.Count > 0)
+            {
+                DataTable dtChildren = db.ExecuteDataTable(CommandType.Text, "SELECT CORPSN FROM M_CORPORATION_COMMON WHERE SUPERIORCORP_CORPSN = @CORPSN AND CORPSN <> SUPERIORCORP_CORPSN",
+                    db.CreateParameter("@CORPSN", DbType.Decimal, decimal.Parse(parents.Dequeue(), CultureInfo.InvariantCulture)));
+                foreach (DataRow row in dtChildren.Rows)
+                {
+                    string child = Convert.ToString(row["CORPSN"], CultureInfo.InvariantCulture);
+                    if (!children.Contains(child))
+                    {
+                        children.Add(child);
+                        parents.Enqueue(child);
+                    }
+                }
+            }
+            return children;
         }
 
-        // [P-DATA]
+        /// <summary>
+        /// 判断单位有没社信部缓缴标识（M_CORP_OFFI.CORPOFFIFLAG为1）
+        /// </summary>
         public bool IsCorpHasOffiFlag(string corpsn)
         {
-            throw new NotImplementedException();
+            return Convert.ToInt32(db.ExecuteScalar(CommandType.Text, "SELECT COUNT(*) FROM M_CORP_OFFI WHERE CORPSN = @CORPSN AND CORPOFFIFLAG = '1'",
+                db.CreateParameter("@CORPSN", DbType.Decimal, decimal.Parse(corpsn, CultureInfo.InvariantCulture)))) > 0;
         }
     }
 }

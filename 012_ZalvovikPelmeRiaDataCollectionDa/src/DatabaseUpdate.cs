@@ -3,7 +3,6 @@ using System.IO;
 using System.Data;
 using System.Data.Common;
 using System.Collections.Generic;
-using Zalvovik.PelmeRia.DataCollection.BizForm;
 using Zalvovik.PelmeRia.DataCollection.DBUtility;
 using Zalvovik.PelmeRia.DataCollection.Common;
 
@@ -20,7 +19,7 @@ namespace Zalvovik.PelmeRia.DataCollection.DatabaseUpdate
         /// connection string.
         /// </summary>
         public static string ConnectionString = DataBaseConfigReader.GetDecryptConnectionString();
-        Database db = DatabaseFactory.CreateDatabase(DatabaseType.SQLServer, DatabaseUpdate.ConnectionString);
+        Database db = DatabaseFactory.CreateDatabase(DatabaseType.MsSqlCe, DatabaseUpdate.ConnectionString);
         private string sProgCurrentVer = Global.GetVersion();
 
         public DatabaseUpdate()
@@ -299,7 +298,7 @@ namespace Zalvovik.PelmeRia.DataCollection.DatabaseUpdate
 
             foreach (string fileName in SQLScriptFileList)
             {
-                string[] splitedDirString = fileName.Split("\\".ToCharArray());
+                string[] splitedDirString = fileName.Split("\\/".ToCharArray());
                 string getShortFileName = splitedDirString[splitedDirString.Length - 1].ToString();
                 // Substring throws when a file name is shorter than "COMMON", so every file in the
                 // folder needs at least six characters.
@@ -315,7 +314,7 @@ namespace Zalvovik.PelmeRia.DataCollection.DatabaseUpdate
             if (SQLScriptArrayWithoutCommonFile.Length > 0)
             {
                 string maxFileName = SQLScriptArrayWithoutCommonFile[SQLScriptArrayWithoutCommonFile.Length - 1].ToString();
-                splitedFileNameArray = maxFileName.Split("\\".ToCharArray());
+                splitedFileNameArray = maxFileName.Split("\\/".ToCharArray());
                 maxFileNameWihoutExtension = splitedFileNameArray[splitedFileNameArray.Length - 1].ToString();
                 // Strips the last four characters as the extension without checking them, so every
                 // non-COMMON file is treated as a versioned script.
@@ -361,7 +360,7 @@ namespace Zalvovik.PelmeRia.DataCollection.DatabaseUpdate
             Array.Sort(SQLScriptFileList);
             foreach (string fileName in SQLScriptFileList)
             {
-                string[] splitedDirString = fileName.Split("\\".ToCharArray());
+                string[] splitedDirString = fileName.Split("\\/".ToCharArray());
                 string getShortFileName = splitedDirString[splitedDirString.Length - 1].ToString();
                 if (getShortFileName.ToUpper().Substring(0, CommonInfoClass.FILE_NAME_OF_COMMON_SQL_SCRIPT.Length) == CommonInfoClass.FILE_NAME_OF_COMMON_SQL_SCRIPT)
                 {
@@ -406,7 +405,7 @@ namespace Zalvovik.PelmeRia.DataCollection.DatabaseUpdate
 
             foreach (string fileName in SQLScriptFileList)
             {
-                splitedDirString = fileName.Split("\\".ToCharArray());
+                splitedDirString = fileName.Split("\\/".ToCharArray());
                 fileNameShort = splitedDirString[splitedDirString.Length - 1].ToString();
                 if (fileNameShort.ToUpper().Substring(0, CommonInfoClass.FILE_NAME_OF_COMMON_SQL_SCRIPT.Length) != CommonInfoClass.FILE_NAME_OF_COMMON_SQL_SCRIPT)
                 {
@@ -426,7 +425,7 @@ namespace Zalvovik.PelmeRia.DataCollection.DatabaseUpdate
             for (int i = 0; i < SQLScriptArrayWithoutCommonFile.Length; i++)
             {
                 string maxFileName = SQLScriptArrayWithoutCommonFile[i].ToString();
-                splitedDirString = maxFileName.Split("\\".ToCharArray());
+                splitedDirString = maxFileName.Split("\\/".ToCharArray());
                 MaxFileName = splitedDirString[splitedDirString.Length - 1].ToString();
                 MaxFileName = MaxFileName.Substring(0, MaxFileName.Length - CommonInfoClass.SQL_SCRIPT_FILE_EXTENSION.Length);
                 // The compare always uses the version read before the loop, so every newer script
@@ -448,7 +447,7 @@ namespace Zalvovik.PelmeRia.DataCollection.DatabaseUpdate
             string currDataVer = GetCurrentDBDataVersion(out message);
             foreach (string file2Process in SQLScriptFileForCommonData)
             {
-                splitedDirString = file2Process.ToString().Split("\\".ToCharArray());
+                splitedDirString = file2Process.ToString().Split("\\/".ToCharArray());
                 fileNameShort = splitedDirString[splitedDirString.Length - 1].ToString();
 
                 commonDataVerPart = fileNameShort.Substring(CommonInfoClass.FILE_NAME_OF_COMMON_SQL_SCRIPT.Length, fileNameShort.Length - CommonInfoClass.SQL_SCRIPT_FILE_EXTENSION.Length - CommonInfoClass.FILE_NAME_OF_COMMON_SQL_SCRIPT.Length);
@@ -478,12 +477,12 @@ namespace Zalvovik.PelmeRia.DataCollection.DatabaseUpdate
 
             foreach (string file2Process in SQLScriptFileList)
             {
-                splitedDirString = file2Process.Split("\\".ToCharArray());
+                splitedDirString = file2Process.Split("\\/".ToCharArray());
                 fileNameShort = splitedDirString[splitedDirString.Length - 1].ToString();
                 if (fileNameShort.ToUpper().Substring(0, CommonInfoClass.FILE_NAME_OF_COMMON_SQL_SCRIPT.Length) == CommonInfoClass.FILE_NAME_OF_COMMON_SQL_SCRIPT)
                 {
                     string maxFileName = file2Process.ToString();
-                    splitedDirString = maxFileName.Split("\\".ToCharArray());
+                    splitedDirString = maxFileName.Split("\\/".ToCharArray());
                     fileNameShort = splitedDirString[splitedDirString.Length - 1].ToString();
 
                     commonDataVerPart = fileNameShort.Substring(CommonInfoClass.FILE_NAME_OF_COMMON_SQL_SCRIPT.Length, fileNameShort.Length - CommonInfoClass.SQL_SCRIPT_FILE_EXTENSION.Length - CommonInfoClass.FILE_NAME_OF_COMMON_SQL_SCRIPT.Length);

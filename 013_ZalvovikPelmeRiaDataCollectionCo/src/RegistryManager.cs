@@ -67,17 +67,13 @@ namespace Zalvovik.PelmeRia.DataCollection.Common
 
         public static object GetValueWithRegView(RegistryHive hive, string keyName, string valueName, RegistryView view)
         {
-            // The handle is marked as owned, so disposing or finalising it closes a predefined
-            // hive handle.
-            SafeRegistryHandle reghandle = new SafeRegistryHandle(GetHiveHandle(hive), true);
-            // FromHandle with an explicit view lets a 32-bit process reach the 64-bit registry and
+            // OpenBaseKey with an explicit view lets a 32-bit process reach the 64-bit registry and
             // the reverse.
-            var regBase64Key = RegistryKey.FromHandle(reghandle, view);
+            var regBase64Key = RegistryKey.OpenBaseKey(hive, view);
             RegistryKey _objSubKey = regBase64Key.OpenSubKey(keyName); //打开键值
             if (null != _objSubKey)
             {
-                // Rewraps the same handle with the view, so both objects share one handle.
-                RegistryKey regKey = RegistryKey.FromHandle(_objSubKey.Handle, view);
+                RegistryKey regKey = _objSubKey;
                 if (null != regKey)
                 {
                     // Returns null when the key or the value is missing.
@@ -89,14 +85,13 @@ namespace Zalvovik.PelmeRia.DataCollection.Common
 
         public static void SetValueWithRegView(RegistryHive hive, string keyName, string valueName, object value, RegistryValueKind kind, RegistryView view)
         {
-            SafeRegistryHandle reghandle = new SafeRegistryHandle(GetHiveHandle(hive), true);
-            var regBase64Key = RegistryKey.FromHandle(reghandle, view);
+            var regBase64Key = RegistryKey.OpenBaseKey(hive, view);
             // CreateSubKey opens the key for writing and creates any missing path; writing under
             // LocalMachine needs administrator rights.
             RegistryKey _objSubKey = regBase64Key.CreateSubKey(keyName, RegistryKeyPermissionCheck.Default); //创建/打开键
             if (null != _objSubKey)
             {
-                RegistryKey regKey = RegistryKey.FromHandle(_objSubKey.Handle, view);
+                RegistryKey regKey = _objSubKey;
                 if (null != regKey)
                 {
                     regKey.SetValue(valueName, value, kind); //设置键值

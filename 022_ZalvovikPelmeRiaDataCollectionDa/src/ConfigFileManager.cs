@@ -46,11 +46,23 @@ namespace Zalvovik.PelmeRia.DataCollection.DataBaseSetup
             var xmlDoc = new XmlDocument();
             xmlDoc.Load(configFileName);
 
-            // The appSettings "appInfo" entry and the connectionStrings "SQLCE" entry must already
+            // The appSettings "appInfo" and "MainForm" entries and the connectionStrings "SQLCE" entry must already
             // exist, and each add element must carry a key or name attribute. Otherwise an
             // exception is thrown and nothing is saved.
             xmlDoc.SelectNodes("configuration/appSettings/add").Cast<XmlNode>().FirstOrDefault(p => p.Attributes["key"].Value.ToUpper() == "appInfo".ToUpper()).Attributes["value"].Value = versionString;
             xmlDoc.SelectNodes("configuration/connectionStrings/add").Cast<XmlNode>().FirstOrDefault(p => p.Attributes["name"].Value.ToUpper() == "SQLCE".ToUpper()).Attributes["connectionString"].Value = connectionString;
+            // 主窗体：PTDW、JD 以外的版本为空
+            string mainFormValue = "";
+            switch (versionString.ToUpper())
+            {
+                case "PTDW":
+                    mainFormValue = "Zalvovik.PelmeRia.DataCollection.MainForm.SjcjMainForm, Zalvovik.PelmeRia.DataCollection.MainForm";
+                    break;
+                case "JD":
+                    mainFormValue = "Zalvovik.PelmeRia.DataCollection.MainForm.SgbxMainForm, Zalvovik.PelmeRia.DataCollection.MainForm";
+                    break;
+            }
+            xmlDoc.SelectNodes("configuration/appSettings/add").Cast<XmlNode>().FirstOrDefault(p => p.Attributes["key"].Value.ToUpper() == "MainForm".ToUpper()).Attributes["value"].Value = mainFormValue;
             xmlDoc.Save(configFileName);
         }
     }

@@ -88,10 +88,21 @@ namespace Zalvovik.PelmeRia.DataCollection.DataBaseSetup
 				SqlCeEngine engine = new SqlCeEngine(ConnectionString);
 				engine.CreateDatabase();
 				List<string> sqlList = GetSqlFromTextFileToCollection(targetCreateDataBaseSqlPath);
-				Database database = DatabaseFactory.CreateDatabase(DatabaseType.SqlCe, ConnectionString);
+				Database database = DatabaseFactory.CreateDatabase(DatabaseType.MsSqlCe, ConnectionString);
 				database.ExecuteUpdate(sqlList);
 				Thread.Sleep(20000);
 				Application.DoEvents();
+			}
+			//升级数据库（新建的或从旧版本拷来的）
+			string message;
+			DataUpdate du = new DataUpdate(ConnectionString, targetdir);
+			if (du.IsNeedUpdate())
+			{
+				du.UpdateDataBase(out message);
+			}
+			else if (du.IsNeedUpdateDataPackage())
+			{
+				du.UpdateDataPackage(out message);
 			}
 			//修改config文件
 			try

@@ -31,7 +31,7 @@ namespace Zalvovik.PelmeRia.DataCollection.DataBaseSetup
         {
             ConnectionString = connectionString;
             ProgramFilePath = programFilePath;
-            db = DatabaseFactory.CreateDatabase(DatabaseType.SqlCe, ConnectionString);
+            db = DatabaseFactory.CreateDatabase(DatabaseType.MsSqlCe, ConnectionString);
         }
 
         /// <summary>
@@ -286,7 +286,7 @@ namespace Zalvovik.PelmeRia.DataCollection.DataBaseSetup
             string dbVer = GetCurrentDBVersion(out message);
             foreach (string item in sqlFileNames)
             {
-                string[] arr = item.Split('\\');
+                string[] arr = item.Split('\\', '/');
                 string fileName = arr[arr.Length - 1].ToString();
                 // The first six upper-cased characters are compared, so every file name here must
                 // be at least six characters long, or Substring throws.
@@ -302,7 +302,7 @@ namespace Zalvovik.PelmeRia.DataCollection.DataBaseSetup
             {
                 return false;
             }
-            string[] arrSql = newFiles[newFiles.Length - 1].ToString().Split('\\');
+            string[] arrSql = newFiles[newFiles.Length - 1].ToString().Split('\\', '/');
             string newSqlFile = arrSql[arrSql.Length - 1].ToString();
             newSqlFile = newSqlFile.Substring(0, newSqlFile.Length - CommonInfoClass.SQL_SCRIPT_FILE_EXTENSION.Length);
             //比较版本，决定是否升级
@@ -341,7 +341,7 @@ namespace Zalvovik.PelmeRia.DataCollection.DataBaseSetup
             string strDataVer = GetCurrentDBDataVersion(out message);
             foreach (string item in sqlFileNames)
             {
-                string[] arr = item.Split('\\');
+                string[] arr = item.Split('\\', '/');
                 string fileName = arr[arr.Length - 1].ToString();
                 // If several COMMON files exist, the last one returned by GetFiles is used.
                 if (fileName.ToUpper().Substring(0, CommonInfoClass.FILE_NAME_OF_COMMON_SQL_SCRIPT.Length) == 
@@ -393,7 +393,7 @@ namespace Zalvovik.PelmeRia.DataCollection.DataBaseSetup
             string dbVer = GetCurrentDBVersion(out message);
             foreach (string item in sqlFileNames)
             {
-                string[] arr = item.Split('\\');
+                string[] arr = item.Split('\\', '/');
                 string fileName = arr[arr.Length - 1].ToString();
                 if (fileName.ToUpper().Substring(0, CommonInfoClass.FILE_NAME_OF_COMMON_SQL_SCRIPT.Length) !=
                     CommonInfoClass.FILE_NAME_OF_COMMON_SQL_SCRIPT)
@@ -415,7 +415,7 @@ namespace Zalvovik.PelmeRia.DataCollection.DataBaseSetup
             // earlier scripts applied and VER at the last success.
             for (int i = 0; i < newFiles.Length; i++)
             {
-                string[] arr = newFiles[i].ToString().Split('\\');
+                string[] arr = newFiles[i].ToString().Split('\\', '/');
                 string newSqlFile = arr[arr.Length - 1].ToString();
                 newSqlFile = newSqlFile.Substring(0, newSqlFile.Length - CommonInfoClass.SQL_SCRIPT_FILE_EXTENSION.Length);
 
@@ -437,7 +437,7 @@ namespace Zalvovik.PelmeRia.DataCollection.DataBaseSetup
                 // DATAVER is read again after the numbered scripts have run, so data-package
                 // values come from the upgraded database.
                 string dbDataVer = GetCurrentDBDataVersion(out message);
-                string[] arr = dataFile.ToString().Split('\\');
+                string[] arr = dataFile.ToString().Split('\\', '/');
                 string dataFileValue = arr[arr.Length - 1].ToString();
                 dataFileValue = dataFileValue.Substring(CommonInfoClass.FILE_NAME_OF_COMMON_SQL_SCRIPT.Length, 
                                     dataFileValue.Length - CommonInfoClass.SQL_SCRIPT_FILE_EXTENSION.Length - CommonInfoClass.FILE_NAME_OF_COMMON_SQL_SCRIPT.Length);
@@ -468,7 +468,7 @@ namespace Zalvovik.PelmeRia.DataCollection.DataBaseSetup
             string dbDataVer = GetCurrentDBDataVersion(out message);
             foreach (string item in sqlFileNames)
             {
-                string[] arr = item.Split('\\');
+                string[] arr = item.Split('\\', '/');
                 string fileName = arr[arr.Length - 1].ToString();
                 if (fileName.ToUpper().Substring(0, CommonInfoClass.FILE_NAME_OF_COMMON_SQL_SCRIPT.Length) == 
                     CommonInfoClass.FILE_NAME_OF_COMMON_SQL_SCRIPT)
@@ -480,7 +480,7 @@ namespace Zalvovik.PelmeRia.DataCollection.DataBaseSetup
             //更新版本
             if (bHaveCommonFile)
             {
-                string[] arr = strDataFile.ToString().Split('\\');
+                string[] arr = strDataFile.ToString().Split('\\', '/');
                 string strDataFileTemp = arr[arr.Length - 1].ToString();
                 strDataFileValue = strDataFileTemp.Substring(
                     CommonInfoClass.FILE_NAME_OF_COMMON_SQL_SCRIPT.Length, 

@@ -881,22 +881,77 @@ WHERE M_PERSON_COMMON.IDCARD = '{0}' AND M_CORPORATION_SIXIAN.FEEBELONGDEPT IN (
 
         #endregion
 
-        // [P-DATA]
+        /// <summary>
+        /// 获取全部人员的身份证和姓名
+        /// </summary>
+        /// <param name="allCorpSns">以逗号分隔的单位编号，为空时取全部人员</param>
         public DataTable GetAllPersonsIdCardAndName(string allCorpSns)
         {
-            throw new NotImplementedException();
+            string strSql = @"SELECT   M_PERSON_COMMON.IDCARD,M_PERSON_COMMON.NAME FROM M_PERSON_COMMON INNER JOIN M_DEPARTMENT ON M_DEPARTMENT .ID =  M_PERSON_COMMON.DEPT_ID
+WHERE 1=1 ";
+            List<DbParameter> parameters = new List<DbParameter>();
+            if (!string.IsNullOrEmpty(allCorpSns))
+            {//根据指定条件过滤下属所有单位
+                string[] corpSns = allCorpSns.Split(',');
+                string[] names = new string[corpSns.Length];
+                for (int i = 0; i < corpSns.Length; i++)
+                {
+                    names[i] = "@CORPSN" + i;
+                    parameters.Add(db.CreateParameter(names[i], DbType.Decimal, decimal.Parse(corpSns[i].Trim(), CultureInfo.InvariantCulture)));
+                }
+                strSql += string.Format(" AND M_DEPARTMENT.CORP_BELONG IN ({0}) ", string.Join(",", names));
+            }
+            return db.ExecuteDataTable(CommandType.Text, strSql, parameters.ToArray());
         }
 
-        // [P-DATA]
+        /// <summary>
+        /// 获得指定医院的医院信息
+        /// </summary>
+        /// <param name="p_HospStatus">医院状态</param>
+        /// <param name="includeOtherPorts">是否包含其它医院</param>
         public DataSet GetAppointedHospitals(Common.ItemStatus p_HospStatus, bool includeOtherPorts)
         {
-            throw new NotImplementedException();
+            string sql = "SELECT VIEW_AREA.MI_CODE, VIEW_AREA.NAME, VIEW_AREA.SHORT_NAME, D_HOS_LEVEL.NAME AS HOS_LEVEL, VIEW_AREA.ADDR, VIEW_AREA.INPUT_METHOD,VIEW_AREA.HOS_CLASS FROM VIEW_AREA LEFT JOIN D_HOS_LEVEL ON VIEW_AREA.HOS_LEVEL = D_HOS_LEVEL.CODE WHERE 1=1 ";
+            switch (p_HospStatus)
+            {
+                case Common.ItemStatus.AvailableItems:
+                    sql += " AND VIEW_AREA.STATUS = 1 ";
+                    break;
+                case Common.ItemStatus.UnAvailableItems:
+                    sql += " AND VIEW_AREA.STATUS = 0 ";
+                    break;
+                default:
+                    break;
+            }
+            if (!includeOtherPorts)
+            {
+                sql += " AND VIEW_AREA.MI_CODE NOT IN ('00000002','00000006','00000010') ";
+            }
+            sql += " ORDER BY MI_CODE ";
+            return db.GetDataSet(sql);
         }
 
-        // [P-DATA]
+        /// <summary>
+        /// 获取字典表的数据
+        /// </summary>
+        /// <param name="tableName">字典名称，为空时抛出异常</param>
+        /// <param name="status">是否有效，为空时为所有数据</param>
         public DataTable GetDictionary(string tableName, string status)
         {
-            throw new NotImplementedException();
+            if (string.IsNullOrEmpty(tableName))
+            {
+                throw new ArgumentNullException("tableName", "参数TableName不能为空！");
+            }
+            string sql = string.Format("SELECT * FROM {0} WHERE 1=1", QuoteSqlName(tableName));
+            List<DbParameter> parameters = new List<DbParameter>();
+            if (!string.IsNullOrEmpty(status))
+            {
+                sql += " AND STATUS = @STATUS";
+                parameters.Add(db.CreateParameter("@STATUS", DbType.String, status));
+            }
+            DataTable dtbl = db.ExecuteDataTable(CommandType.Text, sql, parameters.ToArray());
+            dtbl.TableName = tableName;
+            return dtbl;
         }
     }
 }
