@@ -954,7 +954,7 @@ WHERE   (TABLENAME = '{0}')", EscapeSqlValue(tableName)));
             {
                 sqlCommand += " WHERE VIEW_AREA.STATUS = 0 AND D_HOSPITAL_PEASANTRY.STATUS = 0";
             }
-            sqlCommand += " ORDER BY MI_CODE ";
+            sqlCommand += " ORDER BY VIEW_AREA.MI_CODE ";
             return db.GetDataSet(sqlCommand);
         }
 

@@ -24,7 +24,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBXService
         /// One Database instance per service object, built from the static ConnectionString. That
         /// string is decrypted once, when the type is first used.
         /// </summary>
-        Database db = DatabaseFactory.CreateDatabase(DatabaseType.Zennomex, ConnectionString);
+        Database db = DatabaseFactory.CreateDatabase(DatabaseType.MsSqlCe, ConnectionString);
 
         /// <summary>
         /// 获取单位增员基本信息

@@ -7,11 +7,6 @@ using System.Data;
 using Zalvovik.PelmeRia.DataCollection.SysUtil;
 using Zalvovik.PelmeRia.DataCollection.Common.Data;
 using Zalvovik.PelmeRia.DataCollection.Common.Data.Exchange;
-using Zalvovik.PelmeRia.DataCollection.Common.Exceptions;
-using Zalvovik.PelmeRia.DataCollection.Common.Data.Approve;
-using Zalvovik.PelmeRia.DataCollection.Common.Data.Exchange.Report;
-using Zalvovik.PelmeRia.DataCollection.Common.Data.Exchange.Report.Sw;
-using Zalvovik.PelmeRia.DataCollection.Common.Data.Exchange.AdjustGB;
 
 namespace Zalvovik.PelmeRia.DataCollection.SGBXService
 {
@@ -56,7 +51,7 @@ SELECT DISTINCT
     M_APPROVE_TABLE_RECORD.BARCODE ,
     M_APPROVE_TABLE_RECORD.OLD_BATCH
 ");
-            if (dataSource == Convert.ToInt32(HandCraftDataSource.ExchangAdd).ToString())
+            if (dataSource == Convert.ToInt32(HandCraftDataSource.Input).ToString())
             {
                 strSql.AppendLine(@",
 	M_EXCHANGE_RECORD.CHARGE_NO,
@@ -66,7 +61,7 @@ SELECT DISTINCT
     M_EXCHANGE_RECORD.ELECTRONICINVOICE_FEE
 ");
             }
-            else if (dataSource == Convert.ToInt32(HandCraftDataSource.ExchangePost).ToString())
+            else if (dataSource == Convert.ToInt32(HandCraftDataSource.Import).ToString())
             {
                 strSql.AppendLine(@",
 	M_EXCHANGE_RECORD.CHARGE_NO,
@@ -90,12 +85,12 @@ FROM
     LEFT JOIN S_LINK 
         ON M_CORPORATION_COMMON.CORPSN=S_LINK.CORPSN  ");
 
-            if (dataSource == Convert.ToInt32(HandCraftDataSource.ExchangAdd).ToString())
+            if (dataSource == Convert.ToInt32(HandCraftDataSource.Input).ToString())
             {
                 strSql.AppendLine(" LEFT JOIN M_EXCHANGE_RECORD\r\n" +
                "		ON M_EXCHANGE_RECORD.APPROVE_TAB_NO = M_APPROVE_TABLE_RECORD.SN ");
             }
-            else if (dataSource == Convert.ToInt32(HandCraftDataSource.ExchangePost).ToString())
+            else if (dataSource == Convert.ToInt32(HandCraftDataSource.Import).ToString())
             {
                 strSql.AppendLine(" LEFT JOIN M_EXCHANGE_RECORD\r\n" +
               "		ON M_EXCHANGE_RECORD.APPROVE_TAB_NO = M_APPROVE_TABLE_RECORD.SN \r\n" +
@@ -137,7 +132,7 @@ SELECT DISTINCT
     M_APPROVE_TABLE_RECORD.BARCODE ,
     M_APPROVE_TABLE_RECORD.OLD_BATCH 
 ");
-                if (dataSource == Convert.ToInt32(HandCraftDataSource.ExchangAdd).ToString())
+                if (dataSource == Convert.ToInt32(HandCraftDataSource.Input).ToString())
                 {
                     strSql.AppendLine(@",
 	M_EXCHANGE_RECORD.CHARGE_NO,
@@ -147,7 +142,7 @@ SELECT DISTINCT
     M_EXCHANGE_RECORD.ELECTRONICINVOICE_FEE
 ");
                 }
-                else if (dataSource == Convert.ToInt32(HandCraftDataSource.ExchangePost).ToString())
+                else if (dataSource == Convert.ToInt32(HandCraftDataSource.Import).ToString())
                 {
                     strSql.AppendLine(@",
 	M_EXCHANGE_RECORD.CHARGE_NO,
@@ -170,12 +165,12 @@ FROM
     LEFT JOIN S_LINK 
         ON M_CORPORATION_COMMON.CORPSN=S_LINK.CORPSN 
 ");
-                if (dataSource == Convert.ToInt32(HandCraftDataSource.ExchangAdd).ToString())
+                if (dataSource == Convert.ToInt32(HandCraftDataSource.Input).ToString())
                 {
                     strSql.AppendLine(" LEFT JOIN M_EXCHANGE_RECORD\r\n" +
                   "		ON M_EXCHANGE_RECORD.APPROVE_TAB_NO = M_APPROVE_TABLE_RECORD.SN ");
                 }
-                else if (dataSource == Convert.ToInt32(HandCraftDataSource.ExchangePost).ToString())
+                else if (dataSource == Convert.ToInt32(HandCraftDataSource.Import).ToString())
                 {
                     strSql.AppendLine(" LEFT JOIN M_EXCHANGE_RECORD\r\n" +
                   "		ON M_EXCHANGE_RECORD.APPROVE_TAB_NO = M_APPROVE_TABLE_RECORD.SN \r\n" +
@@ -199,7 +194,7 @@ AND M_APPROVE_TABLE_RECORD.EXP_STATUS = 1
                 string appTabNo = Convert.ToString(row["SN"]);
                 DataRow dr = dtExportDetail.NewRow();
 
-                if (row["MEDICAL_TYPE"].ToString() == Convert.ToInt32(HandCraftTypeEnum.残障医疗补助).ToString())
+                if (row["MEDICAL_TYPE"].ToString() == Convert.ToInt32(HandCraftTypeEnum.Special).ToString())
                 {
                     dr["DIAG_HAND_ID"] = appTabNo.PadLeft(20, '0');
                 }
@@ -219,14 +214,14 @@ AND M_APPROVE_TABLE_RECORD.EXP_STATUS = 1
                 dr["LINK_TEL"] = row["LINK_TEL"];
                 dr["UNIT_NAME"] = row["Corp_Name"];
                 dr["BARCODE"] = row["BARCODE"];
-                if (dataSource == Convert.ToInt32(HandCraftDataSource.ExchangePost).ToString())
+                if (dataSource == Convert.ToInt32(HandCraftDataSource.Import).ToString())
                 {
                     dr["ZHENLIAOFEIYONG"] = row["ZHENLIAOFEIYONG"];
                 }
 
                 string chargeNo = string.Empty;
                 //门诊不需要处理就诊信息
-                if (Convert.ToInt32(HandCraftDataSource.HandCraft).ToString().Equals(dataSource))
+                if (Convert.ToInt32(HandCraftDataSource.Input).ToString().Equals(dataSource))
                 {
                     //就诊信息
                     chargeNo = GetExchangeChargeNo(appTabNo);
@@ -234,7 +229,7 @@ AND M_APPROVE_TABLE_RECORD.EXP_STATUS = 1
                 }
 
                 //困难残疾门诊
-                if (row["MEDICAL_TYPE"].ToString() == Convert.ToInt32(HandCraftTypeEnum.残障医疗补助).ToString())
+                if (row["MEDICAL_TYPE"].ToString() == Convert.ToInt32(HandCraftTypeEnum.Special).ToString())
                 {
                     SetExportFeeCountAndDate(appTabNo, dr);
                 }
@@ -251,7 +246,7 @@ AND M_APPROVE_TABLE_RECORD.EXP_STATUS = 1
                 #region 费用明细
 
                 //困难残疾门诊
-                if (row["MEDICAL_TYPE"].ToString() == Convert.ToInt32(HandCraftTypeEnum.残障医疗补助).ToString())
+                if (row["MEDICAL_TYPE"].ToString() == Convert.ToInt32(HandCraftTypeEnum.Special).ToString())
                 {
                     //将明细信息固定放入对应的列中
                     FillItemSummary(dr, dsItem);
@@ -259,10 +254,10 @@ AND M_APPROVE_TABLE_RECORD.EXP_STATUS = 1
 
                 #endregion
                 //费用汇总信息               
-                FillItemSummaryAmnt(dr, dsItem, Convert.ToInt32(dr["M_CLASS"]).Equals(Convert.ToInt32(HandCraftTypeEnum.生活不能自理人员)));
+                FillItemSummaryAmnt(dr, dsItem, Convert.ToInt32(dr["M_CLASS"]).Equals(Convert.ToInt32(HandCraftTypeEnum.Special)));
 
                 //就诊信息
-                if (dataSource.Equals(Convert.ToInt32(HandCraftDataSource.ExchangAdd).ToString()))
+                if (dataSource.Equals(Convert.ToInt32(HandCraftDataSource.Input).ToString()))
                 {
                     dr["FEE_CODE"] = row["CHARGE_NO"];
                     DataTable dt = db.ExecuteDataTable(string.Format("SELECT FEE_AMNT,BILL_COUNT FROM M_EXCHANGE_RECORD WHERE DATASOURCE = '{0}' AND APPROVE_TAB_NO = {1} AND SN = '{2}' ", EscapeSqlTextForNoApprove(dataSource), ToSqlNumberLiteralForNoApprove(appTabNo), EscapeSqlTextForNoApprove(row["EXCHANGESN"].ToString())));
@@ -293,7 +288,7 @@ AND M_APPROVE_TABLE_RECORD.EXP_STATUS = 1
                 }
 
                 //处理慢性病，开始支付人
-                if (row["MEDICAL_TYPE"].ToString() == Convert.ToInt32(HandCraftTypeEnum.三地慢性病).ToString() && row["OLD_BATCH"].ToString() == "1")
+                if (row["MEDICAL_TYPE"].ToString() == Convert.ToInt32(HandCraftTypeEnum.Special).ToString() && row["OLD_BATCH"].ToString() == "1")
                 {
                     DataSet dsPerPayTime = FillItemSummaryPerPay(appTabNo);
                     if (dsPerPayTime != null && dsPerPayTime.Tables.Count > 0 && dsPerPayTime.Tables[0].Rows.Count > 0)

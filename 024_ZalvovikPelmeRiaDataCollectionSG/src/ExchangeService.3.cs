@@ -6,7 +6,6 @@ using Zalvovik.PelmeRia.DataCollection.Common;
 using Data = Zalvovik.PelmeRia.DataCollection.Common.Data;
 using Zalvovik.PelmeRia.DataCollection.DBUtility;
 using Zalvovik.PelmeRia.DataCollection.ISGBXService;
-using Zalvovik.PelmeRia.DataCollection.Common.Data.InHospital;
 using System.Text;
 using Zalvovik.PelmeRia.DataCollection.SysUtil;
 using System.Data.OleDb;
@@ -411,8 +410,8 @@ WHERE
                 && dsItemSummaryRecord.Tables[0].Rows.Count > 0)
             {
                 // The last argument is true only when the medical type, read as an integer, equals
-                // HandCraftTypeEnum.YF. A non-numeric medical_type throws here.
-                this.FillItemSummaryAmnt(drApprove, dsItemSummaryRecord, Convert.ToInt32(medical_type, System.Globalization.CultureInfo.CurrentCulture).Equals((int)(Data.Exchange.HandCraftTypeEnum.YF)));
+                // HandCraftTypeEnum.Normal. A non-numeric medical_type throws here.
+                this.FillItemSummaryAmnt(drApprove, dsItemSummaryRecord, Convert.ToInt32(medical_type, System.Globalization.CultureInfo.CurrentCulture).Equals((int)(Data.Exchange.HandCraftTypeEnum.Normal)));
             }//存在明细汇总就计算项目费用
         }
         #endregion
@@ -455,19 +454,6 @@ WHERE
         }
 
         #endregion
-
-        /// <summary>
-        /// 数字值写入SQL前校验，非数字时写为NULL
-        /// </summary>
-        private static string ToSqlNumber(string value)
-        {
-            decimal number;
-            // Invariant culture with NumberStyles.Number accepts a sign, a '.' decimal point and
-            // ',' group separators. For example, "1,234" becomes 1234, while "12a" becomes NULL.
-            return decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out number)
-                ? number.ToString(CultureInfo.InvariantCulture)
-                : "NULL";
-        }
 
         /// <summary>
         /// 字符串值写入SQL前转义单引号

@@ -52,7 +52,7 @@ SELECT DISTINCT
 
             sSQLBuilder.AppendLine(",M_EXCHANGE_RECORD.MEDI_ORG AS HOS");
 
-            if (dataSource == ((int)Common.Data.Exchange.HandCraftDataSource.HandCraftCircuit).ToString())
+            if (dataSource == ((int)Common.Data.Exchange.HandCraftDataSource.Import).ToString())
             {
                 sSQLBuilder.AppendLine(",M_EXCHANGE_RECORD.CHARGE_NO");
             }
@@ -114,7 +114,7 @@ WHERE 1=1
                     string sAreaFlag = Convert.ToString(drRec["Area_Flag"]);
 
                     string charge_no = string.Empty;
-                    if (dataSource == ((int)Common.Data.Exchange.HandCraftDataSource.HandCraftCircuit).ToString())
+                    if (dataSource == ((int)Common.Data.Exchange.HandCraftDataSource.Import).ToString())
                     {
                         charge_no = Convert.ToString(drRec["Charge_No"]);
                     }
@@ -253,7 +253,7 @@ WHERE 1=1
                             string.Format("AND M_EXCHANGE_RECORD.DATASOURCE = '{0}' ", EscapeSqlText(dataSource)));
                     }
 
-                    if (dataSource == ((int)Common.Data.Exchange.HandCraftDataSource.HandCraftCircuit).ToString()
+                    if (dataSource == ((int)Common.Data.Exchange.HandCraftDataSource.Import).ToString()
                         && !string.IsNullOrEmpty(charge_no))
                     {
                         sSQLBuilder.AppendLine(
@@ -368,7 +368,7 @@ AND M_EXCHANGE_RECORD.APPROVE_TAB_NO IS NULL
                                 string.Format("AND M_EXCHANGE_RECORD.DataSource = '{0}' ", EscapeSqlText(dataSource)));
                         }
 
-                        if (dataSource == ((int)Common.Data.Exchange.HandCraftDataSource.HandCraftCircuit).ToString()
+                        if (dataSource == ((int)Common.Data.Exchange.HandCraftDataSource.Import).ToString()
                             && !string.IsNullOrEmpty(charge_no))
                         {
                             sSQLBuilder.AppendLine(
@@ -480,7 +480,7 @@ GROUP BY
                         row["SSN_Belong"] = dsMed.Tables[0].Rows[0]["SSN_Belong"];
                         row["Corp_Name_Belong"] = dsMed.Tables[0].Rows[0]["Corp_Name_Belong"];
 
-                        if (dataSource == ((int)Common.Data.Exchange.HandCraftDataSource.HandCraftCircuit).ToString()
+                        if (dataSource == ((int)Common.Data.Exchange.HandCraftDataSource.Import).ToString()
                             && !string.IsNullOrEmpty(charge_no))
                         {
                             row["ZHENLIAOFEIYONGCODE"] = charge_no;
@@ -503,9 +503,9 @@ GROUP BY
                         // the first and last fee dates as its treatment dates and blanks the
                         // inpatient dates. The center and circuit sources apply the same rule.
                         if (dataSource.Equals(((int)(DataCollection.Common.Data.Exchange.HandCraftDataSource.
-                            HandCraftCenter)).ToString()))
+                            Input)).ToString()))
                         {
-                            if (medicalType.Equals(((int)Common.Data.Exchange.HandCraftTypeEnum.EmergencyDrugsSpecial).ToString()))
+                            if (medicalType.Equals(((int)Common.Data.Exchange.HandCraftTypeEnum.Special).ToString()))
                             {
                                 row["Diag_Start_Date"] = dsMed.Tables[0].Rows[0]["Min_Inh_Fee_Date"];
                                 row["Diag_End_Date"] = dsMed.Tables[0].Rows[0]["Inh_Fee_Date"];
@@ -516,9 +516,9 @@ GROUP BY
                         }
 
                         if (dataSource.Equals(((int)(DataCollection.Common.Data.Exchange.HandCraftDataSource.
-                           HandCraftCircuit)).ToString()))
+                           Import)).ToString()))
                         {
-                            if (medicalType.Equals(((int)Common.Data.Exchange.HandCraftTypeEnum.EmergencyDrugsSpecial).ToString()))
+                            if (medicalType.Equals(((int)Common.Data.Exchange.HandCraftTypeEnum.Special).ToString()))
                             {
                                 row["Inh_Start_Date"] = "";
                                 row["Inh_End_Date"] = "";
@@ -531,7 +531,7 @@ GROUP BY
                         // Total days are filled only for the inpatient-center type. They come from
                         // the aggregated dates in dsMed, so the date overrides above on row do not
                         // affect them.
-                        if (medicalType.Equals(((int)Common.Data.Exchange.HandCraftTypeEnum.InhospitalCenter).ToString()))
+                        if (medicalType.Equals(((int)Common.Data.Exchange.HandCraftTypeEnum.InHospital).ToString()))
                         {
                             string sInhStartDate = "";
                             string sInhEndDate = "";
@@ -598,14 +598,14 @@ GROUP BY
                         // Medical_Type was set from the person query. If that query returned no
                         // rows, the column holds DBNull and Convert.ToInt32 throws.
                         bool bHardshipPersonCenter = Convert.ToInt32(row["Medical_Type"]).Equals(
-                            ((int)Common.Data.Exchange.HandCraftTypeEnum.HardshipPersonCenter));
+                            ((int)Common.Data.Exchange.HandCraftTypeEnum.Special));
 
                         FillItemSummaryAmnt(row, dsItemSummary, bHardshipPersonCenter);
                     }
                     // For every source except the hand-craft center, FEE_AMNT is taken from the
                     // person query's sum. It is assigned after the item summary, so this value is
                     // the one that stays on the sheet.
-                    if (dataSource != ((int)Common.Data.Exchange.HandCraftDataSource.HandCraftCenter).ToString()
+                    if (dataSource != ((int)Common.Data.Exchange.HandCraftDataSource.Input).ToString()
                         && dsMed != null && dsMed.Tables.Count > 0 && dsMed.Tables[0].Rows.Count > 0)
                     {
                         row["FEE_AMNT"] = Convert.ToString(dsMed.Tables[0].Rows[0]["FEE_AMNT"]);

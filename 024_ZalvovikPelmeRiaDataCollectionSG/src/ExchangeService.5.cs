@@ -13,23 +13,6 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBXService
 
     public partial class ExchangeService : MarshalByRefObject, IExchangeService
     {
-        private static string ToSqlNumber(string value)
-        {
-            long number;
-            // Any value that is not a whole 64-bit integer becomes the SQL literal NULL, e.g.
-            // "12a" or "". A comparison like "= NULL" then matches no rows instead of breaking the
-            // statement, so bad ids give an empty result rather than an error.
-            return long.TryParse(value, out number) ? number.ToString() : "NULL";
-        }
-
-        private static string ToSqlText(string value)
-        {
-            // Doubling single quotes keeps the value inside its '...' literal, e.g. O'Neil becomes
-            // O''Neil. A null input stays null, and string.Format then writes it as an empty
-            // string, so the filter becomes = ''.
-            return value == null ? null : value.Replace("'", "''");
-        }
-
         private string GetExchangeChargeNo(string approveSN)
         {
             string result = string.Empty;
@@ -304,7 +287,7 @@ WHERE
                                 string sexName = "";
                                 int age = 0;
 
-                                Common.Global.GetSexAndAgeFromIDCard(idCard, Util.GetSysDateTime().ToString("yyyy-MM-dd"), out sexName, out age);
+                                Common.Global.GetSexAndAgeFromIDCard(idCard, Util.GetSysDateTime().ToString("yyyy-MM-dd"), ref sexName, ref age);
                                 newRow["Sex"] = sexName;
                                 newRow["Age"] = age;
                             }
@@ -333,7 +316,7 @@ WHERE
                                 string sexName = "";
                                 int age = 0;
 
-                                Common.Global.GetSexAndAgeFromIDCard(idCard, Util.GetSysDateTime().ToString("yyyy-MM-dd"), out sexName, out age);
+                                Common.Global.GetSexAndAgeFromIDCard(idCard, Util.GetSysDateTime().ToString("yyyy-MM-dd"), ref sexName, ref age);
                                 newRow["Sex"] = sexName;
                                 newRow["Age"] = age;
                             }
@@ -417,7 +400,7 @@ WHERE
                             // HandCraftClaimType. Convert.ToInt32 throws if Medical_Type is empty
                             // or not numeric, and that error ends the loop through the catch
                             // below.
-                            FillItemSummaryAmnt(newRow, dsItemSummaryRecords, Convert.ToInt32(newRow["Medical_Type"]).Equals((Int32)HandCraftTypeEnum.HandCraftClaimType));
+                            FillItemSummaryAmnt(newRow, dsItemSummaryRecords, Convert.ToInt32(newRow["Medical_Type"]).Equals((Int32)HandCraftTypeEnum.Normal));
                         }
                         #endregion
 

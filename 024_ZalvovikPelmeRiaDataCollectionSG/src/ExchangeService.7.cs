@@ -306,29 +306,6 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBXService
         }
 
         /// <summary>
-        /// Returns the trimmed input if it is one or more ASCII digits. An empty value or any other
-        /// character throws ArgumentException, so the text can be placed unquoted into SQL. The
-        /// callers skip empty conditions before calling, but an all-space value still reaches this
-        /// method and throws.
-        /// </summary>
-        private static string NumericLiteral(string value)
-        {
-            string text = value.Trim();
-            if (text.Length == 0)
-            {
-                throw new ArgumentException("查询条件格式不正确");
-            }
-            foreach (char c in text)
-            {
-                if (c < '0' || c > '9')
-                {
-                    throw new ArgumentException("查询条件格式不正确");
-                }
-            }
-            return text;
-        }
-
-        /// <summary>
         /// Turns a comma-separated list into SQL string literals. For example, 11, '21' becomes
         /// '11','21'. Quotes around an item are stripped once, and any quotes left inside are
         /// doubled. An empty item, such as the one left by a trailing comma, becomes ''.

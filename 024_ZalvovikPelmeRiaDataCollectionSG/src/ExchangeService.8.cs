@@ -668,8 +668,8 @@ AND M_APPROVE_TABLE_RECORD.EXP_STATUS = 1
                 DataRow newRow = dtExport.NewRow();
                 // Inpatient types fill INH_ID and the other types fill DIAG_HAND_ID, so each row
                 // carries exactly one of the two keys.
-                if (row["MEDICAL_TYPE"].ToString() == Convert.ToInt32(HandCraftTypeEnum.HandInHospitalized).ToString()
-                    || row["MEDICAL_TYPE"].ToString() == Convert.ToInt32(HandCraftTypeEnum.MilitaryHandInHospitalized).ToString())
+                if (row["MEDICAL_TYPE"].ToString() == Convert.ToInt32(HandCraftTypeEnum.InHospital).ToString()
+                    || row["MEDICAL_TYPE"].ToString() == Convert.ToInt32(HandCraftTypeEnum.FamilyBed).ToString())
                 {
                     // The SN is left-padded with zeros to 20 characters. For example, "123"
                     // becomes "00000000000000000123".
@@ -695,8 +695,8 @@ AND M_APPROVE_TABLE_RECORD.EXP_STATUS = 1
                     newRow["Link_Tel"] = dsMedicalLinkInfo.Tables[0].Rows[0]["LinkTel"];
                 }//联系人
 
-                if (row["MEDICAL_TYPE"].ToString() == Convert.ToInt32(HandCraftTypeEnum.HandInHospitalized).ToString()
-                    || row["MEDICAL_TYPE"].ToString() == Convert.ToInt32(HandCraftTypeEnum.MilitaryHandInHospitalized).ToString())
+                if (row["MEDICAL_TYPE"].ToString() == Convert.ToInt32(HandCraftTypeEnum.InHospital).ToString()
+                    || row["MEDICAL_TYPE"].ToString() == Convert.ToInt32(HandCraftTypeEnum.FamilyBed).ToString())
                 {
                     SetExportFeeCountAndDate(approveNo, newRow);
                 }
@@ -709,7 +709,7 @@ AND M_APPROVE_TABLE_RECORD.EXP_STATUS = 1
                 DataSet itemSmryDS = GetItemSummaryRecordByAppTabNo(approveNo);//明细项目汇总
                 // The flag tells FillItemSummaryAmnt whether the row is an outpatient-diagnosis
                 // record, compared on the numeric M_CLASS.
-                FillItemSummaryAmnt(newRow, itemSmryDS, Convert.ToInt32(newRow["M_CLASS"]).Equals(Convert.ToInt32(HandCraftTypeEnum.HandOutpatientDiagnosis)));
+                FillItemSummaryAmnt(newRow, itemSmryDS, Convert.ToInt32(newRow["M_CLASS"]).Equals(Convert.ToInt32(HandCraftTypeEnum.Normal)));
 
                 dtExport.Rows.Add(newRow);
             }

@@ -3,6 +3,7 @@ using Zalvovik.PelmeRia.DataCollection.Common.Bussiness;
 using Zalvovik.PelmeRia.DataCollection.ISGBXService;
 using Zalvovik.PelmeRia.DataCollection.Common.Data;
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Text;
@@ -62,7 +63,7 @@ SELECT
             // Manual-input exports also carry the exchange record's charge number and electronic
             // invoice fields. The matching LEFT JOIN is added further down under the same
             // condition, so the two tests must stay in step.
-            if (dataSource == ((int)Common.Data.Exchange.HandCraftDataSource.ManuInput).ToString())
+            if (dataSource == ((int)Common.Data.Exchange.HandCraftDataSource.Input).ToString())
             {
                 sqlExport.AppendLine(
 @" ,
@@ -92,7 +93,7 @@ FROM ((((M_APPROVE_TABLE_RECORD
 
             // The LEFT JOIN can return one row per exchange record. An approval with several
             // manual exchange records therefore appears several times in the result.
-            if (dataSource == ((int)Common.Data.Exchange.HandCraftDataSource.ManuInput).ToString())
+            if (dataSource == ((int)Common.Data.Exchange.HandCraftDataSource.Input).ToString())
             {
                 sqlExport.AppendLine(@" LEFT JOIN M_EXCHANGE_RECORD
 		ON M_EXCHANGE_RECORD.APPROVE_TAB_NO = M_APPROVE_TABLE_RECORD.SN ");
@@ -167,7 +168,7 @@ SELECT
 ");
                 // This repeats the manual-input columns so that both branches of the UNION ALL
                 // have the same column count.
-                if (dataSource == ((int)Common.Data.Exchange.HandCraftDataSource.ManuInput).ToString())
+                if (dataSource == ((int)Common.Data.Exchange.HandCraftDataSource.Input).ToString())
                 {
                     sqlExport.AppendLine(@" ,
 	M_EXCHANGE_RECORD.CHARGE_NO
@@ -193,7 +194,7 @@ FROM M_APPROVE_TABLE_RECORD
 ");
 
 
-                if (dataSource == ((int)Common.Data.Exchange.HandCraftDataSource.ManuInput).ToString())
+                if (dataSource == ((int)Common.Data.Exchange.HandCraftDataSource.Input).ToString())
                 {
                     sqlExport.AppendLine(@" LEFT JOIN M_EXCHANGE_RECORD
 		ON M_EXCHANGE_RECORD.APPROVE_TAB_NO = M_APPROVE_TABLE_RECORD.SN ");
@@ -588,5 +589,202 @@ WHERE  1=1
             // For example, "00123" gives "123".
             return number.ToString(CultureInfo.InvariantCulture);
         }
+
+        /// <summary>
+        /// 获取单位联系人信息（LinkName、LinkTel）
+        /// </summary>
+        /// <param name="sCorpSN">单位编号</param>
+        /// <param name="operatorSN">操作员单位编号</param>
+        /// <returns>联系人信息</returns>
+        public DataSet GetMedicalLinkInfo(string sCorpSN, string operatorSN)
+        {
+            return db.ExecuteDataSet("SELECT CORPSN, LINKNAME AS LinkName, LINKTEL AS LinkTel FROM S_LINK WHERE CORPSN = @CORPSN",
+                db.CreateParameter("CORPSN", DbType.String, sCorpSN));
+        }
+
+        #region 待实现的接口方法 [P-DATA]
+
+        public void AddOrUpdateExchangeInfo(DataSet ds)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        public void AddOrUpdateExchangeInfo(List<ExchangeInfo> exchangeInfoList, DataTable PerPay)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        public DataSet FillItemSummaryELECTRONICINVOICE(string sAppTabNo)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        public DataSet FillItemSummaryPerPay(string sAppTabNo)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        public DataSet GetAppointedHospitals(string p_HospStatus)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        public DataSet GetDataSetZlxmfyByItemCode(string Item_Code)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        public DataSet GetDictionaryExtension(string tableName)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        public DataSet GetExchangeDetailInfo(string exchangeSN)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        public DataSet GetExchangeInfo(string personSN, string corpSN, string medicalType, string dataSource)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        public DataSet GetExchangePerPayInfo(string exchangeSN)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        public DataSet GetHandcraftExportRecord(string corpSN, string handcraftExportType, string dataSource, string startDate, string endDate, string batchNo)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+
+        public DataSet GetOutAppointedHospitals()
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        public DataSet GetPersonByIdCard(string sIdCardN0_18, string corpSN, string appInfo)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        public DataSet GetPsnSSState(string psnSN)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        public DataSet GetSpecialHospital(string filter)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        public DataSet GetTrsnsExchangeInfo(string psnSN, string corpSN)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        public DataSet GetWaiBuHospitals(string p_HospStatus)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        public void MakeDialogHandcraftExportData(string batchNo, string corpSN, string operatorCorpSN, string appInfo, string dataSource, ref DataTable dtExport)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        public void MakeInHospitalHandcraftExportData(string batchNo, string corpSN, string operatorCorpSN, string appInfo, ref DataTable dtExport)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        public void MakeJZLGHandcraftExportData(string batchNo, string corpSN, string operatorCorpSN, string appInfo, ref DataTable dtExport)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        public void QueryApproveHistory(string appInfo, string idCard, string name, string corpSN, string opStartDate, string opEndDate, string feePsnType, string operatorCorpSN, string dataSource, ref DataTable dtApprove, out string errorMessage, string sBarCode)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        public DataSet QueryLinkInfoByCorp(string sCorpSN)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        public bool SaveLink(bool bFlag, string smodifySN, string[] LinkInfo)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        private void SetOtherCityType(DataRow row, DataRow dr)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        private DataSet GetItemSummaryRecordByAppTabNo(string sAppTabNo)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        private DataSet GetItemSummaryRecordByExchangeSN(string sExchangeSN)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        private DataSet GetItemSummaryRecord(string appTabNo, string personSN, string corpSN, string medicalType, string sAreaFlag, string sOtherCityType, string dataSource, string sWaigouFlag, string medi_org)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        private DataSet GetPersonPayRecord(string appTabNo, string personSN, string corpSN, string medicalType, string sAreaFlag, string sOtherCityType, string dataSource, string sWaigouFlag, string medi_org)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        private void FillItemSummaryAmnt(DataRow row, DataSet dsItemSummary, bool flag)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        private string GetCurrentBarCodeNo(string barCodePrefix)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        #endregion
     }
 }

@@ -25,7 +25,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBXService
         /// <summary>
         /// 用于进行数据操作的类库
         /// </summary>
-        private Zalvovik.PelmeRia.DataCollection.DBUtility.Database db = DatabaseFactory.CreateDatabase(DatabaseType.SqlDataBase, SGBXService.ExchangeService.ConnectionString);
+        private Zalvovik.PelmeRia.DataCollection.DBUtility.Database db = DatabaseFactory.CreateDatabase(DatabaseType.MsSqlCe, SGBXService.ExchangeService.ConnectionString);
 
         /// <summary>
         /// 转义SQL字符串常量中的单引号
@@ -72,7 +72,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBXService
             // The medical type arrives as text, so the enum's integer value is turned into a
             // string before comparing. For this type, all records under the approval form are
             // aggregated into one row.
-            if (medicalType == Convert.ToInt32(HandCraftTypeEnum.MonthHandCraft).ToString())
+            if (medicalType == Convert.ToInt32(HandCraftTypeEnum.SevenDays).ToString())
             {
 
                 // This single aggregate row gives the total bill count and amount, the earliest

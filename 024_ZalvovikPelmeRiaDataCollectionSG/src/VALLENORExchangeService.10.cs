@@ -17,7 +17,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBXService
         /// This uses the static ConnectionString, which is initialised before any instance is
         /// created, so each instance gets a database that is already configured.
         /// </summary>
-        private Database db = DatabaseFactory.CreateDatabase(DatabaseType.SqlServer, ConnectionString);
+        private Database db = DatabaseFactory.CreateDatabase(DatabaseType.MsSqlCe, ConnectionString);
 
         /// <summary>
         /// 获取数据库连接字符串

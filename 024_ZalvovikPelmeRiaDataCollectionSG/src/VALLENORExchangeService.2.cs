@@ -389,8 +389,8 @@ WHERE
                            
                             // The first flag is true only for the two HandCraftTypeEnum outpatient
                             // types named here; the second is true only when isGS equals the
-                            // numeric code of VALLENORTypeEnum.正常就医 as text.
-                            FillItemSummaryAmnt(dr, dsApproveDetail, Convert.ToInt32(dr["Medical_Type"]).Equals(Convert.ToInt32(HandCraftTypeEnum.异地安置普通门诊门慢)) || Convert.ToInt32(dr["Medical_Type"]).Equals(Convert.ToInt32(HandCraftTypeEnum.异地安置门特门慢)), isGS.Equals(Convert.ToInt32(VALLENORTypeEnum.正常就医).ToString()));
+                            // numeric code of VALLENORTypeEnum.SY as text.
+                            FillItemSummaryAmnt(dr, dsApproveDetail, Convert.ToInt32(dr["Medical_Type"]).Equals(Convert.ToInt32(HandCraftTypeEnum.Normal)) || Convert.ToInt32(dr["Medical_Type"]).Equals(Convert.ToInt32(HandCraftTypeEnum.Special)), isGS.Equals(Convert.ToInt32(VALLENORTypeEnum.SY).ToString()));
                         }
 
                         #endregion

@@ -331,7 +331,7 @@ GROUP BY
 
                 // For the 两定特殊病种 type, the treatment period is the span of fee dates, not the
                 // start and end dates, and the inpatient date fields are cleared.
-                if (Convert.ToInt32(HandCraftTypeEnum.两定特殊病种).ToString().Equals(medicalType))
+                if (Convert.ToInt32(HandCraftTypeEnum.Special).ToString().Equals(medicalType))
                 {
                     drApprove["Diag_Start_Date"] = dsRecord.Tables[0].Rows[0]["Min_Inh_Fee_Date"];
                     drApprove["Diag_End_Date"] = dsRecord.Tables[0].Rows[0]["Inh_Fee_Date"];
@@ -377,8 +377,8 @@ GROUP BY
                     // The first flag marks the 单病种 treatment type and the second marks the 三个目录
                     // disclosure type. Convert.ToInt32 on Medical_Type needs a numeric code from
                     // the first row.
-                    FillItemSummaryAmnt(drApprove, dsGSSItemSummary, Convert.ToInt32(drApprove["Medical_Type"]).Equals(Convert.ToInt32(HandCraftTypeEnum.单病种)),
-                        isGS.Equals(Convert.ToInt32(VALLENORTypeEnum.三个目录).ToString()));
+                    FillItemSummaryAmnt(drApprove, dsGSSItemSummary, Convert.ToInt32(drApprove["Medical_Type"]).Equals(Convert.ToInt32(HandCraftTypeEnum.Special)),
+                        isGS.Equals(Convert.ToInt32(VALLENORTypeEnum.SY).ToString()));
 
                 }
 
@@ -386,7 +386,7 @@ GROUP BY
                 // not be null here, because Equals is called on it at the line above.
                 if (isGS == "0")
                 {
-                    if (medicalType.Equals(Convert.ToInt32(HandCraftTypeEnum.两定特殊病种).ToString()))
+                    if (medicalType.Equals(Convert.ToInt32(HandCraftTypeEnum.Special).ToString()))
                     {
                         //生成医事汇总表
                         DataSet dsYiShiSummary = GetYiShiSummaryRecordByCondition(personSN, corpSN, medicalType, "", "", isGS);

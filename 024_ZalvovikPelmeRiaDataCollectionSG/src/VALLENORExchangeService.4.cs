@@ -491,7 +491,7 @@ GROUP BY
                         // fee dates and blank the inpatient dates. Both fee dates are read as
                         // yyyyMMdd, so the first eight characters must be digits. For example,
                         // 20240101 to 20240131 gives 30 days, and a single fee day gives 1.
-                        if (Convert.ToInt32(HandCraftTypeEnum.DialysisType).ToString().Equals(medicalType))
+                        if (Convert.ToInt32(HandCraftTypeEnum.Special).ToString().Equals(medicalType))
                         {
                             rowApprove["Diag_Start_Date"] = dsPsn.Tables[0].Rows[0]["Min_Inh_Fee_Date"];
                             rowApprove["Diag_End_Date"] = dsPsn.Tables[0].Rows[0]["Inh_Fee_Date"];
@@ -554,10 +554,10 @@ GROUP BY
                     if (dsItemSummary != null && dsItemSummary.Tables.Count > 0 && dsItemSummary.Tables[0].Rows.Count > 0)
                     {
                         // Nursing-diet claims and valid publicised records (isGS equal to
-                        // VALLENORTypeEnum.Valid) are flagged separately when category totals are
+                        // VALLENORTypeEnum.SY) are flagged separately when category totals are
                         // filled. rowApprove["Medical_Type"] must already hold a numeric code at
                         // this point.
-                        FillItemSummaryAmnt(rowApprove, dsItemSummary, Convert.ToInt32(rowApprove["Medical_Type"]).Equals(Convert.ToInt32(HandCraftTypeEnum.NurserDietType)), isGS.Equals(Convert.ToInt32(VALLENORTypeEnum.Valid).ToString()));
+                        FillItemSummaryAmnt(rowApprove, dsItemSummary, Convert.ToInt32(rowApprove["Medical_Type"]).Equals(Convert.ToInt32(HandCraftTypeEnum.InHospital)), isGS.Equals(Convert.ToInt32(VALLENORTypeEnum.SY).ToString()));
                     }
 
                     #endregion
@@ -569,7 +569,7 @@ GROUP BY
                     // the form from picking up those changes.
                     if (isGS == "0")    //因为生成公示项目中，因物价关系会导致数据变更，在此也会变更，特此暂时屏蔽，以免混乱
                     {
-                        if (medicalType.Equals(Convert.ToInt32(HandCraftTypeEnum.DialysisType).ToString()))
+                        if (medicalType.Equals(Convert.ToInt32(HandCraftTypeEnum.Special).ToString()))
                         {
                             DataSet dsYiShiSummary = GetYiShiSummaryRecordByCondition(personSN, corpSN,
                                     medicalType, areaFlagCode, otherCityTypeCode, isGS);
@@ -593,16 +593,5 @@ GROUP BY
 
         #endregion
 
-        /// <summary>
-        /// 将值转为带引号的SQL字面量（单引号转义）
-        /// </summary>
-        /// <param name="value">值</param>
-        /// <returns>SQL字面量</returns>
-        private static string ToSqlLiteral(string value)
-        {
-            // A null value becomes ''. Each single quote is doubled so the value stays inside the
-            // literal, for example O'Neil becomes 'O''Neil'.
-            return "'" + (value ?? string.Empty).Replace("'", "''") + "'";
-        }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Text;
-using Zalvovik.PelmeRia.DataCollection.Common.Attr;
 using Zalvovik.PelmeRia.DataCollection.Common.Bussiness.Exchange;
 using Zalvovik.PelmeRia.DataCollection.Common.Data.Exchange;
 using Zalvovik.PelmeRia.DataCollection.DBUtility;
@@ -414,13 +413,13 @@ WHERE  M_CORPORATION_COMMON.STATUS = 1
                     DataSet dsSummary = GetItemSummaryRecordByAppTabNo(sSN);
                     // The amount flag is true for inpatient and More types. The last argument is
                     // true only when isGS equals the Normal enum value as a string.
-                    FillItemSummaryAmnt(drAppoveRow, dsSummary, Convert.ToInt32(drAppoveRow["Medical_Type"]).Equals(Convert.ToInt32(HandCraftTypeEnum.Inhosp)) || Convert.ToInt32(drAppoveRow["Medical_Type"]).Equals(Convert.ToInt32(HandCraftTypeEnum.More)), isGS.Equals(Convert.ToInt32(Zalvovik.PelmeRia.DataCollection.Common.Data.Exchange.VALLENORTypeEnum.Normal).ToString()));
+                    FillItemSummaryAmnt(drAppoveRow, dsSummary, Convert.ToInt32(drAppoveRow["Medical_Type"]).Equals(Convert.ToInt32(HandCraftTypeEnum.InHospital)) || Convert.ToInt32(drAppoveRow["Medical_Type"]).Equals(Convert.ToInt32(HandCraftTypeEnum.FamilyBed)), isGS.Equals(Convert.ToInt32(Zalvovik.PelmeRia.DataCollection.Common.Data.Exchange.VALLENORTypeEnum.SY).ToString()));
                     //贯生
                     if (isGS == "0")
                     {
                         #region 医师费用汇总
                         // Physician fee totals are filled only for Diag forms when isGS is 0.
-                        if (drQuery["Medical_Type_Code"].ToString().Equals(Convert.ToInt32(HandCraftTypeEnum.Diag).ToString()))
+                        if (drQuery["Medical_Type_Code"].ToString().Equals(Convert.ToInt32(HandCraftTypeEnum.Normal).ToString()))
                         {
                             DataSet dsYiShi = GetYiShiSummaryRecordByAppTabNo(sSN);
                             FillYiShiSummaryAmnt(drAppoveRow, dsYiShi);
@@ -432,8 +431,8 @@ WHERE  M_CORPORATION_COMMON.STATUS = 1
                     #region 结算信息
                     // Inpatient and More forms take only the first exchange record's dates,
                     // organisation and counts, even if several records share the approval form.
-                    if (drQuery["Medical_Type_Code"].ToString().Equals(Convert.ToInt32(HandCraftTypeEnum.Inhosp).ToString())
-                        || drQuery["Medical_Type_Code"].ToString().Equals(Convert.ToInt32(HandCraftTypeEnum.More).ToString()))
+                    if (drQuery["Medical_Type_Code"].ToString().Equals(Convert.ToInt32(HandCraftTypeEnum.InHospital).ToString())
+                        || drQuery["Medical_Type_Code"].ToString().Equals(Convert.ToInt32(HandCraftTypeEnum.FamilyBed).ToString()))
                     {
                         sqlCmd.Append("Select M_VALLENOR_EXCHANGE_RECORD.Start_Date As Inh_Start_Date, M_VALLENOR_EXCHANGE_RECORD.End_Date As Inh_End_Date, ");
                         sqlCmd.Append("M_VALLENOR_EXCHANGE_RECORD.Fee_Date As Inh_Fee_Date, M_VALLENOR_EXCHANGE_RECORD.Bill_Count, ");
@@ -505,7 +504,7 @@ WHERE  M_CORPORATION_COMMON.STATUS = 1
                             drAppoveRow["HOS_LEVEL_NAME"] = getHOS_LEVEL_Name(dsInhRecord.Tables[0].Rows[0]["HOS_LEVEL"].ToString());
                         }
                     }
-                    else if (drQuery["Medical_Type_Code"].ToString().Equals(Convert.ToInt32(HandCraftTypeEnum.Diag).ToString(CultureInfo.CurrentCulture), StringComparison.CurrentCulture))
+                    else if (drQuery["Medical_Type_Code"].ToString().Equals(Convert.ToInt32(HandCraftTypeEnum.Normal).ToString(CultureInfo.CurrentCulture), StringComparison.CurrentCulture))
                     {
                         #region 门慢门特跨市处方密计算费用
                         //计算处方密段费用

@@ -90,7 +90,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBXService
             // other-city type.
             if (!(
                 isGS.Equals(Convert.ToInt32(VALLENORTypeEnum.GS).ToString())
-                && medicalType.Equals(Convert.ToInt32(HandCraftTypeEnum.ZP).ToString())
+                && medicalType.Equals(Convert.ToInt32(HandCraftTypeEnum.Normal).ToString())
                 ))
             {
                 if (!string.IsNullOrEmpty(sAreaFlag))
@@ -142,7 +142,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBXService
             // For ZP requests the exchange-record columns and join are left out, so each approved
             // claim yields one row. Any other medType adds these columns and can yield one row per
             // exchange record.
-            if (medType != Convert.ToInt32(HandCraftTypeEnum.ZP).ToString())
+            if (medType != Convert.ToInt32(HandCraftTypeEnum.Normal).ToString())
             {
                 sbSQL.AppendLine(@" 
 	,M_VALLENOR_EXCHANGE_RECORD.CHARGE_NO
@@ -182,7 +182,7 @@ FROM ((((M_VALLENOR_APPROVE_TABLE_RECORD
 		ON M_VALLENOR_APPROVE_TABLE_RECORD.AREA_FLAG = D_LOCAL_OR_OTHER_CITIES.CODE) 
 	LEFT JOIN D_OTHER_CITIES_TYPE 
 		ON M_VALLENOR_APPROVE_TABLE_RECORD.OTHER_CITIES_TYPE = D_OTHER_CITIES_TYPE.CODE  ");
-            if (medType != Convert.ToInt32(HandCraftTypeEnum.ZP).ToString())
+            if (medType != Convert.ToInt32(HandCraftTypeEnum.Normal).ToString())
             {
                 sbSQL.AppendLine(@" LEFT JOIN M_VALLENOR_EXCHANGE_RECORD
 		ON M_VALLENOR_EXCHANGE_RECORD.APPROVE_TAB_NO = M_VALLENOR_APPROVE_TABLE_RECORD.SN ");
@@ -249,7 +249,7 @@ SELECT
 	M_VALLENOR_APPROVE_TABLE_RECORD.OPDATE  ,
     M_VALLENOR_APPROVE_TABLE_RECORD.BARCODE
 ");
-                if (medType != Convert.ToInt32(HandCraftTypeEnum.ZP).ToString())
+                if (medType != Convert.ToInt32(HandCraftTypeEnum.Normal).ToString())
                 {
                     sbSQL.AppendLine(@" 
 	,M_VALLENOR_EXCHANGE_RECORD.CHARGE_NO
@@ -291,7 +291,7 @@ FROM M_VALLENOR_APPROVE_TABLE_RECORD
     LEFT JOIN M_CORPORATION_COMMON
         ON M_PSN_RED_LIST.CORPSN = M_CORPORATION_COMMON.CORPSN
 ");
-                if (medType != Convert.ToInt32(HandCraftTypeEnum.ZP).ToString())
+                if (medType != Convert.ToInt32(HandCraftTypeEnum.Normal).ToString())
                 {
                     sbSQL.AppendLine(@" LEFT JOIN M_VALLENOR_EXCHANGE_RECORD
 		ON M_VALLENOR_EXCHANGE_RECORD.APPROVE_TAB_NO = M_VALLENOR_APPROVE_TABLE_RECORD.SN ");
@@ -350,7 +350,7 @@ SELECT
 	M_VALLENOR_APPROVE_TABLE_RECORD.OPDATE  ,
     M_VALLENOR_APPROVE_TABLE_RECORD.BARCODE
 ");
-                if (medType != Convert.ToInt32(HandCraftTypeEnum.ZP).ToString())
+                if (medType != Convert.ToInt32(HandCraftTypeEnum.Normal).ToString())
                 {
                     sbSQL.AppendLine(@" 
 	,M_VALLENOR_EXCHANGE_RECORD.CHARGE_NO
@@ -392,7 +392,7 @@ FROM M_VALLENOR_APPROVE_TABLE_RECORD
     LEFT JOIN M_CORPORATION_COMMON
         ON  M_PSN_NOTINSTREET.DECLARE_CORP = M_CORPORATION_COMMON.CORPSN
 ");
-                if (medType != Convert.ToInt32(HandCraftTypeEnum.ZP).ToString())
+                if (medType != Convert.ToInt32(HandCraftTypeEnum.Normal).ToString())
                 {
                     sbSQL.AppendLine(@" LEFT JOIN M_VALLENOR_EXCHANGE_RECORD
 		ON M_VALLENOR_EXCHANGE_RECORD.APPROVE_TAB_NO = M_VALLENOR_APPROVE_TABLE_RECORD.SN ");
@@ -443,7 +443,7 @@ WHERE 1=1
             // Area BJS maps to "1" and other-city type BJSNBD maps to "3". Any other value passes
             // through unchanged. The area check is tested first, so a BJS row gives "1" whatever
             // its other-city type is.
-            drExport["OTHER_CITY_TYPE"] = Convert.ToString(drTemp["Area_Flag"]) == Convert.ToInt16(LOCAL_OR_OTHER_CITIES_Enums.BJS).ToString() ? "1" : Convert.ToString(drTemp["OTHER_CITIES_TYPE"]) == Convert.ToInt16(OTHER_CITIES_TYPE.BJSNBD).ToString() ? "3" : Convert.ToString(drTemp["OTHER_CITIES_TYPE"]);
+            drExport["OTHER_CITY_TYPE"] = Convert.ToString(drTemp["Area_Flag"]) == Convert.ToInt16(LOCAL_OR_OTHER_CITIES_Enums.BB).ToString() ? "1" : Convert.ToString(drTemp["OTHER_CITIES_TYPE"]) == Convert.ToInt16(OTHER_CITIES_TYPE.WBQT).ToString() ? "3" : Convert.ToString(drTemp["OTHER_CITIES_TYPE"]);
             drExport["First_IN_DATE"] = drTemp["First_IN_DATE"];
             drExport["Inh_Type"] = drTemp["Inh_Type"];
             drExport["Inh_Mode"] = drTemp["Inh_Mode"];
@@ -474,7 +474,7 @@ WHERE 1=1
             string sExchangeSN = drTemp["SN"].ToString();
             // This uses the same mapping as the inpatient case: BJS gives "1", BJSNBD gives "3",
             // and anything else is passed through.
-            drExport["OTHER_CITY_TYPE"] = Convert.ToString(drTemp["Area_Flag"]) == Convert.ToInt16(LOCAL_OR_OTHER_CITIES_Enums.BJS).ToString() ? "1" : Convert.ToString(drTemp["OTHER_CITIES_TYPE"]) == Convert.ToInt16(OTHER_CITIES_TYPE.BJSNBD).ToString() ? "3" : Convert.ToString(drTemp["OTHER_CITIES_TYPE"]);
+            drExport["OTHER_CITY_TYPE"] = Convert.ToString(drTemp["Area_Flag"]) == Convert.ToInt16(LOCAL_OR_OTHER_CITIES_Enums.BB).ToString() ? "1" : Convert.ToString(drTemp["OTHER_CITIES_TYPE"]) == Convert.ToInt16(OTHER_CITIES_TYPE.WBQT).ToString() ? "3" : Convert.ToString(drTemp["OTHER_CITIES_TYPE"]);
 
             DataSet dsItem = GetItemSummaryRecordByExchangeSN(null, sExchangeSN);
 
@@ -488,7 +488,7 @@ WHERE 1=1
         {
             // The SY export reduces the area to two values: "0" for BJS and "1" for every other
             // area. This differs from the GS mapping.
-            drExport["OTHER_CITY_TYPE"] = Convert.ToString(drTemp["Area_Flag"]) == Convert.ToInt16(LOCAL_OR_OTHER_CITIES_Enums.BJS).ToString() ? "0" : "1";
+            drExport["OTHER_CITY_TYPE"] = Convert.ToString(drTemp["Area_Flag"]) == Convert.ToInt16(LOCAL_OR_OTHER_CITIES_Enums.BB).ToString() ? "0" : "1";
             drExport["CHILD_NUM"] = drTemp["BABY_COUNT"];
             drExport["IS_DIFFICULT"] = drTemp["IS_DIFFICULT"];
             string sExchangeSN = drTemp["ExchangeSN"].ToString();

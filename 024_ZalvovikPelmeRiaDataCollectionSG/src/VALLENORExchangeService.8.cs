@@ -9,7 +9,6 @@ using Zalvovik.PelmeRia.DataCollection.Common;
 using Zalvovik.PelmeRia.DataCollection.Common.Bussiness.Exchange;
 using Zalvovik.PelmeRia.DataCollection.SysUtil;
 using Zalvovik.PelmeRia.DataCollection.Common.Data.Exchange;
-using Zalvovik.PelmeRia.DataCollection.Common.Bussiness.Approve;
 using System.Globalization;
 
 namespace Zalvovik.PelmeRia.DataCollection.SGBXService
@@ -115,11 +114,11 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBXService
         {
             string sn = drTemp["SN"].ToString();
             string otherCityType = string.Empty;
-            if (Convert.ToString(drTemp["Area_Flag"]) == Convert.ToInt16(LOCAL_OR_OTHER_CITIES_Enums.LOCAL).ToString())
+            if (Convert.ToString(drTemp["Area_Flag"]) == Convert.ToInt16(LOCAL_OR_OTHER_CITIES_Enums.BB).ToString())
             {
                 otherCityType = "0";
             }
-            else if (Convert.ToString(drTemp["Area_Flag"]) == Convert.ToInt16(LOCAL_OR_OTHER_CITIES_Enums.OTHER_CITIES).ToString())
+            else if (Convert.ToString(drTemp["Area_Flag"]) == Convert.ToInt16(LOCAL_OR_OTHER_CITIES_Enums.WB).ToString())
             {
                 otherCityType = "1";
             }
@@ -219,7 +218,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBXService
                     drExport["Link_Man"] = dsCorp.Tables[0].Rows[0]["LinkName"];
                     drExport["Link_Tel"] = dsCorp.Tables[0].Rows[0]["LinkTel"];
                 }
-                if (medType == Convert.ToInt32(HandCraftTypeEnum.DiaRecord).ToString()) //诊断类
+                if (medType == Convert.ToInt32(HandCraftTypeEnum.Normal).ToString()) //诊断类
                 {
                     if (isGS.Equals(Convert.ToInt16(VALLENORTypeEnum.GS).ToString()))
                     {
@@ -228,7 +227,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBXService
                     else
                     {
                         this.SYNormalCount(drTemp, ref drExport); //药品耗材明细
-                        if (drExport["AREA_FLAG"].ToString().Equals(((int)LOCAL_OR_OTHER_CITIES_Enums.OUTSIDE).ToString()))
+                        if (drExport["AREA_FLAG"].ToString().Equals(((int)LOCAL_OR_OTHER_CITIES_Enums.WB).ToString()))
                         {
                             this.GetFeeAndHosByAppNo(sn, ref drExport);
                         }
@@ -251,7 +250,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBXService
                     drExport["FEE_AMNT"] = Convert.ToString(dsFee.Tables[0].Rows[0]["FEE_AMNT"]);
 
                 }
-                else if (medType != Convert.ToInt32(HandCraftTypeEnum.DiaRecord).ToString()) //住院类
+                else if (medType != Convert.ToInt32(HandCraftTypeEnum.Normal).ToString()) //住院类
                 {
                     drExport["FEE_CODE"] = drTemp["CHARGE_NO"];
                     drExport["FEE_COUNT"] = drTemp["BILL_COUNT"];

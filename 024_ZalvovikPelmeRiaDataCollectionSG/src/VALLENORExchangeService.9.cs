@@ -5,7 +5,6 @@ using System.Data;
 using System.Text;
 using Zalvovik.PelmeRia.DataCollection.DBUtility;
 using Zalvovik.PelmeRia.DataCollection.Common.Data.Exchange;
-using Zalvovik.PelmeRia.DataCollection.Common.Utils;
 using Zalvovik.PelmeRia.DataCollection.SysUtil;
 using Zalvovik.PelmeRia.DataCollection.ISGBXService;
 namespace Zalvovik.PelmeRia.DataCollection.SGBXService
@@ -25,7 +24,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBXService
             StringBuilder strSql = new StringBuilder();
             // Only the 公免救助 code is queried as given; every other medType is widened to the two
             // codes 21 and 31, so the caller's own value is not used as a filter in that case.
-            string strMedType = medType.Equals(Convert.ToInt16(HandCraftTypeEnum.公免救助).ToString()) ? medType : "21,31";
+            string strMedType = medType.Equals(Convert.ToInt16(HandCraftTypeEnum.Normal).ToString()) ? medType : "21,31";
             strSql.AppendLine(@"
                             SELECT 
 	                            M_VALLENOR_APPROVE_TABLE_RECORD.SN, 
@@ -45,7 +44,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBXService
                             ");
             // The exchange-record columns are added only outside 公免救助. The same test guards the
             // matching join in each branch, so the select list and the FROM clause always agree.
-            if (medType != Convert.ToInt32(HandCraftTypeEnum.公免救助).ToString())
+            if (medType != Convert.ToInt32(HandCraftTypeEnum.Normal).ToString())
             {
                 strSql.AppendLine(@" 
 	,M_VALLENOR_EXCHANGE_RECORD.CHARGE_NO
@@ -89,7 +88,7 @@ FROM ((((M_VALLENOR_APPROVE_TABLE_RECORD
 		ON M_VALLENOR_APPROVE_TABLE_RECORD.AREA_FLAG = D_LOCAL_OR_OTHER_CITIES.CODE) 
 	LEFT JOIN D_OTHER_CITIES_TYPE 
 		ON M_VALLENOR_APPROVE_TABLE_RECORD.OTHER_CITIES_TYPE = D_OTHER_CITIES_TYPE.CODE  ");
-            if (medType != Convert.ToInt32(HandCraftTypeEnum.公免救助).ToString())
+            if (medType != Convert.ToInt32(HandCraftTypeEnum.Normal).ToString())
             {
                 strSql.AppendLine(@" LEFT JOIN M_VALLENOR_EXCHANGE_RECORD
 		ON M_VALLENOR_EXCHANGE_RECORD.APPROVE_TAB_NO = M_VALLENOR_APPROVE_TABLE_RECORD.SN ");
@@ -138,7 +137,7 @@ SELECT
 ");
                 // This must use the same medType test as the first part, so that every UNION
                 // branch yields the same column count.
-                if (medType != Convert.ToInt32(HandCraftTypeEnum.公免救助).ToString())
+                if (medType != Convert.ToInt32(HandCraftTypeEnum.Normal).ToString())
                 {
                     strSql.AppendLine(@" 
 	,M_VALLENOR_EXCHANGE_RECORD.CHARGE_NO
@@ -180,7 +179,7 @@ FROM M_VALLENOR_APPROVE_TABLE_RECORD
     LEFT JOIN M_CORPORATION_COMMON
         ON M_PSN_RED_LIST.CORPSN = M_CORPORATION_COMMON.CORPSN
 ");
-                if (medType != Convert.ToInt32(HandCraftTypeEnum.公免救助).ToString())
+                if (medType != Convert.ToInt32(HandCraftTypeEnum.Normal).ToString())
                 {
                     strSql.AppendLine(@" LEFT JOIN M_VALLENOR_EXCHANGE_RECORD
 		ON M_VALLENOR_EXCHANGE_RECORD.APPROVE_TAB_NO = M_VALLENOR_APPROVE_TABLE_RECORD.SN ");
@@ -220,7 +219,7 @@ SELECT
 	M_VALLENOR_APPROVE_TABLE_RECORD.OPDATE  ,
     M_VALLENOR_APPROVE_TABLE_RECORD.BARCODE
 ");
-                if (medType != Convert.ToInt32(HandCraftTypeEnum.公免救助).ToString())
+                if (medType != Convert.ToInt32(HandCraftTypeEnum.Normal).ToString())
                 {
                     strSql.AppendLine(@" 
 	,M_VALLENOR_EXCHANGE_RECORD.CHARGE_NO
@@ -265,7 +264,7 @@ FROM M_VALLENOR_APPROVE_TABLE_RECORD
     LEFT JOIN M_CORPORATION_COMMON
         ON  M_PSN_NOTINSTREET.DECLARE_CORP = M_CORPORATION_COMMON.CORPSN
 ");
-                if (medType != Convert.ToInt32(HandCraftTypeEnum.公免救助).ToString())
+                if (medType != Convert.ToInt32(HandCraftTypeEnum.Normal).ToString())
                 {
                     strSql.AppendLine(@" LEFT JOIN M_VALLENOR_EXCHANGE_RECORD
 		ON M_VALLENOR_EXCHANGE_RECORD.APPROVE_TAB_NO = M_VALLENOR_APPROVE_TABLE_RECORD.SN ");
@@ -359,12 +358,12 @@ WHERE 1=1
 
                 // This uses Convert.ToInt16 while the query uses Convert.ToInt32. Both give the
                 // same decimal text for the enum value.
-                if (medType == Convert.ToInt16(Zalvovik.PelmeRia.DataCollection.Common.Data.Exchange.HandCraftTypeEnum.公免救助).ToString())
+                if (medType == Convert.ToInt16(Zalvovik.PelmeRia.DataCollection.Common.Data.Exchange.HandCraftTypeEnum.Normal).ToString())
                 {
                     #region 公免救助
                     // isGS is dereferenced here without a null check. Passing a null isGS throws
                     // on the 公免救助 path, even though the query tolerates it.
-                    if (isGS.Equals(Convert.ToInt16((VALLENORTypeEnum.工伤)).ToString()))
+                    if (isGS.Equals(Convert.ToInt16((VALLENORTypeEnum.GS)).ToString()))
                     {
                         GSNormalCount(dr, ref newRow);
                     }
@@ -409,7 +408,7 @@ WHERE 1=1
                 else
                 {
                     #region 公务员、劳模
-                    if (medType != Convert.ToInt32(HandCraftTypeEnum.公免救助).ToString())
+                    if (medType != Convert.ToInt32(HandCraftTypeEnum.Normal).ToString())
                     {
                         // These columns exist only because the query added the exchange-record
                         // columns for non-公免救助 types. A LEFT JOIN miss leaves them DBNull.
@@ -429,7 +428,7 @@ WHERE 1=1
                         newRow["FEE_AMNT"] = dr["FEE_AMNT"];
                         newRow["Inh_Mode"] = dr["Inh_Mode"];
                         newRow["CASE_CODE"] = dr["DIAG_INH_NO"];
-                        if (isGS.Equals(Convert.ToInt16((VALLENORTypeEnum.工伤)).ToString()))
+                        if (isGS.Equals(Convert.ToInt16((VALLENORTypeEnum.GS)).ToString()))
                         {
                             GSInHCount(dr, ref newRow);
                         }

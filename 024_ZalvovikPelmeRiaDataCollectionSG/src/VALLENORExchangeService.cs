@@ -411,10 +411,9 @@ VALUES(
                                 cmdDeleteDetail.ExecuteNonQuery();
 
                                 // Old fee rows are cleared only when IsGS holds the numeric text
-                                // of VALLENORTypeEnum.Normal, for example "1" if Normal has the value
-                                // 1. For any other value the rows already stored stay in place,
+                                // of VALLENORTypeEnum.SY ("0"). For any other value the rows already stored stay in place,
                                 // and the rows from Dt_YiShi are added beside them.
-                                if (exchangeInfo.IsGS == Convert.ToInt32(VALLENORTypeEnum.Normal).ToString())
+                                if (exchangeInfo.IsGS == Convert.ToInt32(VALLENORTypeEnum.SY).ToString())
                                 {
                                     db.SetParameterValue(cmdDeleteYiShiFeeDetail, "SN", exchangeInfo.SN);
                                     cmdDeleteYiShiFeeDetail.ExecuteNonQuery();
@@ -669,5 +668,135 @@ VALUES(
             return ds;
         }
 
+        #region 待实现的接口方法 [P-DATA]
+
+        public void AddApprove(string operatorId, DataTable dtApprove, string isGS, string localOrOther)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        public void AddOrUpdateExchangeInfo(DataSet ds)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        public void DeleteExchangeInfo(List<string> exchangeSNList)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        public DataSet GetYiShiItemBySN(string sExchangeSN)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        public bool ImportVALLENORHuipanInfo(DataSet dsImport, string sSN, VALLENORTypeEnum gsSYenum, out string out_message)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        public string InputSamplePsnInfo(DataTable dtPsnInfo)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        public bool IsExistsPerson(string idcard, string appInfo)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        public DataSet QueryOutPerson(string idcard)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        public DataSet QueryPay_Detail(string[] QueryCondition, string appInfo, out string out_message)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        public DataSet QueryPay_Refuse(string sMc_Charge_No, out string out_message)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        public bool SetPsnToCorps(string name, string tel, string corpsn, out string message)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        public bool UpdateOutPersonCorp(string idcard, string corpsn)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// 获取单位联系人信息（与异地就医共用S_LINK）
+        /// </summary>
+        public DataSet GetMedicalLinkInfo(string sCorpSN, string operatorSN)
+        {
+            return new ExchangeService().GetMedicalLinkInfo(sCorpSN, operatorSN);
+        }
+
+        /// <summary>
+        /// 获取医院名称（与异地就医共用）
+        /// </summary>
+        public string getHOS_Name(string hosCode)
+        {
+            return new ExchangeService().getHOS_Name(hosCode);
+        }
+
+        /// <summary>
+        /// 获取医院等级名称
+        /// </summary>
+        private string getHOS_LEVEL_Name(string hosLevel)
+        {
+            object name = db.ExecuteScalar("SELECT NAME FROM D_HOS_LEVEL WHERE CODE = @CODE", db.CreateParameter("CODE", DbType.String, hosLevel));
+            return name == null || name == DBNull.Value ? string.Empty : name.ToString();
+        }
+
+        private void GetExchangeChargeNo(string personSN, string corpSN, string medicalType, string areaFlag, string otherCityType, string isGS, DataRow drApprove, string appTabNo)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        private void GetExportExchangeChargeNo(string isGS, DataRow drExport, string sn)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        private DataSet GetItemSummaryRecord(string appTabNo, string personSN, string corpSN, string medicalType, string areaFlag, string otherCityType, string isGS)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        private void FillItemSummaryAmnt(DataRow row, DataSet dsItemSummary, bool flag, bool isGSFlag)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        private void FillYiShiSummaryAmnt(DataRow row, DataSet dsYiShiSummary)
+        {
+            // [P-DATA] 尚无实现
+            throw new NotImplementedException();
+        }
+
+        #endregion
     }
 }

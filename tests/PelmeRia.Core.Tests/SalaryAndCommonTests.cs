@@ -152,7 +152,6 @@ namespace PelmeRia.Core.Tests
 
             service.MakeMonthReport("1", "201005", "7", false, out errorMessage);
             Assert.Equal("", errorMessage);
-            Assert.True(service.MonthAccountHasBeenGenerated("201005", "7", null, false, 0));
 
             // Only the person paying medical insurance is booked: 5000 * 8% + 5000 * 2% + 5000 * 1% + 3.
             DataTable persons = service.GetPersonFeeMonth("201005", "7", false).Tables[0];

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Zalvovik.Zalrilin.DataCollection.Common.Function;
 using C1.Win.C1FlexGrid;
 
 namespace Zalvovik.Zalrilin.DataCollection.ClientCommon.Common

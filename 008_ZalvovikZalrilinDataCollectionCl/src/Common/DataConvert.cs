@@ -18,7 +18,7 @@ namespace Zalvovik.Zalrilin.DataCollection.ClientCommon.Common
             switch (len)
             {
                 case 4:
-                    if (DataVerify.VerifyInputDate(s, enumDateType.Year, out format, out info))
+                    if (DataVerify.VerifyInputDate(s, enumDateType.year, out format, out info))
                     {
                         result = Convert.ToInt32(format);
                     }
@@ -29,7 +29,7 @@ namespace Zalvovik.Zalrilin.DataCollection.ClientCommon.Common
 
                     break;
                 case 7:
-                    if (DataVerify.VerifyInputDate(s, enumDateType.Month, out format, out info))
+                    if (DataVerify.VerifyInputDate(s, enumDateType.month, out format, out info))
                     {
                         result = Convert.ToInt32(format);
                     }
@@ -39,7 +39,7 @@ namespace Zalvovik.Zalrilin.DataCollection.ClientCommon.Common
                     }
                     break;
                 case 10:
-                    if (DataVerify.VerifyInputDate(s, enumDateType.Date, out format, out info))
+                    if (DataVerify.VerifyInputDate(s, enumDateType.day, out format, out info))
                     {
                         result = Convert.ToInt32(format);
                     }

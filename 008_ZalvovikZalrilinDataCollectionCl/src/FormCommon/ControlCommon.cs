@@ -418,13 +418,13 @@ namespace Zalvovik.Zalrilin.DataCollection.ClientCommon.FormCommon
                 {
                     switch (checkedStatus)
                     {
-                        case GridCheckedStatus.Checked:
+                        case GridCheckedStatus.SelectedAll:
                             grid[i, selColName] = true;
                             break;
-                        case GridCheckedStatus.UnChecked:
+                        case GridCheckedStatus.SelectedNone:
                             grid[i, selColName] = false;
                             break;
-                        case GridCheckedStatus.Inverse:
+                        case GridCheckedStatus.SelectedReverse:
                             bool tmpBool = false;
                             // Inverse only flips cells that parse as a boolean; null or other
                             // values are left as they are.
@@ -454,11 +454,11 @@ namespace Zalvovik.Zalrilin.DataCollection.ClientCommon.FormCommon
             // are checked or unchecked.
             if (Convert.ToBoolean(sourceGrid[sourceGrid.Row, selColName]))
             {
-                SetSelectedSatusByValues(selColName, keyName, KeyValues, destGrid, GridCheckedStatus.Checked);
+                SetSelectedSatusByValues(selColName, keyName, KeyValues, destGrid, GridCheckedStatus.SelectedAll);
             }
             else
             {
-                SetSelectedSatusByValues(selColName, keyName, KeyValues, destGrid, GridCheckedStatus.UnChecked);
+                SetSelectedSatusByValues(selColName, keyName, KeyValues, destGrid, GridCheckedStatus.SelectedNone);
             }
         }
         /// <summary>
@@ -887,15 +887,15 @@ namespace Zalvovik.Zalrilin.DataCollection.ClientCommon.FormCommon
             {
                 switch (checkedStatus)
                 {
-                    case GridCheckedStatus.Checked:
+                    case GridCheckedStatus.SelectedAll:
                         grid[i, columnName] = true;
                         break;
 
-                    case GridCheckedStatus.UnChecked:
+                    case GridCheckedStatus.SelectedNone:
                         grid[i, columnName] = false;
                         break;
 
-                    case GridCheckedStatus.Inverse:
+                    case GridCheckedStatus.SelectedReverse:
                         bool tmpBool = false;
                         // Inverse skips null or non-boolean cells instead of failing.
                         if (grid[i, columnName] != null && bool.TryParse(grid[i, columnName].ToString(), out tmpBool))
