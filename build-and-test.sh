@@ -11,7 +11,7 @@ mapfile -t assemblies < <(find bin -maxdepth 2 -name '*.Tests.dll' | sort)
 rm -f bin/*-results.xml bin/Zalrilin/*-results.xml
 status=0
 for assembly in "${assemblies[@]}"; do
-  xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" "$assembly" -noshadow -xml "${assembly%.dll}-results.xml" || status=1
+  timeout 1200 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" "$assembly" -noshadow -xml "${assembly%.dll}-results.xml" || status=1
 done
 python3 - "${assemblies[@]}" <<'PY'
 import os, sys, xml.etree.ElementTree as ET

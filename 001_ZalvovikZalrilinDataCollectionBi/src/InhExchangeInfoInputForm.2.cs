@@ -25,7 +25,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
             if (this.txtIDCard.Text.Trim().Length > 18)
             {
                 MessageBox.Show(this, "系统目前只接受小于等于18位公民身份号码，请重新录入。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                FormCommon.ControlCommon.SelectAllText(this.txtIDCard);
+                ControlCommon.SelectAllText(this.txtIDCard);
                 return;
             }
             // Foreign ID cards skip the checksum check and go straight to the letter check below.
@@ -33,13 +33,13 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
             if (!DataVerify.IsForeignIdCard(this.txtIDCard.Text.Trim()) && !DataVerify.VerifyIdCardNo(this.txtIDCard.Text.Trim(), out outMessage, out MessageB))
             {
                 MessageBox.Show(this,"请录入合法的公民身份号码！" , "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                FormCommon.ControlCommon.SelectAllText(this.txtIDCard);
+                ControlCommon.SelectAllText(this.txtIDCard);
                 return;
             }
             if (!DataVerify.IsAllNormalLetter(this.txtIDCard.Text.Trim()))
             {
                 MessageBox.Show(this, "请录入合法的公民身份号码！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                FormCommon.ControlCommon.SelectAllText(this.txtIDCard);
+                ControlCommon.SelectAllText(this.txtIDCard);
                 return;
             }
             
@@ -100,16 +100,6 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
             {
                 MessageBox.Show(this, "请选择定点医疗机构！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.cboHospital.Focus();
-                return;
-            }
-
-            // The limit of 100 is counted by StringLengthVerify, and the message states it as 50
-            // Chinese characters, so each such character counts as two. This check applies only to
-            // this medical type and only when a name was entered.
-            if (_medicaltype.Equals(Convert.ToInt32(HandCraftTypeEnum.指标单外转住院).ToString()) && !string.IsNullOrEmpty(this.txtOutHospName.Text.Trim()) && DataVerify.StringLengthVerify(this.txtOutHospName.Text.Trim(), 100) == 1)
-            {
-                MessageBox.Show(this, "外埠医院名称不能大于50个汉字！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                this.txtOutHospName.Focus();
                 return;
             }
 
@@ -324,7 +314,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
                 if (Convert.ToDateTime(txtElectronicInfo_Date.Text) > DateTime.Now.Date)
                 {
                     MessageBox.Show(this, "开票日期不能大于当前日期", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    FormCommon.ControlCommon.SelectAllText(txtElectronicInfo_Date);
+                    ControlCommon.SelectAllText(txtElectronicInfo_Date);
                     return;
                 }
             }
@@ -357,7 +347,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
                 if (exchangeFacade.IsElectronicInvoice(this.txtElectronicInvoice_CODE.Text.Trim(), this.txtElectronicInvoice_NO.Text.Trim(), sExchangeSN, out UseOpecator))
                 {
                     MessageBox.Show(this, string.Format("该电子发票号已经采集，被{0}人员使用！", UseOpecator), "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    FormCommon.ControlCommon.SelectAllText(txtElectronicInvoice_CODE);
+                    ControlCommon.SelectAllText(txtElectronicInvoice_CODE);
                     return;
                 }
             }
@@ -376,7 +366,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
                 && Convert.ToDecimal(this.txtElectronicInvoice_FEE.Value) > Convert.ToDecimal(this.txtHeJi.Value))
             {
                 MessageBox.Show(this, "电子发票金额应该小于等于费用合计金额！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                FormCommon.ControlCommon.SelectAllText(this.txtElectronicInvoice_FEE);
+                ControlCommon.SelectAllText(this.txtElectronicInvoice_FEE);
                 return;
             }
 
@@ -419,10 +409,6 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
                     exchange.setOTHER_CITY_TYPE("0");
                 }
                 exchange.setMEDI_ORG(this.cboHospital.SelectedValue.ToString());
-                if (_medicaltype.Equals(Convert.ToInt32(HandCraftTypeEnum.指标单外转住院).ToString()))
-                {
-                    exchange.setOutHospName(this.txtOutHospName.Text.Trim());
-                }
                 exchange.setDIAG_INH_NO(this.txtZhuYuanHao.Text.Trim());
                 exchange.setCHARGE_NO(this.txtDanJuHao.Text.Trim());
                 exchange.setElectronicInvoice_CODE(this.txtElectronicInvoice_CODE.Text.Trim());
@@ -543,13 +529,8 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
             btnSave.Enabled = true;
             chkShowAllHosp.Checked = false;
 
-            // A new entry defaults the area flag to value 1. For this medical type the flag is
-            // then locked at that value.
+            // A new entry defaults the area flag to value 1.
             cboLocalOrOtherCities.SelectedValue = 1;
-            if (_medicaltype.Equals(Convert.ToInt32(HandCraftTypeEnum.指标单外转住院).ToString()))
-            {
-                cboLocalOrOtherCities.Enabled = false;
-            }
         }
 
     }

@@ -8,7 +8,6 @@ using Zalvovik.Zalrilin.DataCollection.Common;
 using Zalvovik.Zalrilin.DataCollection.Facade;
 using Zalvovik.Zalrilin.DataCollection.ClientCommon.Common;
 using Zalvovik.Zalrilin.DataCollection.ClientCommon.FormCommon;
-using Zalvovik.Zalrilin.DataCollection.ClientCommon.BasicFormClass;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1Input;
 using C1.Win.C1List;
@@ -44,14 +43,14 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
         ///编辑按钮
         private void btnEdit_Click( object sender, System.EventArgs e )
         {
-            if( opStatus == enumOpStatus.NEW )
+            if( opStatus == enumOpStatus.opAddNew )
             {
                 if(this.sExchangeSN == "")
                 {
                     MessageBox.Show("请选择要修改的数据！","提示",MessageBoxButtons.OK,MessageBoxIcon.Warning);
                     return;
                 }
-                opStatus = enumOpStatus.EDIT;
+                opStatus = enumOpStatus.opEdit;
                 btnEdit.Text = "取消[&C]";
                 ChangeInputStatus( true );
 
@@ -68,7 +67,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
                 cboLocalOrOtherCities_SelectedValueChanged(sender, e);
                 // For maternity allowance, the local/other-city choice follows from the hospital,
                 // so the user cannot edit it.
-                if (this._medicaltype.Equals(Convert.ToInt32( HandCraftTypeEnum.生育津贴).ToString()))
+                if (this._medicaltype.Equals(Convert.ToInt32( HandCraftTypeEnum.InHosp_Plan).ToString()))
                 {
                     this.cboLocalOrOtherCities.Enabled = false;
                 }
@@ -77,9 +76,9 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
                     this.cboLocalOrOtherCities.Enabled = true; 
                 }
             }
-            else if( opStatus == enumOpStatus.EDIT )
+            else if( opStatus == enumOpStatus.opEdit )
             {
-                opStatus = enumOpStatus.NEW;
+                opStatus = enumOpStatus.opAddNew;
                 btnEdit.Text = "编辑[&E]";
                 this.grdExchangeInfo.Enabled = true;
                 ChangeInputStatus( false );
@@ -726,7 +725,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
 
         private void cboHospital_SelectedValueChanged(object sender, EventArgs e)
         {
-            if (this._medicaltype.Equals(Convert.ToInt32(HandCraftTypeEnum.生育津贴).ToString())&&this.cboHospital.SelectedValue!=null)
+            if (this._medicaltype.Equals(Convert.ToInt32(HandCraftTypeEnum.InHosp_Plan).ToString())&&this.cboHospital.SelectedValue!=null)
             {
                 cboLocalOrOtherCities.Enabled = true;
                 // The selected code is put into the filter expression without escaping, so a code

@@ -3,8 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using Zalvovik.Zalrilin.DataCollection.ClientCommon;
 using Zalvovik.Zalrilin.DataCollection.ClientCommon.Common;
-using Zalvovik.Zalrilin.DataCollection.ClientCommon.Dictionaries;
-using Zalvovik.Zalrilin.DataCollection.ClientCommon.Messages.Manager;
 using Zalvovik.Zalrilin.DataCollection.Common;
 using C1.Win.C1FlexGrid;
 using Zalvovik.Zalrilin.DataCollection.Facade;

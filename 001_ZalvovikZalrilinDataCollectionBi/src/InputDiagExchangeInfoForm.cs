@@ -8,7 +8,6 @@ using Zalvovik.Zalrilin.DataCollection.Common.Data;
 using Zalvovik.Zalrilin.DataCollection.Facade;
 using Zalvovik.Zalrilin.DataCollection.ClientCommon.FormCommon;
 using Zalvovik.Zalrilin.DataCollection.ClientCommon.Common;
-using Zalvovik.Zalrilin.DataCollection.ClientCommon.CP;
 using System.Text;
 using Zalvovik.Zalrilin.DataCollection.BizForm;
 
@@ -21,14 +20,14 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
     {
         private void cmdEdit_Click(object sender, System.EventArgs e)
         {
-            if (opStatus == enumOpStatus.View)
+            if (opStatus == enumOpStatus.opNone)
             {
                 if (sExchangeSN == "")
                 {
                     MessageBox.Show("请选择要修改的数据！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                opStatus = enumOpStatus.Edit;
+                opStatus = enumOpStatus.opEdit;
                 cmdEdit.Text = "取消[&C]";
 
                 ChangeInputStatus(true);
@@ -48,9 +47,9 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
                 cboHospital_SelectedValueChanged(null, null);
                 cboLocalOrOtherCities_SelectedValueChanged(sender, e);
             }
-            else if (opStatus == enumOpStatus.Edit)
+            else if (opStatus == enumOpStatus.opEdit)
             {
-                opStatus = enumOpStatus.View;
+                opStatus = enumOpStatus.opNone;
                 cmdEdit.Text = "编辑[&E]";
 
                 this.grdExchangeInfo.Enabled = true;
@@ -310,9 +309,9 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
 
         private void MakeApprove(string appInfo, string userName, string personSN, string corpSN, string medicalType, ref DataTable dtApprove)
         {
-            // dtApprove is replaced by the table returned through the out parameter, so the table
+            // dtApprove is replaced by the table returned through the ref parameter, so the table
             // passed in by the caller is discarded. "0" selects outpatient data.
-            DataSet dsSource = this.exchangeFacade.MakeNoApproveInfo(appInfo, userName, personSN, corpSN, medicalType, out dtApprove,"0");//0门诊 1住院
+            DataSet dsSource = this.exchangeFacade.MakeNoApproveInfo(appInfo, userName, personSN, corpSN, medicalType, ref dtApprove,"0");//0门诊 1住院
             DataTable drSourceBase = this.exchangeFacade.MakeRowNoApproveInfo(personSN, corpSN, medicalType,"0");//0门诊 1住院
 
             foreach (DataRow drBase in drSourceBase.Rows)

@@ -116,7 +116,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
         #region 界面初始化
         private void InputMZAGDBLExchangeInfoForm_Load(object sender, EventArgs e)
         {
-            opStatus = enumOpStatus.Normal;
+            opStatus = enumOpStatus.opNone;
 
             DataSet ds = null;
             // Each table below is fetched by one of these names. A name dropped from the list
@@ -348,7 +348,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
                     // Returns to browse state: person fields and input locked, Edit caption
                     // restored, and save off until New or Edit.
                     ChangeInputStatus(false);
-                    opStatus = enumOpStatus.Normal;
+                    opStatus = enumOpStatus.opNone;
                     SetEnable(false);
 
                     cmdNew.Enabled = true;
@@ -559,7 +559,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
             this.cboOtherCitiesType.Enabled = flag;
             this.txtBillCount.Enabled = flag;
             //输入状态下，急救外检人员为必填
-            if (flag && (MedicalType.Equals(((int)HandCraftTypeEnum.Ems).ToString()) || MedicalType.Equals(((int)HandCraftTypeEnum.Temp).ToString())))
+            if (flag && (MedicalType.Equals(((int)HandCraftTypeEnum.SevenDays).ToString())))
             {
                 // The purchase-flag combo is enabled only in input mode for the Ems and Temp
                 // types; every other call disables it.
@@ -1314,7 +1314,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
             }
 
             //急救外请人员为必填
-            if ((MedicalType.Equals(((int)HandCraftTypeEnum.Ems).ToString()) || MedicalType.Equals(((int)HandCraftTypeEnum.Temp).ToString())))
+            if ((MedicalType.Equals(((int)HandCraftTypeEnum.SevenDays).ToString())))
             {
                 //外购处方标识
                 if (this.cboWaiGouFlag.SelectedIndex < 0)
@@ -1529,7 +1529,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
 
             // Ems and Temp types start with no purchase flag, so one must be chosen; other types
             // default to "0".
-            if (MedicalType.Equals(((int)HandCraftTypeEnum.Ems).ToString()) || MedicalType.Equals(((int)HandCraftTypeEnum.Temp).ToString()))
+            if (MedicalType.Equals(((int)HandCraftTypeEnum.SevenDays).ToString()))
             {
                 this.cboWaiGouFlag.SelectedValue = "";
             }
@@ -1556,7 +1556,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
             this.cboHospital.SelectedIndex = -1;
             // Unchecked binds dvMyHospital.
             this.chkShowAllHosp.Checked = false;
-            if (MedicalType.Equals(((int)HandCraftTypeEnum.Ems).ToString()) || MedicalType.Equals(((int)HandCraftTypeEnum.JianJiZhuanNei).ToString()))
+            if (MedicalType.Equals(((int)HandCraftTypeEnum.SevenDays).ToString()))
             {
                 //不能修改是否本地
                 this.cboLocalOrOtherCities.Enabled = false;
@@ -1568,7 +1568,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
         /// </summary>
         private void cmdEdit_Click(object sender, EventArgs e)
         {
-            if (this.opStatus == enumOpStatus.Normal)
+            if (this.opStatus == enumOpStatus.opNone)
             {
                 // No record is selected, or the list is empty.
                 if (sExchangeSN == "")
@@ -1577,7 +1577,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
                     return;
                 }
 
-                this.opStatus = enumOpStatus.Edit;
+                this.opStatus = enumOpStatus.opEdit;
 
                 this.cmdEdit.Text = "取消[&C]";
 
@@ -1600,7 +1600,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
                     {
                         this.cboOtherCitiesType.SelectedIndex = -1;
                         this.cboOtherCitiesType.Enabled = false;
-                        if (MedicalType.Equals(((int)HandCraftTypeEnum.Ems).ToString()) || MedicalType.Equals(((int)HandCraftTypeEnum.Temp).ToString()) || MedicalType.Equals(((int)HandCraftTypeEnum.JianJiZhuanNei).ToString()))
+                        if (MedicalType.Equals(((int)HandCraftTypeEnum.SevenDays).ToString()))
                         {
                             this.cboWaiGouFlag.Enabled = true;
                         }
@@ -1608,14 +1608,14 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
                     else
                     {
                         this.cboOtherCitiesType.Enabled = true;
-                        if (MedicalType.Equals(((int)HandCraftTypeEnum.Ems).ToString()) || MedicalType.Equals(((int)HandCraftTypeEnum.Temp).ToString()) || MedicalType.Equals(((int)HandCraftTypeEnum.JianJiZhuanNei).ToString()))
+                        if (MedicalType.Equals(((int)HandCraftTypeEnum.SevenDays).ToString()))
                         {
                             this.cboWaiGouFlag.SelectedValue = "0";
                             this.cboWaiGouFlag.Enabled = false;
                         }
                     }
                 }
-                if (MedicalType.Equals(((int)HandCraftTypeEnum.Ems).ToString()) || MedicalType.Equals(((int)HandCraftTypeEnum.JianJiZhuanNei).ToString()))
+                if (MedicalType.Equals(((int)HandCraftTypeEnum.SevenDays).ToString()))
                 {
                     //不能修改是否本地
                     this.cboLocalOrOtherCities.Enabled = false;
@@ -1626,9 +1626,9 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
                 // under the unlocked state.
                 cboHospital_SelectedValueChanged(null, null);
             }
-            else if (this.opStatus == enumOpStatus.Edit)
+            else if (this.opStatus == enumOpStatus.opEdit)
             {
-                this.opStatus = enumOpStatus.Normal;
+                this.opStatus = enumOpStatus.opNone;
 
                 this.cmdEdit.Text = "编辑[&E]";
 
@@ -1815,7 +1815,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
             //合并单据生成审核表
             this.MakeApprove(AppVersionInfo.App_info, OperatorInfo.UserName, sPsnSN, sCorpSN, this.MedicalType, ref  dtApprove);
             // For Ems, the date and day fields are blanked before the confirmation form.
-            if (MedicalType.Equals(((int)HandCraftTypeEnum.Ems).ToString()))
+            if (MedicalType.Equals(((int)HandCraftTypeEnum.SevenDays).ToString()))
             {
                 foreach (DataRow row in dtApprove.Rows)
                 {

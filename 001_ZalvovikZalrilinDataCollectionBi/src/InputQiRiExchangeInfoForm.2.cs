@@ -11,19 +11,7 @@ using C1.Win.C1Preview;
 
 using Zalvovik.Zalrilin.DataCollection.ClientCommon;
 using Zalvovik.Zalrilin.DataCollection.ClientCommon.Common;
-using Zalvovik.Zalrilin.DataCollection.ClientCommon.ConstString;
 using Zalvovik.Zalrilin.DataCollection.ClientCommon.FormCommon;
-using Zalvovik.Zalrilin.DataCollection.ClientCommon.BaseControl;
-using Zalvovik.Zalrilin.DataCollection.ClientCommon.Entity;
-using Zalvovik.Zalrilin.DataCollection.ClientCommon.Appframe;
-using Zalvovik.Zalrilin.DataCollection.ClientCommon.Models;
-using Zalvovik.Zalrilin.DataCollection.Facade.ExchangeInfo.Request;
-using Zalvovik.Zalrilin.DataCollection.Facade.ExchangeInfo.Response;
-using Zalvovik.Zalrilin.DataCollection.Facade.ExchangeInfo.Tran;
-using Zalvovik.Zalrilin.DataCollection.Facade.BasicInfo.Tran;
-using Zalvovik.Zalrilin.DataCollection.Facade.BasicInfo.Request;
-using Zalvovik.Zalrilin.DataCollection.Facade.BasicInfo.Response;
-using Zalvovik.Zalrilin.DataCollection.Facade.SYSTEM;
 
 namespace Zalvovik.Zalrilin.DataCollection.BizForm
 {
@@ -418,8 +406,8 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
                     {
                         true,
                         txtTRANS_FEECODEPerPay.Text,
-                        Common.DataConvert.ConvertObjectToDecimalDefaultZero(txtTRANS_FEEAMNTPerPay.Value).ToString(),
-                        Common.DataConvert.ConvertObjectToDecimalDefaultZero(txtTRANS_PERPAYAMNTPerPay.Value).ToString()
+                        DataConvert.ConvertObjectToDecimalDefaultZero(txtTRANS_FEEAMNTPerPay.Value).ToString(),
+                        DataConvert.ConvertObjectToDecimalDefaultZero(txtTRANS_PERPAYAMNTPerPay.Value).ToString()
                     });
 
 
@@ -478,8 +466,8 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
                 // The edit path stores decimals in the amount cells, while the add path stores
                 // decimal strings; the totals and the row-to-box copy pass both kinds through
                 // Convert.ToDecimal.
-                this.grdPerPay[this.grdPerPay.RowSel, "TRANS_FEEAMNT"] = (Common.DataConvert.ConvertObjectToDecimalDefaultZero(txtTRANS_FEEAMNTPerPay.Value));
-                this.grdPerPay[this.grdPerPay.RowSel, "TRANS_PERPAYAMNT"] = (Common.DataConvert.ConvertObjectToDecimalDefaultZero(txtTRANS_PERPAYAMNTPerPay.Value));
+                this.grdPerPay[this.grdPerPay.RowSel, "TRANS_FEEAMNT"] = (DataConvert.ConvertObjectToDecimalDefaultZero(txtTRANS_FEEAMNTPerPay.Value));
+                this.grdPerPay[this.grdPerPay.RowSel, "TRANS_PERPAYAMNT"] = (DataConvert.ConvertObjectToDecimalDefaultZero(txtTRANS_PERPAYAMNTPerPay.Value));
 
                 // 编辑按钮Text显示
                 this.cmdEditPerPay.Text = "编辑[&E]";
@@ -582,7 +570,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
             }
 
             // 费用总金额不能小于等于0
-            if (Common.DataConvert.ConvertObjectToDecimalDefaultZero(txtTRANS_FEEAMNTPerPay.Value) <= 0)
+            if (DataConvert.ConvertObjectToDecimalDefaultZero(txtTRANS_FEEAMNTPerPay.Value) <= 0)
             {
                 MessageBox.Show(this, "费用总金额必须大于0", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 ControlCommon.SelectAllText(txtTRANS_FEEAMNTPerPay);
@@ -590,14 +578,14 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
             }
 
             // 个人统筹账户支付金额不能小于0
-            if (Common.DataConvert.ConvertObjectToDecimalDefaultZero(txtTRANS_PERPAYAMNTPerPay.Value) < 0)
+            if (DataConvert.ConvertObjectToDecimalDefaultZero(txtTRANS_PERPAYAMNTPerPay.Value) < 0)
             {
                 MessageBox.Show(this, "个人账户支付金额不能为空", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 ControlCommon.SelectAllText(txtTRANS_PERPAYAMNTPerPay);
                 return false;
             }
             // 个人统筹账户支付金额不能大于费用总金额
-            if (Common.DataConvert.ConvertObjectToDecimalDefaultZero(txtTRANS_PERPAYAMNTPerPay.Value) > Common.DataConvert.ConvertObjectToDecimalDefaultZero(txtTRANS_FEEAMNTPerPay.Value))
+            if (DataConvert.ConvertObjectToDecimalDefaultZero(txtTRANS_PERPAYAMNTPerPay.Value) > DataConvert.ConvertObjectToDecimalDefaultZero(txtTRANS_FEEAMNTPerPay.Value))
             {
                 MessageBox.Show(this, "个人账户支付金额不能大于费用总金额", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 ControlCommon.SelectAllText(txtTRANS_PERPAYAMNTPerPay);

@@ -1,9 +1,5 @@
 using C1.Win.C1List;
 using Zalvovik.Zalrilin.DataCollection.ClientCommon;
-using Zalvovik.Zalrilin.DataCollection.ClientCommon.XmlDataElements.Fees;
-using Zalvovik.Zalrilin.DataCollection.Common.Config;
-using Zalvovik.Zalrilin.DataCollection.Common.DataElements;
-using Zalvovik.Zalrilin.DataCollection.Common.DataElements.Base;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -90,26 +90,23 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
         {
             if (cboHospital.SelectedValue != null)
             {
-                if (MedicalType.Equals(System.Convert.ToInt32(Zalvovik.Zalrilin.DataCollection.Common.HandCraftTypeEnum.HD_EXCH).ToString()) || MedicalType.Equals(System.Convert.ToInt32(Zalvovik.Zalrilin.DataCollection.Common.HandCraftTypeEnum.Error_Adjust).ToString()))
+                cboLocalOrOtherCities.Enabled = true;
+                System.Data.DataRow[] dataRowArray = dvOutHospital.Table.Select("MI_CODE='" + cboHospital.SelectedValue.ToString().Replace("'", "''") + "'");
+                if (dataRowArray.Length > 0)
                 {
-                    cboLocalOrOtherCities.Enabled = true;
-                    System.Data.DataRow[] dataRowArray = dvOutHospital.Table.Select("MI_CODE='" + cboHospital.SelectedValue.ToString().Replace("'", "''") + "'");
-                    if (dataRowArray.Length > 0)
-                    {
-                        cboLocalOrOtherCities.SelectedValue = "2";
-                        if (cboHospital.Enabled)
-                            txtOutHospName.Enabled = true;
-                        else
-                            txtOutHospName.Enabled = false;
-                    }
+                    cboLocalOrOtherCities.SelectedValue = "2";
+                    if (cboHospital.Enabled)
+                        txtOutHospName.Enabled = true;
                     else
-                    {
-                        cboLocalOrOtherCities.SelectedValue = "1";
-                        txtOutHospName.Text = string.Empty;
                         txtOutHospName.Enabled = false;
-                    }
-                    cboLocalOrOtherCities.Enabled = false;
                 }
+                else
+                {
+                    cboLocalOrOtherCities.SelectedValue = "1";
+                    txtOutHospName.Text = string.Empty;
+                    txtOutHospName.Enabled = false;
+                }
+                cboLocalOrOtherCities.Enabled = false;
             }
         }
         #endregion

@@ -85,7 +85,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
                 // Medical person types are loaded again through the common facade with only
                 // enabled entries, replacing the D_MedPsnType table from the extended dictionary
                 // load.
-                DataSet dictdc = commonFacade.GetDictionaries(new string[] { "D_MedPsnType" }, DictionaryItemStatus.enabled);
+                DataSet dictdc = commonFacade.GetDictionaries(new string[] { "D_MedPsnType" }, DictionaryItemStatus.Available);
                 dvMedPsnType.Table = dictdc.Tables["D_MedPsnType"];
                 cboMedPsnType.DataSource = dvMedPsnType;
                 cboMedPsnType.DisplayMember = "NAME";
@@ -260,7 +260,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
             {
                 // psnChgSN is passed by ref and filled by the save; PrintT_6 reads it afterwards
                 // to find the change entry to print.
-                blSaveSuccess = pf.ModifyPerson(saveDataSet, ref psnChgSN,ref strReturnMsg);
+                blSaveSuccess = pf.ModifyPerson(saveDataSet, out psnChgSN,out strReturnMsg);
                 waitWindow.Hide();
                 this.Cursor = System.Windows.Forms.Cursors.Default;
 

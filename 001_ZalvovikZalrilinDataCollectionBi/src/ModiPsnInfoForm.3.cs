@@ -156,7 +156,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
             // Duplicate check against other insured persons. psnSN is passed so the person being
             // edited is not matched against their own record; on a match, medicareOldName is
             // filled with the other holder's name for the message.
-            if (pf.CheckCard("idcard", this.txtIdCard.Text.Trim(), psnSN, ref medicareOldName))
+            if (pf.CheckCard("idcard", this.txtIdCard.Text.Trim(), psnSN, out medicareOldName))
             {
                 MessageBox.Show(this, "此公民身份号码与参保人" + medicareOldName + "的公民身份号码相同！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return false;

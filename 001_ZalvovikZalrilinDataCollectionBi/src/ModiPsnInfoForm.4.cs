@@ -156,7 +156,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
                         // The display texts come back through the ref arguments. oldDisplay and
                         // curDisplay are declared once per table, so a column whose lookup leaves
                         // them unset keeps the previous column's text.
-                        pf.GetDisplayValue(tablename, columnName, oldVal, curVal, ref oldDisplay, ref curDisplay);
+                        pf.GetDisplayValue(tablename, columnName, oldVal, curVal, out oldDisplay, out curDisplay);
                         // The year-make-up flag is stored as "0" or "1". Empty, "0" and "1" are
                         // turned into 否 or 是, and any other value is shown unchanged. Example: "1"
                         // gives 是, while "" and "0" give 否.
@@ -340,7 +340,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
             // The ticked state read above is kept.
             CommonFunction.IsFLag90Day(
                 cboFeePsnType.SelectedIndex > -1 ? cboFeePsnType.SelectedValue.ToString() : "",
-                    string.IsNullOrEmpty(txtBirth.Text.Trim()) ? "" : txtBirth.Text.Trim().Replace("-", ""), ref flag);
+                    string.IsNullOrEmpty(txtBirth.Text.Trim()) ? "" : txtBirth.Text.Trim().Replace("-", ""), out flag);
             this.chkFLAG90DAY.Enabled = flag;
             // The state as loaded is remembered so that returning to the same fee type and birth
             // date can restore it.
@@ -470,7 +470,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
             {
                 bool selectedvalueis23 = true;
                 bool flag90Day = CommonFunction.IsFLag90Day(cboFeePsnType.SelectedIndex > -1 ? cboFeePsnType.SelectedValue.ToString() : "",
-                    string.IsNullOrEmpty(txtBirth.Text.Trim()) ? "" : txtBirth.Text.Trim().Replace("-", ""), ref selectedvalueis23);
+                    string.IsNullOrEmpty(txtBirth.Text.Trim()) ? "" : txtBirth.Text.Trim().Replace("-", ""), out selectedvalueis23);
 
                 // When the fee type and birth date still match the loaded record, the stored flag
                 // comes back. Only fee type "23" may make it editable.

@@ -94,7 +94,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
 				// ...0416 the digit is 1, so "1".
 				int sex=Convert.ToInt32(strConverIdCard.Substring(16,1));
 				string birthday=dealYear+"-"+dealMonth+"-"+dealDay;
-				Zalvovik.Zalrilin.DataCollection.Common.DataVerify.DateVerify(birthday,Zalvovik.Zalrilin.DataCollection.Common.enumDateType.Date);	
+				Zalvovik.Zalrilin.DataCollection.Common.DataVerify.DateVerify(birthday,Zalvovik.Zalrilin.DataCollection.Common.enumDateType.day);	
 				this.txtBirth.Value=birthday;
 				
 				int results=sex%2;
@@ -358,7 +358,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
 					string dealDay=strConverIdCard.Substring(12,2);
 					int sex=Convert.ToInt32(strConverIdCard.Substring(16,1));
 					string birthday=dealYear+"-"+dealMonth+"-"+dealDay;
-					Zalvovik.Zalrilin.DataCollection.Common.DataVerify.DateVerify(birthday,Zalvovik.Zalrilin.DataCollection.Common.enumDateType.Date);	
+					Zalvovik.Zalrilin.DataCollection.Common.DataVerify.DateVerify(birthday,Zalvovik.Zalrilin.DataCollection.Common.enumDateType.day);	
 					this.txtBirth.Value=birthday;
 				
 					int results=sex%2;

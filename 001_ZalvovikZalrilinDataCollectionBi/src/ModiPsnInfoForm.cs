@@ -3,14 +3,9 @@ using System.Data;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 
-using Zalvovik.Zalrilin.DataCollection.Common.Constant;
-using Zalvovik.Zalrilin.DataCollection.Common.Util;
 using Zalvovik.Zalrilin.DataCollection.ClientCommon.FormCommon;
 using Zalvovik.Zalrilin.DataCollection.Facade;
 using Zalvovik.Zalrilin.DataCollection.Common.Data;
-using Zalvovik.Zalrilin.DataCollection.Common.Data.PersonChangeData;
-using Zalvovik.Zalrilin.DataCollection.Common.Constant.PersonChange;
-using Zalvovik.Zalrilin.DataCollection.BizForm.Report;
 using Zalvovik.Zalrilin.DataCollection.BizForm.Common;
 
 namespace Zalvovik.Zalrilin.DataCollection.BizForm

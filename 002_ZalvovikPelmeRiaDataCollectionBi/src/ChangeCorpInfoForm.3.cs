@@ -10,7 +10,6 @@ using Zalvovik.PelmeRia.DataCollection.Common;
 using C1.Win.C1Report;
 using System.Data;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon;
-using Microsoft.Office.Interop.Excel;
 
 namespace Zalvovik.PelmeRia.DataCollection.BizForm {
 	/// <summary>
@@ -207,7 +206,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm {
 				// The business licence date is checked only when the field holds a value. It must
 				// fall between 1949-10-01 and 3000-01-01. The reason text from VerifyInputDate is
 				// placed inside the message.
-				if (!DataVerify.VerifyInputDate(txtIncoLicenceDate.Text, "1949-10-01", "3000-01-01", enumDateType.YearMonthDay, out verifymesg)) {
+				if (!DataVerify.VerifyInputDate(txtIncoLicenceDate.Text, "1949-10-01", "3000-01-01", enumDateType.day, out verifymesg)) {
 					checkResult += "输入的“工商登记发照日期”不正确，" + verifymesg + ",请重新输入。";
 
 					MessageBox.Show(checkResult, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -220,7 +219,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm {
 
 			// 批准日期
 			if (!txtApproveDate.ValueIsDbNull) {
-				if (!DataVerify.VerifyInputDate(txtApproveDate.Text, "1949-10-01", "3000-01-01", enumDateType.YearMonthDay, out verifymesg)) {
+				if (!DataVerify.VerifyInputDate(txtApproveDate.Text, "1949-10-01", "3000-01-01", enumDateType.day, out verifymesg)) {
 					checkResult += "输入的“批准日期”不正确，" + verifymesg + ",请重新输入。";
 
 					MessageBox.Show(checkResult, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -935,7 +934,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm {
 			if (!DateEditMedical.ValueIsDbNull) {
 				// The medical registration date accepts dates from 1900-01-01, unlike the
 				// 1949-10-01 lower bound used for the licence and approval dates.
-				if (!DataVerify.VerifyInputDate(DateEditMedical.Text, "1900-01-01", "3000-01-01", enumDateType.YearMonthDay, out verifymesg)) {
+				if (!DataVerify.VerifyInputDate(DateEditMedical.Text, "1900-01-01", "3000-01-01", enumDateType.day, out verifymesg)) {
 					checkResult += "输入的“医疗保险登记日期”不正确，" + verifymesg + ",请重新输入。";
 
 					MessageBox.Show(checkResult, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -977,7 +976,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm {
 			if (chboMedical.Checked) {
 				//依法批准征地
 				if (!txtConfDate.ValueIsDbNull) {
-					if (!DataVerify.VerifyInputDate(txtConfDate.Text, "1900-01-01", "3000-01-01", enumDateType.YearMonthDay, out verifymesg)) {
+					if (!DataVerify.VerifyInputDate(txtConfDate.Text, "1900-01-01", "3000-01-01", enumDateType.day, out verifymesg)) {
 						checkResult += "输入的“依法批准征地日期”不正确，" + verifymesg + ",请重新输入。";
 
 						MessageBox.Show(checkResult, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -990,7 +989,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm {
 
 				//登记证发证日期
 				if (!txtLicenceDate.ValueIsDbNull) {
-					if (!DataVerify.VerifyInputDate(txtLicenceDate.Text, "1900-01-01", "3000-01-01", enumDateType.YearMonthDay, out verifymesg)) {
+					if (!DataVerify.VerifyInputDate(txtLicenceDate.Text, "1900-01-01", "3000-01-01", enumDateType.day, out verifymesg)) {
 						checkResult += "输入的“登记证发证日期”不正确，" + verifymesg + ",请重新输入。";
 
 						MessageBox.Show(checkResult, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);

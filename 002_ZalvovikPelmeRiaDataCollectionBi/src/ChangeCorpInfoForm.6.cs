@@ -1,8 +1,6 @@
-using Zalvovik.PelmeRia.DataCollection.ClientCommon.BaseForm;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Zalvovik.PelmeRia.DataCollection.BusinessFacade.BizFacade;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon;
 using C1.Win.C1FlexGrid;
@@ -10,7 +8,6 @@ using C1.Win.C1Input;
 using C1.Win.C1Report;
 using C1.Win.C1Preview;
 using Zalvovik.PelmeRia.DataCollection.Common;
-using C1.Win.C1FlexGrid.Util;
 using System.Diagnostics.CodeAnalysis;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon;
 using Zalvovik.PelmeRia.DataCollection.Facade;

@@ -3,15 +3,12 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Zalvovik.PelmeRia.DataCollection.Facade;
-using Zalvovik.PelmeRia.DataCollection.FormCommon;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1List;
 using Zalvovik.PelmeRia.DataCollection.Common;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon;
-using Zalvovik.PelmeRia.DataCollection.ClientCommon.BaseForm;
 using C1.Win.C1Input;
-using Zalvovik.PelmeRia.DataCollection.ClientCommon.Control;
 
 namespace Zalvovik.PelmeRia.DataCollection.BizForm
 {

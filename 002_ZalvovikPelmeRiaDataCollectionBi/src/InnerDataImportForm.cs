@@ -9,6 +9,7 @@ using Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon;
 using C1.C1Zip;
 using Zalvovik.PelmeRia.DataCollection.BizForm.Corporation;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
+using Zalvovik.PelmeRia.DataCollection.Common;
 using Zalvovik.PelmeRia.DataCollection.Common.Data;
 
 
@@ -452,12 +453,12 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                     {
 
                         UserChoose uc = QuestionWindowClass.Show("提示", "“" + row["Name"].ToString() + "”用户信息已经存在是否覆盖？");
-                        if (uc == UserChoose.YesToThisInfo)
+                        if (uc == UserChoose.Yes)
                         {
                             bUpdateAll = false;
                             bUpdate = true;
                         }
-                        else if (uc == UserChoose.YesToAll)
+                        else if (uc == UserChoose.AllYes)
                         {
                             bUpdateAll = true;
                             bUpdate = true;
@@ -468,7 +469,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                             bUpdate = false;
                             continue;
                         }
-                        else if (uc == UserChoose.NoToAll)
+                        else if (uc == UserChoose.AllNo)
                         {
                             bUpdateAll = true;
                             bUpdate = false;
@@ -477,7 +478,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                     }
                     if (bUpdate)//需要覆盖
                     {
-                        if (!this.pf.UpdatePersonInnerImport(row["PSNSN"].ToString(), sourceDs, psnlist[0]["PSNSN"].ToString(), OperatorInfo.OperatorId, ref message))
+                        if (!this.pf.UpdatePersonInnerImport(row["PSNSN"].ToString(), sourceDs, psnlist[0]["PSNSN"].ToString(), OperatorInfo.OperatorId, out message))
                         {
                             MessageBox.Show(this, message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             return false;
@@ -488,7 +489,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                 }
                 else//新增人员
                 {
-                    if (!this.pf.AddPersonInnerImport(row["PSNSN"].ToString(), sourceDs, OperatorInfo.OperatorId, ref message))
+                    if (!this.pf.AddPersonInnerImport(row["PSNSN"].ToString(), sourceDs, OperatorInfo.OperatorId, out message))
                     {
                         MessageBox.Show(this, message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return false;
@@ -560,7 +561,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
             df.setSTATUS(sRow["STATUS"].ToString());
             DataRow newRow = df.GetNewRow();
             string message = null;
-            if (!this.corpFacade.InsertDept(newRow, ref ID, ref message))
+            if (!this.corpFacade.InsertDept(newRow, out ID, out message))
             {
                 MessageBox.Show(this, message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return false;

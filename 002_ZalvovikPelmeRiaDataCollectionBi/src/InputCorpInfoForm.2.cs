@@ -7,8 +7,6 @@ using Zalvovik.PelmeRia.DataCollection.ClientCommon;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon;
 using Zalvovik.PelmeRia.DataCollection.Common;
-using Zalvovik.PelmeRia.DataCollection.TreeViewComboBoxCom;
-using Zalvovik.PelmeRia.DataCollection.TreeViewComboBox;
 using FormCommon = Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon;
 
 namespace Zalvovik.PelmeRia.DataCollection.BizForm

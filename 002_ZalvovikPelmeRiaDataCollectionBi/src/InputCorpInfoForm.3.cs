@@ -7,15 +7,8 @@ using Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon;
 using C1.Win.C1List;
 using Zalvovik.PelmeRia.DataCollection.Facade;
 using Zalvovik.PelmeRia.DataCollection.Common;
-using Zalvovik.PelmeRia.DataCollection.Reference;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon;
-using Microsoft.Office.Interop.Excel;
-using Zalvovik.PelmeRia.DataCollection.TreeViewComboBox;
 using C1.Win.C1Input;
-using NPOI.HSSF.UserModel;
-using NPOI.HSSF.Util;
-using NPOI.SS.UserModel;
-using NPOI.SS.Util;
 
 namespace Zalvovik.PelmeRia.DataCollection.BizForm
 {

@@ -198,7 +198,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                 // Business licence dates must fall between 1949-10-01 and 3000-01-01. The reason
                 // returned through ssn is spliced into the message. An empty control, where
                 // ValueIsDbNull is true, is not checked.
-                if (!DataVerify.VerifyInputDate(this.txtIncoLicenceDate.Text, "1949-10-01", "3000-01-01", enumDateType.Date, out ssn))
+                if (!DataVerify.VerifyInputDate(this.txtIncoLicenceDate.Text, "1949-10-01", "3000-01-01", enumDateType.day, out ssn))
 				{
 					strCheckInfo = "输入的“工商登记发照日期”不正确，" + ssn + ",请重新输入。";
 					System.Windows.Forms.MessageBox.Show(strCheckInfo, "提示",
@@ -213,7 +213,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
 			///验证批准日期
 			if (!this.txtApproveDate.ValueIsDbNull)
 			{
-                if (!DataVerify.VerifyInputDate(this.txtApproveDate.Text, "1949-10-01", "3000-01-01", enumDateType.Date, out ssn))
+                if (!DataVerify.VerifyInputDate(this.txtApproveDate.Text, "1949-10-01", "3000-01-01", enumDateType.day, out ssn))
 				{
 					strCheckInfo = "输入的“批准日期”不正确，" + ssn + ",请重新输入。";
 					System.Windows.Forms.MessageBox.Show(strCheckInfo, "提示",
@@ -987,7 +987,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                 // The medical registration date accepts dates from 1900-01-01, an earlier floor
                 // than the 1949-10-01 used for the licence and approval dates. It is checked
                 // whether or not medical cover is ticked.
-                if (!DataVerify.VerifyInputDate(this.DateEditMedical.Text, "1900-01-01", "3000-01-01", enumDateType.Date, out ssn))
+                if (!DataVerify.VerifyInputDate(this.DateEditMedical.Text, "1900-01-01", "3000-01-01", enumDateType.day, out ssn))
 				{
 					strCheckInfo = "输入的“医疗保险登记日期”不正确，" + ssn + ",请重新输入。";
 					System.Windows.Forms.MessageBox.Show(strCheckInfo, "提示",
@@ -1004,7 +1004,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
 			{
 				if (!this.txtConfDate.ValueIsDbNull)
 				{
-                    if (!DataVerify.VerifyInputDate(this.txtConfDate.Text, "1900-01-01", "3000-01-01", enumDateType.Date, out ssn))
+                    if (!DataVerify.VerifyInputDate(this.txtConfDate.Text, "1900-01-01", "3000-01-01", enumDateType.day, out ssn))
 					{
 						strCheckInfo = "输入的“依法批准征地日期”不正确，" + ssn + ",请重新输入。";
 						System.Windows.Forms.MessageBox.Show(strCheckInfo, "提示",
@@ -1017,7 +1017,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
 				}
 				if (!this.txtLicenceDate.ValueIsDbNull)
 				{
-                    if (!DataVerify.VerifyInputDate(this.txtLicenceDate.Text, "1900-01-01", "3000-01-01", enumDateType.Date, out ssn))
+                    if (!DataVerify.VerifyInputDate(this.txtLicenceDate.Text, "1900-01-01", "3000-01-01", enumDateType.day, out ssn))
 					{
 						strCheckInfo = "输入的“登记证发证日期”不正确，" + ssn + ",请重新输入。";
 						System.Windows.Forms.MessageBox.Show(strCheckInfo, "提示",

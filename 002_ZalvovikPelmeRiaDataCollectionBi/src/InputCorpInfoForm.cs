@@ -14,6 +14,217 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
 
     public partial class InputCorpInfoForm : Form
     {
+        private System.ComponentModel.IContainer components = null;
+        private Zalvovik.PelmeRia.DataCollection.Facade.CommonFacade commonFacade = new Zalvovik.PelmeRia.DataCollection.Facade.CommonFacade();
+        private Zalvovik.PelmeRia.DataCollection.Facade.CorpFacade corpFacade = new Zalvovik.PelmeRia.DataCollection.Facade.CorpFacade();
+        private Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon.WaitWindowClass waitWindow = new Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon.WaitWindowClass();
+        //新增单位的单位编号
+        private string corpSN = "";
+        private DataView dVFeeArea, dVCorpType, dVEcoType, dVTradeCode, dVDelegateCorpType, dVTranstype, dVFeeBank, dVPayBank, dvCorpSpecial, dvBelong, dvCorpOffiFeeType, dVDelegateCardType;
+        private string sFeeArea = "", sIdCardNo_18 = "", sSuperBelong = "", sSuperiorSN = "";
+        private string strAgentType = "", strDealDeliverType = "", strFeeMethod = "", strFeePeriod = "", strPsnAcctManageStateOfCorp = "", strZgccorp = "";
+
+        public InputCorpInfoForm()
+        {
+            this.InitializeComponent();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.components != null))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.Button btnPrint;
+        private System.Windows.Forms.Button btnExit;
+        private System.Windows.Forms.Button btnSave;
+        private System.Windows.Forms.Button btnClear;
+        private System.Windows.Forms.TabControl tabInfor;
+        private System.Windows.Forms.TabPage tabPageSheetReg;
+        private System.Windows.Forms.GroupBox groupBox3;
+        private System.Windows.Forms.Label label28;
+        private System.Windows.Forms.TextBox txtFeeManagerTel;
+        private System.Windows.Forms.Label label27;
+        private System.Windows.Forms.Label label31;
+        private System.Windows.Forms.TextBox txtFeeManager;
+        private System.Windows.Forms.TextBox txtFeeManagerDept;
+        private System.Windows.Forms.GroupBox groupBox2;
+        private System.Windows.Forms.TextBox txtDelegateIDNo;
+        private C1.Win.C1List.C1Combo cboDelegateCardType;
+        private System.Windows.Forms.Label label36;
+        private System.Windows.Forms.Label label43;
+        private System.Windows.Forms.Label label30;
+        private System.Windows.Forms.TextBox txtDelegateTel;
+        private System.Windows.Forms.Label label32;
+        private System.Windows.Forms.TextBox txtDelegateName;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private C1.Win.C1Input.C1DateEdit txtApproveDate;
+        private System.Windows.Forms.TextBox txtApproveCorp;
+        private System.Windows.Forms.TextBox txtApproveFileNo;
+        private System.Windows.Forms.Label label19;
+        private System.Windows.Forms.Label label20;
+        private System.Windows.Forms.Label label34;
+        private System.Windows.Forms.GroupBox groupBox7;
+        private System.Windows.Forms.TextBox txtIncoRegAddr;
+        private System.Windows.Forms.Label lblIncoRegAddr;
+        private C1.Win.C1Input.C1DateEdit txtIncoLicenceDate;
+        private System.Windows.Forms.TextBox txtIncoLicenseNo;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label label24;
+        private C1.Win.C1List.C1Combo cboIncoLicenseType;
+        private System.Windows.Forms.Label label23;
+        private System.Windows.Forms.TextBox txtIncoLicenseUsefulLife;
+        private System.Windows.Forms.Label label21;
+        private System.Windows.Forms.Label label22;
+        private System.Windows.Forms.GroupBox groupBox5;
+        private C1.Win.C1List.C1Combo cboOffiFlag;
+        private System.Windows.Forms.Label label66;
+        private Zalvovik.PelmeRia.DataCollection.Common.SSNTextBox txtSSN;
+        private System.Windows.Forms.Label lbSSN;
+        private System.Windows.Forms.TextBox txtEmail;
+        private System.Windows.Forms.Label label14;
+        private System.Windows.Forms.TextBox txtURL;
+        private System.Windows.Forms.Label label12;
+        private System.Windows.Forms.TextBox txtFax;
+        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.TextBox txtShortName;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label63;
+        private System.Windows.Forms.Label label55;
+        private System.Windows.Forms.Label label54;
+        private System.Windows.Forms.TextBox txtAddress;
+        private System.Windows.Forms.TextBox txtCorpName;
+        private System.Windows.Forms.TextBox txtZip;
+        private System.Windows.Forms.TextBox txtCorpTel;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.TextBox txtOrgCode;
+        private System.Windows.Forms.TabPage tabPageSheetReg2;
+        private System.Windows.Forms.GroupBox groupBox4;
+        private System.Windows.Forms.Panel pnlDisplay;
+        private C1.Win.C1Input.C1DateEdit DateEditUnemployment;
+        private System.Windows.Forms.CheckBox chboBearing;
+        private System.Windows.Forms.CheckBox chboCompo;
+        private System.Windows.Forms.Label label38;
+        private System.Windows.Forms.CheckBox chboUnemployment;
+        private C1.Win.C1Input.C1DateEdit DateEditEndowment;
+        private System.Windows.Forms.Label label39;
+        private System.Windows.Forms.CheckBox chboEndowment;
+        private System.Windows.Forms.Label label40;
+        private C1.Win.C1Input.C1DateEdit DateEditCompo;
+        private System.Windows.Forms.Label label41;
+        private C1.Win.C1Input.C1DateEdit DateEditBearing;
+        private System.Windows.Forms.CheckBox chboMedical;
+        private C1.Win.C1Input.C1DateEdit DateEditMedical;
+        private System.Windows.Forms.Label label42;
+        private System.Windows.Forms.Label label37;
+        private System.Windows.Forms.TextBox txtSuperiorOrgCode;
+        private System.Windows.Forms.Label label26;
+        private System.Windows.Forms.TextBox txtSuperiorCorpName;
+        private System.Windows.Forms.Label label11;
+        private Zalvovik.PelmeRia.DataCollection.Common.SSNTextBox txtSuperiorSSN;
+        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.TextBox txtPayBankAccName;
+        private System.Windows.Forms.TextBox txtPayBankAccount;
+        private System.Windows.Forms.Label lblPayBankCode;
+        private System.Windows.Forms.TextBox txtPayBank;
+        private System.Windows.Forms.Label lblPayBankName;
+        private C1.Win.C1List.C1Combo cboPayBank;
+        private System.Windows.Forms.Label lblPayBank;
+        private C1.Win.C1List.C1Combo cboDistrict;
+        private System.Windows.Forms.Label label64;
+        private System.Windows.Forms.Label lblEcoType;
+        private C1.Win.C1List.C1Combo cboTrade;
+        private C1.Win.C1List.C1Combo cboDelegateCorpType;
+        private System.Windows.Forms.Label label16;
+        private C1.Win.C1List.C1Combo cboTradeCode;
+        private C1.Win.C1List.C1Combo cboEcoType;
+        private System.Windows.Forms.Label label17;
+        private System.Windows.Forms.Label label33;
+        private C1.Win.C1List.C1Combo cboTradeProperty;
+        private System.Windows.Forms.Label label15;
+        private C1.Win.C1List.C1Combo cboFeeBank;
+        private C1.Win.C1List.C1Combo cboBelong;
+        private C1.Win.C1List.C1Combo cboCorpType;
+        private System.Windows.Forms.Label label18;
+        private System.Windows.Forms.Label label25;
+        private System.Windows.Forms.Label lblFeeBankName;
+        private System.Windows.Forms.Label label47;
+        private System.Windows.Forms.Label lblFeeBank;
+        private System.Windows.Forms.TextBox txtSuperior;
+        private System.Windows.Forms.Label lblFeeBankCode;
+        private System.Windows.Forms.TextBox txtFeeBankAccount;
+        private System.Windows.Forms.TextBox txtFeeBank;
+        private System.Windows.Forms.TextBox txtFeeBankAccName;
+        private System.Windows.Forms.TabPage tabPageOffiCorp;
+        private C1.Win.C1Input.C1NumericEdit txtRetireNum;
+        private C1.Win.C1Input.C1NumericEdit txtZaizhiNum;
+        private C1.Win.C1Input.C1NumericEdit txtActualNum;
+        private C1.Win.C1Input.C1NumericEdit txtApproveNum;
+        private System.Windows.Forms.Label label74;
+        private System.Windows.Forms.Label label73;
+        private System.Windows.Forms.Label label72;
+        private System.Windows.Forms.Label label71;
+        private C1.Win.C1Input.C1NumericEdit txtCorpFeeNum;
+        private C1.Win.C1Input.C1NumericEdit txtCaizhengNum;
+        private System.Windows.Forms.Label label70;
+        private System.Windows.Forms.Label label69;
+        private C1.Win.C1List.C1Combo cboOffiCorpFeeType;
+        private System.Windows.Forms.Label label68;
+        private C1.Win.C1List.C1Combo cboOffiCorpType;
+        private System.Windows.Forms.Label label67;
+        private System.Windows.Forms.TabPage tabPageSheetRegSixian;
+        private System.Windows.Forms.GroupBox groupBox6;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.TextBox txtPayManagerTel;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.TextBox txtPayManager;
+        private System.Windows.Forms.TextBox txtPayManagerDept;
+        private System.Windows.Forms.Panel panel1;
+        private C1.Win.C1List.C1Combo cboTradeRate;
+        private C1.Win.C1Input.C1DateEdit DateEditDelay;
+        private System.Windows.Forms.Label label61;
+        private C1.Win.C1Input.C1DateEdit DateEditFinish;
+        private System.Windows.Forms.Label label60;
+        private C1.Win.C1Input.C1DateEdit DateEditMaintEnd;
+        private System.Windows.Forms.Label label59;
+        private C1.Win.C1Input.C1DateEdit DateEditMaintStart;
+        private System.Windows.Forms.Label label58;
+        private C1.Win.C1Input.C1DateEdit DateEditConsEnd;
+        private System.Windows.Forms.Label label57;
+        private C1.Win.C1Input.C1DateEdit DateEditConsStart;
+        private System.Windows.Forms.Label label53;
+        private C1.Win.C1List.C1Combo cboFeeBelongDept;
+        private System.Windows.Forms.Label label52;
+        private C1.Win.C1List.C1Combo cboBalanceCyc;
+        private System.Windows.Forms.Label label51;
+        private C1.Win.C1List.C1Combo cboSpecialID;
+        private System.Windows.Forms.Label label48;
+        private System.Windows.Forms.Label label46;
+        private C1.Win.C1List.C1Combo cboJoinWay;
+        private System.Windows.Forms.Label label13;
+        private System.Windows.Forms.TabPage tabPageSheetRegMedical;
+        private C1.Win.C1List.C1Combo cboSSRegOrg;
+        private System.Windows.Forms.Label label65;
+        private System.Windows.Forms.Label label62;
+        private C1.Win.C1Input.C1DateEdit txtLicenceDate;
+        private C1.Win.C1List.C1Combo cboFeeArea;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.Label label56;
+        private C1.Win.C1Input.C1DateEdit txtConfDate;
+        private C1.Win.C1List.C1Combo cboTranstype;
+        private C1.Win.C1List.C1Combo cboFeeType;
+        private System.Windows.Forms.Label lbTranstype;
+        private System.Windows.Forms.Label lblConfDate;
+        private System.Windows.Forms.Label label35;
+        private C1.Win.C1List.C1Combo cboPayArea;
+
+
         /// <summary>
         /// Builds every tab's controls between SuspendLayout/BeginInit and their matching resume
         /// calls; KeyPreview lets the form's KeyDown handler see keystrokes before the focused

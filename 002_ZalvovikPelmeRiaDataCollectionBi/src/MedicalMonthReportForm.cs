@@ -1093,7 +1093,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                 // UI thread.
                 System.Windows.Forms.Application.DoEvents();
                 
-                salaryFacade.MakeMonthReport(OperatorInfo.OperatorId, accountMonth, corpSN, includeSubCorp, ref errMsg);
+                salaryFacade.MakeMonthReport(OperatorInfo.OperatorId, accountMonth, corpSN, includeSubCorp, out errMsg);
                 // Generation reports failure through errMsg, not by throwing. Any non-empty text
                 // stops the refresh, and the finally block still hides the wait window.
                 if (!String.IsNullOrEmpty(errMsg))

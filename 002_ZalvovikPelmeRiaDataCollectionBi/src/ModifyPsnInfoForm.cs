@@ -17,7 +17,6 @@ using Zalvovik.PelmeRia.DataCollection.Common;
 using Zalvovik.PelmeRia.DataCollection.Common.Data;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon;
-using Zalvovik.PelmeRia.DataCollection.ClientCommon.Security;
 using Zalvovik.PelmeRia.DataCollection.BizForm.Person;
 using Zalvovik.PelmeRia.DataCollection.BizForm.Corporation;
 using System.Globalization;
@@ -307,7 +306,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                 //加载医院
                 DataSet dsHospital;
 
-                dsHospital = commonFacade.GetAppointedHospitals(ItemStatus.Valid);
+                dsHospital = commonFacade.GetAppointedHospitals(ItemStatus.AvailableItems.ToString());
                 this.psnInfoUserControl1.DataSource_Hospital = dsHospital;//datasource代表数据集
                 this.psnInfoUserControl1.BindDropDownListHosp();
 
@@ -435,7 +434,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
         {
             // oldControlValue is empty only when no person is loaded, so the save prompt appears
             // only after a person was shown and the editor's snapshot no longer matches it.
-            if (oldControlValue != "" && oldControlValue != ControlCommon.GetControlValueToXmlString(this.psnInfoUserControl1))
+            if (oldControlValue != "" && oldControlValue != ControlCommon.GetControlValueToXMLString(this.psnInfoUserControl1))
             {
                 if (MessageBox.Show(this, " 个人信息已经发生变更，是否保存？", "提示", MessageBoxButtons.YesNo,
                     MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1) == DialogResult.Yes)
@@ -523,7 +522,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
             // the hospital combos are always enabled, and sex and medical person type are always
             // locked.
             ControlCommon.SetControlEnabled(this.psnInfoUserControl1,
-                drPerson["STATUS"].ToString() == EnumHelper.GetEnumValueToString(D_PSNSSSTATE_Enums.参保), true,
+                drPerson["STATUS"].ToString() == EnumHelper.GetEnumValueToString(D_PSNSSSTATE_Enums.CBJF), true,
                 new string[] { "cboCountry", "txtIdCard", "txtBirth" });
             ControlCommon.SetControlEnabled(this.psnInfoUserControl1, true, true,
                 new string[] { "cboHosp1", "cboHosp2", "cboHosp3", "cboHosp4" });
@@ -535,7 +534,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
 
             // The snapshot is taken after all fields are filled and enabled states set, so
             // programmatic filling never counts as a user edit.
-            oldControlValue = ControlCommon.GetControlValueToXmlString(this.psnInfoUserControl1);
+            oldControlValue = ControlCommon.GetControlValueToXMLString(this.psnInfoUserControl1);
         }
         #endregion
 
@@ -573,7 +572,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
 
             // The control-state snapshot is compared before SetNewValues runs, so an unchanged
             // form never touches dsPerson.
-            if (oldControlValue == ControlCommon.GetControlValueToXmlString(this.psnInfoUserControl1))
+            if (oldControlValue == ControlCommon.GetControlValueToXMLString(this.psnInfoUserControl1))
             {
                 MessageBox.Show(this, "数据没有发生变化！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -595,7 +594,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
             #region 如果在变化人员（非参保）中进行修改，则需要记录到变更人员当中
             //如果在变化人员（非参保）中进行修改，则需要记录到变更人员当中
             if (dsPerson.Tables["M_Person"].Rows[0]["STATUS"].ToString() !=
-                EnumHelper.GetEnumValueToString(D_PSNSSSTATE_Enums.参保))
+                EnumHelper.GetEnumValueToString(D_PSNSSSTATE_Enums.CBJF))
             {
                 DataTable dtPsnChgDetail = SaveChgDetailInfo();
                 dsSave.Tables.Add(dtPsnChgDetail.Copy());

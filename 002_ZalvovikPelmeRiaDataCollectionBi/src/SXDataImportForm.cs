@@ -490,7 +490,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                 string strRet = "";
                 //解压数据包文件
                 ClientCommon.Common.ZipClass zip = new ClientCommon.Common.ZipClass();
-                zip.UnZipFile(sFileName, path, ref strRet);
+                zip.UnZipFile(sFileName, path, out strRet);
                 //加载Xml文件
                 try
                 {
@@ -523,7 +523,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                         // 83. Any other version value skips the type check.
                         switch (AppVersionInfo.AppVersion)
                         {
-                            case AppVersions.ALL:
+                            case AppVersions.Ptdw:
                                 corpTypeArray = new string[] { "81", "82", "83", "84" };
                                 if (Array.IndexOf(corpTypeArray, sType) > -1)
                                 {
@@ -531,7 +531,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                                     return;
                                 }
                                 break;
-                            case AppVersions.JD:
+                            case AppVersions.Jd:
                                 corpTypeArray = new string[] { "81", "84" };
                                 if (Array.IndexOf(corpTypeArray, sType) < 0)
                                 {
@@ -539,7 +539,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                                     return;
                                 }
                                 break;
-                            case AppVersions.ZJRC:
+                            case AppVersions.Zjrc:
                                 corpTypeArray = new string[] { "82", "83" };
                                 if (Array.IndexOf(corpTypeArray, sType) < 0)
                                 {
@@ -763,20 +763,20 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                         {
                             QuestionWindowForm confirm = new QuestionWindowForm("提示", "社会保险登记号为" + sSSN + "的的单位已存在,要覆盖吗?");
                             confirm.ShowDialog();
-                            if (confirm.reShoose == UserChoose.YES)
+                            if (confirm.reShoose == UserChoose.Yes)
                             {
                                 iCorpsn = Convert.ToInt16(dsSixianCorp.Tables["M_CORPORATION_COMMON"].Rows[0]["CORPSN"]);
                             }
-                            else if (confirm.reShoose == UserChoose.NO)
+                            else if (confirm.reShoose == UserChoose.No)
                             {
                                 continue;
                             }
-                            else if (confirm.reShoose == UserChoose.YES_ALL)
+                            else if (confirm.reShoose == UserChoose.AllYes)
                             {
                                 bCorporationInserted = true;
                                 iCorpsn = Convert.ToInt16(dsSixianCorp.Tables["M_CORPORATION_COMMON"].Rows[0]["CORPSN"]);
                             }
-                            else if (confirm.reShoose == UserChoose.NO_ALL)
+                            else if (confirm.reShoose == UserChoose.AllNo)
                             {
                                 bCorporationCancel = true;
                                 continue;
@@ -1155,7 +1155,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                         {
                             QuestionWindowForm confirm = new QuestionWindowForm("提示", "公民身份号码为" + sIdCard + "的人员已经存在要覆盖吗?");
                             confirm.ShowDialog();
-                            if (confirm.reShoose == UserChoose.YES)
+                            if (confirm.reShoose == UserChoose.Yes)
                             {
                                 if (!String.IsNullOrEmpty(psnxmlNodeList[iPsnSn].SelectSingleNode("SALARY").InnerText.Trim()))
                                 {
@@ -1181,7 +1181,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                                     }
                                 }
                             }
-                            else if (confirm.reShoose == UserChoose.NO)
+                            else if (confirm.reShoose == UserChoose.No)
                             {
                                 // Declining still marks any existing salary or pension row "2"
                                 // before skipping this person.
@@ -1197,7 +1197,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                                 }
                                 continue;
                             }
-                            else if (confirm.reShoose == UserChoose.NO_ALL)
+                            else if (confirm.reShoose == UserChoose.AllNo)
                             {
                                 bPersonCancel = true;
                                 foundRowSalary = dsXMLPsn.Tables["M_PSNSALARY"].Rows.Find(iSn);
@@ -1212,7 +1212,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                                 }
                                 continue;
                             }
-                            else if (confirm.reShoose == UserChoose.YES_ALL)
+                            else if (confirm.reShoose == UserChoose.AllYes)
                             {
                                 bPersonInserted = true;
                                 if (!String.IsNullOrEmpty(psnxmlNodeList[iPsnSn].SelectSingleNode("SALARY").InnerText.Trim()))

@@ -5,13 +5,11 @@ using System.Data;
 using System.Windows.Forms;
 
 using System.Globalization;
-using C1.C1Preview;
 using C1.Win.C1FlexGrid;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon;
 using Zalvovik.PelmeRia.DataCollection.Facade;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
-using Zalvovik.PelmeRia.DataCollection.ClientCommon.UIComponent;
 
 namespace Zalvovik.PelmeRia.DataCollection.BizForm
 {
@@ -1344,7 +1342,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
 				// A non-empty strMessage is treated as failure. The error is shown and the display
 				// is not refreshed. The finally block still hides the wait window and restores the
 				// cursor.
-				salaryFacade.MakeSXMonthReport(reportMonth, corpSN, OperatorInfo.OperatorId, ref strMessage); 
+				salaryFacade.MakeSXMonthReport(reportMonth, corpSN, OperatorInfo.OperatorId, out strMessage); 
 			
 				if (!string.IsNullOrEmpty(strMessage))
 				{

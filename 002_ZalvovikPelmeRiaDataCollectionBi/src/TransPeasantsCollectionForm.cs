@@ -359,7 +359,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                 Cursor.Current = Cursors.WaitCursor;
                 string sMsg = string.Empty;
                 // A non-empty sMsg means the delete failed. In that case the grid is not reloaded.
-                personFacade.DeleteTransInfo(lsIdCard, ref sMsg);
+                personFacade.DeleteTransInfo(lsIdCard, out sMsg);
                 if (!string.IsNullOrEmpty(sMsg))
                 {
                     MessageBox.Show(this, sMsg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -484,7 +484,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                 drTemp["ENDMONTH"] = txtEndMonth.Text.Trim().Replace("-", "");
                 dtPsnTransInfo.Rows.Add(drTemp);
                 string strMessage = "";
-                if (personFacade.SaveTransInfo(dtPsnTransInfo, ref strMessage))
+                if (personFacade.SaveTransInfo(dtPsnTransInfo, out strMessage))
                 {
                     ControlCommon.Alert("个人农转非信息保存成功！", this);
                 }

@@ -141,7 +141,7 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
             AbstractFeeBaseComputer feeBaseComputer = null;
             switch (ssType)
             {
-                case SSTypeEnum.Medical://医疗
+                case SSTypeEnum.YiLiao://医疗
                     // Medical is the only type whose computer class depends on the person type.
                     // Types "20", "35" and "36" use the other-place formula.
                     if (CheckMedicalOtherPlacePerson())
@@ -153,16 +153,16 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
                         feeBaseComputer = new YiLiaoFeeBaseComputer(YearMonth, FeePsnType, Salary, lateFeeFacade);
                     }                                        
                     break;
-                case SSTypeEnum.EndowmentInsurance://养老
+                case SSTypeEnum.YangLao://养老
                     feeBaseComputer = new YangLaoFeeBaseComputer(YearMonth, FeePsnType, Salary, lateFeeFacade);
                     break;
-                case SSTypeEnum.UnEmployment://失业
+                case SSTypeEnum.ShiYe://失业
                     feeBaseComputer = new ShiYeFeeBaseComputer(YearMonth, FeePsnType, Salary, lateFeeFacade);
                     break;
-                case SSTypeEnum.InjuryToEmployee://工伤
+                case SSTypeEnum.GongShang://工伤
                 // Injury and maternity share one computer; SSType, set below, is what tells the
                 // facade lookups apart.
-                case SSTypeEnum.Multiple://生育
+                case SSTypeEnum.ShengYu://生育
                     feeBaseComputer = new SXFeeBaseComputer(YearMonth, FeePsnType, Salary, lateFeeFacade);
                     break;
                 default:
@@ -208,7 +208,7 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
                 //医疗险有单位和个人大额医疗的费率 以及工伤险中有公费医疗的费率
                 switch (ssType)
                 {
-                    case SSTypeEnum.Medical://医疗
+                    case SSTypeEnum.YiLiao://医疗
                         // This cast depends on CreateFeeBaseComputerInstance returning a
                         // MedicalFeeBaseComputer for Medical.
                         MedicalFeeBaseComputer medicalFeeBaseComputer = (MedicalFeeBaseComputer)feeBaseComputer;
@@ -223,7 +223,7 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
                             _feeBaseDictionary["CorpVastRate"] = yiLiaoFeeBaseComputer.CorpVastRate;
                         }
                         break;
-                    case SSTypeEnum.EndowmentInsurance://养老、
+                    case SSTypeEnum.YangLao://养老、
                         YangLaoFeeBaseComputer yangLaoFeeBaseComputer = (YangLaoFeeBaseComputer)feeBaseComputer;
                         // The transfer scale is fetched explicitly here. DWHZ's lazy getter calls
                         // ComputeCorpAndPersonRate, which does not set it.
@@ -232,9 +232,9 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
                         // only after this branch has run.
                         _feeBaseDictionary["YangLaoDWHZ"] = yangLaoFeeBaseComputer.DWHZ;
                         break;
-                    case SSTypeEnum.UnEmployment://失业
-                    case SSTypeEnum.InjuryToEmployee://工伤
-                    case SSTypeEnum.Multiple://生育
+                    case SSTypeEnum.ShiYe://失业
+                    case SSTypeEnum.GongShang://工伤
+                    case SSTypeEnum.ShengYu://生育
                         SXFeeBaseComputer sxFeeBaseComputer = (SXFeeBaseComputer)feeBaseComputer;
                         break;
                     default:
@@ -369,7 +369,7 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
         /// <returns></returns>
         public decimal ComputeGRJS2()
         {
-            decimal yanglaoBase = GetFeeBaseBySSTypeCode(SSTypeEnum.EndowmentInsurance);
+            decimal yanglaoBase = GetFeeBaseBySSTypeCode(SSTypeEnum.YangLao);
             // The pension base is used as the default base for the indexed amount.
             return ComputeGRJS2(yanglaoBase);
         }
@@ -398,7 +398,7 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
             // stored there are lost.
             if (_feeBaseDictionary["CorpRate"] == 0)
             {
-                ComputeCorpAndPersonRate(SSTypeEnum.EndowmentInsurance);//此处计算的费率是本金（只是为了让feebaseDictionary里面的费率标签里有数据而已）
+                ComputeCorpAndPersonRate(SSTypeEnum.YangLao);//此处计算的费率是本金（只是为了让feebaseDictionary里面的费率标签里有数据而已）
             }
             decimal grjs2 = ComputeGRJS2(feeBase);
             // The difference between the indexed base and the plain base, charged at the combined
@@ -413,7 +413,7 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
         /// <returns></returns>
         public decimal ComputeBJCE()
         {
-            decimal yanglaoBase = GetFeeBaseBySSTypeCode(SSTypeEnum.EndowmentInsurance);
+            decimal yanglaoBase = GetFeeBaseBySSTypeCode(SSTypeEnum.YangLao);
             return ComputeBJCE(yanglaoBase);
         }
 
@@ -423,7 +423,7 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
         /// <returns></returns>
         public decimal ComputeTCJJ()
         {
-            decimal yanglaoBase=GetFeeBaseBySSTypeCode(SSTypeEnum.EndowmentInsurance);
+            decimal yanglaoBase=GetFeeBaseBySSTypeCode(SSTypeEnum.YangLao);
             return ComputeTCJJ(yanglaoBase);
         }
 
@@ -438,7 +438,7 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
             // rates when CorpRate is still 0.
             if (_feeBaseDictionary["CorpRate"] == 0)
             {
-                ComputeCorpAndPersonRate(SSTypeEnum.EndowmentInsurance);
+                ComputeCorpAndPersonRate(SSTypeEnum.YangLao);
             }
 
             decimal grjs2 = ComputeGRJS2(feeBase);
@@ -473,7 +473,7 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
         /// <returns></returns>
         public decimal ComputeDWHZ()
         {
-            decimal yanglaoBase = GetFeeBaseBySSTypeCode(SSTypeEnum.EndowmentInsurance);
+            decimal yanglaoBase = GetFeeBaseBySSTypeCode(SSTypeEnum.YangLao);
             return ComputeDWHZ(yanglaoBase);
         }
     }

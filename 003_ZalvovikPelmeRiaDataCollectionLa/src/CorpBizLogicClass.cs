@@ -130,18 +130,18 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
         /// <returns></returns>
         public static bool IsSameVersion(Zalvovik.PelmeRia.DataCollection.ClientCommon.Common.AppVersions appVersion, string corpType)
         {
-            // New-open versions accept only types 81 and 84, and new-budget versions only 82 and
-            // 83. Global accepts any type except 81, 82 and 83, so 84 is valid under both Global
-            // and New_open. Any other version returns false.
-            if (appVersion == AppVersions.New_open && (corpType == "81" || corpType == "84"))
+            // The PTDW edition accepts only types 81 and 84, and the ZJRC edition only 82 and
+            // 83. The street edition (Jd) accepts any type except 81, 82 and 83, so 84 is valid under
+            // both Jd and Ptdw. Any other version returns false.
+            if (appVersion == AppVersions.Ptdw && (corpType == "81" || corpType == "84"))
             {
                 return true;
             }
-            else if (appVersion == AppVersions.New_budget && (corpType == "82" || corpType == "83"))
+            else if (appVersion == AppVersions.Zjrc && (corpType == "82" || corpType == "83"))
             {
                 return true;
             }
-            else if ((appVersion == AppVersions.Global) && (corpType != "82" && corpType != "83" && corpType != "81"))
+            else if ((appVersion == AppVersions.Jd) && (corpType != "82" && corpType != "83" && corpType != "81"))
             {
                 return true;
             }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Zalvovik.PelmeRia.DataCollection.Facade;
-using Zalvovik.PelmeRia.DataCollection.Facade.Bean;
 using System.Data;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
 using Zalvovik.PelmeRia.DataCollection.Common;
@@ -228,19 +227,19 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
                 string ssTypeStr = string.Empty;
                 switch (Convert.ToInt32(SSType))
                 {
-                    case (int)SSTypeEnum.Medical://医疗
+                    case (int)SSTypeEnum.YiLiao://医疗
                         ssTypeStr = "医疗";
                         break;
-                    case (int)SSTypeEnum.EndowmentInsurance://养老
+                    case (int)SSTypeEnum.YangLao://养老
                         ssTypeStr = "养老";
                         break;
-                    case (int)SSTypeEnum.InjuryToEmployee://工伤
+                    case (int)SSTypeEnum.GongShang://工伤
                         ssTypeStr = "工伤";
                         break;
-                    case (int)SSTypeEnum.UnEmployment://失业
+                    case (int)SSTypeEnum.ShiYe://失业
                         ssTypeStr = "失业";
                         break;
-                    case (int)SSTypeEnum.Multiple://生育
+                    case (int)SSTypeEnum.ShengYu://生育
                         ssTypeStr = "生育";
                         break;
                 }
@@ -505,7 +504,7 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
             {
                 throw new Exception(string.Format("获取{0}医疗保险上下限基数错误！", DataConvert.GetDisplayDateTimeToChina(YearMonth)));
             }
-            if (!lateFeeFacade.GetAverageSalary(Convert.ToString(GetBizYear()), ((int)SSTypeEnum.Medical).ToString(), out averageSalary))
+            if (!lateFeeFacade.GetAverageSalary(Convert.ToString(GetBizYear()), ((int)SSTypeEnum.YiLiao).ToString(), out averageSalary))
             {
                 throw new Exception(string.Format("获取{0}社平工资错误！", DataConvert.GetDisplayDateTimeToChina(YearMonth)));
             }
@@ -606,7 +605,7 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
         {
             decimal bizYearAverageSalary, fixRate, minLimit,others;
             int bizYear = GetBizYear();
-            if (!lateFeeFacade.GetAverageSalary(Convert.ToString(bizYear), ((int)SSTypeEnum.Medical).ToString(), out bizYearAverageSalary))
+            if (!lateFeeFacade.GetAverageSalary(Convert.ToString(bizYear), ((int)SSTypeEnum.YiLiao).ToString(), out bizYearAverageSalary))
             {
                 throw new Exception(string.Format("获取{0}年的社平工资失败！", bizYear));
             }
@@ -663,7 +662,7 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
             {
                 throw new Exception(string.Format("获取{0}农民工医疗保险缴费基数错误！", DataConvert.GetDisplayDateTimeToChina(YearMonth)));
             }
-            if (!lateFeeFacade.GetAverageSalary(Convert.ToString(GetBizYear()), ((int)SSTypeEnum.Medical).ToString(), out averageSalary))
+            if (!lateFeeFacade.GetAverageSalary(Convert.ToString(GetBizYear()), ((int)SSTypeEnum.YiLiao).ToString(), out averageSalary))
             {
                 throw new Exception(string.Format("获取{0}社平工资错误！", DataConvert.GetDisplayDateTimeToChina(YearMonth)));
             }

@@ -81,8 +81,8 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
                     if (chkYiLiao.Checked || chkGongFeiYiLiao.Checked)//如果是公费医疗则也要缴医疗险种
                     {
                         LateFeePsnFeeInfoDetail lateFeePsnFeeInfoDetail = new LateFeePsnFeeInfoDetail();
-                        cfb.ComputeCorpAndPersonRate(SSTypeEnum.YLSSTypeCode);
-                        lateFeePsnFeeInfoDetail.SSTYPE = Convert.ToInt32(SSTypeEnum.YLSSTypeCode).ToString();
+                        cfb.ComputeCorpAndPersonRate(SSTypeEnum.YiLiao);
+                        lateFeePsnFeeInfoDetail.SSTYPE = Convert.ToInt32(SSTypeEnum.YiLiao).ToString();
                         lateFeePsnFeeInfoDetail.FEEBASE = GetNumValue(txtFeeBase_YiLiao.Text.Trim());
                         if (chkYiLiao.Checked)
                         {
@@ -126,8 +126,8 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
                     if (chkGongShang.Checked)
                     {
                         LateFeePsnFeeInfoDetail lateFeePsnFeeInfoDetail = new LateFeePsnFeeInfoDetail();
-                        cfb.ComputeCorpAndPersonRate(SSTypeEnum.GongShangSSTypeCode);
-                        lateFeePsnFeeInfoDetail.SSTYPE = Convert.ToInt32(SSTypeEnum.GongShangSSTypeCode).ToString();
+                        cfb.ComputeCorpAndPersonRate(SSTypeEnum.GongShang);
+                        lateFeePsnFeeInfoDetail.SSTYPE = Convert.ToInt32(SSTypeEnum.GongShang).ToString();
                         lateFeePsnFeeInfoDetail.FEEBASE = Math.Round(GetNumValue(txtFeeBase_GongShang.Text.Trim()), 2, MidpointRounding.AwayFromZero);
                         // The work-injury employer rate is the dictionary rate plus the floating
                         // ratio typed in numGSBL, both in percent. For example, (0.5 + 0.2) / 100
@@ -144,8 +144,8 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
                     if (chkShengYu.Checked)
                     {
                         LateFeePsnFeeInfoDetail lateFeePsnFeeInfoDetail = new LateFeePsnFeeInfoDetail();
-                        cfb.ComputeCorpAndPersonRate(SSTypeEnum.ShengYuSSTypeCode);
-                        lateFeePsnFeeInfoDetail.SSTYPE = Convert.ToInt32(SSTypeEnum.ShengYuSSTypeCode).ToString();
+                        cfb.ComputeCorpAndPersonRate(SSTypeEnum.ShengYu);
+                        lateFeePsnFeeInfoDetail.SSTYPE = Convert.ToInt32(SSTypeEnum.ShengYu).ToString();
                         lateFeePsnFeeInfoDetail.FEEBASE = Math.Round(GetNumValue(txtFeeBase_ShengYu.Text.Trim()), 2, MidpointRounding.AwayFromZero);
                         lateFeePsnFeeInfoDetail.CORP_MONEY = Math.Round(cfb.FeeBaseDictionary["CorpRate"] *
                             lateFeePsnFeeInfoDetail.FEEBASE / 100, 2, MidpointRounding.AwayFromZero);
@@ -168,8 +168,8 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
                     if (chkShiYe.Checked)
                     {
                         LateFeePsnFeeInfoDetail lateFeePsnFeeInfoDetail = new LateFeePsnFeeInfoDetail();
-                        cfb.ComputeCorpAndPersonRate(SSTypeEnum.ShiYeSSTypeCode);
-                        lateFeePsnFeeInfoDetail.SSTYPE = Convert.ToInt32(SSTypeEnum.ShiYeSSTypeCode).ToString();
+                        cfb.ComputeCorpAndPersonRate(SSTypeEnum.ShiYe);
+                        lateFeePsnFeeInfoDetail.SSTYPE = Convert.ToInt32(SSTypeEnum.ShiYe).ToString();
                         lateFeePsnFeeInfoDetail.FEEBASE = GetNumValue(txtFeeBase_ShiYe.Text.Trim());
                         lateFeePsnFeeInfoDetail.CORP_MONEY = Math.Round(cfb.FeeBaseDictionary["CorpRate"] *
                             lateFeePsnFeeInfoDetail.FEEBASE / 100, 2, MidpointRounding.AwayFromZero);
@@ -183,8 +183,8 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
                     if (chkYanglao.Checked)
                     {
                         LateFeePsnFeeInfoDetail lateFeePsnFeeInfoDetail = new LateFeePsnFeeInfoDetail();
-                        cfb.ComputeCorpAndPersonRate(SSTypeEnum.YangLaoSSTypeCode);
-                        lateFeePsnFeeInfoDetail.SSTYPE = Convert.ToInt32(SSTypeEnum.YangLaoSSTypeCode).ToString();
+                        cfb.ComputeCorpAndPersonRate(SSTypeEnum.YangLao);
+                        lateFeePsnFeeInfoDetail.SSTYPE = Convert.ToInt32(SSTypeEnum.YangLao).ToString();
                         lateFeePsnFeeInfoDetail.FEEBASE = GetNumValue(txtFeeBase_Yanglao.Text.Trim());
                         // The transfer share is looked up per fee month and left unrounded. Only
                         // the final employer amount is rounded.
@@ -209,7 +209,7 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
                         // top of the loop.
                         cfb = new CheckFeeBase(lateFeePsnFeeInfoModel.YEARMONTH, cboFeePsnType.SelectedValue.ToString(),
                             cboBJYY.SelectedValue.ToString(), GetNumValue(numSalary.Text.Trim()), lateFeeFacade);
-                        cfb.ComputeCorpAndPersonRate(SSTypeEnum.YangLaoSSTypeCode);
+                        cfb.ComputeCorpAndPersonRate(SSTypeEnum.YangLao);
                         lateFeePsnFeeInfoModel.LateFeePsnFeeInfoDetailList.Add(lateFeePsnFeeInfoDetail);
                     }
                     lateFeePsnModel.LateFeePsnFeeInfoModelList.Add(lateFeePsnFeeInfoModel);

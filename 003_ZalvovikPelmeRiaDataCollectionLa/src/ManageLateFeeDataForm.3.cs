@@ -6,7 +6,6 @@ using System.Data;
 using Zalvovik.PelmeRia.DataCollection.Facade;
 using Zalvovik.PelmeRia.DataCollection.Common;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
-using Zalvovik.PelmeRia.DataCollection.ClientCommon.BAL;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon;
 using Zalvovik.PelmeRia.DataCollection.LateFeeModel;
 using C1.Win.C1Report;
@@ -183,8 +182,8 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
                         if (!string.IsNullOrEmpty(yilBase))
                         {
                             LateFeePsnFeeInfoDetail lfpfid1 = new LateFeePsnFeeInfoDetail();
-                            checkfeebase.ComputeCorpAndPersonRate(SSTypeEnum.YL);
-                            lfpfid1.SSTYPE = Convert.ToInt32(SSTypeEnum.YL).ToString();
+                            checkfeebase.ComputeCorpAndPersonRate(SSTypeEnum.YiLiao);
+                            lfpfid1.SSTYPE = Convert.ToInt32(SSTypeEnum.YiLiao).ToString();
                             lfpfid1.FEEBASE = GetNumValue(yilBase);
                             if (!string.IsNullOrEmpty(yilBase))
                             {
@@ -220,8 +219,8 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
                         if (!string.IsNullOrEmpty(gsBase))
                         {
                             LateFeePsnFeeInfoDetail lfpfid2 = new LateFeePsnFeeInfoDetail();
-                            checkfeebase.ComputeCorpAndPersonRate(SSTypeEnum.GS);
-                            lfpfid2.SSTYPE = Convert.ToInt32(SSTypeEnum.GS).ToString();
+                            checkfeebase.ComputeCorpAndPersonRate(SSTypeEnum.GongShang);
+                            lfpfid2.SSTYPE = Convert.ToInt32(SSTypeEnum.GongShang).ToString();
                             lfpfid2.FEEBASE = Math.Round(GetNumValue(gsBase), 2, MidpointRounding.AwayFromZero);
                             // The work-injury float dGsbl (0.3) is added to the table rate before
                             // dividing by 100. E.g. a rate of 0.5 and a base of 4000 give (0.5 +
@@ -238,8 +237,8 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
                         if (!string.IsNullOrEmpty(syzBase))
                         {
                             LateFeePsnFeeInfoDetail lfpfid3 = new LateFeePsnFeeInfoDetail();
-                            checkfeebase.ComputeCorpAndPersonRate(SSTypeEnum.SYZ);
-                            lfpfid3.SSTYPE = Convert.ToInt32(SSTypeEnum.SYZ).ToString();
+                            checkfeebase.ComputeCorpAndPersonRate(SSTypeEnum.ShengYu);
+                            lfpfid3.SSTYPE = Convert.ToInt32(SSTypeEnum.ShengYu).ToString();
                             lfpfid3.FEEBASE = Math.Round(GetNumValue(syzBase), 2, MidpointRounding.AwayFromZero);
                             lfpfid3.CORP_MONEY = Math.Round(checkfeebase.FeeBaseDictionary["CorpRate"] * lfpfid3.FEEBASE / 100, 2, MidpointRounding.AwayFromZero);
                             lfpfid3.PSN_MONEY = Math.Round(checkfeebase.FeeBaseDictionary["PsnRate"] * lfpfid3.FEEBASE / 100, 2, MidpointRounding.AwayFromZero);
@@ -251,8 +250,8 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
                         if (!string.IsNullOrEmpty(syBase))
                         {
                             LateFeePsnFeeInfoDetail lfpfid4 = new LateFeePsnFeeInfoDetail();
-                            checkfeebase.ComputeCorpAndPersonRate(SSTypeEnum.SY);
-                            lfpfid4.SSTYPE = Convert.ToInt32(SSTypeEnum.SY).ToString();
+                            checkfeebase.ComputeCorpAndPersonRate(SSTypeEnum.ShiYe);
+                            lfpfid4.SSTYPE = Convert.ToInt32(SSTypeEnum.ShiYe).ToString();
                             lfpfid4.FEEBASE = GetNumValue(syBase);
                             lfpfid4.CORP_MONEY = Math.Round(checkfeebase.FeeBaseDictionary["CorpRate"] * lfpfid4.FEEBASE / 100, 2, MidpointRounding.AwayFromZero);
                             lfpfid4.PSN_MONEY = Math.Round(checkfeebase.FeeBaseDictionary["PsnRate"] * lfpfid4.FEEBASE / 100, 2, MidpointRounding.AwayFromZero);
@@ -264,8 +263,8 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
                         if (!string.IsNullOrEmpty(ylBase))
                         {
                             LateFeePsnFeeInfoDetail lfpfid5 = new LateFeePsnFeeInfoDetail();
-                            checkfeebase.ComputeCorpAndPersonRate(SSTypeEnum.YLZ);
-                            lfpfid5.SSTYPE = Convert.ToInt32(SSTypeEnum.YLZ).ToString();
+                            checkfeebase.ComputeCorpAndPersonRate(SSTypeEnum.YangLao);
+                            lfpfid5.SSTYPE = Convert.ToInt32(SSTypeEnum.YangLao).ToString();
                             lfpfid5.FEEBASE = GetNumValue(ylBase);
                             // Pension employer amount = (corp + psn rate)% × base × ComputeSPBZ()
                             // − the rounded personal amount − the transfer share for the month.
@@ -282,7 +281,7 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
                             // complete and is not read again before the next month makes a new
                             // one.
                             checkfeebase = new CheckFeeBase(lfpfim.YEARMONTH, remFeePsnTypeCode, bjyy, GetNumValue(yilao), lateFeeFacade);
-                            checkfeebase.ComputeCorpAndPersonRate(SSTypeEnum.YLZ);
+                            checkfeebase.ComputeCorpAndPersonRate(SSTypeEnum.YangLao);
                             lfpfim.LateFeePsnFeeInfoDetailList.Add(lfpfid5);
                         }
                         lateFeePsnModel.LateFeePsnFeeInfoModelList.Add(lfpfim);
@@ -498,7 +497,7 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
 
             foreach (DataRow dr in drarr)
             {
-                if ((SSTypeEnum)Convert.ToInt32(dr["SSTYPE"]) == SSTypeEnum.YL)
+                if ((SSTypeEnum)Convert.ToInt32(dr["SSTYPE"]) == SSTypeEnum.YiLiao)
                 {
                     // A clash is raised only when the matching checkbox on the form is ticked and
                     // the bases differ, so during import the form's current checkbox state decides
@@ -510,7 +509,7 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
                     }
                     continue;
                 }
-                if ((SSTypeEnum)Convert.ToInt32(dr["SSTYPE"]) == SSTypeEnum.YLZ)
+                if ((SSTypeEnum)Convert.ToInt32(dr["SSTYPE"]) == SSTypeEnum.YangLao)
                 {
                     if (chkYanglao.Checked && GetNumValue(yanglaoBase) != GetNumValue(dr["FEEBASE"]))
                     {
@@ -519,7 +518,7 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
                     }
                     continue;
                 }
-                if ((SSTypeEnum)Convert.ToInt32(dr["SSTYPE"]) == SSTypeEnum.GS)
+                if ((SSTypeEnum)Convert.ToInt32(dr["SSTYPE"]) == SSTypeEnum.GongShang)
                 {
                     if (chkGongShang.Checked && GetNumValue(gongshangBase) != GetNumValue(dr["FEEBASE"]))
                     {
@@ -528,7 +527,7 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
                     }
                     continue;
                 }
-                if ((SSTypeEnum)Convert.ToInt32(dr["SSTYPE"]) == SSTypeEnum.SY)
+                if ((SSTypeEnum)Convert.ToInt32(dr["SSTYPE"]) == SSTypeEnum.ShiYe)
                 {
                     if (chkShiYe.Checked && GetNumValue(shiyeBase) != GetNumValue(dr["FEEBASE"]))
                     {
@@ -537,7 +536,7 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
                     }
                     continue;
                 }
-                if ((SSTypeEnum)Convert.ToInt32(dr["SSTYPE"]) == SSTypeEnum.SYZ)
+                if ((SSTypeEnum)Convert.ToInt32(dr["SSTYPE"]) == SSTypeEnum.ShengYu)
                 {
                     if (chkShengYu.Checked && GetNumValue(shengyuBase) != GetNumValue(dr["FEEBASE"]))
                     {

@@ -371,23 +371,23 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
             List<string> feeIndexList = new List<string>();
             if (!string.IsNullOrEmpty(yiLiaoBase))
             {
-                feeIndexList.Add(Convert.ToInt32(SSTypeEnum.医疗).ToString());
+                feeIndexList.Add(Convert.ToInt32(SSTypeEnum.YiLiao).ToString());
             }
             if (!string.IsNullOrEmpty(yanglaoBase))
             {
-                feeIndexList.Add(Convert.ToInt32(SSTypeEnum.养老).ToString());
+                feeIndexList.Add(Convert.ToInt32(SSTypeEnum.YangLao).ToString());
             }
             if (!string.IsNullOrEmpty(shiyeBase))
             {
-                feeIndexList.Add(Convert.ToInt32(SSTypeEnum.失业).ToString());
+                feeIndexList.Add(Convert.ToInt32(SSTypeEnum.ShiYe).ToString());
             }
             if (!string.IsNullOrEmpty(shengyuBase))
             {
-                feeIndexList.Add(Convert.ToInt32(SSTypeEnum.生育).ToString());
+                feeIndexList.Add(Convert.ToInt32(SSTypeEnum.ShengYu).ToString());
             }
             if (!string.IsNullOrEmpty(gongshangBase))
             {
-                feeIndexList.Add(Convert.ToInt32(SSTypeEnum.工伤).ToString());
+                feeIndexList.Add(Convert.ToInt32(SSTypeEnum.GongShang).ToString());
             }
 
             // Any existing record of a chosen insurance in any month from start to end rejects the
@@ -421,12 +421,12 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
                 // Pension and unemployment are checked for both employer and personal rate
                 // periods, and maternity only for the employer rate. Work injury has no
                 // rate-period check here.
-                if (lateFeeFacade.IsTimeSpanInDifferentCorpRateCyc(tmpDateFeeStartMonth.ToString(), tmpDateFeeEndMonth.ToString(), feePsnTypeCode.ToString(), Convert.ToInt32(SSTypeEnum.养老).ToString()))
+                if (lateFeeFacade.IsTimeSpanInDifferentCorpRateCyc(tmpDateFeeStartMonth.ToString(), tmpDateFeeEndMonth.ToString(), feePsnTypeCode.ToString(), Convert.ToInt32(SSTypeEnum.YangLao).ToString()))
                 {
                     errInfoMethod(cDateFeeEndYearMonth, "补缴时间范围内存在多个养老保险单位缴费！");
                     return false;
                 }
-                if (lateFeeFacade.IsTimeSpanInDifferentPersonRateCyc(tmpDateFeeStartMonth.ToString(), tmpDateFeeEndMonth.ToString(), Convert.ToInt32(SSTypeEnum.养老).ToString()))
+                if (lateFeeFacade.IsTimeSpanInDifferentPersonRateCyc(tmpDateFeeStartMonth.ToString(), tmpDateFeeEndMonth.ToString(), Convert.ToInt32(SSTypeEnum.YangLao).ToString()))
                 {
                     errInfoMethod(cDateFeeEndYearMonth, "补缴时间范围内存在多个养老保险个人缴费！");
                     return false;
@@ -434,12 +434,12 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
             }
             if (!string.IsNullOrEmpty(shiyeBase))
             {
-                if (lateFeeFacade.IsTimeSpanInDifferentCorpRateCyc(tmpDateFeeStartMonth.ToString(), tmpDateFeeEndMonth.ToString(), feePsnTypeCode, Convert.ToInt32(SSTypeEnum.失业).ToString()))
+                if (lateFeeFacade.IsTimeSpanInDifferentCorpRateCyc(tmpDateFeeStartMonth.ToString(), tmpDateFeeEndMonth.ToString(), feePsnTypeCode, Convert.ToInt32(SSTypeEnum.ShiYe).ToString()))
                 {
                     errInfoMethod(cDateFeeEndYearMonth, "补缴时间范围内存在多个失业保险单位缴费！");
                     return false;
                 }
-                if (lateFeeFacade.IsTimeSpanInDifferentPersonRateCyc(tmpDateFeeStartMonth.ToString(), tmpDateFeeEndMonth.ToString(), Convert.ToInt32(SSTypeEnum.失业).ToString()))
+                if (lateFeeFacade.IsTimeSpanInDifferentPersonRateCyc(tmpDateFeeStartMonth.ToString(), tmpDateFeeEndMonth.ToString(), Convert.ToInt32(SSTypeEnum.ShiYe).ToString()))
                 {
                     errInfoMethod(cDateFeeEndYearMonth, "补缴时间范围内存在多个失业保险个人缴费！");
                     return false;
@@ -447,7 +447,7 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
             }
             if (!string.IsNullOrEmpty(shengyuBase))
             {
-                if (lateFeeFacade.IsTimeSpanInDifferentCorpRateCyc(tmpDateFeeStartMonth.ToString(), tmpDateFeeEndMonth.ToString(), feePsnTypeCode, Convert.ToInt32(SSTypeEnum.生育).ToString()))
+                if (lateFeeFacade.IsTimeSpanInDifferentCorpRateCyc(tmpDateFeeStartMonth.ToString(), tmpDateFeeEndMonth.ToString(), feePsnTypeCode, Convert.ToInt32(SSTypeEnum.ShengYu).ToString()))
                 {
                     errInfoMethod(cDateFeeEndYearMonth, "补缴时间范围内存在多个生育保险单位缴费！");
                     return false;

@@ -470,10 +470,10 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
             }
             if (chkYanglao.Checked)
             {
-                // Pension is matched using the YangLao_Agriculture code, both here and in the
+                // Pension is matched using the YangLao code, both here and in the
                 // rate-cycle checks below, so existing pension rows must carry that code to be
                 // found.
-                sstypes.Add(((int)SSTypeEnum.YangLao_Agriculture).ToString());
+                sstypes.Add(((int)SSTypeEnum.YangLao).ToString());
             }
             if (chkShiYe.Checked)
             {
@@ -516,12 +516,12 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
             // periods. Maternity is checked for the employer rate only.
             if (chkYanglao.Checked)
             {
-                if (lateFeeFacade.IsTimeSpanInDifferentCorpRateCyc(iStart.ToString(), iEnd.ToString(), cboFeePsnType.SelectedValue.ToString(), ((int)SSTypeEnum.YangLao_Agriculture).ToString()))
+                if (lateFeeFacade.IsTimeSpanInDifferentCorpRateCyc(iStart.ToString(), iEnd.ToString(), cboFeePsnType.SelectedValue.ToString(), ((int)SSTypeEnum.YangLao).ToString()))
                 {
                     DealErrInfo(cDateFeeEndYearMonth, "补缴时间范围内存在多个养老保险单位缴费！");
                     return false;
                 }
-                if (lateFeeFacade.IsTimeSpanInDifferentPersonRateCyc(iStart.ToString(), iEnd.ToString(), ((int)SSTypeEnum.YangLao_Agriculture).ToString()))
+                if (lateFeeFacade.IsTimeSpanInDifferentPersonRateCyc(iStart.ToString(), iEnd.ToString(), ((int)SSTypeEnum.YangLao).ToString()))
                 {
                     DealErrInfo(cDateFeeEndYearMonth, "补缴时间范围内存在多个养老保险个人缴费！");
                     return false;

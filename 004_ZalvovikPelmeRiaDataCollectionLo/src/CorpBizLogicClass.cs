@@ -163,11 +163,11 @@ namespace Zalvovik.PelmeRia.DataCollection.LoginManage
         /// <param name="corpType">医院版本： 80：通用；81：医护；82：医保；83：市场</param>
         public static bool IsSameVersion(AppVersions appVersion, string corpType)
         {
-            // The Market edition accepts every corp type that is not 81, 82 or 83, including null
+            // The ordinary-unit edition (Ptdw) accepts every corp type that is not 81, 82 or 83, including null
             // or an empty string. The other two editions accept only their listed codes.
-            if ((appVersion == AppVersions.ForZennomex && (corpType == "81")) ||
-                    (appVersion == AppVersions.ForAezs && (corpType == "82" || corpType == "83")) ||
-                    (appVersion == AppVersions.ForMarket && !(corpType == "81" || corpType == "82" || corpType == "83")))
+            if ((appVersion == AppVersions.Jd && (corpType == "81")) ||
+                    (appVersion == AppVersions.Zjrc && (corpType == "82" || corpType == "83")) ||
+                    (appVersion == AppVersions.Ptdw && !(corpType == "81" || corpType == "82" || corpType == "83")))
             {
                 return true;
             }

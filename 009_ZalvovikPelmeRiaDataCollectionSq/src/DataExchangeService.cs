@@ -814,6 +814,36 @@ WHERE  PSNSN IN (SELECT PSNSN
 
         }
 
+        /// <summary>
+        /// 将人员未报盘的变更记录置为已报盘，写入报盘日期和批次号
+        /// </summary>
+        /// <param name="psnSnList">人员PSNSN列表</param>
+        /// <param name="chgTypes">变更类型，如“'1','2'”</param>
+        public void UpdatePsnChgRecordExportBatchNo(IList<string> psnSnList, string chgTypes)
+        {
+            if (psnSnList.Count == 0)
+            {
+                return;
+            }
+            List<DbParameter> parameters = new List<DbParameter>();
+            parameters.Add(db.CreateParameter("@EXP_DATE", DbType.String, Util.GetSysDate().Substring(0, 8)));
+            parameters.Add(db.CreateParameter("@EXP_BATCH_NO", DbType.String, Util.GetSerialNo("EXP_BATCH_NO")));
+            string[] types = chgTypes.Split(',');
+            for (int i = 0; i < types.Length; i++)
+            {
+                parameters.Add(db.CreateParameter("@CHGTYPE" + i, DbType.String, types[i].Trim().Trim('\'')));
+                types[i] = "@CHGTYPE" + i;
+            }
+            string[] psnSns = new string[psnSnList.Count];
+            for (int i = 0; i < psnSns.Length; i++)
+            {
+                parameters.Add(db.CreateParameter("@PSNSN" + i, DbType.String, psnSnList[i].Trim().Trim('\'')));
+                psnSns[i] = "@PSNSN" + i;
+            }
+            db.ExecuteNonQuery(string.Format("UPDATE M_PSNCHGRECORD SET EXP_STATUS = 1, EXP_DATE = @EXP_DATE, EXP_BATCH_NO = @EXP_BATCH_NO WHERE EXP_STATUS = 0 AND CHGTYPE IN ({0}) AND PSNSN IN ({1})",
+                string.Join(",", types), string.Join(",", psnSns)), parameters.ToArray());
+        }
+
         #endregion
 
     }

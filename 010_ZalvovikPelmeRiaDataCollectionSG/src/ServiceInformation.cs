@@ -32,5 +32,6 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBXFacade
         /// 公共服务程序集名称
         /// </summary>
         public static readonly string CommonServiceTypeName = ConfigurationManager.AppSettings["CommonService"];
+        public static readonly string CorpExtraInsuranceServiceTypeName = ConfigurationManager.AppSettings["CorpExtraInsuranceService"];
     }
 }

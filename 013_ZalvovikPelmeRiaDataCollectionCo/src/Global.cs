@@ -108,5 +108,24 @@ namespace Zalvovik.PelmeRia.DataCollection.Common
                 return "2";
             }
         }
+
+        /// <summary>
+        /// 根据医疗人员类别和出生日期判断人员类型：类别1x为在职（年满60岁按离退休），2x、3x为离退休，其他为集体账户人员
+        /// </summary>
+        /// <param name="medPsnType">医疗人员类别</param>
+        /// <param name="birth">出生日期，如“1980-05-12”</param>
+        public static PsnType_Enum GetPsnTypeByAgeAndMed(string medPsnType, string birth)
+        {
+            medPsnType = (medPsnType ?? "").Trim();
+            if (medPsnType.StartsWith("1"))
+            {
+                return GetAge(birth, DateTime.Now.ToString("yyyy-MM-dd")) >= 60 ? PsnType_Enum.RETIREE : PsnType_Enum.STAFF;
+            }
+            if (medPsnType.StartsWith("2") || medPsnType.StartsWith("3"))
+            {
+                return PsnType_Enum.RETIREE;
+            }
+            return PsnType_Enum.COL;
+        }
     }
 }

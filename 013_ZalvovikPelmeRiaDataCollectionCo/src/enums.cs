@@ -189,7 +189,19 @@ namespace Zalvovik.PelmeRia.DataCollection.Common
         /// <summary>
         /// 正式工
         /// </summary>
-        ZhengShiJi=4
+        ZhengShiJi=4,
+        /// <summary>
+        /// 离退休人员（按医疗人员类别，定点医院1家）
+        /// </summary>
+        RETIREE=1,
+        /// <summary>
+        /// 集体账户人员
+        /// </summary>
+        COL=2,
+        /// <summary>
+        /// 在职人员（定点医院4家）
+        /// </summary>
+        STAFF=3
     }
 
     /// <summary>

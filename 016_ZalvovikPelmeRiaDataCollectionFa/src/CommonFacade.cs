@@ -45,6 +45,22 @@ namespace Zalvovik.PelmeRia.DataCollection.Facade
             return commonService.GetSysdate();
         }
 
+        /// <summary>
+        /// 取得指定表中可变更的字段
+        /// </summary>
+        public DataSet GetTableFieldCanBeChanged(string tableName)
+        {
+            return commonService.GetTableFieldCanBeChanged(tableName);
+        }
+
+        /// <summary>
+        /// 取得指定表的结构（不含数据），表名与表同名
+        /// </summary>
+        public DataSet GetTableSchame(string tableName)
+        {
+            return commonService.GetDictionary(new string[] { "SELECT * FROM " + tableName + " WHERE 1=0" }, new string[] { tableName });
+        }
+
 		/// <summary>
 		/// 根据状态获取指定医疗机构表的所有指定医疗机构信息
 		/// </summary>

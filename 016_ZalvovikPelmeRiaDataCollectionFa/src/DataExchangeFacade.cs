@@ -177,5 +177,39 @@ namespace Zalvovik.PelmeRia.DataCollection.Facade
         {
             this.dataExchangeService.UpdateNewInsuredExportStatus(psnChgSnList);
         }
+
+        /// <summary>
+        /// 查询单位的报盘数据（单位、新参保、增员、减员）
+        /// </summary>
+        public DataSet GetExportData(string corpSN, bool isFirstExport, string beginTime, string endTime)
+        {
+            return new CorpFacade().GetExportData(corpSN, isFirstExport, beginTime, endTime, ClientCommon.Common.AppVersionInfo.App_info);
+        }
+
+        /// <summary>
+        /// 取得没有定点医疗机构的人员
+        /// </summary>
+        public DataTable ContainsPsnHasNoAppHos(List<string> psnsnList)
+        {
+            return new PersonFacade().ContainsPsnHasNoAppHos(psnsnList);
+        }
+
+        /// <summary>
+        /// 将人员指定类型的未报盘变更记录置为已报盘
+        /// </summary>
+        /// <param name="psnSnList">人员PSNSN列表</param>
+        /// <param name="chgTypes">变更类型，如“'1','2'”</param>
+        public void UpdatePsnChgRecordExportBatchNo(IList<string> psnSnList, string chgTypes)
+        {
+            this.dataExchangeService.UpdatePsnChgRecordExportBatchNo(psnSnList, chgTypes);
+        }
+
+        /// <summary>
+        /// 取得打印用的人员基本信息（按PSNSN）
+        /// </summary>
+        public DataSet GetExportDataForReport(List<string> psnSnList, bool isFirstExport, string beginTime, string endTime)
+        {
+            return this.dataExchangeService.GetNewInsuredData(psnSnList);
+        }
     }
 }

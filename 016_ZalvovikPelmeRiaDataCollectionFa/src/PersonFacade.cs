@@ -324,6 +324,14 @@ namespace Zalvovik.PelmeRia.DataCollection.Facade
             return personService.ContainsPsnHasNoAppHos(psnsnList);
         }
 
+        /// <summary>
+        /// 按PSNSN取得人员的劳动合同备案信息
+        /// </summary>
+        public DataSet GetPsnContractByPsnsn(string psnsn)
+        {
+            return ServiceAccess.CreateObject<ILaborContractService>(ServiceInformation.IsRemoting, ServiceInformation.LaborContractServiceTypeName).GetInsuredContratData(new List<string> { psnsn });
+        }
+
 
         #region "个人照片"
         /// <summary>

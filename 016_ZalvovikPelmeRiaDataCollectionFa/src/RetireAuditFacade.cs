@@ -245,10 +245,10 @@ namespace Zalvovik.PelmeRia.DataCollection.Facade
                     }
                 }
             }
-            // Only a type equal to the LEAVE value returns the leave amount; every other number
+            // Only the 离休 type (PsnType_Enum.LiXiu = 3) returns the leave amount; every other number
             // returns the normal amount. retireType must parse as an integer, or Convert.ToInt32
             // throws.
-            if (Convert.ToInt32(retireType) == (int)(TOP.SP.DT.LEAVE))
+            if (Convert.ToInt32(retireType) == (int)(Common.PsnType_Enum.LiXiu))
             {
                 return leave;
             }

@@ -1,7 +1,6 @@
 using Zalvovik.PelmeRia.DataCollection.IService;
 using System.Data;
 using Zalvovik.PelmeRia.DataCollection.ServiceFactory;
-using Zalvovik.PelmeRia.DataCollection.ClientCommon.Utility;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
 
 

@@ -95,6 +95,9 @@ namespace Zalvovik.PelmeRia.DataCollection.Facade
         /// 预登记服务
         /// </summary>
         public static readonly string PreregistrationServiceTypeName = ConfigurationManager.AppSettings["PreregistrationService"];
+        public static readonly string VeteransServiceTypeName = ConfigurationManager.AppSettings["VeteransService"];
+        public static readonly string LaborContractServiceTypeName = ConfigurationManager.AppSettings["LaborContractService"];
+        public static readonly string DataSetBindingAccessServiceTypeName = ConfigurationManager.AppSettings["DataSetBindingAccessService"];
 
 
 

@@ -2,7 +2,6 @@ using System;
 using Zalvovik.PelmeRia.DataCollection.IService;
 using System.Data;
 using Zalvovik.PelmeRia.DataCollection.ServiceFactory;
-using Zalvovik.PelmeRia.DataCollection.ClientCommon.Utility;
 using System.Configuration;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
 
@@ -43,7 +42,7 @@ namespace Zalvovik.PelmeRia.DataCollection.Facade
              // Copies the appInfo setting into the shared AppVersionInfo before the login call, so
              // that value is set even when login fails.
              string appInfo = System.Configuration.ConfigurationManager.AppSettings["appInfo"];
-             Common.AppVersionInfo.App_info = appInfo;
+             AppVersionInfo.App_info = appInfo;
             // The out parameter is cleared first, so a service that throws leaves the caller with
             // null and not stale data.
             operatorDataSet = null;
@@ -73,7 +72,7 @@ namespace Zalvovik.PelmeRia.DataCollection.Facade
         }
 
         /// <summary>
-        /// corpSN is not used: the shared Common.OperatorInfo.CorpSn is passed instead, and the
+        /// corpSN is not used: the shared OperatorInfo.CorpSn is passed instead, and the
         /// shared OperatorInfo must be filled in before this is called. Any non-zero Is9000Type
         /// selects the 9000 variant; onlyNormal is always true.
         /// </summary>
@@ -81,11 +80,11 @@ namespace Zalvovik.PelmeRia.DataCollection.Facade
         {
             if (Is9000Type == 0)
             {
-                return this.GetOperatorCorps(appInfo, Common.OperatorInfo.CorpSn, true, false);
+                return this.GetOperatorCorps(appInfo, OperatorInfo.CorpSn, true, false);
             }
             else
             {
-                return this.GetOperatorCorps(appInfo, Common.OperatorInfo.CorpSn, true, true);
+                return this.GetOperatorCorps(appInfo, OperatorInfo.CorpSn, true, true);
             }
         }
 
@@ -109,7 +108,7 @@ namespace Zalvovik.PelmeRia.DataCollection.Facade
         {
             // Is9000 goes into the onlyNormal position and the 9000 flag is always false; this
             // order differs from the four-argument overload.
-            return this.commonService.GetOperatorCorps(appInfo, Common.OperatorInfo.CorpSn, Is9000,false);
+            return this.commonService.GetOperatorCorps(appInfo, OperatorInfo.CorpSn, Is9000,false);
         }
 
         /// <summary>

@@ -8,7 +8,6 @@ using Zalvovik.PelmeRia.DataCollection.BizForm;
 using Zalvovik.PelmeRia.DataCollection.BizForm.Query;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon;
 using Zalvovik.PelmeRia.DataCollection.Common;
-using Zalvovik.PelmeRia.DataCollection.ClientCommon.BaseData;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
 using Zalvovik.PelmeRia.DataCollection.Common.Data.Exchange;
 using Zalvovik.PelmeRia.DataCollection.SGBX;
@@ -31,6 +30,11 @@ namespace Zalvovik.PelmeRia.DataCollection.MainForm
         /// refer to a disposed form after closing.
         /// </summary>
         protected static SgbxMainForm dataCollectionForm = null;
+
+        /// <summary>
+        /// 门诊按固定比例支付药品的医疗类别（HandCraftTypeEnum 无此成员）
+        /// </summary>
+        private const string MedicalTypeMZAGDBL = "61";
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.MenuStrip SgbxMainMenuStrip;
         private ToolStripMenuItem mnuFile;
@@ -222,7 +226,7 @@ namespace Zalvovik.PelmeRia.DataCollection.MainForm
         /// <summary>
         /// Opens or brings forward a child window keyed by both its type and the value of one of
         /// its properties, so one form type can have one window per value. For example,
-        /// DiagExchangeInfoInputForm for the Common and the EmergencyWithObservation medical types
+        /// DiagExchangeInfoInputForm for the Normal and the SevenDays medical types
         /// are two separate windows.
         /// </summary>
         private void SGBXFormInstance(Type type, string medicalTypePropertyName, string medicalTypeValue)
@@ -346,7 +350,7 @@ namespace Zalvovik.PelmeRia.DataCollection.MainForm
 
         private void mnuDataImportYB_Click(object sender, EventArgs e)
         {                        
-            this.FormInstance(typeof(ImportPayResultForm));
+            this.FormInstance(typeof(Zalvovik.PelmeRia.DataCollection.SGBX.ImportPayResultForm));
         }
 
         /// <summary>
@@ -423,17 +427,17 @@ namespace Zalvovik.PelmeRia.DataCollection.MainForm
 
         private void mnuInput_PTMZ_LR_Click(object sender, EventArgs e)
         {
-            this.SGBXFormInstance(typeof(DiagExchangeInfoInputForm), "MedicalType", ((int)HandCraftTypeEnum.Common).ToString());
+            this.SGBXFormInstance(typeof(DiagExchangeInfoInputForm), "MedicalType", ((int)HandCraftTypeEnum.Normal).ToString());
         }
 
         private void mnuInput_QR_LR_Click(object sender, EventArgs e)
         {
-            this.SGBXFormInstance(typeof(DiagExchangeInfoInputForm), "MedicalType", ((int)HandCraftTypeEnum.EmergencyWithObservation).ToString());
+            this.SGBXFormInstance(typeof(DiagExchangeInfoInputForm), "MedicalType", ((int)HandCraftTypeEnum.SevenDays).ToString());
         }
 
         private void mnuInput_MZTSB_LR_Click(object sender, EventArgs e)
         {
-            this.SGBXFormInstance(typeof(DiagExchangeInfoInputForm), "MedicalType", ((int)HandCraftTypeEnum.ClinicSpecial).ToString());
+            this.SGBXFormInstance(typeof(DiagExchangeInfoInputForm), "MedicalType", ((int)HandCraftTypeEnum.Special).ToString());
         }
 
         private void mnuInput_ZY_LR_Click(object sender, EventArgs e)
@@ -443,26 +447,26 @@ namespace Zalvovik.PelmeRia.DataCollection.MainForm
 
         private void mnuExportCommonDiag_Click(object sender, EventArgs e)
         {            
-            // ExportHandcraftDataForm is keyed by DataSource. LocalInput, ServerTransfer and
-            // DiagAndTreatPlat each open their own window of this form.
-            this.SGBXFormInstance(typeof(ExportHandcraftDataForm), "DataSource", ((int)HandCraftDataSource.LocalInput).ToString());
+            // ExportHandcraftDataForm is keyed by DataSource. Input, Import and
+            // Treat each open their own window of this form.
+            this.SGBXFormInstance(typeof(ExportHandcraftDataForm), "DataSource", ((int)HandCraftDataSource.Input).ToString());
         }       
 
         private void mnuExportDataInh_Click(object sender, EventArgs e)
         {
-            // ExportHandcraftData_InhForm is keyed by MedicalType, so the Inh and ClinicDRGPrice
+            // ExportHandcraftData_InhForm is keyed by MedicalType, so the InHospital and MZAGDBL
             // exports can be open at the same time.
-            this.SGBXFormInstance(typeof(ExportHandcraftData_InhForm), "MedicalType", ((int)HandCraftTypeEnum.Inh).ToString());
+            this.SGBXFormInstance(typeof(ExportHandcraftData_InhForm), "MedicalType", ((int)HandCraftTypeEnum.InHospital).ToString());
         }
 
         private void mnuQueryExportHistory_Diag_Click(object sender, EventArgs e)
         {            
-            this.SGBXFormInstance(typeof(Zalvovik.PelmeRia.DataCollection.SGBX.Query.QueryHandExportHistoryForm), "DataSource", ((int)HandCraftDataSource.LocalInput).ToString());
+            this.SGBXFormInstance(typeof(Zalvovik.PelmeRia.DataCollection.SGBX.Query.QueryHandExportHistoryForm), "DataSource", ((int)HandCraftDataSource.Input).ToString());
         }      
 
         private void mnuQueryAppTab_Click(object sender, EventArgs e)
         {
-            this.SGBXFormInstance(typeof(Zalvovik.PelmeRia.DataCollection.SGBX.Query.QueryApproveTableHistoryForm), "DataSource", ((int)HandCraftDataSource.LocalInput).ToString());
+            this.SGBXFormInstance(typeof(Zalvovik.PelmeRia.DataCollection.SGBX.Query.QueryApproveTableHistoryForm), "DataSource", ((int)HandCraftDataSource.Input).ToString());
         }
 
         private void mnuViewLinkManManage_Click(object sender, EventArgs e)
@@ -487,27 +491,27 @@ namespace Zalvovik.PelmeRia.DataCollection.MainForm
 
         private void mnuQueryAppTabShangChuan_Click(object sender, EventArgs e)
         {
-            this.SGBXFormInstance(typeof(Zalvovik.PelmeRia.DataCollection.SGBX.Query.QueryApproveTableHistoryForm), "DataSource", ((int)HandCraftDataSource.ServerTransfer).ToString());
+            this.SGBXFormInstance(typeof(Zalvovik.PelmeRia.DataCollection.SGBX.Query.QueryApproveTableHistoryForm), "DataSource", ((int)HandCraftDataSource.Import).ToString());
         }
 
         private void mnuQueryExportHistory_ShangChuan_Click(object sender, EventArgs e)
         {
-            this.SGBXFormInstance(typeof(Zalvovik.PelmeRia.DataCollection.SGBX.Query.QueryHandExportHistoryForm), "DataSource", ((int)HandCraftDataSource.ServerTransfer).ToString());
+            this.SGBXFormInstance(typeof(Zalvovik.PelmeRia.DataCollection.SGBX.Query.QueryHandExportHistoryForm), "DataSource", ((int)HandCraftDataSource.Import).ToString());
         }
 
         private void mnuExportTransDiag_Click(object sender, EventArgs e)
         {
-            this.SGBXFormInstance(typeof(Zalvovik.PelmeRia.DataCollection.SGBX.ExportHandcraftDataForm), "DataSource", ((int)HandCraftDataSource.ServerTransfer).ToString());
+            this.SGBXFormInstance(typeof(Zalvovik.PelmeRia.DataCollection.SGBX.ExportHandcraftDataForm), "DataSource", ((int)HandCraftDataSource.Import).ToString());
         }
 
         private void mnuQueryInputHand_Click(object sender, EventArgs e)
         {
-            this.SGBXFormInstance(typeof(Zalvovik.PelmeRia.DataCollection.SGBX.Query.QueryChargeInputForm), "DataSource", ((int)HandCraftDataSource.LocalInput).ToString());
+            this.SGBXFormInstance(typeof(Zalvovik.PelmeRia.DataCollection.SGBX.Query.QueryChargeInputForm), "DataSource", ((int)HandCraftDataSource.Input).ToString());
         }
 
         private void mnuQueryInputHandShangchuan_Click(object sender, EventArgs e)
         {
-            this.SGBXFormInstance(typeof(Zalvovik.PelmeRia.DataCollection.SGBX.Query.QueryChargeInputForm), "DataSource", ((int)HandCraftDataSource.ServerTransfer).ToString());
+            this.SGBXFormInstance(typeof(Zalvovik.PelmeRia.DataCollection.SGBX.Query.QueryChargeInputForm), "DataSource", ((int)HandCraftDataSource.Import).ToString());
         }
 
         private void mnu_InputDiagnosisAndTreatExchangeInfo_Click(object sender, EventArgs e)
@@ -517,22 +521,22 @@ namespace Zalvovik.PelmeRia.DataCollection.MainForm
 
         private void mnuExportDataTreat_Click(object sender, EventArgs e)
         {
-             this.SGBXFormInstance(typeof(Zalvovik.PelmeRia.DataCollection.SGBX.ExportHandcraftDataForm), "DataSource", ((int)HandCraftDataSource.DiagAndTreatPlat).ToString());
+             this.SGBXFormInstance(typeof(Zalvovik.PelmeRia.DataCollection.SGBX.ExportHandcraftDataForm), "DataSource", ((int)HandCraftDataSource.Treat).ToString());
         }
 
         private void toolQueryThreatApproveHistory_Click(object sender, EventArgs e)
         {
-            this.SGBXFormInstance(typeof(Zalvovik.PelmeRia.DataCollection.SGBX.Query.QueryApproveTableHistoryForm), "DataSource", ((int)HandCraftDataSource.DiagAndTreatPlat).ToString());
+            this.SGBXFormInstance(typeof(Zalvovik.PelmeRia.DataCollection.SGBX.Query.QueryApproveTableHistoryForm), "DataSource", ((int)HandCraftDataSource.Treat).ToString());
         }
 
         private void toolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            this.SGBXFormInstance(typeof(Zalvovik.PelmeRia.DataCollection.SGBX.Query.QueryHandExportHistoryForm), "DataSource", ((int)HandCraftDataSource.DiagAndTreatPlat).ToString());
+            this.SGBXFormInstance(typeof(Zalvovik.PelmeRia.DataCollection.SGBX.Query.QueryHandExportHistoryForm), "DataSource", ((int)HandCraftDataSource.Treat).ToString());
         }
 
         private void mnuQueryTreatInputInfo_Click(object sender, EventArgs e)
         {
-            this.SGBXFormInstance(typeof(Zalvovik.PelmeRia.DataCollection.SGBX.Query.QueryChargeInputForm), "DataSource", ((int)HandCraftDataSource.DiagAndTreatPlat).ToString());
+            this.SGBXFormInstance(typeof(Zalvovik.PelmeRia.DataCollection.SGBX.Query.QueryChargeInputForm), "DataSource", ((int)HandCraftDataSource.Treat).ToString());
         }
 
         private void CascadeToolStripMenuItem_Click(object sender, EventArgs e)
@@ -572,7 +576,7 @@ namespace Zalvovik.PelmeRia.DataCollection.MainForm
 
         private void mnuQueryExportHistory_Inh_Click(object sender, EventArgs e)
         {
-            this.SGBXFormInstance(typeof(Zalvovik.PelmeRia.DataCollection.SGBX.Query.QueryHandExportHistory_InhForm), "MedicalType", ((int)HandCraftTypeEnum.Inh).ToString());
+            this.SGBXFormInstance(typeof(Zalvovik.PelmeRia.DataCollection.SGBX.Query.QueryHandExportHistory_InhForm), "MedicalType", ((int)HandCraftTypeEnum.InHospital).ToString());
         }
 
         private void mnuQueryExportHistory_JZLG_Click(object sender, EventArgs e)
@@ -580,13 +584,13 @@ namespace Zalvovik.PelmeRia.DataCollection.MainForm
             // The emergency-observation history reuses the inpatient history form with a different
             // MedicalType. Its export item, by contrast, opens a dedicated form through
             // FormInstance.
-            this.SGBXFormInstance(typeof(Zalvovik.PelmeRia.DataCollection.SGBX.Query.QueryHandExportHistory_InhForm), "MedicalType", ((int)HandCraftTypeEnum.EmergencyWithObservation).ToString());
+            this.SGBXFormInstance(typeof(Zalvovik.PelmeRia.DataCollection.SGBX.Query.QueryHandExportHistory_InhForm), "MedicalType", ((int)HandCraftTypeEnum.SevenDays).ToString());
         }
 
         private void mmuGSDiagInput_Click(object sender, EventArgs e)
         {
             // Local and Other open separate windows of the same work-injury input form.
-            this.SGBXFormInstance(typeof(GSDiagExchangeInfoInputForm), "LocalOrOther", ((int)LOCAL_OR_OTHER_CITIES_Enums.Other).ToString());
+            this.SGBXFormInstance(typeof(GSDiagExchangeInfoInputForm), "LocalOrOther", ((int)LOCAL_OR_OTHER_CITIES_Enums.WB).ToString());
         }
 
         private void mnuDataImportGS_Click(object sender, EventArgs e)
@@ -695,7 +699,7 @@ namespace Zalvovik.PelmeRia.DataCollection.MainForm
 
         private void mmuGSDiagInputLocal_Click(object sender, EventArgs e)
         {
-            this.SGBXFormInstance(typeof(GSDiagExchangeInfoInputForm), "LocalOrOther", ((int)LOCAL_OR_OTHER_CITIES_Enums.Local).ToString());
+            this.SGBXFormInstance(typeof(GSDiagExchangeInfoInputForm), "LocalOrOther", ((int)LOCAL_OR_OTHER_CITIES_Enums.BB).ToString());
         }
 
         private void mnuOutPersonChgCorp_Click(object sender, EventArgs e)
@@ -725,17 +729,17 @@ namespace Zalvovik.PelmeRia.DataCollection.MainForm
 
         private void mnuInput_MZAGDBL_Click(object sender, EventArgs e)
         {
-            this.SGBXFormInstance(typeof(DiagExchangeInfoInputForm), "MedicalType", ((int)HandCraftTypeEnum.ClinicDRGPrice).ToString());
+            this.SGBXFormInstance(typeof(DiagExchangeInfoInputForm), "MedicalType", MedicalTypeMZAGDBL);
         }
 
         private void mnuExportDataMZAGDBL_Click(object sender, EventArgs e)
         {
-            this.SGBXFormInstance(typeof(ExportHandcraftData_InhForm), "MedicalType", ((int)HandCraftTypeEnum.ClinicDRGPrice).ToString());
+            this.SGBXFormInstance(typeof(ExportHandcraftData_InhForm), "MedicalType", MedicalTypeMZAGDBL);
         }
 
         private void mnuQueryExportHistory_MZAGDBL_Click(object sender, EventArgs e)
         {
-            this.SGBXFormInstance(typeof(Zalvovik.PelmeRia.DataCollection.SGBX.Query.QueryHandExportHistory_InhForm), "MedicalType", ((int)HandCraftTypeEnum.ClinicDRGPrice).ToString());
+            this.SGBXFormInstance(typeof(Zalvovik.PelmeRia.DataCollection.SGBX.Query.QueryHandExportHistory_InhForm), "MedicalType", MedicalTypeMZAGDBL);
         }
 
         /// <summary> 

@@ -271,6 +271,14 @@ namespace Zalvovik.PelmeRia.DataCollection.SysUtil
             return db.GetDataSetFromTables(sqlCommand, tableNames);
         }
 
+        /// <summary>
+        /// 取得指定表中可变更的字段
+        /// </summary>
+        public DataSet GetTableFieldCanBeChanged(string tableName)
+        {
+            return db.ExecuteDataSet("SELECT * FROM M_FIELDCANBECHANGED WHERE TABLENAME = @TABLENAME", db.CreateParameter("@TABLENAME", DbType.String, tableName));
+        }
+
         public DataSet GetCorpInfoBySsn(string ssn)
         {
             System.Text.StringBuilder strSql = new System.Text.StringBuilder();

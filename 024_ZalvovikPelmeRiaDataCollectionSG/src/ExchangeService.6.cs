@@ -93,7 +93,7 @@ INSERT INTO M_APPROVE_TABLE_RECORD (
                     dr["Medical_Type"].ToString() == Convert.ToInt32(HandCraftTypeEnum.FamilyBed).ToString())
                 {
                     strSql.Append(@"Update M_Exchange_Record Set Approve_Tab_No = ").Append(sTemp);
-                    strSql.Append(@"Where PsnSN = '").Append(EscapeSql(dr["PsnSn"])).Append("' ");
+                    strSql.Append(@" Where PsnSN = '").Append(EscapeSql(dr["PsnSn"])).Append("' ");
                     strSql.Append(@"And Declare_Corp = '").Append(EscapeSql(dr["DECLARE_CORP"])).Append("' ");
                     strSql.Append(@"And Medical_Type = '").Append(EscapeSql(dr["Medical_Type"])).Append("' ");
                     strSql.Append(@"And Area_Flag = '").Append(EscapeSql(dr["AREA_FLAG"])).Append("' ");
@@ -126,7 +126,7 @@ INSERT INTO M_APPROVE_TABLE_RECORD (
                 else if (dr["Medical_Type"].ToString() == Convert.ToInt32(HandCraftTypeEnum.Special).ToString())
                 {
                     strSql.Append(@"Update M_Exchange_Record Set Approve_Tab_No = ").Append(sTemp);
-                    strSql.Append(@"Where PsnSN = '").Append(EscapeSql(dr["PsnSn"])).Append("' ");
+                    strSql.Append(@" Where PsnSN = '").Append(EscapeSql(dr["PsnSn"])).Append("' ");
                     strSql.Append(@"And Declare_Corp = '").Append(EscapeSql(dr["DECLARE_CORP"])).Append("' ");
                     strSql.Append(@"And Medical_Type = '").Append(EscapeSql(dr["Medical_Type"])).Append("' ");
                     strSql.Append(@"And Area_Flag = '").Append(EscapeSql(dr["AREA_FLAG"])).Append("' ");

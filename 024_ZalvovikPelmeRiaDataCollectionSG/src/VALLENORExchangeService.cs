@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using Zalvovik.PelmeRia.DataCollection.Common.Bussiness;
+using Zalvovik.PelmeRia.DataCollection.Common.Bussiness.Exchange;
 
 using Zalvovik.PelmeRia.DataCollection.DBUtility;
 using Zalvovik.PelmeRia.DataCollection.SysUtil;
@@ -668,78 +670,271 @@ VALUES(
             return ds;
         }
 
-        #region 待实现的接口方法 [P-DATA]
+        #region 审批、录入、回盘、异地人员
 
+        /// <summary>
+        /// 保存审批表（M_VALLENOR_APPROVE_TABLE_RECORD），并把对应的未审批交易记为该审批表
+        /// </summary>
+        /// <param name="isGS">工伤/生育（VALLENORTypeEnum的数值）</param>
+        /// <param name="localOrOther">本地外埠（空为不限）</param>
         public void AddApprove(string operatorId, DataTable dtApprove, string isGS, string localOrOther)
         {
-            // [P-DATA] 尚无实现
-            throw new NotImplementedException();
+            string sTime = Util.GetSysDate();
+            using (DbConnection conn = db.CreateConnection())
+            {
+                conn.Open();
+                using (DbTransaction trans = conn.BeginTransaction())
+                {
+                    try
+                    {
+                        foreach (DataRow dr in dtApprove.Rows)
+                        {
+                            string sn = Util.GetSerialNo("APPROVE_TABLE_NO", trans);
+                            string serialNo = sn.PadLeft(3, '0');
+                            dr["BarCode"] = dr["IDCard"].ToString() + DateTime.Today.ToString("yyMMdd") + serialNo.Substring(serialNo.Length - 3, 3);
+                            db.ExecuteNonQuery(trans, CommandType.Text, @"INSERT INTO M_VALLENOR_APPROVE_TABLE_RECORD (SN, DECLARE_CORP, PSNSN, MEDICAL_TYPE, AREA_FLAG, OTHER_CITIES_TYPE, BRIEF, ISGS, STATUS, OPDATE, EXP_STATUS, BARCODE)
+VALUES (@SN, @DECLARE_CORP, @PSNSN, @MEDICAL_TYPE, @AREA_FLAG, @OTHER_CITIES_TYPE, @BRIEF, @ISGS, 1, @OPDATE, 0, @BARCODE)",
+                                db.CreateParameter("SN", DbType.String, sn), Value("DECLARE_CORP", dr["DECLARE_CORP"]), Value("PSNSN", dr["PsnSN"]),
+                                Value("MEDICAL_TYPE", dr["Medical_Type"]), Value("AREA_FLAG", dr["Area_Flag"]), Value("OTHER_CITIES_TYPE", dr["Other_Cities_Type"]),
+                                Value("BRIEF", dr["Brief"]), Value("ISGS", isGS), db.CreateParameter("OPDATE", DbType.String, sTime), Value("BARCODE", dr["BarCode"]));
+
+                            // 同人员、单位、类别、工伤生育的未审批交易归入本审批表
+                            StringBuilder sql = new StringBuilder(@"UPDATE M_VALLENOR_EXCHANGE_RECORD SET APPROVE_TAB_NO = @SN
+WHERE APPROVE_TAB_NO IS NULL AND PSNSN = @PSNSN AND DECLARE_CORP = @DECLARE_CORP AND MEDICAL_TYPE = @MEDICAL_TYPE AND ISGS = @ISGS");
+                            List<DbParameter> parameters = new List<DbParameter>
+                            {
+                                db.CreateParameter("SN", DbType.String, sn), Value("PSNSN", dr["PsnSN"]), Value("DECLARE_CORP", dr["DECLARE_CORP"]),
+                                Value("MEDICAL_TYPE", dr["Medical_Type"]), Value("ISGS", isGS)
+                            };
+                            if (!string.IsNullOrEmpty(localOrOther))
+                            {
+                                sql.Append(" AND AREA_FLAG = @AREA_FLAG");
+                                parameters.Add(Value("AREA_FLAG", localOrOther));
+                            }
+                            db.ExecuteNonQuery(trans, CommandType.Text, sql.ToString(), parameters.ToArray());
+                        }
+                        trans.Commit();
+                    }
+                    catch (Exception ex)
+                    {
+                        trans.Rollback();
+                        ExceptionManager.OutPutLog(ex);
+                        throw;
+                    }
+                }
+            }
         }
 
+        /// <summary>
+        /// 空值按NULL的字符串参数
+        /// </summary>
+        private DbParameter Value(string name, object value)
+        {
+            return db.CreateParameter(name, DbType.String, value == null || value == DBNull.Value || value.ToString().Length == 0 ? DBNull.Value : (object)value.ToString());
+        }
+
+        /// <summary>
+        /// 新建/更新交易（Tables[0]交易主表，列名同M_VALLENOR_EXCHANGE_RECORD；Tables[1]明细ITEM、SUM、AMOUNT）
+        /// </summary>
         public void AddOrUpdateExchangeInfo(DataSet ds)
         {
-            // [P-DATA] 尚无实现
-            throw new NotImplementedException();
+            List<VALLENORExchangeInfo> exchangeInfoList = new List<VALLENORExchangeInfo>();
+            foreach (DataRow row in ds.Tables[0].Rows)
+            {
+                Func<string, string> col = name => row.Table.Columns.Contains(name) ? Convert.ToString(row[name]) : null;
+                VALLENORExchangeInfo info = new VALLENORExchangeInfo
+                {
+                    SN = col("SN"), DeclareCorp = col("DECLARE_CORP"), PsnSN = col("PSNSN"), GS_Card = col("GS_CARD"), MedicalType = col("MEDICAL_TYPE"),
+                    AreaFlag = col("AREA_FLAG"), OtherCityType = col("OTHER_CITY_TYPE"), MediOrg = col("MEDI_ORG"), NoMEDI_ORG = col("NOMEDI_ORG"),
+                    ChargNo = col("CHARGE_NO"), FeeDate = col("FEE_DATE"), BillCount = col("BILL_COUNT"), Specialtype = col("SPECIALTYPE"),
+                    FeeAmnt = col("FEE_AMNT"), ApproveTabNo = col("APPROVE_TAB_NO"), Operator = col("OPERATOR"), DiagInhNo = col("DIAG_INH_NO"),
+                    StartDate = col("START_DATE"), EndDate = col("END_DATE"), First_IN_DATE = col("FIRST_IN_DATE"), InhType = col("INH_TYPE"),
+                    InhMode = col("INH_MODE"), Out_Mode = col("OUT_MODE"), Diag_Type = col("DIAG_TYPE"), Diag_Info = col("DIAG_INFO"),
+                    Baby_Count = col("BABY_COUNT"), Is_Difficult = col("IS_DIFFICULT"), IsGS = col("ISGS"),
+                    ELECTRONICINVOICE_CODE = col("ELECTRONICINVOICE_CODE"), ELECTRONICINVOICE_NO = col("ELECTRONICINVOICE_NO")
+                };
+                if (ds.Tables.Count > 1)
+                {
+                    foreach (DataRow detail in ds.Tables[1].Rows)
+                    {
+                        string detailSN = Convert.ToString(detail["SN"]);
+                        if (string.IsNullOrEmpty(detailSN) || detailSN == info.SN)
+                        {
+                            info.ExchangeDetailInfoList.Add(new ExchangeDetailInfo { Item = Convert.ToString(detail["ITEM"]), Sum = Convert.ToString(detail["SUM"]), COUNT = Convert.ToInt32(detail["AMOUNT"]) });
+                        }
+                    }
+                }
+                exchangeInfoList.Add(info);
+            }
+            AddOrUpdateExchangeInfo(exchangeInfoList);
         }
 
+        /// <summary>
+        /// 删除未审批的交易及其明细、药师服务费
+        /// </summary>
         public void DeleteExchangeInfo(List<string> exchangeSNList)
         {
-            // [P-DATA] 尚无实现
-            throw new NotImplementedException();
+            using (DbConnection conn = db.CreateConnection())
+            {
+                conn.Open();
+                using (DbTransaction trans = conn.BeginTransaction())
+                {
+                    foreach (string sn in exchangeSNList)
+                    {
+                        if (db.ExecuteNonQuery(trans, CommandType.Text, "DELETE FROM M_VALLENOR_EXCHANGE_RECORD WHERE SN = @SN AND APPROVE_TAB_NO IS NULL", db.CreateParameter("SN", DbType.String, sn)) > 0)
+                        {
+                            db.ExecuteNonQuery(trans, CommandType.Text, "DELETE FROM M_VALLENOR_EXCHANGE_DETAIL WHERE SN = @SN", db.CreateParameter("SN", DbType.String, sn));
+                            db.ExecuteNonQuery(trans, CommandType.Text, "DELETE FROM M_SY_MEDICALSERVICECHARGE WHERE SN = @SN", db.CreateParameter("SN", DbType.String, sn));
+                        }
+                    }
+                    trans.Commit();
+                }
+            }
         }
 
+        /// <summary>
+        /// 交易的门特药师服务费明细
+        /// </summary>
         public DataSet GetYiShiItemBySN(string sExchangeSN)
         {
-            // [P-DATA] 尚无实现
-            throw new NotImplementedException();
+            return db.ExecuteDataSet("SELECT SN, MEDI_ORG, MEDICALSERVICECHARGE, BILL_COUNT, FEE_AMNT FROM M_SY_MEDICALSERVICECHARGE WHERE SN = @SN", db.CreateParameter("SN", DbType.String, sExchangeSN));
         }
 
+        /// <summary>
+        /// 导入工伤生育回盘：Tables[0]支付信息（VALLENORYbHuipanInfoImport），Tables[1]拒付明细；
+        /// 按结算单号替换M_CHARGE_PAY_INFO、M_CHARGE_REFUSE_INFO（与异地就医回盘同表，查询共用）
+        /// </summary>
+        /// <param name="sSN">回盘文件的单位社保登记号</param>
         public bool ImportVALLENORHuipanInfo(DataSet dsImport, string sSN, VALLENORTypeEnum gsSYenum, out string out_message)
         {
-            // [P-DATA] 尚无实现
-            throw new NotImplementedException();
+            out_message = string.Empty;
+            string opDate = Util.GetSysDate();
+            using (DbConnection conn = db.CreateConnection())
+            {
+                conn.Open();
+                using (DbTransaction trans = conn.BeginTransaction())
+                {
+                    try
+                    {
+                        foreach (DataRow dr in dsImport.Tables[0].Rows)
+                        {
+                            DbParameter chargeNo = db.CreateParameter("MC_CHARGE_NO", DbType.String, dr["MC_CHARGE_NO"].ToString());
+                            db.ExecuteNonQuery(trans, CommandType.Text, "DELETE FROM M_CHARGE_PAY_INFO WHERE MC_CHARGE_NO = @MC_CHARGE_NO", chargeNo);
+                            db.ExecuteNonQuery(trans, CommandType.Text, @"INSERT INTO M_CHARGE_PAY_INFO (SSN, MC_CHARGE_NO, NAME, IDCARD, CHARGE_TYPE, FEE_DATE, RYRQ, CYRQ, CHARGE_DATE, [SUM], BASE_FEE, REFUSE, FEE_SELF_1, PAY_TO, MI_NAME, ISGS, OPDATE)
+VALUES (@SSN, @MC_CHARGE_NO, @NAME, @IDCARD, @CHARGE_TYPE, @FEE_DATE, @RYRQ, @CYRQ, @CHARGE_DATE, @SUM_TOTAL, @TCZFJE, @JFJE, @GRFDJE, @ZFDX, @MI_NAME, @ISGS, @OPDATE)",
+                                Value("SSN", sSN), db.CreateParameter("MC_CHARGE_NO", DbType.String, dr["MC_CHARGE_NO"].ToString()), Value("NAME", dr["NAME"]),
+                                Value("IDCARD", dr["IDCARD"]), Value("CHARGE_TYPE", dr["CHARGE_TYPE"]), Value("FEE_DATE", dr["FEE_DATE"].ToString().Replace("-", "")),
+                                Value("RYRQ", dr["Inh_In_Date"].ToString().Replace("-", "")), Value("CYRQ", dr["Inh_Out_Date"].ToString().Replace("-", "")),
+                                Value("CHARGE_DATE", dr["Pay_Date"].ToString().Replace("-", "")), Value("SUM_TOTAL", dr["FEE_AMNT"]), Value("TCZFJE", dr["TCZFJE"]),
+                                Value("JFJE", dr["JFJE"]), Value("GRFDJE", dr["GRFDJE"]), Value("ZFDX", dr["ZFDX"]), Value("MI_NAME", dr["MI_NAME"]),
+                                db.CreateParameter("ISGS", DbType.String, Convert.ToInt32(gsSYenum).ToString()), db.CreateParameter("OPDATE", DbType.String, opDate));
+                        }
+                        if (dsImport.Tables.Count > 1)
+                        {
+                            foreach (DataRow dr in dsImport.Tables[1].Rows)
+                            {
+                                db.ExecuteNonQuery(trans, CommandType.Text, "DELETE FROM M_CHARGE_REFUSE_INFO WHERE EXCHANGEID = @EXCHANGEID", Value("EXCHANGEID", dr["EXCHANGEID"]));
+                            }
+                            foreach (DataRow dr in dsImport.Tables[1].Rows)
+                            {
+                                db.ExecuteNonQuery(trans, CommandType.Text, "INSERT INTO M_CHARGE_REFUSE_INFO (EXCHANGEID, ITEMNAME, [SUM], REASON) VALUES (@EXCHANGEID, @ITEMNAME, @SUM_REFUSE, @REASON)",
+                                    Value("EXCHANGEID", dr["EXCHANGEID"]), Value("ITEMNAME", dr["ITEMNAME"]), Value("SUM_REFUSE", dr["SUM"]), Value("REASON", dr["REASON"]));
+                            }
+                        }
+                        trans.Commit();
+                        return true;
+                    }
+                    catch (Exception ex)
+                    {
+                        trans.Rollback();
+                        out_message = ex.Message;
+                        return false;
+                    }
+                }
+            }
         }
 
+        /// <summary>
+        /// 录入非本单位（异地）人员（M_PSN_NOTINSTREET），返回新的人员编号
+        /// </summary>
+        /// <param name="dtPsnInfo">一行：DECLARE_CORP、IDCARD、NAME、SEX</param>
         public string InputSamplePsnInfo(DataTable dtPsnInfo)
         {
-            // [P-DATA] 尚无实现
-            throw new NotImplementedException();
+            DataRow row = dtPsnInfo.Rows[0];
+            string psnSN = Util.GetSerialNo("PSNSN");
+            db.ExecuteNonQuery("INSERT INTO M_PSN_NOTINSTREET (PSNSN, DECLARE_CORP, IDCARD, NAME, SEX) VALUES (@PSNSN, @DECLARE_CORP, @IDCARD, @NAME, @SEX)",
+                db.CreateParameter("PSNSN", DbType.String, psnSN), Value("DECLARE_CORP", row["DECLARE_CORP"]), Value("IDCARD", row["IDCARD"]),
+                Value("NAME", row["NAME"]), Value("SEX", row["SEX"]));
+            return psnSN;
         }
 
+        /// <summary>
+        /// 身份证号是否为本系统人员（街道版还含人员资格特殊名单）
+        /// </summary>
         public bool IsExistsPerson(string idcard, string appInfo)
         {
-            // [P-DATA] 尚无实现
-            throw new NotImplementedException();
+            string sql = "SELECT COUNT(*) FROM M_PERSON_COMMON WHERE IDCARD = @IDCARD";
+            if (string.Equals(appInfo, "JD", StringComparison.OrdinalIgnoreCase))
+            {
+                sql = "SELECT (" + sql + ") + (SELECT COUNT(*) FROM M_PSN_RED_LIST WHERE IDCARD = @IDCARD)";
+            }
+            return Convert.ToInt32(db.ExecuteScalar(sql, db.CreateParameter("IDCARD", DbType.String, idcard))) > 0;
         }
 
+        /// <summary>
+        /// 查询非本单位（异地）人员
+        /// </summary>
         public DataSet QueryOutPerson(string idcard)
         {
-            // [P-DATA] 尚无实现
-            throw new NotImplementedException();
+            return db.ExecuteDataSet(@"SELECT M_PSN_NOTINSTREET.PSNSN, M_PSN_NOTINSTREET.IDCARD, M_PSN_NOTINSTREET.NAME AS PSN_NAME, M_PSN_NOTINSTREET.SEX, D_SEX.NAME AS SEX_NAME,
+    M_PSN_NOTINSTREET.DECLARE_CORP, M_CORPORATION_COMMON.SSN, M_CORPORATION_COMMON.NAME AS CORP_NAME
+FROM M_PSN_NOTINSTREET LEFT JOIN D_SEX ON M_PSN_NOTINSTREET.SEX = D_SEX.CODE
+    LEFT JOIN M_CORPORATION_COMMON ON M_PSN_NOTINSTREET.DECLARE_CORP = M_CORPORATION_COMMON.CORPSN
+WHERE M_PSN_NOTINSTREET.IDCARD = @IDCARD", db.CreateParameter("IDCARD", DbType.String, idcard));
         }
 
+        /// <summary>
+        /// 查询回盘结算数据（与异地就医共用）
+        /// </summary>
         public DataSet QueryPay_Detail(string[] QueryCondition, string appInfo, out string out_message)
         {
-            // [P-DATA] 尚无实现
-            throw new NotImplementedException();
+            return new ExchangeService().QueryPay_Detail(QueryCondition, appInfo, out out_message);
         }
 
+        /// <summary>
+        /// 查询结算单的拒付明细（与异地就医共用）
+        /// </summary>
         public DataSet QueryPay_Refuse(string sMc_Charge_No, out string out_message)
         {
-            // [P-DATA] 尚无实现
-            throw new NotImplementedException();
+            return new ExchangeService().QueryPay_Refuse(sMc_Charge_No, out out_message);
         }
 
+        /// <summary>
+        /// 设置单位的联系人、联系电话（S_LINK，有则修改）
+        /// </summary>
         public bool SetPsnToCorps(string name, string tel, string corpsn, out string message)
         {
-            // [P-DATA] 尚无实现
-            throw new NotImplementedException();
+            message = string.Empty;
+            try
+            {
+                ExchangeService exchangeService = new ExchangeService();
+                bool exists = exchangeService.QueryLinkInfoByCorp(corpsn).Tables[0].Rows.Count > 0;
+                return exchangeService.SaveLink(!exists, corpsn, new[] { corpsn, name, tel });
+            }
+            catch (Exception ex)
+            {
+                message = ex.Message;
+                return false;
+            }
         }
 
+        /// <summary>
+        /// 修改非本单位（异地）人员的申报单位
+        /// </summary>
         public bool UpdateOutPersonCorp(string idcard, string corpsn)
         {
-            // [P-DATA] 尚无实现
-            throw new NotImplementedException();
+            return db.ExecuteNonQuery("UPDATE M_PSN_NOTINSTREET SET DECLARE_CORP = @DECLARE_CORP WHERE IDCARD = @IDCARD",
+                Value("DECLARE_CORP", corpsn), db.CreateParameter("IDCARD", DbType.String, idcard)) > 0;
         }
 
         /// <summary>
@@ -767,34 +962,131 @@ VALUES(
             return name == null || name == DBNull.Value ? string.Empty : name.ToString();
         }
 
+        /// <summary>
+        /// 交易筛选条件：appTabNo为空时取未审批的，空条件不限；本地外埠为空时不限外地类别
+        /// </summary>
+        private string VALLENORExchangeFilter(List<DbParameter> parameters, string appTabNo, string personSN, string corpSN, string medicalType, string areaFlag, string otherCityType, string isGS)
+        {
+            StringBuilder sql = new StringBuilder();
+            if (string.IsNullOrEmpty(appTabNo))
+            {
+                sql.Append(" WHERE M_VALLENOR_EXCHANGE_RECORD.APPROVE_TAB_NO IS NULL");
+            }
+            else
+            {
+                sql.Append(" WHERE M_VALLENOR_EXCHANGE_RECORD.APPROVE_TAB_NO = @APPROVE_TAB_NO");
+                parameters.Add(Value("APPROVE_TAB_NO", appTabNo));
+            }
+            string[] columns = { "PSNSN", "DECLARE_CORP", "MEDICAL_TYPE", "ISGS", "AREA_FLAG" };
+            string[] values = { personSN, corpSN, medicalType, isGS, areaFlag };
+            for (int i = 0; i < columns.Length; i++)
+            {
+                if (!string.IsNullOrEmpty(values[i]))
+                {
+                    sql.AppendFormat(" AND M_VALLENOR_EXCHANGE_RECORD.{0} = @{0}", columns[i]);
+                    parameters.Add(Value(columns[i], values[i]));
+                }
+            }
+            if (!string.IsNullOrEmpty(areaFlag))
+            {
+                if (string.IsNullOrEmpty(otherCityType))
+                {
+                    sql.Append(" AND (M_VALLENOR_EXCHANGE_RECORD.OTHER_CITY_TYPE IS NULL OR M_VALLENOR_EXCHANGE_RECORD.OTHER_CITY_TYPE = '')");
+                }
+                else
+                {
+                    sql.Append(" AND M_VALLENOR_EXCHANGE_RECORD.OTHER_CITY_TYPE = @OTHER_CITY_TYPE");
+                    parameters.Add(Value("OTHER_CITY_TYPE", otherCityType));
+                }
+            }
+            return sql.ToString();
+        }
+
+        /// <summary>
+        /// 把交易的收费单据号（逗号分隔）写入审批表行FEE_CODE，非定点医院名称写入OutHosp_Names
+        /// </summary>
         private void GetExchangeChargeNo(string personSN, string corpSN, string medicalType, string areaFlag, string otherCityType, string isGS, DataRow drApprove, string appTabNo)
         {
-            // [P-DATA] 尚无实现
-            throw new NotImplementedException();
+            List<DbParameter> parameters = new List<DbParameter>();
+            string where = VALLENORExchangeFilter(parameters, appTabNo, personSN, corpSN, medicalType, areaFlag, otherCityType, isGS);
+            DataTable dt = db.ExecuteDataTable("SELECT CHARGE_NO, NOMEDI_ORG FROM M_VALLENOR_EXCHANGE_RECORD" + where + " ORDER BY SN", parameters.ToArray());
+            List<string> chargeNos = new List<string>();
+            List<string> outHosps = new List<string>();
+            foreach (DataRow dr in dt.Rows)
+            {
+                if (!string.IsNullOrEmpty(dr["CHARGE_NO"].ToString()))
+                {
+                    chargeNos.Add(dr["CHARGE_NO"].ToString());
+                }
+                if (!string.IsNullOrEmpty(dr["NOMEDI_ORG"].ToString()))
+                {
+                    outHosps.Add(dr["NOMEDI_ORG"].ToString());
+                }
+            }
+            drApprove["FEE_CODE"] = string.Join(",", chargeNos.ToArray());
+            if (drApprove.Table.Columns.Contains("OutHosp_Names") && outHosps.Count > 0)
+            {
+                string names = string.Join(",", outHosps.ToArray());
+                drApprove["OutHosp_Names"] = "(" + (names.Length > 70 ? names.Substring(0, 70) + "..." : names) + ")";
+            }
         }
 
+        /// <summary>
+        /// 把审批表下交易的收费单据号（逗号分隔）写入上报行FEE_CODE
+        /// </summary>
         private void GetExportExchangeChargeNo(string isGS, DataRow drExport, string sn)
         {
-            // [P-DATA] 尚无实现
-            throw new NotImplementedException();
+            GetExchangeChargeNo(null, null, null, null, null, isGS, drExport, sn);
         }
 
+        /// <summary>
+        /// 一组交易的明细按项目汇总（appTabNo为空时取未审批的）
+        /// </summary>
         private DataSet GetItemSummaryRecord(string appTabNo, string personSN, string corpSN, string medicalType, string areaFlag, string otherCityType, string isGS)
         {
-            // [P-DATA] 尚无实现
-            throw new NotImplementedException();
+            List<DbParameter> parameters = new List<DbParameter>();
+            string where = VALLENORExchangeFilter(parameters, appTabNo, personSN, corpSN, medicalType, areaFlag, otherCityType, isGS);
+            return db.ExecuteDataSet(@"SELECT M_VALLENOR_EXCHANGE_DETAIL.ITEM, SUM(M_VALLENOR_EXCHANGE_DETAIL.SUM) AS SUMMARY, SUM(M_VALLENOR_EXCHANGE_DETAIL.AMOUNT) AS COUNT
+FROM M_VALLENOR_EXCHANGE_RECORD INNER JOIN M_VALLENOR_EXCHANGE_DETAIL ON M_VALLENOR_EXCHANGE_RECORD.SN = M_VALLENOR_EXCHANGE_DETAIL.SN" + where + " GROUP BY M_VALLENOR_EXCHANGE_DETAIL.ITEM", parameters.ToArray());
         }
 
+        /// <summary>
+        /// 按项目汇总填写分类金额及合计：生育（isGSFlag）按生育口径（flag为普通门诊），否则flag为true按门诊、false按住院口径
+        /// </summary>
         private void FillItemSummaryAmnt(DataRow row, DataSet dsItemSummary, bool flag, bool isGSFlag)
         {
-            // [P-DATA] 尚无实现
-            throw new NotImplementedException();
+            ItemSummary summary;
+            if (isGSFlag)
+            {
+                summary = new SYDiaItemSummary(dsItemSummary) { IsNormal = flag };
+            }
+            else
+            {
+                summary = flag ? (ItemSummary)new DiaItemSummary(dsItemSummary) : new InHItemSummary(dsItemSummary);
+            }
+            ExchangeService.FillItemSummaryColumns(row, summary);
         }
 
+        /// <summary>
+        /// 按医事服务费汇总填写一、二、三级医院的普通、专家、急诊人次和金额
+        /// </summary>
         private void FillYiShiSummaryAmnt(DataRow row, DataSet dsYiShiSummary)
         {
-            // [P-DATA] 尚无实现
-            throw new NotImplementedException();
+            SYYiShiSummary summary = new SYYiShiSummary(dsYiShiSummary);
+            foreach (string level in new[] { "ONE", "TWO", "THREE" })
+            {
+                foreach (string kind in new[] { "NORMAL", "PRO", "EMERGENCY" })
+                {
+                    foreach (string value in new[] { "COUNT", "AMNT" })
+                    {
+                        string name = level + "_" + kind + "_" + value;
+                        if (row.Table.Columns.Contains(name))
+                        {
+                            row[name] = typeof(SYYiShiSummary).GetProperty(name).GetValue(summary, null);
+                        }
+                    }
+                }
+            }
         }
 
         #endregion

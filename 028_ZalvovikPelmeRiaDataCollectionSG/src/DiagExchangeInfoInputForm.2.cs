@@ -7,37 +7,22 @@ using Zalvovik.PelmeRia.DataCollection.Common.Data.Exchange;
 
 using C1.Win.C1FlexGrid;
 
-using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common.Judage;
-using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common.Modules;
 using Zalvovik.PelmeRia.DataCollection.SGBXFacade;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
-using Zalvovik.PelmeRia.DataCollection.Common.Facade;
-using Zalvovik.PelmeRia.DataCollection.ClientCommon.DBQuery;
 using System.Security.AccessControl;
-using Zalvovik.PelmeRia.DataCollection.Common.Facade.Exception;
-using Zalvovik.PelmeRia.DataCollection.Common.Data.Authority;
-using Zalvovik.PelmeRia.DataCollection.ClientCommon.Constants;
-using Zalvovik.PelmeRia.DataCollection.Common.Facade.BaseInfo;
-using Zalvovik.PelmeRia.DataCollection.Common.VerificationRules;
-using Zalvovik.PelmeRia.DataCollection.Common.VerificationRules.Facade;
 
 using System.Data.SqlClient;
 
 using System.Globalization;
 using Zalvovik.PelmeRia.DataCollection.Common;
-using Zalvovik.PelmeRia.DataCollection.Common.Data.BaseInfo;
-
-using Zalvovik.PelmeRia.DataCollection.Common.FormError;
 
 
 
 
-using Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCheckLogic;
+
 
 
 using C1.Win.C1Input;
-using Zalvovik.PelmeRia.DataCollection.Common.ComDef;
-using Zalvovik.PelmeRia.DataCollection.SGBXFacade.BaseInfo;
 
 namespace Zalvovik.PelmeRia.DataCollection.SGBX
 {
@@ -253,7 +238,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
             {
                 string psn_name = string.Empty;
                 if (exchangeFacade.IsELECTRONICINVOICE(txtElectronicInvoice_CODE.Text.Trim(),
-                    txtElectronicInvoice_NO.Text.Trim(), sExchangeSN, ref psn_name))
+                    txtElectronicInvoice_NO.Text.Trim(), sExchangeSN, out psn_name))
                 {
                     MessageBox.Show(this, string.Format("该电子发票号已经采集，被{0}人员使用！", psn_name), "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     ControlCommon.SelectAllText(txtElectronicInvoice_CODE);
@@ -262,7 +247,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
             }
             // The outside-purchase prescription flag is required only for this medical type. On
             // save it defaults to "0" when nothing is selected.
-            if (medicalType.Equals(((int)HandCraftTypeEnum.organ_out_b_classic).ToString()) && cboWaiGouFlag.SelectedIndex < 0)
+            if (medicalType.Equals(((int)HandCraftTypeEnum.Normal).ToString()) && cboWaiGouFlag.SelectedIndex < 0)
             {
                 MessageBox.Show(this, "请录入外购处方标识！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 cboWaiGouFlag.Focus();
@@ -277,7 +262,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
             }
             // Only this medical type requires admission and discharge dates. For all other types
             // the date conversions below are skipped.
-            if (medicalType.Equals(((int)HandCraftTypeEnum.organ_out_inhos).ToString()))
+            if (medicalType.Equals(((int)HandCraftTypeEnum.SevenDays).ToString()))
             {
                 if (txtRuYuanRiQi.ValueIsDbNull)
                 {
@@ -419,7 +404,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
                 dmExchangInfo.Operator = OperatorInfo.OperatorId;
                 dmExchangInfo.WaigouFlag = cboWaiGouFlag.SelectedIndex >= 0 ? 
                     cboWaiGouFlag.SelectedValue.ToString() : "0";
-                dmExchangInfo.DataSource = Convert.ToInt32(HandCraftDataSource.ReportInput).ToString();
+                dmExchangInfo.DataSource = Convert.ToInt32(HandCraftDataSource.Input).ToString();
                 // The detail fee items are copied from the input group into the structure before
                 // saving.
                 FillExchangeDetailInfo(ref dmExchangInfo, grpInput);

@@ -367,13 +367,13 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
             // Only these four medical types have the server build grouped approval rows. Any other
             // type reaches the confirm dialog with the empty table from
             // CreateHandcraftApproveDataTable.
-            if (medicalType.Equals(Convert.ToInt32(HandCraftTypeEnum.OutPatient).ToString()) ||
-                medicalType.Equals(Convert.ToInt32(HandCraftTypeEnum.HospInh).ToString()) ||
-                medicalType.Equals(Convert.ToInt32(HandCraftTypeEnum.MaternityInh).ToString()) ||
-                medicalType.Equals(Convert.ToInt32(HandCraftTypeEnum.MaternityOutp).ToString()))
+            if (medicalType.Equals(Convert.ToInt32(HandCraftTypeEnum.Normal).ToString()) ||
+                medicalType.Equals(Convert.ToInt32(HandCraftTypeEnum.InHospital).ToString()) ||
+                medicalType.Equals(Convert.ToInt32(HandCraftTypeEnum.InHospital).ToString()) ||
+                medicalType.Equals(Convert.ToInt32(HandCraftTypeEnum.FamilyBed).ToString()))
             //如果是普通门诊,住院,生育住院，生育门诊
             {
-                exchangeFacade.MakeApproveHasGroup(AppVersionInfo.App_info, OperatorInfo.CorpSn, sPsnSN, sCorpSN, medicalType, Convert.ToInt32(HandCraftDataSource.ZDJDC).ToString(), ref dtApprove, ref resultMessage);
+                exchangeFacade.MakeApproveHasGroup(AppVersionInfo.App_info, OperatorInfo.CorpSn, sPsnSN, sCorpSN, medicalType, Convert.ToInt32(HandCraftDataSource.Input).ToString(), ref dtApprove, out resultMessage);
 
                 if (!string.IsNullOrEmpty(resultMessage))
                 {
@@ -381,7 +381,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
                     return;
                 }
 
-                if (medicalType.Equals(Convert.ToInt32(HandCraftTypeEnum.MaternityInh).ToString()))//生育住院
+                if (medicalType.Equals(Convert.ToInt32(HandCraftTypeEnum.InHospital).ToString()))//生育住院
                 {
                     if (dtApprove != null && dtApprove.Rows.Count > 0)
                         if (dtApprove.Rows[0]["Inh_Start_Date"].ToString().Substring(0, 4) != dtApprove.Rows[0]["Inh_End_Date"].ToString().Substring(0, 4))
@@ -399,7 +399,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
                     }
                 }
 
-                if (medicalType.Equals(Convert.ToInt32(HandCraftTypeEnum.MaternityOutp).ToString()))//生育门诊
+                if (medicalType.Equals(Convert.ToInt32(HandCraftTypeEnum.FamilyBed).ToString()))//生育门诊
                 {
                     if (dtApprove != null && dtApprove.Rows.Count > 0)
                     {
@@ -418,7 +418,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
             }
 
             ConfirmApproveTableForm confirm = new ConfirmApproveTableForm();
-            confirm.DataSource = Convert.ToInt32(HandCraftDataSource.ZDJDC).ToString();
+            confirm.DataSource = Convert.ToInt32(HandCraftDataSource.Input).ToString();
             confirm.MedType = medicalType;
             confirm.ApproveTable = dtApprove;
             // Nothing is saved unless the operator confirms in the dialog. The table passed in is
@@ -427,7 +427,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
 
             // Saving happens before the print prompt, so declining to print still leaves the
             // approval tables stored.
-            exchangeFacade.AddApprove(OperatorInfo.OperatorId, dtApprove, Convert.ToInt32(HandCraftDataSource.ZDJDC).ToString());
+            exchangeFacade.AddApprove(OperatorInfo.OperatorId, dtApprove, Convert.ToInt32(HandCraftDataSource.Input).ToString());
 
             if (!string.IsNullOrEmpty(resultMessage))
             {

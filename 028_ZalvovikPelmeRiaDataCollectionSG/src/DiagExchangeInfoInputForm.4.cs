@@ -5,14 +5,10 @@ using System.Windows.Forms;
 using C1.Win.C1Input;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
-using Zalvovik.PelmeRia.DataCollection.ClientCommon.HelperTools;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon;
-using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common.Param;
 using Zalvovik.PelmeRia.DataCollection.Common;
 using Zalvovik.PelmeRia.DataCollection.Common.Data;
-using Zalvovik.PelmeRia.DataCollection.Common.Data.Business;
 using C1.Win.C1FlexGrid;
-using Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon.VipForm;
 
 namespace Zalvovik.PelmeRia.DataCollection.SGBX
 {
@@ -106,7 +102,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
             String sErr = "";
             try
             {
-                DataSet dataReader = exchangeFacade.GetExchangeInfo(psnSN, corpSN, medicalType, Convert.ToInt32(Common.Data.Exchange.HandCraftDataSource.DataEntry).ToString());
+                DataSet dataReader = exchangeFacade.GetExchangeInfo(psnSN, corpSN, medicalType, Convert.ToInt32(Common.Data.Exchange.HandCraftDataSource.Input).ToString());
 
                 if (!string.IsNullOrEmpty(sErr))
                 {
@@ -237,7 +233,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
                 // A newly chosen out-of-town case starts with type "1".
                 this.cboOtherCitiesType.SelectedValue = "1";
                 #region 门诊手工录入外购药标识
-                if (medicalType == EnumHelper.GetEnumValueToString(Common.Data.Exchange.HandCraftTypeEnum.F4MZSG) || medicalType == EnumHelper.GetEnumValueToString(Common.Data.Exchange.HandCraftTypeEnum.F4DXMZSG))
+                if (medicalType == EnumHelper.GetEnumValueToString(Common.Data.Exchange.HandCraftTypeEnum.Normal) || medicalType == EnumHelper.GetEnumValueToString(Common.Data.Exchange.HandCraftTypeEnum.Special))
                 {
                     label40.ForeColor = System.Drawing.Color.Black;
                     // Set the value before disabling, because the flag does not accept a value
@@ -260,7 +256,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
                 ControlCommon.ClearCombo(this.cboOtherCitiesType);
                 this.cboOtherCitiesType.Enabled = false;
                 #region 门诊手工录入外购药标识
-                if (medicalType == EnumHelper.GetEnumValueToString(Common.Data.Exchange.HandCraftTypeEnum.F4MZSG) || medicalType == EnumHelper.GetEnumValueToString(Common.Data.Exchange.HandCraftTypeEnum.F4DXMZSG))
+                if (medicalType == EnumHelper.GetEnumValueToString(Common.Data.Exchange.HandCraftTypeEnum.Normal) || medicalType == EnumHelper.GetEnumValueToString(Common.Data.Exchange.HandCraftTypeEnum.Special))
                 {
                     //因为cboWaiGouFlag可能是灰色，所以需要先置为“可用状态”才能赋值成功
                     this.cboWaiGouFlag.Enabled = true;
@@ -352,7 +348,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
             //异地业务办理的详细信息
             ControlCommon.ClearForm(grpInput);
             #region 门诊手工录入外购药标识
-            if (medicalType == EnumHelper.GetEnumValueToString(Common.Data.Exchange.HandCraftTypeEnum.F4MZSG) || medicalType == EnumHelper.GetEnumValueToString(Common.Data.Exchange.HandCraftTypeEnum.F4DXMZSG))
+            if (medicalType == EnumHelper.GetEnumValueToString(Common.Data.Exchange.HandCraftTypeEnum.Normal) || medicalType == EnumHelper.GetEnumValueToString(Common.Data.Exchange.HandCraftTypeEnum.Special))
             {
                 // For the two outpatient manual types the flag is left unselected so staff must
                 // choose it. Other types default to "0".
@@ -393,8 +389,8 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
             if (flag)
             {
                 #region 门诊手工录入外购药标识
-                if (medicalType.Equals(Convert.ToInt32(Common.Data.Exchange.HandCraftTypeEnum.F4MZSG).ToString())
-                    || medicalType.Equals(Convert.ToInt32(Common.Data.Exchange.HandCraftTypeEnum.F4DXMZSG).ToString()))
+                if (medicalType.Equals(Convert.ToInt32(Common.Data.Exchange.HandCraftTypeEnum.Normal).ToString())
+                    || medicalType.Equals(Convert.ToInt32(Common.Data.Exchange.HandCraftTypeEnum.Special).ToString()))
                 {
                     this.cboWaiGouFlag.Enabled = true;
                 }

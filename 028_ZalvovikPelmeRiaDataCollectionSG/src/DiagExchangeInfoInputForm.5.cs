@@ -422,28 +422,5 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
 
 
         #endregion
-
-        /// <summary>
-        /// 异地诊治录入新增、编辑枚举类型
-        /// </summary>
-        private enum enumOpStatus
-        {
-            /// <summary>
-            /// 无操作
-            /// </summary>
-            opNone,
-            /// <summary>
-            /// 新增
-            /// </summary>
-            opAddNew,
-            /// <summary>
-            /// 编辑
-            /// </summary>
-            opEdit,
-            /// <summary>
-            /// 删除
-            /// </summary>
-            opDelete
-        }
     }
 }

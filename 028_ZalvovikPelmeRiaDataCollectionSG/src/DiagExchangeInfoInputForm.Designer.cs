@@ -2,6 +2,24 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
 {
     public partial class DiagExchangeInfoInputForm
     {
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         #region Windows 窗体设计器生成的代码
 
         /// <summary>
@@ -1081,5 +1099,248 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
         }
 
         #endregion
+
+        private System.Windows.Forms.GroupBox groupSearch;
+        private System.Windows.Forms.TextBox txtIDCard;
+        private C1.Win.C1List.C1Combo cboMedicalType;
+        private System.Windows.Forms.TextBox txtSSN;
+        private System.Windows.Forms.Label lbName;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lbSex;
+        private System.Windows.Forms.TextBox txtName;
+        private System.Windows.Forms.TextBox txtMedPsnType;
+        private System.Windows.Forms.Label lbMedPsnType;
+        private System.Windows.Forms.Label lbSsn;
+        private System.Windows.Forms.Label lbCorpName;
+        private System.Windows.Forms.TextBox txtSex;
+        private System.Windows.Forms.Label lbIdCard;
+        private System.Windows.Forms.TextBox txtCorpName;
+        private C1.Win.C1List.C1Combo cboHospital;
+        private System.Windows.Forms.CheckBox chkShowAllHosp;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label label6;
+        private C1.Win.C1Input.C1DateEdit txtOccurDate;
+        private C1.Win.C1List.C1Combo cboOtherCitiesType;
+        private System.Windows.Forms.Label label3;
+        private C1.Win.C1List.C1Combo cboLocalOrOtherCities;
+        private C1.Win.C1Input.C1TextBox txtDanJuHao;
+        private System.Windows.Forms.Label label2;
+        private C1.Win.C1Input.C1TextBox txtBillCount;
+        private System.Windows.Forms.Panel pnlTop;
+        private System.Windows.Forms.Panel pnlBottom;
+        private System.Windows.Forms.Panel panelButtons;
+        private System.Windows.Forms.Button cmdQuery;
+        private System.Windows.Forms.Button cmdEdit;
+        private System.Windows.Forms.Button btnInput;
+        private System.Windows.Forms.Button cmdNew;
+        private System.Windows.Forms.Button cmdGenApproveTab;
+        private System.Windows.Forms.Button cmdClear;
+        private System.Windows.Forms.Button cmdDelete;
+        private System.Windows.Forms.Button btnSave;
+        private System.Windows.Forms.Panel panelBtnInputTreat;
+        private System.Windows.Forms.Button btnInputTreat;
+        private System.Windows.Forms.Panel panelBtnExit;
+        private System.Windows.Forms.Button cmdExit;
+        private System.Windows.Forms.SplitContainer splitContainer1;
+        private System.Windows.Forms.GroupBox grpExchangeInfo;
+        private C1.Win.C1FlexGrid.C1FlexGrid grdExchangeInfo;
+        private System.Windows.Forms.Panel panel3;
+        private System.Windows.Forms.CheckBox chkSelectedAll;
+        private C1.Win.C1Input.C1TextBox txtSelectedCount;
+        private C1.Win.C1Input.C1TextBox txtCountDetail;
+        private System.Windows.Forms.Label label35;
+        private System.Windows.Forms.Label label39;
+        private System.Windows.Forms.Label label36;
+        private System.Windows.Forms.Panel panel1;
+        private C1.Win.C1Input.C1NumericEdit txtFeeSum;
+        private System.Windows.Forms.Label label38;
+        private C1.Win.C1Input.C1NumericEdit txtBillCountSum;
+        private System.Windows.Forms.Label label37;
+        private System.Windows.Forms.GroupBox grpInput;
+        private System.Windows.Forms.TabControl tabFeeDetail;
+        private System.Windows.Forms.TabPage tabPageBaseDetail;
+        private C1.Win.C1Input.C1NumericEdit txtItemSum18;
+        private C1.Win.C1Input.C1NumericEdit txtItemSum;
+        private C1.Win.C1Input.C1NumericEdit txtItemSum19;
+        private System.Windows.Forms.Label label10;
+        private C1.Win.C1Input.C1NumericEdit txtItemSum5;
+        private System.Windows.Forms.Label label11;
+        private C1.Win.C1Input.C1NumericEdit txtItemSum17;
+        private C1.Win.C1Input.C1NumericEdit txtItemSum6;
+        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.Label label12;
+        private System.Windows.Forms.Label label22;
+        private C1.Win.C1Input.C1NumericEdit txtItemSum3;
+        private C1.Win.C1Input.C1NumericEdit txtItemSum16;
+        private System.Windows.Forms.Label label13;
+        private System.Windows.Forms.Label label23;
+        private C1.Win.C1Input.C1NumericEdit txtItemSum7;
+        private C1.Win.C1Input.C1NumericEdit txtItemSum15;
+        private System.Windows.Forms.Label label14;
+        private System.Windows.Forms.Label label24;
+        private C1.Win.C1Input.C1NumericEdit txtItemSum4;
+        private C1.Win.C1Input.C1NumericEdit txtItemSum14;
+        private System.Windows.Forms.Label label15;
+        private System.Windows.Forms.Label label25;
+        private System.Windows.Forms.Label label16;
+        private C1.Win.C1Input.C1NumericEdit txtItemSum13;
+        private C1.Win.C1Input.C1NumericEdit txtItemSum2;
+        private System.Windows.Forms.Label label26;
+        private C1.Win.C1Input.C1NumericEdit txtItemSum8;
+        private C1.Win.C1Input.C1NumericEdit txtItemSum12;
+        private System.Windows.Forms.Label label18;
+        private System.Windows.Forms.Label label27;
+        private C1.Win.C1Input.C1NumericEdit txtItemSum9;
+        private C1.Win.C1Input.C1NumericEdit txtItemSum11;
+        private System.Windows.Forms.Label label20;
+        private System.Windows.Forms.Label label29;
+        private System.Windows.Forms.Label label19;
+        private C1.Win.C1Input.C1NumericEdit txtItemSum10;
+        private System.Windows.Forms.Label label30;
+        private System.Windows.Forms.TabPage tabPageOtherDetail;
+        private C1.Win.C1Input.C1NumericEdit txtItemCount21;
+        private C1.Win.C1Input.C1NumericEdit txtItemSum20;
+        private System.Windows.Forms.Label lblItem20;
+        private System.Windows.Forms.Label lblItem21;
+        private System.Windows.Forms.Label label45;
+        private C1.Win.C1Input.C1NumericEdit txtItemSum21;
+        private C1.Win.C1Input.C1NumericEdit txtItemCount20;
+        private System.Windows.Forms.Label label48;
+        private System.Windows.Forms.Panel panelYSFWF;
+        private C1.Win.C1Input.C1NumericEdit txtItemCount44;
+        private System.Windows.Forms.Label label62;
+        private C1.Win.C1Input.C1NumericEdit txtItemSum44;
+        private C1.Win.C1Input.C1NumericEdit txtItemCount43;
+        private System.Windows.Forms.Label label51;
+        private C1.Win.C1Input.C1NumericEdit txtItemSum43;
+        private System.Windows.Forms.Label label50;
+        private C1.Win.C1Input.C1NumericEdit txtItemCount42;
+        private C1.Win.C1Input.C1NumericEdit txtItemSum42;
+        private System.Windows.Forms.Label lblItem44;
+        private System.Windows.Forms.Label lblItem43;
+        private System.Windows.Forms.Label lblItem42;
+        private System.Windows.Forms.Label lblItem39;
+        private System.Windows.Forms.Label label89;
+        private C1.Win.C1Input.C1NumericEdit txtItemCount39;
+        private C1.Win.C1Input.C1NumericEdit txtItemSum39;
+        private C1.Win.C1Input.C1NumericEdit txtItemSum34;
+        private System.Windows.Forms.Label lblItem34;
+        private System.Windows.Forms.Label label80;
+        private C1.Win.C1Input.C1NumericEdit txtItemCount34;
+        private C1.Win.C1Input.C1NumericEdit txtItemSum40;
+        private System.Windows.Forms.Label lblItem40;
+        private System.Windows.Forms.Label label92;
+        private C1.Win.C1Input.C1NumericEdit txtItemCount40;
+        private C1.Win.C1Input.C1NumericEdit txtItemSum31;
+        private System.Windows.Forms.Label label41;
+        private System.Windows.Forms.Label lblItem31;
+        private C1.Win.C1Input.C1NumericEdit txtItemCount31;
+        private System.Windows.Forms.Label lblItem41;
+        private System.Windows.Forms.Label label93;
+        private C1.Win.C1Input.C1NumericEdit txtItemSum41;
+        private C1.Win.C1Input.C1NumericEdit txtItemCount41;
+        private System.Windows.Forms.Label lblItem32;
+        private System.Windows.Forms.Label label70;
+        private C1.Win.C1Input.C1NumericEdit txtItemSum32;
+        private C1.Win.C1Input.C1NumericEdit txtItemCount32;
+        private System.Windows.Forms.Label label69;
+        private System.Windows.Forms.Label lblItem29;
+        private C1.Win.C1Input.C1NumericEdit txtItemSum29;
+        private C1.Win.C1Input.C1NumericEdit txtItemCount29;
+        private System.Windows.Forms.Label label49;
+        private System.Windows.Forms.Label lblItem33;
+        private System.Windows.Forms.Label label77;
+        private C1.Win.C1Input.C1NumericEdit txtItemCount33;
+        private C1.Win.C1Input.C1NumericEdit txtItemSum33;
+        private System.Windows.Forms.Label lblItem30;
+        private System.Windows.Forms.Label lblItem26;
+        private System.Windows.Forms.Label label74;
+        private C1.Win.C1Input.C1NumericEdit txtItemSum27;
+        private System.Windows.Forms.Label label67;
+        private C1.Win.C1Input.C1NumericEdit txtItemCount30;
+        private System.Windows.Forms.Label lblItem28;
+        private C1.Win.C1Input.C1NumericEdit txtItemCount26;
+        private C1.Win.C1Input.C1NumericEdit txtItemSum30;
+        private System.Windows.Forms.Label lblItem27;
+        private C1.Win.C1Input.C1NumericEdit txtItemSum26;
+        private System.Windows.Forms.Label label64;
+        private System.Windows.Forms.Label label65;
+        private C1.Win.C1Input.C1NumericEdit txtItemSum28;
+        private C1.Win.C1Input.C1NumericEdit txtItemCount27;
+        private C1.Win.C1Input.C1NumericEdit txtItemCount28;
+        private C1.Win.C1Input.C1NumericEdit txtItemSum24;
+        private System.Windows.Forms.Label lblItem25;
+        private System.Windows.Forms.Label lblItem24;
+        private System.Windows.Forms.Label label52;
+        private C1.Win.C1Input.C1NumericEdit txtItemSum25;
+        private C1.Win.C1Input.C1NumericEdit txtItemCount25;
+        private C1.Win.C1Input.C1NumericEdit txtItemCount24;
+        private System.Windows.Forms.Label label53;
+        private C1.Win.C1Input.C1NumericEdit txtItemSum22;
+        private System.Windows.Forms.Label lblItem23;
+        private System.Windows.Forms.Label lblItem22;
+        private System.Windows.Forms.Label label46;
+        private C1.Win.C1Input.C1NumericEdit txtItemSum23;
+        private C1.Win.C1Input.C1NumericEdit txtItemCount23;
+        private C1.Win.C1Input.C1NumericEdit txtItemCount22;
+        private System.Windows.Forms.Label label47;
+        private System.Windows.Forms.TabPage tabPagePerPay;
+        private System.Windows.Forms.Button cmdEditPerPay;
+        private System.Windows.Forms.Button cmdNewPerPay;
+        private C1.Win.C1Input.C1NumericEdit txtFeeSumAllPerPay;
+        private System.Windows.Forms.Label label59;
+        private System.Windows.Forms.GroupBox grpPerPayInfo;
+        private System.Windows.Forms.Label label56;
+        private C1.Win.C1Input.C1NumericEdit txtTRANS_PERPAYAMNTPerPay;
+        private System.Windows.Forms.Label label55;
+        private C1.Win.C1Input.C1NumericEdit txtTRANS_FEEAMNTPerPay;
+        private System.Windows.Forms.Label label54;
+        private C1.Win.C1Input.C1TextBox txtTRANS_FEECODEPerPay;
+        private System.Windows.Forms.Button cmdDeletePerPay;
+        private System.Windows.Forms.Button btnSavePerPay;
+        private System.Windows.Forms.GroupBox groupboxperpay;
+        private C1.Win.C1FlexGrid.C1FlexGrid grdPerPay;
+        private C1.Win.C1Input.C1NumericEdit txtBillCountSumPerPay;
+        private System.Windows.Forms.Label label58;
+        private System.Windows.Forms.Label label57;
+        private C1.Win.C1Input.C1NumericEdit txtFeeSumPerPay;
+        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.Label label32;
+        private C1.Win.C1Input.C1NumericEdit txtSummary;
+        private System.Windows.Forms.GroupBox grpBillInfo;
+        private C1.Win.C1Input.C1TextBox txtElectronicInfo_Check;
+        private C1.Win.C1Input.C1DateEdit txtElectronicInfo_Date;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.Label label43;
+        private C1.Win.C1Input.C1NumericEdit txtElectronicInvoice_FEE;
+        private System.Windows.Forms.Label label44;
+        private C1.Win.C1Input.C1TextBox txtElectronicInvoice_NO;
+        private System.Windows.Forms.Label label42;
+        private C1.Win.C1Input.C1TextBox txtElectronicInvoice_CODE;
+        private System.Windows.Forms.Label label63;
+        private C1.Win.C1Input.C1TextBox txtOutHospName;
+        private System.Windows.Forms.Label lblOutHospName;
+        private System.Windows.Forms.Label label61;
+        private C1.Win.C1Input.C1DateEdit txtChuYuanRiQi;
+        private System.Windows.Forms.Label label60;
+        private C1.Win.C1Input.C1DateEdit txtRuYuanRiQi;
+        private System.Windows.Forms.Label label40;
+        private C1.Win.C1List.C1Combo cboWaiGouFlag;
+        private System.Windows.Forms.Label label17;
+        private System.Windows.Forms.Label label21;
+        private System.Windows.Forms.Label label28;
+        private System.Windows.Forms.Label label31;
+        private System.Windows.Forms.Label label33;
+        private System.Windows.Forms.Label label34;
+        private C1.Win.C1List.C1Combo c1Combo1;
+        private C1.Win.C1Input.C1TextBox txtDiag_Inh_No;
+        private System.Windows.Forms.CheckBox checkBox1;
+        private C1.Win.C1Input.C1DateEdit c1DateEdit1;
+        private C1.Win.C1List.C1Combo c1Combo2;
+        private C1.Win.C1List.C1Combo c1Combo3;
+        private C1.Win.C1Input.C1TextBox txtChargeNo;
+        private C1.Win.C1Input.C1TextBox txtChargeCount;
     }
 }

@@ -7,7 +7,6 @@ using Zalvovik.PelmeRia.DataCollection.Common.Data.Exchange;
 using FormComm = Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon;
 using Zalvovik.PelmeRia.DataCollection.Common;
 using Zalvovik.PelmeRia.DataCollection.SGBXFacade;
-using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common.BusinessLogic;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1Input;
 
@@ -16,6 +15,76 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
     public partial class DiagExchangeInfoInputForm : Form
     {
         enum enumOpStatus { opNone, opAddNew, opEdit, opDelete, opQuery } //opNone:初始值  opAddNew:新增  opEdit:修改  opDelete:删除 opQuery:查询
+
+        private ExchangeFacade exchangeFacade = new ExchangeFacade();
+        private decimal summary = 0;
+        //报销单位SN
+        private string sCorpSN = "";
+        //个人SN
+        private string sPsnSN = "";
+        //交易SN
+        private string sExchangeSN = "";
+        //审批表号
+        private string sApproveTableNo = "";
+        //回盘批次号
+        private string sExpBatchNo = "";
+        //本单位编号
+        private string sBelongCorpSSN = "";
+        //本单位名称
+        private string sBelongCorpName = "";
+        //先前选择的本埠医院
+        private string sPrevHospital = "";
+        //编辑时的原数据
+        private string sOldHospital = "";
+        private string sOldOccurDate = "";
+        private string sOldDanJuHao = "";
+        private string sOldMenZhenHao = "";
+        private string sOldAreaFlag = "";
+        private string sOldOtherCityType = "";
+        private string sOldELECTRONICINVOICE_CODE = "";
+        private string sOldELECTRONICINVOICE_FEE = "";
+        private string sOldELECTRONICINVOICE_NO = "";
+        private string sOldElectronicInfo_Val = "";
+        private string sOldElectronicDate = "";
+        //各费用项目的金额下限（费用代码，单价）
+        private Dictionary<string, decimal> dicFeeAmntLimit = new Dictionary<string, decimal>();
+        private DataSet rsAllHospital = null;
+        private DataSet rsMyHospital = null;
+        //外埠医院
+        private DataView dvOutHospital = null;
+        private enumOpStatus opStatus = enumOpStatus.opNone;
+        //等待窗口
+        private FormComm.WaitWindowClass waitWindow = new FormComm.WaitWindowClass();
+        //就诊类别
+        private string medicalType;
+
+        /// <summary>
+        /// 人工　交易信息录入
+        /// </summary>
+        public DiagExchangeInfoInputForm()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>就诊类别</summary>
+        public string MedicalType
+        {
+            get { return medicalType; }
+            set { medicalType = value; }
+        }
+
+        /// <summary>人员查询条件</summary>
+        public string PersonCardId
+        {
+            set
+            {
+                this.txtIDCard.Text = value;
+                if (!string.IsNullOrEmpty(this.txtIDCard.Text.Trim()))
+                {
+                    this.cmdQuery_Click(null, null);
+                }
+            }
+        }
 
         /// <summary>
         /// The hospital list combines the active appointed hospitals with the out-of-area
@@ -40,7 +109,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
                 return;
             }
 
-            this.rsAllHospital = exchangeFacade.GetAppointedHospitals(((int)ItemStatus.已生效).ToString());
+            this.rsAllHospital = exchangeFacade.GetAppointedHospitals(((int)ItemStatus.AvailableItems).ToString());
             DataSet o = exchangeFacade.GetOutAppointedHospitals();
             dvOutHospital = o.Tables[0].Copy().DefaultView;
             // ImportRow copies each out-of-area row into the first table, so both sets appear in
@@ -148,7 +217,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
                 // For daily drug-purchase vouchers, the hospital and the outside-hospital name are
                 // copied from the first data row, row 1 just under the header. If the grid has no
                 // data rows, the method returns before that copy.
-                if (this.medicalType.Equals(Convert.ToInt32(HandCraftTypeEnum.日常购药凭证).ToString()))
+                if (this.medicalType.Equals(Convert.ToInt32(HandCraftTypeEnum.FamilyBed).ToString()))
                 {
                     if (grdExchangeInfo.Rows.Count == grdExchangeInfo.Rows.Fixed)
                     {
@@ -221,7 +290,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
             cboOtherCitiesType.Enabled = false;
             // Registration and daily drug-purchase vouchers start with an empty overseas flag. All
             // other types default to "0".
-            if (medicalType == EnumHelper.GetEnumValueToString(HandCraftTypeEnum.就医登记凭证) || medicalType == EnumHelper.GetEnumValueToString(HandCraftTypeEnum.日常购药凭证))
+            if (medicalType == EnumHelper.GetEnumValueToString(HandCraftTypeEnum.InHospital) || medicalType == EnumHelper.GetEnumValueToString(HandCraftTypeEnum.FamilyBed))
             {
                 cboWaiGouFlag.SelectedValue = "";
             }

@@ -11,7 +11,6 @@ using C1.Win.C1List;
 
 using Zalvovik.PelmeRia.DataCollection.ClientCommon;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
-using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common.BusinessLogic;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon;
 using Zalvovik.PelmeRia.DataCollection.Common;
 using Zalvovik.PelmeRia.DataCollection.Common.Data;
@@ -118,12 +117,12 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
         /// This screen only handles ordinary outpatient records. The medical type is fixed here and
         /// used for the combo filter, the grid query, saves and approval generation.
         /// </summary>
-        private readonly string medicalType = Convert.ToInt32(HandCraftTypeEnum.普通门诊).ToString();
+        private readonly string medicalType = Convert.ToInt32(HandCraftTypeEnum.Normal).ToString();
         /// <summary>
         /// Passed only to the confirmation form. Queries, saves and approval generation use the 采集
         /// source value instead.
         /// </summary>
-        private readonly string dataSource = Convert.ToInt32(HandCraftDataSource.录入).ToString();
+        private readonly string dataSource = Convert.ToInt32(HandCraftDataSource.Treat).ToString();
 
         //上一次选择的定点医疗机构
         private string sPrevHospital = "";
@@ -156,7 +155,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
             dsDic = exchangeFacade.GetDictionaryExtension(sTypes);
 
             //获取外埠定点医疗机构
-            DataSet dsHospital = exchangeFacade.GetWaiBuHospitals(ItemStatus.DICTIONARYENUM_ITEMSTATUS_USING.ToString());
+            DataSet dsHospital = exchangeFacade.GetWaiBuHospitals(ItemStatus.AvailableItems.ToString());
 
             // If the hospital list does not come back, the rest of setup is skipped and none of
             // the combos get bound.
@@ -343,7 +342,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
             {
                 // Existing records are read with the 采集 source value, the same value used when
                 // saving.
-                DataSet dsExch = exchangeFacade.GetExchangeInfo(sPsnSN, sCorpSN, medicalType, Convert.ToInt32(HandCraftDataSource.采集).ToString());
+                DataSet dsExch = exchangeFacade.GetExchangeInfo(sPsnSN, sCorpSN, medicalType, Convert.ToInt32(HandCraftDataSource.Treat).ToString());
 
                 if (!string.IsNullOrEmpty(sErrMsg))
                 {
@@ -1054,7 +1053,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
                     this.txtElectronicInvoice_CODE.Text.Trim(),
                     this.txtElectronicInvoice_NO.Text.Trim(),
                     this.sExchangeSN,
-                    ref type))
+                    out type))
                 {
                     MessageBox.Show(this, string.Format("该电子发票号已经采集，被{0}人员使用！", type), "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     ControlCommon.SelectAllText(this.txtElectronicInvoice_CODE);
@@ -1179,7 +1178,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
 
                 exchangeInfo.Operator = OperatorInfo.OperatorId;
 
-                exchangeInfo.DataSource = Convert.ToInt32(HandCraftDataSource.采集).ToString();
+                exchangeInfo.DataSource = Convert.ToInt32(HandCraftDataSource.Treat).ToString();
 
 
                 ExchangeDetailInfo excDetailInfo = new ExchangeDetailInfo();
@@ -1268,8 +1267,8 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
             // comes back by reference as well.
             exchangeFacade.MakeApproveHasGroup(AppVersionInfo.App_info,
                 OperatorInfo.CorpSn, sPsnSN, sCorpSN, this.medicalType,
-                Convert.ToInt32(HandCraftDataSource.采集).ToString(),
-                ref handcraftApproveDataTable, ref error);
+                Convert.ToInt32(HandCraftDataSource.Treat).ToString(),
+                ref handcraftApproveDataTable, out error);
 
             if (!string.IsNullOrEmpty(error))
             {
@@ -1296,7 +1295,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
             // no approval saved.
             if (fConfirm.ShowDialog() == DialogResult.OK)
             {
-                this.exchangeFacade.AddApprove(OperatorInfo.OperatorId, handcraftApproveDataTable, Convert.ToInt32(HandCraftDataSource.采集).ToString());
+                this.exchangeFacade.AddApprove(OperatorInfo.OperatorId, handcraftApproveDataTable, Convert.ToInt32(HandCraftDataSource.Treat).ToString());
                 if (!string.IsNullOrEmpty(error))
                 {
                     MessageBox.Show(this, error, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -1348,14 +1347,14 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
         #region " 按钮录入普通门诊费用 "
         private void btnDiaInput_Click(object sender, EventArgs e)
         {
-            SGBXFormInstance(typeof(DiagExchangeInfoInputForm), "MedicalType", Convert.ToInt32(HandCraftTypeEnum.普通门诊).ToString());
+            SGBXFormInstance(typeof(DiagExchangeInfoInputForm), "MedicalType", Convert.ToInt32(HandCraftTypeEnum.Normal).ToString());
         }
         #endregion
 
         #region "  按钮录入门诊特殊病费用 "
         private void txtSpecInput_Click(object sender, EventArgs e)
         {
-            SGBXFormInstance(typeof(DiagExchangeInfoInputForm), "MedicalType", Convert.ToInt32(HandCraftTypeEnum.门诊特殊病).ToString());
+            SGBXFormInstance(typeof(DiagExchangeInfoInputForm), "MedicalType", Convert.ToInt32(HandCraftTypeEnum.Special).ToString());
         }
 
         #endregion

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Text;
 using C1.Win.C1Input;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
-using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common.BusinessLogic;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon;
 using Zalvovik.PelmeRia.DataCollection.Common;
 using Zalvovik.PelmeRia.DataCollection.Common.Data;
@@ -97,11 +96,11 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
             {
                 this.localOrOther = value;
                 // Only the local and other-city enum values are accepted; anything else throws.
-                if (LocalOrOther.Equals(((int)LOCAL_OR_OTHER_CITIES_Enums.本埠).ToString()))
+                if (LocalOrOther.Equals(((int)LOCAL_OR_OTHER_CITIES_Enums.BB).ToString()))
                 {
                     this.Text = "工伤门急诊费用录入(本埠)";
                 }
-                else if (LocalOrOther.Equals(((int)LOCAL_OR_OTHER_CITIES_Enums.外埠).ToString()))
+                else if (LocalOrOther.Equals(((int)LOCAL_OR_OTHER_CITIES_Enums.WB).ToString()))
                 {
                     this.Text = "工伤门急诊费用录入(外埠)";
                 }
@@ -554,7 +553,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
 				exchangeInfo.FeeAmnt = txtSummary.Text.Trim();
 				exchangeInfo.Operator = OperatorInfo.OperatorId;
 				exchangeInfo.GS_Card = txtGSCard.Text.Trim();
-                exchangeInfo.IsGS = System.Convert.ToInt32(VALLENORTypeEnum.工伤).ToString();
+                exchangeInfo.IsGS = System.Convert.ToInt32(VALLENORTypeEnum.GS).ToString();
                 FillExchangeDetailInfo(ref exchangeInfo, this.pnlFeiYong);
 				List<VALLENORExchangeInfo> exchangeList = new List<VALLENORExchangeInfo>();
 				exchangeList.Add(exchangeInfo);
@@ -613,11 +612,11 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
 			DataTable table = handcraftDataTableInfo.CreateVALLENORHandcraftApproveDataTable();
             // The approval table is built only for the work-injury outpatient type; for any other
             // type the empty table from the line above goes to the confirm dialog as it is.
-            if (medicalType.Equals(((int)HandCraftTypeEnum.门住院工伤).ToString()))
+            if (medicalType.Equals(((int)HandCraftTypeEnum.Normal).ToString()))
             {
                 gssyexchangefacade.MakeApproveHasGroup(AppVersionInfo.App_info, OperatorInfo.CorpSn, sPsnSN, sCorpSN
-                , medicalType, System.Convert.ToInt32(VALLENORTypeEnum.工伤).ToString()
-                , out table, out strMessage, localOrOther);
+                , medicalType, System.Convert.ToInt32(VALLENORTypeEnum.GS).ToString()
+                , ref table, out strMessage, localOrOther);
                 if (!string.IsNullOrEmpty(strMessage))
                 {
                     MessageBox.Show(this, strMessage, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -626,13 +625,13 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
             }
             
             ConfirmApproveTableForm confirmForm = new ConfirmApproveTableForm();
-            confirmForm.DataSource = System.Convert.ToInt32(HandCraftDataSource.电脑产生).ToString();
+            confirmForm.DataSource = System.Convert.ToInt32(HandCraftDataSource.Input).ToString();
             confirmForm.MedType = medicalType;
             confirmForm.ApproveTable = table;
 			if (confirmForm.ShowDialog() == DialogResult.OK)
 			{
 				gssyexchangefacade.AddApprove(OperatorInfo.OperatorId, table
-                    , System.Convert.ToInt32(VALLENORTypeEnum.工伤).ToString(), "");
+                    , System.Convert.ToInt32(VALLENORTypeEnum.GS).ToString(), "");
 				// strMessage still holds the value set by MakeApproveHasGroup, since AddApprove
 				// does not set it.
 				if (!string.IsNullOrEmpty(strMessage))
@@ -721,9 +720,9 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
             // showing.
             dvOutHospital = dsOutHospitals.Tables[0].Copy().DefaultView;
             //bind combo  and set selected default.
-            if (localOrOther == (((int)LOCAL_OR_OTHER_CITIES_Enums.本埠).ToString()))             //本埠
+            if (localOrOther == (((int)LOCAL_OR_OTHER_CITIES_Enums.BB).ToString()))             //本埠
             {
-                rsAllHospital = exchangeFacade.GetAppointedHospitals(ItemStatus.合法.ToString()); //合法,难道会存在不启用的医院么
+                rsAllHospital = exchangeFacade.GetAppointedHospitals(ItemStatus.AvailableItems.ToString()); //合法,难道会存在不启用的医院么
             }
             else
             {
@@ -863,7 +862,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
 		{
             // Other-city forms keep one fixed hospital list, so switching between all and own
             // hospitals applies only to the local form.
-            if (LocalOrOther.Equals(((int)LOCAL_OR_OTHER_CITIES_Enums.外埠).ToString()))
+            if (LocalOrOther.Equals(((int)LOCAL_OR_OTHER_CITIES_Enums.WB).ToString()))
             {
                 return;
             }
@@ -1087,7 +1086,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
 			cboLocalOrOtherCities.SelectedValue = localOrOther;
 			cboOtherCitiesType.Enabled = false;
             // Only the work-injury outpatient type is used on this form.
-            cboMedicalType.SelectedValue = (int)HandCraftTypeEnum.门住院工伤;//只有门诊工伤
+            cboMedicalType.SelectedValue = (int)HandCraftTypeEnum.Normal;//只有门诊工伤
 			btnNew.Enabled = false;
 			btnDel.Enabled = false;
 			btnEdit.Enabled = false;
@@ -1182,7 +1181,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
 			try
 			{
                 DataSet ds = gssyexchangefacade.GetExchangeInfo(psnSN, corpSN, medicalType
-                    , System.Convert.ToInt32(VALLENORTypeEnum.工伤).ToString(), localOrOther);
+                    , System.Convert.ToInt32(VALLENORTypeEnum.GS).ToString(), localOrOther);
                 
 				if (!string.IsNullOrEmpty(strMessage))
 				{
@@ -1350,7 +1349,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
 				cboLocalOrOtherCities.Enabled = false;
                 // This block runs only for the swap medical type; with the type fixed at "11" by
                 // MedicalType it depends on how that enum value compares.
-                if (medicalType.Equals(((int)HandCraftTypeEnum.门住院工伤串换).ToString()))  //门诊工伤串换或住院工伤串换用默认显示本次信息医疗机构名称
+                if (medicalType.Equals(((int)HandCraftTypeEnum.InHospital).ToString()))  //门诊工伤串换或住院工伤串换用默认显示本次信息医疗机构名称
                 {
                     if (grdExchangeInfo.Rows.Count > grdExchangeInfo.Rows.Fixed)
                     {
@@ -1569,7 +1568,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
 			if (string.IsNullOrEmpty(cbo.Text.ToString().Trim()))
 			{
 				cbo.SelectedIndex = -1;
-                this.cboLocalOrOtherCities.SelectedValue = System.Convert.ToInt32(LOCAL_OR_OTHER_CITIES_Enums.本埠);
+                this.cboLocalOrOtherCities.SelectedValue = System.Convert.ToInt32(LOCAL_OR_OTHER_CITIES_Enums.BB);
 				return;
 			}
 			// Matching looks at the code, name, short name and input-method columns of the
@@ -1667,7 +1666,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
 						// "Or (A)Or (B)" becomes "(A)Or (B)".
 						sb = sb.Remove(0, 3);
 					}
-					if (localOrOther == (((int)LOCAL_OR_OTHER_CITIES_Enums.本埠).ToString()))             //本埠
+					if (localOrOther == (((int)LOCAL_OR_OTHER_CITIES_Enums.BB).ToString()))             //本埠
 					{
                         rsMyHospital = exchangeFacade.GetSpecialHospital(sb.ToString());
 					}

@@ -41,8 +41,8 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
             VALLENORHandcraftDataTableInfo handcraftDataTableInfo = new VALLENORHandcraftDataTableInfo();
             DataTable approveDataTable = handcraftDataTableInfo.CreateVALLENORHandcraftApproveDataTable();
 
-            gssyexchangefacade.MakeApproveNoGroup(AppVersionInfo.App_info, OperatorInfo.CorpSn, sPsnSN, sCorpSN, this.cboMedicalType.SelectedValue.ToString(), ((int)VALLENORTypeEnum.费用明细交换).ToString(),
-                ref approveDataTable, ref sErrMsg);
+            gssyexchangefacade.MakeApproveNoGroup(AppVersionInfo.App_info, OperatorInfo.CorpSn, sPsnSN, sCorpSN, this.cboMedicalType.SelectedValue.ToString(), ((int)VALLENORTypeEnum.GS).ToString(),
+                ref approveDataTable, out sErrMsg);
 
             if (!string.IsNullOrEmpty(sErrMsg))
             {
@@ -50,13 +50,13 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
                 return;
             }
             ConfirmApproveTableForm confirmApproveTableForm = new ConfirmApproveTableForm();
-            confirmApproveTableForm.DataSource = ((int)HandCraftDataSource.个人手工).ToString();
+            confirmApproveTableForm.DataSource = ((int)HandCraftDataSource.Input).ToString();
             confirmApproveTableForm.MedType = this.cboMedicalType.SelectedValue.ToString();
             confirmApproveTableForm.ApproveTable = approveDataTable;
             if (confirmApproveTableForm.ShowDialog() == DialogResult.OK)
             {
                 //保存申请表主信息
-                gssyexchangefacade.AddApprove(OperatorInfo.OperatorId, approveDataTable, ((int)VALLENORTypeEnum.费用明细交换).ToString(), "");
+                gssyexchangefacade.AddApprove(OperatorInfo.OperatorId, approveDataTable, ((int)VALLENORTypeEnum.GS).ToString(), "");
                 if (!string.IsNullOrEmpty(sErrMsg))
                 {
                     MessageBox.Show(this, sErrMsg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -2,9 +2,7 @@ using C1.Win.C1Report;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon;
-using Zalvovik.PelmeRia.DataCollection.ClientCommon.InsuConnect;
 using Zalvovik.PelmeRia.DataCollection.Common;
-using Zalvovik.PelmeRia.DataCollection.Common.Business;
 using Zalvovik.PelmeRia.DataCollection.Common.Data;
 using Zalvovik.PelmeRia.DataCollection.Common.Data.Exchange;
 using Zalvovik.PelmeRia.DataCollection.SGBXFacade;
@@ -392,7 +390,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
                 exchangeInfo.GS_Card = this.txtGSCard.Text.Trim();
                 // The claim is marked with the work-injury member of VALLENORTypeEnum, stored as its
                 // integer value in text form.
-                exchangeInfo.IsGS = Convert.ToInt32(Zalvovik.PelmeRia.DataCollection.Common.Data.Exchange.VALLENORTypeEnum.工伤).ToString();
+                exchangeInfo.IsGS = Convert.ToInt32(Zalvovik.PelmeRia.DataCollection.Common.Data.Exchange.VALLENORTypeEnum.GS).ToString();
                 exchangeInfo.Diag_Info = this.txtDiagInfo.Text.ToString();
                 exchangeInfo.Diag_Type = cboInhClass.SelectedIndex > -1 ? cboInhClass.SelectedValue.ToString() : "";
                 exchangeInfo.InhMode = this.cboInhMode.SelectedValue.ToString();

@@ -2,8 +2,6 @@ using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1List;
 using C1.Win.C1Input;
-using Zalvovik.PelmeRia.DataCollection.SGBXComponent;
-using Zalvovik.PelmeRia.DataCollection.DALCommon;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon;
 using Zalvovik.PelmeRia.DataCollection.SGBXFacade;
 using Zalvovik.PelmeRia.DataCollection.Common;

@@ -157,7 +157,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
                 }
 
                 //获取所有医院
-                rsAllHospital = exchangeFacade.GetAppointedHospitals(Zalvovik.PelmeRia.DataCollection.ClientCommon.Common.BusinessLogic.ItemStatus.SAVED.ToString());
+                rsAllHospital = exchangeFacade.GetAppointedHospitals(Zalvovik.PelmeRia.DataCollection.ClientCommon.Common.BusinessLogic.ItemStatus.AvailableItems.ToString());
                 //获取转院费用医院.
                 DataSet dsOutMedical = this.exchangeFacade.GetOutAppointedHospitals();
                 //新建数据集对象
@@ -615,9 +615,9 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
                 this.cboLocalOrOtherCities.SelectedValue = "1";
                 cboHospital.Focus();
                 cboLocalOrOtherCities.Enabled = false;
-                this.cboOutMode.SelectedValue= Convert.ToInt16(Zalvovik.PelmeRia.DataCollection.Common.Data.Exchange.D_OUT_Mode.ZCY);
-                this.cboInhType.SelectedValue= Convert.ToInt16(Zalvovik.PelmeRia.DataCollection.Common.Data.Exchange.D_INH_TYPE.cx);
-                this.cboInhMode.SelectedValue=Convert.ToInt16(Zalvovik.PelmeRia.DataCollection.Common.Data.Exchange.D_INH_MODE.ZY);
+                this.cboOutMode.SelectedValue= Convert.ToInt16(Zalvovik.PelmeRia.DataCollection.Common.Data.Exchange.D_OUT_Mode.Out_Hospital);
+                this.cboInhType.SelectedValue= Convert.ToInt16(Zalvovik.PelmeRia.DataCollection.Common.Data.Exchange.D_INH_TYPE.NormalIn);
+                this.cboInhMode.SelectedValue=Convert.ToInt16(Zalvovik.PelmeRia.DataCollection.Common.Data.Exchange.D_INH_MODE.NewIn);
             }
             else
             {

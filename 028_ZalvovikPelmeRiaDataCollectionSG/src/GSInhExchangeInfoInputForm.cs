@@ -6,7 +6,6 @@ using Zalvovik.PelmeRia.DataCollection.ClientCommon;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon;  
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;  
 using Zalvovik.PelmeRia.DataCollection.Common;  
-using Zalvovik.PelmeRia.DataCollection.Common.PubConstant;  
 using Zalvovik.PelmeRia.DataCollection.SGBXFacade;  
 using Zalvovik.PelmeRia.DataCollection.Common.Data;  
   
@@ -429,7 +428,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
 			try  
 			{  
 				//PsnMedType_Code=21 住院  
-				DataSet rsExchangeInfo = gssyexchangefacade.GetExchangeInfo(psnSN, corpSN, cboMedicalType.SelectedValue.ToString(), ((int)Zalvovik.PelmeRia.DataCollection.Common.Data.Exchange.VALLENORTypeEnum.动态信息).ToString(), "");  
+				DataSet rsExchangeInfo = gssyexchangefacade.GetExchangeInfo(psnSN, corpSN, cboMedicalType.SelectedValue.ToString(), ((int)Zalvovik.PelmeRia.DataCollection.Common.Data.Exchange.VALLENORTypeEnum.GS).ToString(), "");  
   
 				if (!string.IsNullOrEmpty(strMsg))  
 				{  

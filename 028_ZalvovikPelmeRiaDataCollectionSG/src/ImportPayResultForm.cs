@@ -470,7 +470,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
 
                 // On failure the facade fills message, which is shown as is, and nothing is
                 // appended to the log.
-                if (exchangeFacade.ImportHuipanInfo(ds, ref message))
+                if (exchangeFacade.ImportHuipanInfo(ds, out message))
                 {
                     MessageBox.Show(this, "医保回盘信息导入成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     // Counts are data rows only (Rows.Count minus Rows.Fixed), and they are

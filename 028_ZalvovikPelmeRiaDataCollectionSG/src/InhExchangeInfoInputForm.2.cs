@@ -264,7 +264,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
                 // The lookup excludes the current exchange SN, so re-saving an edited record does
                 // not report its own invoice. useName is filled by ref so the message can show who
                 // already used the invoice.
-                if (this.exchangeFacade.IsELECTRONICINVOICE(this.txtElectronicInvoice_CODE.Text.Trim(), this.txtElectronicInvoice_NO.Text.Trim(), this.sExchangeSN, ref useName))
+                if (this.exchangeFacade.IsELECTRONICINVOICE(this.txtElectronicInvoice_CODE.Text.Trim(), this.txtElectronicInvoice_NO.Text.Trim(), this.sExchangeSN, out useName))
                 {
                     System.Windows.Forms.MessageBox.Show(this, string.Format("该电子发票号已经采集，被{0}人员使用！", useName), "提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                     ControlCommon.SelectAllText(this.txtElectronicInvoice_CODE);
@@ -411,7 +411,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
 
             string strXml = string.Empty;
             //生成手工报销审核表
-            exchangeFacade.MakeApproveNoGroup(AppVersionInfo.App_info, OperatorInfo.CorpSn, this.sPsnSN, this.sCorpSN, this.MedicalType, Convert.ToInt32(Zalvovik.PelmeRia.DataCollection.Common.Data.Exchange.HandCraftDataSource.ZJD).ToString(), ref dataTable, ref strXml);
+            exchangeFacade.MakeApproveNoGroup(AppVersionInfo.App_info, OperatorInfo.CorpSn, this.sPsnSN, this.sCorpSN, this.MedicalType, Convert.ToInt32(Zalvovik.PelmeRia.DataCollection.Common.Data.Exchange.HandCraftDataSource.Input).ToString(), ref dataTable, out strXml);
             // A non-empty strXml is treated as an error message from generation; it is shown and
             // nothing is saved.
             if (!string.IsNullOrEmpty(strXml))
@@ -421,16 +421,16 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
             }
             //弹出确认审核表窗体
             ConfirmApproveTableForm approveForm = new ConfirmApproveTableForm();
-            // The same HandCraftDataSource.ZJD value, converted to a string, is used for
+            // The same HandCraftDataSource.Input value, converted to a string, is used for
             // generation, confirmation and saving, so all three calls must stay consistent.
-            approveForm.DataSource = Convert.ToInt32(Zalvovik.PelmeRia.DataCollection.Common.Data.Exchange.HandCraftDataSource.ZJD).ToString(); //数据来源
+            approveForm.DataSource = Convert.ToInt32(Zalvovik.PelmeRia.DataCollection.Common.Data.Exchange.HandCraftDataSource.Input).ToString(); //数据来源
             approveForm.MedType = this.MedicalType;   //医疗类型
             approveForm.ApproveTable = dataTable;    //刚生成的手工报销审核表
             if (approveForm.ShowDialog() == DialogResult.OK)
             {
                 // Approval tables are saved only after the user accepts them in the confirm
                 // dialog; cancelling that dialog saves nothing.
-                this.exchangeFacade.AddApprove(OperatorInfo.OperatorId, dataTable, Convert.ToInt32(Zalvovik.PelmeRia.DataCollection.Common.Data.Exchange.HandCraftDataSource.ZJD).ToString());   //增加审核表
+                this.exchangeFacade.AddApprove(OperatorInfo.OperatorId, dataTable, Convert.ToInt32(Zalvovik.PelmeRia.DataCollection.Common.Data.Exchange.HandCraftDataSource.Input).ToString());   //增加审核表
                 // strMsg is set to an empty string above and is not changed in this method, so
                 // this branch runs only if something assigns it.
                 if (!string.IsNullOrEmpty(strMsg))

@@ -4,7 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using C1.Win.C1List;
 using Zalvovik;
-using Zalvovik.PelmeRia.DataCollection.ClientCommon.SGBX;
 using Zalvovik.PelmeRia.DataCollection.SGBXFacade;
 using Zalvovik.PelmeRia.DataCollection.Common;
 

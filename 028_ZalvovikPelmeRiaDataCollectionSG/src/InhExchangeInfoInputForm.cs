@@ -16,6 +16,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
     public partial class InhExchangeInfoInputForm : System.Windows.Forms.Form
     {
         private readonly string MedicalType = "21";
+        private enum enumOpStatus { opNone, opAddNew, opEdit }
         private enumOpStatus opStatus;
         private ExchangeFacade exchangeFacade = new ExchangeFacade();
 
@@ -183,7 +184,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
             string dicExt = "D_Medical_Type,D_Local_Or_Other_Cities,D_Other_Cities_Type,D_Inh_Type,D_Inh_Mode";
             dsDic = exchangeFacade.GetDictionaryExtension(dicExt);
 
-            dsAllHospital = exchangeFacade.GetAppointedHospitals(Zalvovik.PelmeRia.DataCollection.ClientCommon.Common.BusinessLogic.ItemStatus.Valid.ToString());
+            dsAllHospital = exchangeFacade.GetAppointedHospitals(Zalvovik.PelmeRia.DataCollection.ClientCommon.Common.BusinessLogic.ItemStatus.AvailableItems.ToString());
             dvAllHospital.Table = dsAllHospital.Tables[0];
 
             //获取外地的定点医院

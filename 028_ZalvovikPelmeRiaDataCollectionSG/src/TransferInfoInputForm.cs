@@ -157,7 +157,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
         {
             // The grid starts empty, keeping only its fixed header rows.
             this.grdExchangeInfo.Rows.Count = this.grdExchangeInfo.Rows.Fixed;
-            rsAllHospital = exchangeFacade.GetAppointedHospitals(BusinessLogic.ItemStatus.Valid.ToString());
+            rsAllHospital = exchangeFacade.GetAppointedHospitals(BusinessLogic.ItemStatus.AvailableItems.ToString());
 
             #region 获取相同信息
             // All three dictionaries come back in one call. The service-fee table feeds both the
@@ -892,7 +892,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
                 if (this.exchangeFacade.IsELECTRONICINVOICE(this.txtElectronicInvoice_CODE.Text.Trim(),
                     this.txtElectronicInvoice_NO.Text.Trim(),
                     this.sExchangeSN,
-                    ref userName))
+                    out userName))
                 {
                     MessageBox.Show(this, string.Format("该电子发票号已经采集，被{0}人员使用！", userName), "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     ControlCommon.SelectAllText(this.txtElectronicInvoice_CODE);
@@ -943,7 +943,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
                 exchangeInfo.SN = this.sExchangeSN; //交易流水号
                 exchangeInfo.DeclareCorp = sCorpSN;
                 exchangeInfo.PsnSN = this.sPsnSN;
-                exchangeInfo.MedicalType = ((int)HandCraftTypeEnum.GeneralClinic).ToString();
+                exchangeInfo.MedicalType = ((int)HandCraftTypeEnum.Normal).ToString();
                 exchangeInfo.AreaFlag = "1"; // 默认为本地就诊
                 exchangeInfo.MediOrg = this.cboHospital.SelectedValue.ToString();
                 exchangeInfo.ChargNo = this.txtDanJuHao.Text.Trim();
@@ -962,7 +962,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
                 exchangeInfo.BillCount = System.Convert.ToString(this.txtBillCount.Text);
                 exchangeInfo.FeeAmnt = this.txtSum.Value.ToString();
                 exchangeInfo.Operator = OperatorInfo.OperatorId;
-                exchangeInfo.DataSource = ((int)HandCraftDataSource.UnitCollect).ToString();
+                exchangeInfo.DataSource = ((int)HandCraftDataSource.Import).ToString();
                 this.exchangeFacade.AddOrUpdateExchangeInfo(exchangeInfo, null);
                 if (bExchHasApprovedTab)
                 {
@@ -1279,12 +1279,12 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
 
             HandcraftDataTableInfo getHandcraftDataTableInfo = new HandcraftDataTableInfo();//声明ＨＡＮＤＣＲＡＦＴＤＡＴＡＢＡＳＥ函数类
             //构造一个手工费用报销单的DataTable
-            DataTable approveTable = getHandcraftDataTableInfo.CreateHandcraftApproveDataTable(((int)HandCraftDataSource.UnitCollect).ToString());
+            DataTable approveTable = getHandcraftDataTableInfo.CreateHandcraftApproveDataTable(((int)HandCraftDataSource.Import).ToString());
             // The facade builds the approval rows into approveTable for this person and unit.
             // Nothing is written until the user confirms in the dialog. An error text stops the
             // process before the dialog opens.
-            exchangeFacade.MakeApproveHasGroup(AppVersionInfo.App_info, OperatorInfo.CorpSn, sPsnSN, sCorpSN, ((int)HandCraftTypeEnum.GeneralClinic).ToString(), ((int)HandCraftDataSource.UnitCollect).ToString(),
-                                               ref approveTable, ref sErrMsg);
+            exchangeFacade.MakeApproveHasGroup(AppVersionInfo.App_info, OperatorInfo.CorpSn, sPsnSN, sCorpSN, ((int)HandCraftTypeEnum.Normal).ToString(), ((int)HandCraftDataSource.Import).ToString(),
+                                               ref approveTable, out sErrMsg);
             if (!string.IsNullOrEmpty(sErrMsg))
             {
                 MessageBox.Show(this, sErrMsg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -1292,12 +1292,12 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
             }
 
             ConfirmApproveTableForm dlg = new ConfirmApproveTableForm();
-            dlg.MedType = ((int)HandCraftTypeEnum.GeneralClinic).ToString();
-            dlg.DataSource = ((int)HandCraftDataSource.UnitCollect).ToString();
+            dlg.MedType = ((int)HandCraftTypeEnum.Normal).ToString();
+            dlg.DataSource = ((int)HandCraftDataSource.Import).ToString();
             dlg.ApproveTable = approveTable;
             if (dlg.ShowDialog() == DialogResult.OK)
             {
-                exchangeFacade.AddApprove(OperatorInfo.OperatorId, approveTable, ((int)HandCraftDataSource.UnitCollect).ToString());
+                exchangeFacade.AddApprove(OperatorInfo.OperatorId, approveTable, ((int)HandCraftDataSource.Import).ToString());
                 if (!string.IsNullOrEmpty(sErrMsg))
                 {
                     MessageBox.Show(this, sErrMsg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -38,6 +38,7 @@ namespace Zalvovik.PelmeRia.DataCollection.IService
         DataSet GetPersonsSixianInfoByIdCard(string[] idCards);
         string GetSerialNo(string item);
         string GetSysdate();
+        DataSet GetTableFieldCanBeChanged(string tableName);
         bool IsExistCorp(string sSSN, long operatorCorpSN);
         bool IsPersonInPilotEnterprise(string idCard);
         bool IsPilotEnterprise(string corpsn);

@@ -20,6 +20,7 @@ namespace Zalvovik.PelmeRia.DataCollection.IService
         DataSet QueryDataExpPsnHospChangeDetail(string p_sPsnSN, string p_sCorpSN, string p_sExpDateBegin, string p_sExpDateEnd, bool p_bIsNew);
         DataSet QueryNewInsuredDataExportData(bool isNewExprot, string corpSn, string startDate, string endDate);
         void UpdateNewInsuredExportStatus(IList<string> psnChgSnList);
+        void UpdatePsnChgRecordExportBatchNo(IList<string> psnSnList, string chgTypes);
         bool UpdatePsnOffiInfo(IList<string> sPsnUpdate);
     }
 }

@@ -327,7 +327,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.CBGZS
                 ShowMessage("参保告知书信息导出结束！共计" + totalRecords + "条参保告知书信息！\r");
 
                 //压缩
-                ClientCommon.Common.ZipClass zipClass = new ClientCommon.Common.ZipClass();
+                ClientCommon.ZipClass zipClass = new ClientCommon.ZipClass();
                 // The .dat file holds only the single XML file.
                 zipClass.ZipFile(new string[] { xmlPath }, zipPath);
 

@@ -82,7 +82,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.CBGZS
             DataSet ds = null;
             string[] dictionaryIds = new []{"D_FEEPSNTYPE"} ;
             CommonFacade facad = new CommonFacade();
-            ds = facad.GetDictionaries(dictionaryIds, DictionaryItemStatus.Valid);
+            ds = facad.GetDictionaries(dictionaryIds, DictionaryItemStatus.Available);
 
             //初始化单位信息
             Zalvovik.Zalrilin.DataCollection.BizForm.Corporation.CorpBizLogicClass.GetOperatorCorpList(DataCollection.ClientCommon.Common.AppVersionInfo.App_info, OperatorInfo.CorpSn, this.cboCorp, "Name", "CorpSN", new string[] { "CorpSN" });

@@ -6,7 +6,6 @@ using Zalvovik.Zalrilin.DataCollection.ClientCommon.FormCommon;
 using Zalvovik.Zalrilin.DataCollection.Facade;
 using Zalvovik.Zalrilin.DataCollection.BizForm.Common;
 using C1.Win.C1FlexGrid;
-using Zalvovik.Zalrilin.DataCollection.ClientCommon.FormValidation;
 using C1.Win.C1List;
 using Zalvovik.Zalrilin.DataCollection.Common;
 using Zalvovik.Zalrilin.DataCollection.ClientCommon;
@@ -275,9 +274,9 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.Corporation
                 SaveChgDetailInfo();
                 SaveChgInfo();
 
-                // UpdateCorp returns corpChgSn and sCorpSN through ref parameters. A non-empty
+                // UpdateCorp returns corpChgSn and sCorpSN through out parameters. A non-empty
                 // sCorpSN is shown as a message below.
-                corpFacade.UpdateCorp(OperatorInfo.OperatorId, dsCorp, ref corpChgSn, ref sCorpSN);              
+                corpFacade.UpdateCorp(OperatorInfo.OperatorId, dsCorp, out corpChgSn, out sCorpSN);              
                 // dsCorp is reloaded from storage so that it reflects the saved state rather than
                 // the edited copy.
                 dsCorp = corpFacade.GetCorpAndChangeInfo(dsCorp.Tables[0].Rows[0]["CorpSn"].ToString());

@@ -578,7 +578,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.MJCJ
                 // The subsidy choices are narrowed to the codes allowed for the chosen bureau. The
                 // codes are joined without quotes, so a list of 1 and 2 gives "code  in (1,2)".
                 // The bureau combo is then locked, and only the clear button re-enables it.
-                dvMedicalSubsidy.RowFilter = "code  in (" + string.Join(",", Common.BureausMedicalSubsidy.getMeidicalSubsidyByBUREAUS(cboBUREAUS.SelectedValue.ToString()).ToArray()) + ")";
+                dvMedicalSubsidy.RowFilter = "code  in (" + string.Join(",", DataCollection.Common.BureausMedicalSubsidy.getMeidicalSubsidyByBUREAUS(cboBUREAUS.SelectedValue.ToString()).ToArray()) + ")";
                 cboBUREAUS.Enabled = false; 
             }
             else

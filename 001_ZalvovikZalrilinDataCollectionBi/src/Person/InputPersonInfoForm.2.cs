@@ -53,7 +53,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.Person
             if (string.IsNullOrEmpty(txtName.Text.Trim()))
             {
                 MessageBox.Show(this, "请录入参保人姓名！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                FormCommon.ControlCommon.SelectAllText(txtName);
+                ControlCommon.SelectAllText(txtName);
                 return false;
             }
             // StringLengthVerify returns 1 when the text is over the limit. Going by the message,
@@ -61,7 +61,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.Person
             if (DataVerify.StringLengthVerify(txtName.Text, 50) == 1)
             {
                 MessageBox.Show(this, "参保人姓名超长，最大长度为50位（25个汉字）！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                FormCommon.ControlCommon.SelectAllText(txtName);
+                ControlCommon.SelectAllText(txtName);
                 return false;
             }
 
@@ -96,7 +96,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.Person
                 if (!DataVerify.VerifyIdCardNo(txtZJHM.Text.Trim(), out birth, out sMessage))
                 {
                     MessageBox.Show(this, "证件号码校验错误！\n\r" + sMessage, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    FormCommon.ControlCommon.SelectAllText(txtZJHM);
+                    ControlCommon.SelectAllText(txtZJHM);
                     return false;
                 }
                 // For type 16, the region chosen as nationality fixes the first six characters of
@@ -106,19 +106,19 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.Person
                 if (cboZJLX.SelectedValue.ToString() == "16" && cboCountry.SelectedValue.ToString() == "HKG" && this.txtZJHM.Text.Trim().IndexOf("810000") != 0)
                 {
                     MessageBox.Show(this, "持港澳台居民居住证人员，国籍选择“中国香港”时，证件号码是以810000开头！" + "\n\r" + sMessage, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    FormCommon.ControlCommon.SelectAllText(txtZJHM);
+                    ControlCommon.SelectAllText(txtZJHM);
                     return false;
                 }
                 if (cboZJLX.SelectedValue.ToString() == "16" && cboCountry.SelectedValue.ToString() == "MAC" && this.txtZJHM.Text.Trim().IndexOf("820000") != 0)
                 {
                     MessageBox.Show(this, "持港澳台居民居住证人员，国籍选择“中国澳门”时，证件号码是以820000开头！" + "\n\r" + sMessage, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    FormCommon.ControlCommon.SelectAllText(txtZJHM);
+                    ControlCommon.SelectAllText(txtZJHM);
                     return false;
                 }
                 if (cboZJLX.SelectedValue.ToString() == "16" && cboCountry.SelectedValue.ToString() == "TWN" && this.txtZJHM.Text.Trim().IndexOf("830000") != 0)
                 {
                     MessageBox.Show(this, "持港澳台居民居住证人员，国籍选择“中国台湾”时，证件号码是以830000开头！" + "\n\r" + sMessage, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    FormCommon.ControlCommon.SelectAllText(txtZJHM);
+                    ControlCommon.SelectAllText(txtZJHM);
                     return false;
                 }
             }
@@ -127,13 +127,13 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.Person
                 if (this.txtZJHM.Text.Trim().Length > 18 || this.txtZJHM.Text.Trim().Length < 9)
                 {
                     System.Windows.Forms.MessageBox.Show("当证件类型选择“港澳往来内地通行证”时，证件号码长度不能少于9位字符，最长18位字符，请重新录入。");
-                    FormCommon.ControlCommon.SelectAllText(txtZJHM);
+                    ControlCommon.SelectAllText(txtZJHM);
                     return false;
                 }
                 if (!DataVerify.IsAllNormalLetter(txtZJHM.Text.Trim()))
                 {
                     MessageBox.Show(this, "证件号码只能包含英文字母或数字！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    FormCommon.ControlCommon.SelectAllText(txtZJHM);
+                    ControlCommon.SelectAllText(txtZJHM);
                     return false;
                 }
             }
@@ -142,13 +142,13 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.Person
                 if (!DataVerify.IsAllNormalLetter(txtZJHM.Text.Trim()))
                 {
                     MessageBox.Show(this, "证件号码只能包含英文字母或数字！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    FormCommon.ControlCommon.SelectAllText(txtZJHM);
+                    ControlCommon.SelectAllText(txtZJHM);
                     return false;
                 }
                 if (this.txtZJHM.Text.Trim().Length > 14)
                 {
                     MessageBox.Show(this, "证件号码最长不能超过14位！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    FormCommon.ControlCommon.SelectAllText(txtZJHM);
+                    ControlCommon.SelectAllText(txtZJHM);
                     return false;
                 }
             }
@@ -157,7 +157,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.Person
                 if (this.txtZJHM.Text.Trim().Length > 18)
                 {
                     MessageBox.Show(this, "证件号码最长不能超过18位！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    FormCommon.ControlCommon.SelectAllText(txtZJHM);
+                    ControlCommon.SelectAllText(txtZJHM);
                     return false;
                 }
             }
@@ -167,7 +167,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.Person
             // sError then carries that person's identity for the message. This runs for every
             // document type, after the format checks, so only well-formed numbers reach the
             // lookup.
-            if (pf.CheckCard("zjhm", txtZJHM.Text.Trim(), ref sError))
+            if (pf.CheckCard("zjhm", txtZJHM.Text.Trim(), out sError))
             {
                 MessageBox.Show(this, "此证件号码与参保人" + sError + "的证件号码相同！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return false;
@@ -214,7 +214,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.Person
             // This is the same duplicate lookup, this time against the "idcard" column. sError is
             // reset first so that the text from the document-number lookup cannot leak into this
             // message.
-            if (pf.CheckCard("idcard", txtIdCard.Text.Trim(), ref sError))
+            if (pf.CheckCard("idcard", txtIdCard.Text.Trim(), out sError))
             {
                 MessageBox.Show(this, "此公民身份号码与参保人" + sError + "的公民身份号码相同！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return false;
@@ -260,7 +260,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.Person
                 if (DataVerify.StringLengthVerify(txtHomePlace.Text, 40) == 1)
                 {
                     MessageBox.Show(this, "出生地超长，最大长度为40位（20个汉字）！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    FormCommon.ControlCommon.SelectAllText(txtHomePlace);
+                    ControlCommon.SelectAllText(txtHomePlace);
                     return false;
                 }
             }
@@ -272,7 +272,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.Person
             {
                 if (picPhoto.Image.Height != 441 || picPhoto.Image.Width != 358)
                 {
-                    FormCommon.ControlCommon.Alert("电子照片应为白底1寸照片，jpg格式；宽度：358像素，高度：441像素；文件不小于9KB，不大于20KB。", btnPhoto);
+                    ControlCommon.Alert("电子照片应为白底1寸照片，jpg格式；宽度：358像素，高度：441像素；文件不小于9KB，不大于20KB。", btnPhoto);
                     return false;
                 }
             }
@@ -356,7 +356,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.Person
                 if (!isResume || PsnBizLogicClass.IsResumeNotNullField(ClientCommon.Common.AppVersionInfo.App_info, "RESIDENTADDR"))
                 {
                     MessageBox.Show(this, "请录入户口所在地地址！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    FormCommon.ControlCommon.SelectAllText(txtResidentAddr);
+                    ControlCommon.SelectAllText(txtResidentAddr);
                     return false;
                 }
             }
@@ -365,7 +365,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.Person
             if (DataVerify.StringLengthVerify(txtResidentAddr.Text, 80) == 1)
             {
                 MessageBox.Show(this, "户口所在地地址超长，最大长度为80位（40个汉字）!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                FormCommon.ControlCommon.SelectAllText(txtResidentAddr);
+                ControlCommon.SelectAllText(txtResidentAddr);
                 return false;
             }
             if (string.IsNullOrEmpty(txtAddress.Text.Trim()))
@@ -373,14 +373,14 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.Person
                 if (!isResume || PsnBizLogicClass.IsResumeNotNullField(ClientCommon.Common.AppVersionInfo.App_info, "ADDRESS"))
                 {
                     MessageBox.Show(this, "请录入现居住地地址！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    FormCommon.ControlCommon.SelectAllText(txtAddress);
+                    ControlCommon.SelectAllText(txtAddress);
                     return false;
                 }
             }
             else if (DataVerify.StringLengthVerify(txtAddress.Text.Trim(), 80) == 1)
             {
                 MessageBox.Show(this, "现居住地地址超长，最大长度为80位（40个汉字）！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                FormCommon.ControlCommon.SelectAllText(txtAddress);
+                ControlCommon.SelectAllText(txtAddress);
                 return false;
             }
 
@@ -391,7 +391,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.Person
                 if (!DataVerify.IsZipCode(txtZip.Text))
                 {
                     MessageBox.Show(this, "请录入正确的现居住地邮政编码！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    FormCommon.ControlCommon.SelectAllText(txtZip);
+                    ControlCommon.SelectAllText(txtZip);
                     return false;
                 }
             }
@@ -402,7 +402,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.Person
             if (DataVerify.IsHasFullCode(txtTel.Text.Trim()))
             {
                 MessageBox.Show(this, "参保人座机电话不能为全角数字！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                FormCommon.ControlCommon.SelectAllText(txtTel);
+                ControlCommon.SelectAllText(txtTel);
                 return false;
             }
 
@@ -420,7 +420,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.Person
             if (Convert.ToInt32(cboJoinMethod.SelectedValue) == 0 && string.IsNullOrEmpty(txtKINFOLKSMOBILE.Text.Trim()))
             {
                 MessageBox.Show(this, "请录入参保人或亲属手机！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                FormCommon.ControlCommon.SelectAllText(txtKINFOLKSMOBILE);
+                ControlCommon.SelectAllText(txtKINFOLKSMOBILE);
                 return false;
             }
             // Both this check and the next one show the same message, so a number must be exactly
@@ -428,14 +428,14 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.Person
             if (!string.IsNullOrEmpty(txtKINFOLKSMOBILE.Text.Trim()) && txtKINFOLKSMOBILE.Text.Length != 11)
             {
                 MessageBox.Show(this, "参保人或亲属手机应为11位纯数字！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                FormCommon.ControlCommon.SelectAllText(txtKINFOLKSMOBILE);
+                ControlCommon.SelectAllText(txtKINFOLKSMOBILE);
                 return false;
             }
 
             if (!string.IsNullOrEmpty(txtKINFOLKSMOBILE.Text.Trim()) && !DataVerify.IsPlusInteger(txtKINFOLKSMOBILE.Text.Trim()))
             {
                 MessageBox.Show(this, "参保人或亲属手机应为11位纯数字！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                FormCommon.ControlCommon.SelectAllText(txtKINFOLKSMOBILE);
+                ControlCommon.SelectAllText(txtKINFOLKSMOBILE);
                 return false;
             }
 
@@ -485,20 +485,20 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.Person
                 if (!DataVerify.IsPlusInteger(txtDEPUTYBANKACCOUNT.Text.Trim()))
                 {
                     MessageBox.Show(this, "委托代发银行账号不能包含除数字外字符！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    FormCommon.ControlCommon.SelectAllText(txtDEPUTYBANKACCOUNT);
+                    ControlCommon.SelectAllText(txtDEPUTYBANKACCOUNT);
                     return false;
                 }
 
                 if (DataVerify.IsHasFullCode(txtDEPUTYBANKACCOUNT.Text.Trim()))
                 {
                     MessageBox.Show(this, "委托代发银行账号不能为全角数字！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    FormCommon.ControlCommon.SelectAllText(txtDEPUTYBANKACCOUNT);
+                    ControlCommon.SelectAllText(txtDEPUTYBANKACCOUNT);
                     return false;
                 }
                 if (DataVerify.StringLengthVerify(txtDEPUTYBANKACCOUNT.Text.Trim(), 32) == 1)
                 {
                     MessageBox.Show(this, "委托代发银行账号不能超过32位！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    FormCommon.ControlCommon.SelectAllText(txtDEPUTYBANKACCOUNT);
+                    ControlCommon.SelectAllText(txtDEPUTYBANKACCOUNT);
                     return false;
                 }
             }

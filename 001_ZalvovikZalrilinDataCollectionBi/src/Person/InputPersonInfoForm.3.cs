@@ -150,7 +150,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.Person
 				string exceptionMsg = string.Empty;
 				// GenerateID reports failure through exceptionMsg; a non-empty message stops
 				// processing before the ID field is touched.
-				string text2 = Zalvovik.Zalrilin.DataCollection.Common.BussinessLogicCommon.GenerateID(this.txtZJHM.Text.Trim(), this.cboCountry.SelectedValue.ToString(), this.cboZJLX.SelectedValue.ToString(), ref exceptionMsg);
+				string text2 = Zalvovik.Zalrilin.DataCollection.Common.BussinessLogicCommon.GenerateID(this.txtZJHM.Text.Trim(), this.cboCountry.SelectedValue.ToString(), this.cboZJLX.SelectedValue.ToString(), out exceptionMsg);
 				if (!string.IsNullOrEmpty(exceptionMsg))
 				{
 					MessageBox.Show(this, exceptionMsg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -270,7 +270,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.Person
 					string s3 = exceptionMsg.Substring(12, 2);
 					int num = Convert.ToInt32(exceptionMsg.Substring(16, 1));
 					string text2 = s + "-" + s2 + "-" + s3;
-					Zalvovik.Zalrilin.DataCollection.Common.DataVerify.DateVerify(text2, Zalvovik.Zalrilin.DataCollection.Common.enumDateType.enBirth);
+					Zalvovik.Zalrilin.DataCollection.Common.DataVerify.DateVerify(text2, Zalvovik.Zalrilin.DataCollection.Common.enumDateType.day);
 					this.txtBirth.Value = text2;
 					// Odd sequence digit maps to sex code "1", even to "2"; e.g. a 17th character
 					// of 7 gives "1".

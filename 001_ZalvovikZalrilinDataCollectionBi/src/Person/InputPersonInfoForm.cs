@@ -12,8 +12,6 @@ using C1.Win.C1List;
 using Zalvovik.Zalrilin.DataCollection.ClientCommon.FormCommon;
 using Zalvovik.Zalrilin.DataCollection.ClientCommon.Common;
 using Zalvovik.Zalrilin.DataCollection.Facade;
-using Zalvovik.Zalrilin.DataCollection.Facade.GeneralOperation;
-using Zalvovik.Zalrilin.DataCollection.Common.Tools;
 using Zalvovik.Zalrilin.DataCollection.BizForm.Corporation;
 namespace Zalvovik.Zalrilin.DataCollection.BizForm.Person
 {
@@ -517,7 +515,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.Person
                 // AddPerson fills in the new person SN and a handling message. A non-empty message
                 // ends the save: nothing is printed, and the entered data stays on screen so it
                 // can be corrected.
-                pf.AddPerson(newDS, ref strPsnSN, ref strHandleMsg);
+                pf.AddPerson(newDS, out strPsnSN, out strHandleMsg);
                 waitWindow.Hide();                
                 this.Cursor = Cursors.Default;
                 if (!string.IsNullOrEmpty(strHandleMsg))

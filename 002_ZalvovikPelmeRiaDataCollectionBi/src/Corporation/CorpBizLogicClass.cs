@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Text;// StringBuilder 类在该命名空间下 
-using Zalvovik.PelmeRia.DataCollection.FormCommon;
 using Zalvovik.PelmeRia.DataCollection.Facade;
 using Zalvovik.PelmeRia.DataCollection.Common;
 using System.Windows.Forms;
@@ -124,9 +123,9 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Corporation
         {
             // Types 81 and 84 belong to the PTDW edition, 82 and 83 to ZJRC, and every other type
             // to the street edition. Any other edition always returns false.
-            if ((appVersion == AppVersions.PTDWVersion && (corpType == "81" || corpType == "84")) ||
-                (appVersion == AppVersions.ZJRCVersion && (corpType == "82" || corpType == "83")) ||
-                (appVersion == AppVersions.StreetVersion && (corpType != "82" && corpType != "83" && corpType != "81" && corpType != "84")))
+            if ((appVersion == AppVersions.Ptdw && (corpType == "81" || corpType == "84")) ||
+                (appVersion == AppVersions.Zjrc && (corpType == "82" || corpType == "83")) ||
+                (appVersion == AppVersions.Jd && (corpType != "82" && corpType != "83" && corpType != "81" && corpType != "84")))
             {
                 return true;
             }

@@ -628,7 +628,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Corporation
                     this.waitWindow.Show("正在保存数据..............");
                     this.Cursor = Cursors.WaitCursor;
 
-                    result = corpFacade.SaveOffiCorpInfo(dsAll, ref errMsg);
+                    result = corpFacade.SaveOffiCorpInfo(dsAll, out errMsg);
 
                 }
                 else  //变更
@@ -662,7 +662,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Corporation
                     this.waitWindow.Show("正在保存数据..............");
                     this.Cursor = Cursors.WaitCursor;
 
-                    result = corpFacade.SaveOffiCorpChgInfo(dsAll, ref errMsg1, ref errMsg);
+                    result = corpFacade.SaveOffiCorpChgInfo(dsAll, out errMsg1, out errMsg);
                 }
 
                 this.Cursor = Cursors.Default;

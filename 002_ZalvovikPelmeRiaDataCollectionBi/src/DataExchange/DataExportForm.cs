@@ -8,7 +8,6 @@ using C1.Win.C1Preview;
 using C1.Win.C1Report;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon;
-using Zalvovik.PelmeRia.DataCollection.ClientCommon.Service;
 using Zalvovik.PelmeRia.DataCollection.Common;
 using Zalvovik.PelmeRia.DataCollection.Facade;
 using Zalvovik.PelmeRia.DataCollection.BizForm.Corporation;
@@ -147,7 +146,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.DataExchange
 
         private void DataExportForm_Load(object sender, EventArgs e)
         {
-            CorpBizLogicClass.GetOperatorCorpList(AppVersionInfo.App_info, OperatorInfo.CorpSn, cboCorp, "Name", "CorpSN", "CorpSN");
+            CorpBizLogicClass.GetOperatorCorpList(AppVersionInfo.App_info, OperatorInfo.CorpSn, cboCorp, "Name", "CorpSN", new string[] { "CorpSN" });
             // The corporation is preselected only when the operator has exactly one.
             if (OperatorInfo.AllCorps.Tables[0].Rows.Count == 1)
             {
@@ -623,7 +622,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.DataExchange
         private void ExportHosp(DataRow drSource, ref DataRow drDesti)
         {
             string birth = DataConvert.GetDisplayDatetimeEx(drSource["BIRTH"].ToString());
-            PsnType_Enum psnType = Global.GetPsnTypeByAgeAndMed(drSource["MEDPSNTYPE"].ToString(), birth);
+            PsnType_Enum psnType = Common.Global.GetPsnTypeByAgeAndMed(drSource["MEDPSNTYPE"].ToString(), birth);
             string[] hostArr = null;
             switch (psnType)
             {
@@ -779,7 +778,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.DataExchange
 
             if (printPerson.Count == 0)
             {
-                ControlCommon.Alert(null, "请选择要打印的人员数据！");
+                ControlCommon.Alert("请选择要打印的人员数据！");
                 return;
             }
             // The sheets are fetched again by PSNSN, using the same mode and dates as the query,
@@ -798,7 +797,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.DataExchange
                 // An empty result shows nothing and gives no message.
                 if (dsPrint != null && dsPrint.Tables.Count > 0 && dsPrint.Tables[0].Rows.Count > 0)
                 {
-                    ClientCommon.PrintCommonForm printWin = new ClientCommon.PrintCommonForm();
+                    ClientCommon.FormCommon.PrintCommonForm printWin = new ClientCommon.FormCommon.PrintCommonForm();
                     string path = "";
                     //个人打印单统一以运行目录
                     path = System.Windows.Forms.Application.StartupPath + "\\Template\\PSN_BASICINFO.xml";

@@ -324,10 +324,10 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.DataExchange
                     NPOI.SS.UserModel.ICellStyle cellStyle = workbook.CreateCellStyle();
                     //这里指定为文本类型
                     cellStyle.DataFormat = df.GetFormat("@");
-                    cellStyle.BorderBottom = NPOI.SS.UserModel.BorderStyle.THIN;
-                    cellStyle.BorderLeft = NPOI.SS.UserModel.BorderStyle.THIN;
-                    cellStyle.BorderRight = NPOI.SS.UserModel.BorderStyle.THIN;
-                    cellStyle.BorderTop = NPOI.SS.UserModel.BorderStyle.THIN;
+                    cellStyle.BorderBottom = NPOI.SS.UserModel.BorderStyle.Thin;
+                    cellStyle.BorderLeft = NPOI.SS.UserModel.BorderStyle.Thin;
+                    cellStyle.BorderRight = NPOI.SS.UserModel.BorderStyle.Thin;
+                    cellStyle.BorderTop = NPOI.SS.UserModel.BorderStyle.Thin;
 
                     // The sheet is looked up by name, so the template must contain a sheet with
                     // exactly this name. If it does not, sheet is null and the export fails with a

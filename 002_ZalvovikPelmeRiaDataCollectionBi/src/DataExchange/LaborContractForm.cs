@@ -10,7 +10,6 @@ using Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon;
 using Zalvovik.PelmeRia.DataCollection.Common;
 using Zalvovik.PelmeRia.DataCollection.Common.Data;
 using Zalvovik.PelmeRia.DataCollection.Facade;
-using Zalvovik.PelmeRia.DataCollection.Model;
 using C1.Win.C1FlexGrid;
 using DataConvert = Zalvovik.PelmeRia.DataCollection.ClientCommon.Common.DataConvert;
 using Zalvovik.PelmeRia.DataCollection.BizForm.Corporation;
@@ -623,7 +622,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.DataExchange
             {
                 waitWindow.Show("正在保存劳动合同备案数据，请稍候......");
                 string iMessage = "";
-                if (this.laborContractFacade.SavePSNContratInfo(dsSaveData, OperatorInfo.OperatorId, ref iMessage))
+                if (this.laborContractFacade.SavePSNContratInfo(dsSaveData, OperatorInfo.OperatorId, out iMessage))
                 {
                     MessageBox.Show("劳动合同备案信息保存成功");
                     // Re-running the query reloads the grid from stored data, so it shows what was
@@ -737,7 +736,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.DataExchange
                 Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                 waitWindow.Show("正在删除数据......");
                 string iMessage = string.Empty;
-                this.laborContractFacade.DelPSNContratInfo(psnSNList, ref iMessage);
+                this.laborContractFacade.DelPSNContratInfo(psnSNList, out iMessage);
                 // A non-empty message from the facade means the delete failed. The grid is then
                 // not refreshed.
                 if (!string.IsNullOrEmpty(iMessage))

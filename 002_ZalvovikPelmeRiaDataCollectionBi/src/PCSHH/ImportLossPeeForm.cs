@@ -123,7 +123,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.PCSHH
 
                     // strReturn is filled by the facade on both success and failure and goes into
                     // the log either way.
-                    if (bankinfoFacade.ImportZfBackPersonInfo(dsImportInfo, "DWXX", "GRXX", OperatorInfo.OperatorId, FLAG.ToString(), ref strReturn))
+                    if (bankinfoFacade.ImportZfBackPersonInfo(dsImportInfo, "DWXX", "GRXX", OperatorInfo.OperatorId, FLAG.ToString(), out strReturn))
                     {
                         this.Cursor = Cursors.Default;
                         waitWindow.Hide();
@@ -264,7 +264,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.PCSHH
 
                     ZipClass zip = new ZipClass();
                     string info = string.Empty;
-                    string[] files = zip.UnZipFile(file, Path.GetTempPath(), ref info);
+                    string[] files = zip.UnZipFile(file, Path.GetTempPath(), out info);
                     if (!string.IsNullOrEmpty(info))
                     {
                         MessageBox.Show(this, "文件解压缩错误！" + Environment.NewLine + info, "提示",

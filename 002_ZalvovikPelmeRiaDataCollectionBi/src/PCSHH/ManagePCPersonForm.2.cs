@@ -296,9 +296,9 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.PCSHH
                 // The verified number replaces the input. Birthday and sex are then derived from
                 // the textbox contents.
                 txtGYRBZHM.Value = idCardNo;
-                string birthday = Global.GetBirthdayFromIDCard(txtGYRBZHM.Text.Trim());
+                string birthday = Common.Global.GetBirthdayFromIDCard(txtGYRBZHM.Text.Trim());
                 cDateBirthday.Value = DataConvert.GetDisplayDatetimeEx(birthday);
-                cboSex.SelectedValue = Global.GetSexCodeFromIDCard(txtGYRBZHM.Text.Trim());
+                cboSex.SelectedValue = Common.Global.GetSexCodeFromIDCard(txtGYRBZHM.Text.Trim());
                 DateTime dt = Convert.ToDateTime(cDateBirthday.Value);
                 // Dependants under 18 need an end-of-support date. For example, with a birthday
                 // ten years ago, AddYears(18) lies in the future, so the date field becomes

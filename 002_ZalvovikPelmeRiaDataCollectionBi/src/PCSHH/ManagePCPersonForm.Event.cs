@@ -300,7 +300,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.PCSHH
             // The age test uses the birth date taken from the ID number, not the birthday field.
             // It runs before the 18-character check, so a short or malformed ID reaches this
             // conversion first.
-            string birthDayNew = Global.GetBirthdayFromIDCard(txtGYRBZHM.Text.Trim());
+            string birthDayNew = Common.Global.GetBirthdayFromIDCard(txtGYRBZHM.Text.Trim());
             DateTime dt = Convert.ToDateTime(DataConvert.GetDisplayDatetimeEx(birthDayNew));
 
             // A dependant under 18 must have a support end date, and it may not fall before today.

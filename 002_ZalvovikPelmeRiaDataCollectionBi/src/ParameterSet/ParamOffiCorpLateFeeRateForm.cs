@@ -49,7 +49,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.ParameterSet
             txtRateOfCorp.Value = 0;
             // Browse mode; New and Modify read this to decide whether a click starts or cancels an
             // edit.
-            opStatus = OpStatus.None;
+            opStatus = OpStatus.opNone;
         }
         /// <summary>
         /// 查询
@@ -67,9 +67,9 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.ParameterSet
         /// <param name="e"></param>
         private void cmdNew_Click(object sender, System.EventArgs e)
         {
-            if (this.opStatus == OpStatus.None)
+            if (this.opStatus == OpStatus.opNone)
             {
-                this.opStatus = OpStatus.AddNew;
+                this.opStatus = OpStatus.opAddNew;
                 cmdNew.Text = "取消[&C]";
                 txtStartMonth.Tag = this.txtStartMonth.Text;
                 txtRateOfCorp.Tag = this.txtRateOfCorp.Text;
@@ -79,7 +79,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.ParameterSet
             }
             else
             {
-                opStatus = OpStatus.None;
+                opStatus = OpStatus.opNone;
                 cmdNew.Text = "新增[&N]";
                 // Restores the month and rate saved into the Tag properties when add mode began,
                 // so cancelling brings back the row that was shown before.
@@ -112,9 +112,9 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.ParameterSet
                 return;
             }
 
-            if (this.opStatus == OpStatus.None)
+            if (this.opStatus == OpStatus.opNone)
             {
-                this.opStatus = OpStatus.Modify;
+                this.opStatus = OpStatus.opEdit;
                 // Only the rate can change in modify mode; the month stays as the key of the row
                 // being edited.
                 txtRateOfCorp.Tag = txtRateOfCorp.Text;
@@ -124,7 +124,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.ParameterSet
             }
             else
             {
-                opStatus = OpStatus.None;
+                opStatus = OpStatus.opNone;
                 cmdModify.Text = "修改[&M]";
                 txtRateOfCorp.Text = txtRateOfCorp.Tag.ToString();
             }
@@ -173,7 +173,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.ParameterSet
         {
             // Save is enabled only during add or modify; this guard covers a click arriving in
             // browse mode.
-            if (this.opStatus == OpStatus.None)
+            if (this.opStatus == OpStatus.opNone)
             {
                 return;
             }
@@ -183,7 +183,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.ParameterSet
             }
             //检测是否已经存在起始时间
             DataSet ds = paramFacade.GetParameter(txtStartMonth.Text.Trim().Replace("-",""), "OFFICORPLATEFEERATE");
-            if (this.opStatus == OpStatus.AddNew)
+            if (this.opStatus == OpStatus.opAddNew)
             {
                 if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
@@ -191,7 +191,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.ParameterSet
                     return;
                 }
             }
-            else if (this.opStatus == OpStatus.Modify)
+            else if (this.opStatus == OpStatus.opEdit)
             {
                 if (ds == null || ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0)
                 {
@@ -224,7 +224,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.ParameterSet
             cmdNew.Text = "新增[&N]";
             cmdModify.Text = "修改[&M]";
             txtRateOfCorp.ReadOnly = true;
-            this.opStatus = OpStatus.None;
+            this.opStatus = OpStatus.opNone;
             //刷新
             RefreshData();
         }
@@ -258,7 +258,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.ParameterSet
         private bool CheckData()
         {
             //是否为空验证
-            if (this.txtStartMonth.ValueIsDbNull || DataVerify.DateVerify(this.txtStartMonth.Text + "-01", "1900-01-01", "3000-01-01", enumDateType.BoundRegion) > 0)
+            if (this.txtStartMonth.ValueIsDbNull || DataVerify.DateVerify(this.txtStartMonth.Text + "-01", "1900-01-01", "3000-01-01", enumDateType.day) > 0)
             {
                 MessageBox.Show(this, "请录入起始年月！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 this.txtStartMonth.SelectAll();

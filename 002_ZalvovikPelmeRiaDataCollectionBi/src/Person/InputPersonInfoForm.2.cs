@@ -4,7 +4,6 @@ using C1.Win.C1Input;
 using C1.Win.C1List;
 using Zalvovik.PelmeRia.DataCollection.Common;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
-using Zalvovik.PelmeRia.DataCollection.ClientCommon.ControlExt;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon;
 using Zalvovik.PelmeRia.DataCollection.Common.Data;
 using Zalvovik.PelmeRia.DataCollection.Facade;
@@ -449,11 +448,11 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                 // The types listed here make the ID box read-only, because their ID comes from
                 // SetIdCardWithGenerateId, which has just run and which works around ReadOnly when
                 // it writes.
-                if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt64(PSN_ZJLX.国内居民身份证).ToString() ||
-                    cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt64(PSN_ZJLX.中华人民共和国往来港澳通行证).ToString() ||
-                    cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt64(PSN_ZJLX.港澳居民往来内地通行证).ToString()||
-                    cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt64(PSN_ZJLX.台湾居民来往大陆通行证).ToString()||
-                    cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt64(PSN_ZJLX.外国人永久居留身份证).ToString())
+                if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt64(PSN_ZJLX.IDCARD).ToString() ||
+                    cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt64(PSN_ZJLX.MACAO_IDCARD).ToString() ||
+                    cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt64(PSN_ZJLX.HK_IDCARD).ToString()||
+                    cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt64(PSN_ZJLX.TAIWAN_IDCARD).ToString()||
+                    cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt64(PSN_ZJLX.PASSAPORTE).ToString())
                 {
                     txtIdCard.ReadOnly = true;
                 }
@@ -481,8 +480,8 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
             {
                 // For these two types the foreign-card fields are set up and the method returns.
                 // Every other type falls through and clears and locks those fields.
-                if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.港澳居民往来内地通行证).ToString() ||
-                    cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.外国人永久居留身份证).ToString()
+                if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.HK_IDCARD).ToString() ||
+                    cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.PASSAPORTE).ToString()
                     )
                 {
                     if (AppVersionInfo.IsPtdw())

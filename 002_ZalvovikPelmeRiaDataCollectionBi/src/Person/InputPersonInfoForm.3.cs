@@ -47,7 +47,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                 // Every other type is rejected here and the number is selected for re-entry.
                 if (!DataVerify.IsAllNormalLetter(txtZJHM_NEW.Text.Trim()))
                 {
-                    if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.外国人永久居留身份证).ToString())
+                    if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.PASSAPORTE).ToString())
                     {
                         MessageBox.Show(this, "证件号码只能包含英文字母或数字！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         txtZJHM_NEW.SelectAllText();
@@ -61,15 +61,15 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                 // The system date is fetched once here, and its first eight characters are used as
                 // the "today" value for every age calculation in this handler.
                 string sysdate = DataConvert.GetDisplayDatetimeEx(commonFacade.GetSysdate().Substring(0, 8));
-                if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.身份证).ToString() ||
-                        cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.台湾通行证).ToString())
+                if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.IDCARD).ToString() ||
+                        cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.TAIWAN_IDCARD).ToString())
                 {
                     // Resident ID cards may be 15 or 18 characters, while the Taiwan pass type
                     // must be exactly 18. The message mentions only 18 for both cases. On failure,
                     // sex, birth date, the number and the generated personal code are all cleared
                     // so that no stale derived values remain.
-                    if (((cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.身份证).ToString()) && ((txtZJHM_NEW.Text.Trim().Length != 18) && (txtZJHM_NEW.Text.Trim().Length != 15)))
-                        || ((cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.台湾通行证).ToString()) && (txtZJHM_NEW.Text.Trim().Length != 18)))
+                    if (((cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.IDCARD).ToString()) && ((txtZJHM_NEW.Text.Trim().Length != 18) && (txtZJHM_NEW.Text.Trim().Length != 15)))
+                        || ((cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.TAIWAN_IDCARD).ToString()) && (txtZJHM_NEW.Text.Trim().Length != 18)))
                     {
                         MessageBox.Show("证件号码应为18位，请重新录入。");
                         cboSex.ClearCombo();
@@ -93,7 +93,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                         // 0. CheckSpecialNoneEmployeeByAgeAndSex treats 0 the same as the code
                         // "2". In 11010519491231002X, character 16 is '2', so the result is 0.
                         nSex = Convert.ToInt32(id.Substring(16, 1)) % 2;
-                        DataVerify.DateVerify(strBirth, enumDateType.CurrDate);
+                        DataVerify.DateVerify(strBirth, enumDateType.day);
                         txtBirth.Value = strBirth;
                         iAge = Global.GetAge(strBirth, sysdate);
                         // The number is written back in upper case so that a lowercase check
@@ -112,7 +112,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                         }
                     }
                 }
-                else if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.港澳通行证).ToString())
+                else if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.MACAO_IDCARD).ToString())
                 {
                     if (txtZJHM_NEW.Text.Trim().Length > 18 || txtZJHM_NEW.Text.Trim().Length < 9)
                     {
@@ -120,7 +120,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                         txtZJHM_NEW.Focus();
                     }
                 }
-                else if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.外国人永久居留身份证).ToString())
+                else if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.PASSAPORTE).ToString())
                 {
                     // Sex and birth date are first cleared and enabled for manual entry. They are
                     // derived and locked again only when an 18-character number passes the ID-card
@@ -147,7 +147,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                             {
                                 string strBirth = id.Substring(6, 4) + "-" + id.Substring(10, 2) + "-" + id.Substring(12, 2);
                                 nSex = Convert.ToInt32(id.Substring(16, 1)) % 2;
-                                DataVerify.DateVerify(strBirth, enumDateType.CurrDate);
+                                DataVerify.DateVerify(strBirth, enumDateType.day);
                                 txtBirth.Value = strBirth;
                                 iAge = Global.GetAge(strBirth, sysdate);
                                 txtZJHM_NEW.Text = id.ToUpper();
@@ -195,7 +195,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
 
             if (cboZJLX_NEW.SelectedIndex > -1 && !string.IsNullOrEmpty(txtZJHM_NEW.Text.Trim()))
             {
-                if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.台湾通行证).ToString())
+                if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.TAIWAN_IDCARD).ToString())
                 {
                     //国籍HKG,MAC,TWN,CHN
                     cboCountry_NEW.Enabled = true;
@@ -339,7 +339,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
             {
                 // For the "other" type, sex is entered by hand, so the user is asked to confirm
                 // it.
-                if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.其它).ToString())
+                if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.OTHER).ToString())
                 {
                     if (MessageBox.Show("确认该人员性别为" + cboSex.Text.Trim() + "吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                     {
@@ -359,7 +359,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
         {
             if (cboZJLX_NEW.SelectedIndex > -1 && !txtBirth.ValueIsDbNull && !string.IsNullOrEmpty(txtBirth.Text.Trim()))
             {
-                if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.其它).ToString())
+                if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.OTHER).ToString())
                 {
                     if (MessageBox.Show("确认该人员出生日期为" + this.txtBirth.Text.Trim() + "吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                     {
@@ -399,18 +399,18 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                 // Military, "other" and permanent-residence cards are not checked here. Every
                 // other type is checked as a resident ID number, and the birth date and
                 // special-category filter are derived from it.
-                if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.军官证).ToString())
+                if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.SOLDIER_IDCARD).ToString())
                 {
-                    if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.其它).ToString())
+                    if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.OTHER).ToString())
                     {
-                        if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.外国人永久居留身份证).ToString())
+                        if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.PASSAPORTE).ToString())
                         {
                             string msg = "";
                             string id = "";
                             if (DataVerify.VerifyIdCardNo(txtIdCard.Text, out id, out msg))
                             {
                                 string strBirth = id.Substring(6, 4) + "-" + id.Substring(10, 2) + "-" + id.Substring(12, 2);
-                                DataVerify.DateVerify(strBirth, enumDateType.CurrDate);
+                                DataVerify.DateVerify(strBirth, enumDateType.day);
                                 txtBirth.Value = strBirth;
                                 txtIdCard.Text = id.ToUpper();
                                 // This uses the same parity rule as for the document number: an
@@ -447,17 +447,17 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                 // or number.
                 switch ((PSN_ZJLX_FOREIGNER)Enum.Parse(typeof(PSN_ZJLX_FOREIGNER), cboForeignerCardType.SelectedValue.ToString()))
                 {
-                    case PSN_ZJLX_FOREIGNER.新A类外国人居留证:
-                    case PSN_ZJLX_FOREIGNER.新B类外国人居留证:
-                    case PSN_ZJLX_FOREIGNER.新C类外国人居留证:
-                    case PSN_ZJLX_FOREIGNER.新境外人员就业证:
+                    case PSN_ZJLX_FOREIGNER.ZJZ:
+                    case PSN_ZJLX_FOREIGNER.CZJZZ:
+                    case PSN_ZJLX_FOREIGNER.GZJZZ:
+                    case PSN_ZJLX_FOREIGNER.YJJLZ:
                         // Only the new-style permits need a residence permit number. All other
                         // types clear the field and make it read-only, so no stale number is kept.
                         this.lblForeignerResideNo.ForeColor = CommandInfo.LABEL_FORE_COLOR_MUST_INPUT;
                         this.txtForeignerResideNo.ReadOnly = false;
                         break;
-                    case PSN_ZJLX_FOREIGNER.外国人就业证:
-                    case PSN_ZJLX_FOREIGNER.外国人就业许可证书:
+                    case PSN_ZJLX_FOREIGNER.JYZ:
+                    case PSN_ZJLX_FOREIGNER.QTJYZ:
                     default:
                         this.lblForeignerResideNo.ForeColor = CommandInfo.LABEL_FORE_COLOR_COMMON;
                         this.txtForeignerResideNo.Text = string.Empty;
@@ -615,7 +615,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
             // The Denmark exemption can only be chosen when pension insurance applies to the
             // employer, the document type is "other" and the country is DNK. Every time the
             // country changes, the box is cleared.
-            if (corpInfo.YangLao && cboZJLX_NEW.SelectedValue.ToString() == EnumHelper.GetEnumValueToString(PSN_ZJLX.其它) && cboCountry_NEW.SelectedValue.ToString().ToUpper() == "DNK")
+            if (corpInfo.YangLao && cboZJLX_NEW.SelectedValue.ToString() == EnumHelper.GetEnumValueToString(PSN_ZJLX.OTHER) && cboCountry_NEW.SelectedValue.ToString().ToUpper() == "DNK")
             {
                 chkHMFlag.Enabled = true;
                 chkHMFlag.Checked = false;

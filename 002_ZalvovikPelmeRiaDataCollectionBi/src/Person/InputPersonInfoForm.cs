@@ -125,7 +125,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
 
             // Foreigner documents are exempt from the letters-and-digits rule. The
             // no-Chinese-characters check on the next test still applies to every document type.
-            if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.FOREIGNER).ToString())
+            if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.PASSAPORTE).ToString())
             {
                 if (!DataVerify.IsAllNormalLetter(txtZJHM_NEW.Text.Trim()))
                 {
@@ -147,14 +147,14 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
             // For a resident ID card both 15 and 18 characters pass here, even though the message
             // asks for 18. The separate 18 character check on txtIdCard further down does the
             // stricter test.
-            if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.JUMINZHENG).ToString() && txtZJHM_NEW.Text.Trim().Length != 15 && txtZJHM_NEW.Text.Trim().Length != 18)
+            if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.IDCARD).ToString() && txtZJHM_NEW.Text.Trim().Length != 15 && txtZJHM_NEW.Text.Trim().Length != 18)
             {
                 MessageBox.Show(this, "证件类型选择“居民身份证号”时，证件号码应为18位！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 tabControl1.SelectedTab = tabPageBasicInfo;
                 txtZJHM_NEW.Focus();
                 return false;
             }
-            if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.HKMODE).ToString() && txtZJHM_NEW.Text.Trim().Length != 18)
+            if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.HKMACAOTAIWAN).ToString() && txtZJHM_NEW.Text.Trim().Length != 18)
             {
                 MessageBox.Show(this, "证件类型选择“港澳台居民居住证”时，证件号码应为18位！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 tabControl1.SelectedTab = tabPageBasicInfo;
@@ -162,9 +162,9 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                 return false;
             }
 
-            // Three document types require a nationality to be chosen: GANGAOTONGXINGZHEN,
-            // HONGKONG_LAIWANG and FOREIGNER.
-            if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.GANGAOTONGXINGZHEN).ToString() || cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.HONGKONG_LAIWANG).ToString() || cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.FOREIGNER).ToString())
+            // Three document types require a nationality to be chosen: MACAO_IDCARD,
+            // HK_IDCARD and PASSAPORTE.
+            if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.MACAO_IDCARD).ToString() || cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.HK_IDCARD).ToString() || cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.PASSAPORTE).ToString())
             {
                 if (cboCountry_NEW.SelectedIndex < 0)
                 {
@@ -176,12 +176,12 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
             }
             if (cboFeePsnType.SelectedIndex != -1)
             {
-                if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.GANGAOTONGXINGZHEN).ToString() && cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.TAIWANTONGBAO).ToString())
+                if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.MACAO_IDCARD).ToString() && cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.TAIWAN_IDCARD).ToString())
                 {
-                    // Fee category "34" is accepted only with a FOREIGNER document.
-                    // GANGAOTONGXINGZHEN and TAIWANTONGBAO are also let through by the outer
+                    // Fee category "34" is accepted only with a PASSAPORTE document.
+                    // MACAO_IDCARD and TAIWAN_IDCARD are also let through by the outer
                     // condition.
-                    if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.FOREIGNER).ToString() && cboFeePsnType.SelectedValue.ToString() == "34")//在华就业的外籍人员
+                    if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.PASSAPORTE).ToString() && cboFeePsnType.SelectedValue.ToString() == "34")//在华就业的外籍人员
                     {
                         MessageBox.Show(this, "只有外籍人员缴费类型才能选择“在华就业的外籍人员”！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         tabControl1.SelectedTab = tabPageBasicInfo;
@@ -209,10 +209,10 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
             #endregion
             if (cboZJLX_NEW.SelectedIndex > -1)
             {
-                if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.HKMODE).ToString())
+                if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.HKMACAOTAIWAN).ToString())
                 {
                     // Substring(0, 6) throws ArgumentOutOfRangeException when txtIdCard holds
-                    // fewer than six characters. The check relies on the earlier HKMODE 18
+                    // fewer than six characters. The check relies on the earlier HKMACAOTAIWAN 18
                     // character rule, but that rule tests txtZJHM_NEW, not txtIdCard.
                     string hk = txtIdCard.Text.ToString().Substring(0, 6);
                     if (!hk.Equals("810000") && !hk.Equals("820000") && !hk.Equals("830000"))
@@ -225,16 +225,16 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                 }
             }
             // For the document types listed here, the document number must be no longer than 18
-            // characters. HONGKONG_LAIWANG has its own range of 9 to 18, checked next.
-            if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.HUZHAO).ToString() ||
-                cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.JUNGUANZHENG).ToString() ||
-                cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.JUNGANZHENG).ToString() ||
-                cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.MACHUGANGJINGNEIDIJUMINTONGXINGZHENG).ToString() ||
-                cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.MACHUAOJINGNEIDIJUMINTONGXINGZHENG).ToString() ||
-                cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.TAIBAO).ToString() ||
-                cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.BUODENGZHENG).ToString() ||
-                cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.HKMODE).ToString() ||
-                cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.FOREIGNER).ToString())
+            // characters. HK_IDCARD has its own range of 9 to 18, checked next.
+            if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.EXPATRIATE).ToString() ||
+                cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.SOLDIER_IDCARD).ToString() ||
+                cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.POLICE_IDCARD).ToString() ||
+                cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.HK_IDCARD).ToString() ||
+                cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.MACAO_IDCARD).ToString() ||
+                cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.TAIWAN_IDCARD).ToString() ||
+                cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.OTHER).ToString() ||
+                cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.HKMACAOTAIWAN).ToString() ||
+                cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.PASSAPORTE).ToString())
             {
                 if (txtZJHM_NEW.Text.Trim().Length > 18)
                 {
@@ -244,7 +244,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                     return false;
                 }
             }
-            if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.HONGKONG_LAIWANG).ToString())
+            if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.HK_IDCARD).ToString())
             {
                 // Example: an 8 character pass number is rejected, and so is a 19 character one.
                 if (txtZJHM_NEW.Text.Trim().Length < 9 || txtZJHM_NEW.Text.Trim().Length > 18)
@@ -265,7 +265,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
             bool isHongKongPass = false;
             if (cboZJLX_NEW.SelectedIndex > -1)
             {
-                if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.HONGKONG_LAIWANG).ToString())
+                if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.HK_IDCARD).ToString())
                 {
                     isHongKongPass = true;
                     if (txtIdCard.Text.Trim().Length != 12)
@@ -278,11 +278,11 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                 }
             }
 
-            // The 18 character rule for txtIdCard skips three document types: HONGKONG_LAIWANG,
-            // FOREIGNER and GANGAOTONGXINGZHEN.
-            if (!isHongKongPass && cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.FOREIGNER).ToString())
+            // The 18 character rule for txtIdCard skips three document types: HK_IDCARD,
+            // PASSAPORTE and MACAO_IDCARD.
+            if (!isHongKongPass && cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.PASSAPORTE).ToString())
             {
-                if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.GANGAOTONGXINGZHEN).ToString() && txtIdCard.Text.Trim().Length != 18)
+                if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.MACAO_IDCARD).ToString() && txtIdCard.Text.Trim().Length != 18)
                 {
                     MessageBox.Show(this, "公民身份号码为18位，请重新录入证件号码！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     tabControl1.SelectedTab = tabPageBasicInfo;
@@ -293,14 +293,14 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
 
             if (cboZJLX_NEW.SelectedIndex > -1)
             {
-                // GANGAOTONGXINGZHEN, TAIWANTONGBAO and HONGKONG_LAIWANG skip VerifyIdCardNo
+                // MACAO_IDCARD, TAIWAN_IDCARD and HK_IDCARD skip VerifyIdCardNo
                 // entirely. Every other non-foreigner type is checked, and sx receives a value
                 // from that call.
-                if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.GANGAOTONGXINGZHEN).ToString() &&
-                    cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.TAIWANTONGBAO).ToString() &&
-                    cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.HONGKONG_LAIWANG).ToString())
+                if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.MACAO_IDCARD).ToString() &&
+                    cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.TAIWAN_IDCARD).ToString() &&
+                    cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.HK_IDCARD).ToString())
                 {
-                    if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.FOREIGNER).ToString())
+                    if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.PASSAPORTE).ToString())
                     {
                         bool ifValid = DataVerify.VerifyIdCardNo(txtIdCard.Text.Trim(), out sx, out strMsg);
                         if (!ifValid)
@@ -312,7 +312,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                         }
                     }
                     //判断外国人所持证件号码是否为以9开头的18位号码
-                    if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.FOREIGNER).ToString() && txtIdCard.Text.Trim().IndexOf("9") == 0 && txtIdCard.Text.Trim().Length == 18)
+                    if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.PASSAPORTE).ToString() && txtIdCard.Text.Trim().IndexOf("9") == 0 && txtIdCard.Text.Trim().Length == 18)
                     {
                         bool ifValid = DataVerify.VerifyIdCardNo(txtIdCard.Text.Trim(), out sx, out strMsg);
                         if (!ifValid)
@@ -370,8 +370,8 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
             if (cboZJLX_NEW.SelectedIndex != -1)
             {
                 // The foreign card number and foreign card type are required for
-                // GANGAOTONGXINGZHEN and FOREIGNER documents.
-                if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.GANGAOTONGXINGZHEN).ToString() || cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.FOREIGNER).ToString())
+                // MACAO_IDCARD and PASSAPORTE documents.
+                if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.MACAO_IDCARD).ToString() || cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.PASSAPORTE).ToString())
                 {
                     if (string.IsNullOrEmpty(txtForeignerCardNo.Text.Trim()))
                     {
@@ -388,16 +388,16 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                         return false;
                     }
                     // Enum.Parse throws if the selected value is not a PSN_ZJLX_FOREIGNER name or
-                    // number. EXIT_ENTRY and HUZHAO cards do not need a residence permit number.
+                    // number. JYZ and QTJYZ cards do not need a residence permit number.
                     switch ((PSN_ZJLX_FOREIGNER)Enum.Parse(typeof(PSN_ZJLX_FOREIGNER), cboForeignerCardType.SelectedValue.ToString()))
                     {
-                        case PSN_ZJLX_FOREIGNER.EXIT_ENTRY:
-                        case PSN_ZJLX_FOREIGNER.HUZHAO:
+                        case PSN_ZJLX_FOREIGNER.JYZ:
+                        case PSN_ZJLX_FOREIGNER.QTJYZ:
                             break;
-                        case PSN_ZJLX_FOREIGNER.RESIDENCE:
-                        case PSN_ZJLX_FOREIGNER.FORMER_RESIDENCE:
-                        case PSN_ZJLX_FOREIGNER.PERMANENT_RESIDENCE:
-                        case PSN_ZJLX_FOREIGNER.FORMER_PERMANENT_RESIDENCE:
+                        case PSN_ZJLX_FOREIGNER.ZJZ:
+                        case PSN_ZJLX_FOREIGNER.YJJLZ:
+                        case PSN_ZJLX_FOREIGNER.CZJZZ:
+                        case PSN_ZJLX_FOREIGNER.GZJZZ:
                             // The four residence permit kinds also require txtForeignerResideNo.
                             // On failure, focus moves to txtForeignerCardNo rather than to the
                             // empty box.
@@ -559,9 +559,9 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
             {
                 if (cboZJLX_NEW.SelectedIndex >= 0)
                 {
-                    // Under Zjrc, HONGKONG_LAIWANG and GANGAOTONGXINGZHEN require residence type
+                    // Under Zjrc, HK_IDCARD and MACAO_IDCARD require residence type
                     // "3". All other document types require "1" unless the category is free work.
-                    if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.HONGKONG_LAIWANG).ToString() || cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.GANGAOTONGXINGZHEN).ToString())
+                    if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.HK_IDCARD).ToString() || cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.MACAO_IDCARD).ToString())
                     {
                         if (cboResidentType.SelectedValue.ToString() != "3")
                         {
@@ -573,9 +573,9 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                         }
                     }
                     //中介单位非“本市自由职业人员”人员，户口性质只能选择“城镇（非农业户口）”
-                    if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.HONGKONG_LAIWANG).ToString())
+                    if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.HK_IDCARD).ToString())
                     {
-                        if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.GANGAOTONGXINGZHEN).ToString())
+                        if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.MACAO_IDCARD).ToString())
                         {
                             if (!BusinessLogic.IsFreeWork(sFeeType) && cboResidentType.SelectedValue.ToString() != "1")
                             {

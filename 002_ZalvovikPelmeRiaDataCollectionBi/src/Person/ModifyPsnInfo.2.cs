@@ -4,12 +4,8 @@ using System.Data;
 using System.Windows.Forms;
 using C1.Win.C1Input;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
-using Zalvovik.PelmeRia.DataCollection.ClientCommon.ControlComponent.Base;
-using Zalvovik.PelmeRia.DataCollection.ClientCommon.ControlComponent.UserDefined;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon;
-using Zalvovik.PelmeRia.DataCollection.ClientCommon.Report;
 using Zalvovik.PelmeRia.DataCollection.Common;
-using Zalvovik.PelmeRia.DataCollection.BizReport;
 namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
 {
     public partial class ModifyPsnInfo : Form
@@ -30,7 +26,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
             }
             // The 20-character limit is applied to the untrimmed text, so surrounding spaces count
             // toward it. The minimum-length and digit checks use the trimmed text.
-            if (DataVerify.StringLengthVerify(txtTel.Text, 20) == Result.Length)
+            if (DataVerify.StringLengthVerify(txtTel.Text, 20) == 1)
             {
                 MessageBox.Show(this, "参保人联系电话长度超长，最大长度为20位！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 

@@ -8,12 +8,9 @@ using C1.Win.C1Input;
 using C1.Win.C1Report;
 using Zalvovik.PelmeRia.DataCollection.Common;
 using Zalvovik.PelmeRia.DataCollection.Facade;
-using Zalvovik.PelmeRia.DataCollection.Common.HttpProxyClass;
 using Zalvovik.PelmeRia.DataCollection.Common.Data;
-using Zalvovik.PelmeRia.DataCollection.Common.NetPoolEx;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon;
-using Zalvovik.PelmeRia.DataCollection.Common.ResourcesClass;
 using Zalvovik.PelmeRia.DataCollection.TreeViewComboBox;
 
 namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
@@ -290,9 +287,9 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                 {
                     // With the listed document types (HTBC, UWPsnID2, NewForeignerCard) residence
                     // is forced to 3; any other document type forces 1.
-                    if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.HTBC).ToString() &&//无证件人员(IDCARD=98TEMPID,IDCAR=9999999...)转为医保人员
-                        cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.UWPsnID2).ToString() &&
-                        cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.NewForeignerCard).ToString())
+                    if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.OTHER).ToString() &&//无证件人员(IDCARD=98TEMPID,IDCAR=9999999...)转为医保人员
+                        cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.OTHER).ToString() &&
+                        cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.PASSAPORTE).ToString())
                     {
                         this.cboResidentType.SelectedValue = "1";
                         this.cboResidentType.Enabled = false;
@@ -508,9 +505,9 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                     cboCountry_NEW.SelectedValue = "CHN";
                     cboCountry_NEW.Enabled = false;
                 }
-                else if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.UWPsnID2).ToString()
-                    || cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.UWPsnID3).ToString()
-                    || cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.NewForeignerCard).ToString()
+                else if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.OTHER).ToString()
+                    || cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.OTHER).ToString()
+                    || cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.PASSAPORTE).ToString()
                     )
                 {
                     dvCountry.RowFilter = "  CODE NOT IN('HKG','MAC','TWN','CHN')";
@@ -543,7 +540,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
 
                     cboMedPsnType.Enabled = false;                    
                     cboNation.Enabled = false;
-                    if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.UWPsnID2).ToString() || cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.UWPsnID3).ToString())//无证件人员(IDCARD=98TEMPID,IDCAR=9999999...)转为医保人员
+                    if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.OTHER).ToString() || cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.OTHER).ToString())//无证件人员(IDCARD=98TEMPID,IDCAR=9999999...)转为医保人员
                     {
                         // Shortens an existing number to the new 14-character limit, because
                         // MaxLength alone does not trim text already entered. For example, a
@@ -555,12 +552,12 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                         txtZJHM_NEW.MaxLength = 14;
                         
                     }
-                    else if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.NewForeignerCard).ToString())
+                    else if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.PASSAPORTE).ToString())
                     {
                         txtZJHM_NEW.MaxLength = 18;
                     }
                 }
-                else if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.HTBC).ToString())
+                else if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.OTHER).ToString())
                 {
                     dvCountry.RowFilter = "  CODE IN('HKG','MAC','TWN')";
                     cboCountry_NEW.DataSource = dvCountry.ToTable().DefaultView;
@@ -584,7 +581,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                     txtIdCard.ReadOnly = true;
                     txtZJHM_NEW.MaxLength = 20;
                 }
-                else if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.ForeignersResidentPermit).ToString())
+                else if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.PASSAPORTE).ToString())
                 {
                     cboFeePsnType.Enabled = true;
                     cboMedPsnType.Enabled = true;
@@ -647,11 +644,11 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
             // For these document types the ID card field is derived rather than typed, so it is
             // made read-only.
             if (cboZJLX_NEW.SelectedValue != null && 
-                (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt64(PSN_ZJLX.IDCard).ToString() ||
-                cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt64(PSN_ZJLX.HouseHoldRegister).ToString() ||
-                cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt64(PSN_ZJLX.UWPsnID2).ToString() || 
-                cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt64(PSN_ZJLX.ForeignersResidentPermit).ToString() ||
-                cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt64(PSN_ZJLX.NewForeignerCard).ToString()))
+                (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt64(PSN_ZJLX.IDCARD).ToString() ||
+                cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt64(PSN_ZJLX.TEMP_IDCARD).ToString() ||
+                cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt64(PSN_ZJLX.OTHER).ToString() || 
+                cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt64(PSN_ZJLX.PASSAPORTE).ToString() ||
+                cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt64(PSN_ZJLX.PASSAPORTE).ToString()))
             {
                 this.txtIdCard.ReadOnly = true;
             }

@@ -50,8 +50,8 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                 string strOutPutMessage;
                 // 身份证 is converted with ToInt32 and 港澳台居住证 with ToInt64. Both produce the same
                 // decimal text, so the comparison with SelectedValue.ToString() still works.
-                if (this.cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.身份证).ToString() ||
-                    this.cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt64(PSN_ZJLX.港澳台居住证).ToString())
+                if (this.cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.IDCARD).ToString() ||
+                    this.cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt64(PSN_ZJLX.HKMACAOTAIWAN).ToString())
                 {
                     // For these two types only exactly 18 characters are accepted. A wrong length
                     // clears the number, the generated id, sex and birth date, and returns before
@@ -83,7 +83,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                             // CheckSpecialNoneEmployeeByAgeAndSex treats 0 the same as 2 (female).
                             // In the example, digit 3 gives 1.
                             iSex = Convert.ToInt32(sPsnIdCardNo.Substring(16, 1)) % 2;
-                            DataVerify.DateVerify(sBirthday, enumDateType.ENUM_DATE_BIRTHDAY);
+                            DataVerify.DateVerify(sBirthday, enumDateType.day);
                             this.txtBirth.Value = sBirthday;
                             this.iAge = Global.GetAge(sBirthday, sToday);
                             this.txtZJHM_NEW.Text = sPsnIdCardNo.ToUpper();
@@ -102,7 +102,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                     }
                 }// 证件类型应该是二代身份证
                 else if (this.cboZJLX_NEW.SelectedValue.ToString()
-                    == Convert.ToInt32(PSN_ZJLX.境外永久居留证).ToString())
+                    == Convert.ToInt32(PSN_ZJLX.PASSAPORTE).ToString())
                 {
                     #region 二代居住证
                     // A foreign permanent-residence number may be shorter than 18. Only a full
@@ -126,7 +126,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                             sBirthday = sBirthday + "-" + sPsnIdCardNo.Substring(10, 2);
                             sBirthday = sBirthday + "-" + sPsnIdCardNo.Substring(12, 2);
                             iSex = Convert.ToInt32(sPsnIdCardNo.Substring(16, 1)) % 2;
-                            DataVerify.DateVerify(sBirthday, enumDateType.ENUM_DATE_BIRTHDAY);
+                            DataVerify.DateVerify(sBirthday, enumDateType.day);
                             this.txtBirth.Value = sBirthday;
                             this.iAge = Global.GetAge(sBirthday, sToday);
                             this.txtZJHM_NEW.Text = sPsnIdCardNo.ToUpper();
@@ -178,7 +178,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                 #region 港澳台设置国家地区
                 if (this.cboZJLX_NEW.SelectedIndex > -1 && !string.IsNullOrEmpty(txtZJHM_NEW.Text.Trim()))
                 {
-                    if (this.cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.港澳台居住证).ToString())
+                    if (this.cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.HKMACAOTAIWAN).ToString())
                     {
                         this.cboCountry_NEW.Enabled = true;
                         // Substring(0, 6) needs at least 6 characters. For this type, shorter
@@ -373,8 +373,8 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
             // For household-register and permanent-residence documents, sex is entered by hand and
             // not fully derived, so the user is asked to confirm it. Answering No only moves focus
             // back.
-            if (this.cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.户口簿).ToString() ||
-               this.cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.境外永久居留证).ToString())
+            if (this.cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.TEMP_IDCARD).ToString() ||
+               this.cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.PASSAPORTE).ToString())
             {
                 if (System.Windows.Forms.MessageBox.Show("确认该人员性别为" + this.cboSex.Text.Trim()
                     + "吗？", "提示", System.Windows.Forms.MessageBoxButtons.YesNo,
@@ -395,8 +395,8 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                 return;
             }
 
-            if (this.cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.户口簿).ToString() ||
-                this.cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.境外永久居留证).ToString())
+            if (this.cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.TEMP_IDCARD).ToString() ||
+                this.cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.PASSAPORTE).ToString())
             {
                 if (System.Windows.Forms.MessageBox.Show("确认该人员出生日期为" + this.txtBirth.Text.Trim()
                      + "吗？", "提示", System.Windows.Forms.MessageBoxButtons.YesNo,
@@ -420,10 +420,10 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                 // Only number-based types whose number encodes birth date and sex are parsed here.
                 // Passports, travel permits, household registers and permanent-residence cards are
                 // skipped.
-                if (this.cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.港澳台通行证).ToString() &&
-                        this.cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.户口簿).ToString() &&
-                        this.cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.外国人护照).ToString() &&
-                        this.cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.境外永久居留证).ToString())
+                if (this.cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.MACAO_IDCARD).ToString() &&
+                        this.cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.TEMP_IDCARD).ToString() &&
+                        this.cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.EXPATRIATE).ToString() &&
+                        this.cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.PASSAPORTE).ToString())
                 {
                     string sPsnIdCardNo = "";
                     string strOutPutMessage = "";
@@ -435,7 +435,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                         // Unlike the Leave handler, iAge is not recalculated here. The
                         // special-person filter therefore uses whatever age was last computed,
                         // unless setting txtBirth.Value triggers AgeAndSex_ValueChanged.
-                        DataVerify.DateVerify(sBirthday, enumDateType.ENUM_DATE_BIRTHDAY);
+                        DataVerify.DateVerify(sBirthday, enumDateType.day);
                         this.txtBirth.Value = sBirthday;
                         this.txtIdCard.Text = sPsnIdCardNo.ToUpper();
 
@@ -470,10 +470,10 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                     // A residence number is required only for the mainland, Hong Kong, Taiwan and
                     // Macau options. For every other option it is cleared and locked, so a stale
                     // number is not kept.
-                    case PSN_ZJLX_FOREIGNER.中国内地:
-                    case PSN_ZJLX_FOREIGNER.中国香港:
-                    case PSN_ZJLX_FOREIGNER.中国台湾:
-                    case PSN_ZJLX_FOREIGNER.中国澳门:
+                    case PSN_ZJLX_FOREIGNER.ZJZ:
+                    case PSN_ZJLX_FOREIGNER.CZJZZ:
+                    case PSN_ZJLX_FOREIGNER.YJJLZ:
+                    case PSN_ZJLX_FOREIGNER.GZJZZ:
                         this.lblForeignerResideNo.ForeColor = CommandInfo.LABEL_FORE_COLOR_MUST_INPUT;
                         this.txtForeignerResideNo.ReadOnly = false;
                         break;

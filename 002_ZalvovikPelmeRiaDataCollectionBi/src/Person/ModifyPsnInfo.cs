@@ -196,7 +196,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
             // SelectedIndex is tested first, so SelectedValue is read only when a type is chosen.
             // For the 港澳 pass the 12-character length is enforced on txtIdCard only while that box
             // is enabled. Focus still goes to txtZJHM_NEW.
-            if (cboZJLX_NEW.SelectedIndex > -1 && cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.港澳居民来往内地通行证).ToString())
+            if (cboZJLX_NEW.SelectedIndex > -1 && cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.HK_IDCARD).ToString())
             {
                 if (txtIdCard.Text.Trim().Length != 12 && txtIdCard.Enabled == true)
                 {
@@ -208,9 +208,9 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
             }
             else if (txtIdCard.Text.Trim().Length != 18)
             {
-                if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.海外华侨).ToString())
+                if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.EXPATRIATE).ToString())
                 {
-                    if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.其他证件).ToString())
+                    if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.OTHER).ToString())
                     {
                         MessageBox.Show(this, "公民身份号码为18位，请重新录入！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         tabControl1.SelectedTab = tabPageBasicInfo;
@@ -224,13 +224,13 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
             // four carry numbers of a different shape.
             if (cboZJLX_NEW.SelectedIndex >= 0)
             {
-                if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.海外华侨).ToString())
+                if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.EXPATRIATE).ToString())
                 {
-                    if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.外国人永久居留证).ToString())
+                    if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.PASSAPORTE).ToString())
                     {
-                        if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.港澳居民来往内地通行证).ToString())
+                        if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.HK_IDCARD).ToString())
                         {
-                            if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.其他证件).ToString())
+                            if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.OTHER).ToString())
                             {
                                 if (!DataVerify.VerifyIdCardNo(txtIdCard.Text.Trim(), out strCheckInfo, out PerrorMessage))
                                 {
@@ -247,7 +247,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                 }
                 // 其他证件 is exempt above, but an 18-character number that starts with "9" is still
                 // run through the full ID-number check.
-                if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.其他证件).ToString() && txtIdCard.Text.Trim().IndexOf("9") == 0 && txtIdCard.Text.Trim().Length == 18)
+                if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.OTHER).ToString() && txtIdCard.Text.Trim().IndexOf("9") == 0 && txtIdCard.Text.Trim().Length == 18)
                 {
                     if (!DataVerify.VerifyIdCardNo(txtIdCard.Text.Trim(), out strCheckInfo, out PerrorMessage))
                     {
@@ -318,8 +318,8 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                 #region 证件类型为外国人
                 // 海外华侨 and 其他证件 both count as foreign documents here. A foreign card number and a
                 // foreign card type are then required.
-                if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.海外华侨).ToString() ||
-                    cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.其他证件).ToString())
+                if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.EXPATRIATE).ToString() ||
+                    cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.OTHER).ToString())
                 {
                     if (string.IsNullOrEmpty(txtForeignerCardNo.Text.Trim()))
                     {
@@ -339,10 +339,10 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                     // PSN_ZJLX_FOREIGNER. Any other value throws instead of failing validation.
                     switch ((PSN_ZJLX_FOREIGNER)Enum.Parse(typeof(PSN_ZJLX_FOREIGNER), cboForeignerCardType.SelectedValue.ToString()))
                     {
-                        case PSN_ZJLX_FOREIGNER.外国人永久居留证://外国人永久居留证
-                        case PSN_ZJLX_FOREIGNER.外国人工作许可证://外国人工作许可证
-                        case PSN_ZJLX_FOREIGNER.外国人专家证://外国人专家证
-                        case PSN_ZJLX_FOREIGNER.外国人就业证://外国人就业证（劳动许可证）
+                        case PSN_ZJLX_FOREIGNER.CZJZZ://外国人永久居留证
+                        case PSN_ZJLX_FOREIGNER.YJJLZ://外国人工作许可证
+                        case PSN_ZJLX_FOREIGNER.ZJZ://外国人专家证
+                        case PSN_ZJLX_FOREIGNER.GZJZZ://外国人就业证（劳动许可证）
                             // These four card kinds also need a residence permit number.
                             if (string.IsNullOrEmpty(txtForeignerResideNo.Text.Trim()))
                             {
@@ -354,8 +354,8 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                             break;
                         // The paperless kinds need no residence number. A value outside every case
                         // also falls through with no further check.
-                        case PSN_ZJLX_FOREIGNER.外国人无纸化签发证件://外国人无纸化签发证件
-                        case PSN_ZJLX_FOREIGNER.前往无纸化签发地://前往无纸化签发地（外国人无纸化签发地）
+                        case PSN_ZJLX_FOREIGNER.JYZ://外国人无纸化签发证件
+                        case PSN_ZJLX_FOREIGNER.QTJYZ://前往无纸化签发地（外国人无纸化签发地）
                             break;
                     }
                 } 
@@ -365,7 +365,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                 // Runs only while the number box is editable.
                 if (!txtZJHM_NEW.ReadOnly && txtZJHM_NEW.Enabled == true && cboZJLX_NEW.SelectedIndex > -1)
                 {
-                    if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.台湾居民居住证).ToString())
+                    if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.HKMACAOTAIWAN).ToString())
                     {
                         // The prefix is taken from txtIdCard, which must hold at least six
                         // characters for Substring to succeed, while focus is sent to txtZJHM_NEW.
@@ -413,7 +413,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
             {
                 // For 海外华侨 the nation must be the item whose value is "98", as the message shows.
                 // cboNation was confirmed non-empty just above.
-                if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.海外华侨).ToString()
+                if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.EXPATRIATE).ToString()
                     && cboNation.SelectedValue.ToString() != "98")
                 {
                     MessageBox.Show(this, "外籍人员的民族只能选择“其他族”！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -512,9 +512,9 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                 // unless the person is a free worker.
                 if (cboZJLX_NEW.SelectedIndex >= 0)
                 {
-                    if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.港澳居民来往内地通行证).ToString()
-                        || cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.海外华侨).ToString()
-                        || cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.其他证件).ToString())
+                    if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.HK_IDCARD).ToString()
+                        || cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.EXPATRIATE).ToString()
+                        || cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.OTHER).ToString())
                     {
                         if (cboResidentType.SelectedValue.ToString() != "3")
                         {
@@ -525,9 +525,9 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                             return false;
                         }
                     }
-                    if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.港澳居民来往内地通行证).ToString())
+                    if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.HK_IDCARD).ToString())
                     {
-                        if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.海外华侨).ToString())
+                        if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.EXPATRIATE).ToString())
                         {
                             if (!BusinessLogic.IsFreeWork(strPersonTypeSelected))
                             {
@@ -982,9 +982,9 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                 // Foreign and 港澳 documents require a nationality. The nationality rules near the
                 // top of the method are skipped while the country is empty, so they depend on
                 // this.
-                if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.海外华侨).ToString() ||
-                    cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.其他证件).ToString() ||
-                    cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.港澳居民来往内地通行证).ToString())
+                if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.EXPATRIATE).ToString() ||
+                    cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.OTHER).ToString() ||
+                    cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.HK_IDCARD).ToString())
                 {
                     if (cboCountry_NEW.SelectedIndex < 0)
                     {
@@ -1002,10 +1002,10 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                 {
                     #region 外籍人员缴费类型
                     // Fee type "34" is reserved for foreign documents: 海外华侨, 其他证件 and 外国人永久居留证.
-                    if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.海外华侨).ToString() &&
-                        cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.其他证件).ToString())
+                    if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.EXPATRIATE).ToString() &&
+                        cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.OTHER).ToString())
                     {
-                        if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.外国人永久居留证).ToString())
+                        if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.PASSAPORTE).ToString())
                         {
                             if (strPersonTypeSelected == "34")
                             {
@@ -1022,9 +1022,9 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                     // person is retired.
                     if (AppVersionInfo.IsPtdw())
                     {
-                        if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.海外华侨).ToString() ||
-                        cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.外国人永久居留证).ToString() ||
-                        cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.其他证件).ToString())
+                        if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.EXPATRIATE).ToString() ||
+                        cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.PASSAPORTE).ToString() ||
+                        cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.OTHER).ToString())
                         {
                             if (strPersonTypeSelected != "34" && !BusinessLogic.IsRetired(strPersonTypeSelected))
                             {
@@ -1039,9 +1039,9 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                     #region 证件类型为港澳台人员在内地通行证
                     // IsOtherArea fee types are allowed only with the 港澳 pass or the 台湾 residence
                     // permit.
-                    if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.港澳居民来往内地通行证).ToString())
+                    if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.HK_IDCARD).ToString())
                     {
-                        if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.台湾居民居住证).ToString()) 
+                        if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.HKMACAOTAIWAN).ToString()) 
                         {
                             if (BusinessLogic.IsOtherArea(strPersonTypeSelected))
                             {
@@ -1056,12 +1056,12 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
 
                     if (AppVersionInfo.IsPtdw())
                     {
-                        if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.港澳居民来往内地通行证).ToString())
+                        if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.HK_IDCARD).ToString())
                         {
 
                             // This test is always true inside the enclosing 港澳 branch. In PTDW, a
                             // 港澳 pass therefore needs an IsOtherArea or retired fee type.
-                            if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.台湾居民居住证).ToString() )
+                            if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.HKMACAOTAIWAN).ToString() )
                             {
                                 if (!BusinessLogic.IsOtherArea(strPersonTypeSelected) &&
                                 !BusinessLogic.IsRetired(strPersonTypeSelected))
@@ -1078,13 +1078,13 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                 }
                 #region 证件号码长度
                 // Each of these types caps the number at 18 characters and sets no minimum.
-                if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.护照).ToString() ||
-                    cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.境外中国血统的外籍人员).ToString() ||
-                    cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.外国人工作许可证).ToString() ||
-                    cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.外国人入出境证).ToString() ||
-                    cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.港澳来往台湾通行证).ToString() ||
-                    cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.港澳往来台湾通行证).ToString() ||
-                    cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.政策性对接待业人员子女).ToString())
+                if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.EXPATRIATE).ToString() ||
+                    cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.EXPATRIATE).ToString() ||
+                    cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.OTHER).ToString() ||
+                    cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.OTHER).ToString() ||
+                    cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.TAIWAN_IDCARD).ToString() ||
+                    cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.TAIWAN_IDCARD).ToString() ||
+                    cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.OTHER).ToString())
                 {
                     if (txtZJHM_NEW.Text.Trim().Length > 18)
                     {
@@ -1099,9 +1099,9 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                 // need type "1"; other builds skip the rule.
                 if (cboPSNDELEFEETYPE.SelectedValue != null)
                 {
-                    if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.海外华侨).ToString() ||
-                        cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.外国人永久居留证).ToString() ||
-                        cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.港澳居民来往内地通行证).ToString())
+                    if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.EXPATRIATE).ToString() ||
+                        cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.PASSAPORTE).ToString() ||
+                        cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.HK_IDCARD).ToString())
                     {
                         if (cboPSNDELEFEETYPE.SelectedValue.ToString() != "1")
                         {
@@ -1117,7 +1117,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                     }
                 }
                 #region 证件类型为港澳台人员在内地通行证
-                if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.港澳居民来往内地通行证).ToString())
+                if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.HK_IDCARD).ToString())
                 {
                     // The 港澳 pass number in txtZJHM_NEW must be 9 to 18 characters. This is
                     // separate from the 12-character rule applied to txtIdCard earlier.

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using Zalvovik.PelmeRia.DataCollection.BizForm.Common;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
 using Zalvovik.PelmeRia.DataCollection.Facade;
@@ -913,7 +912,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
             //验证身份证号码合法性
             if (!DataVerify.IsForeignIdCard(this.txtIDCard.Text.Trim()))
             {
-                if (!DataVerify.VerifyIdCardNo(this.txtIDCard.Text.Trim(), ref sBack, ref sErrorMessage))
+                if (!DataVerify.VerifyIdCardNo(this.txtIDCard.Text.Trim(), out sBack, out sErrorMessage))
                 {
                     MessageBox.Show(this, sErrorMessage, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     ControlCommon.SelectAllText(this.txtIDCard);
@@ -946,7 +945,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                     // The person type comes from the medical personnel type and the birth date. It
                     // sets both the personnel code and the hospital limit. Any other value leaves
                     // both as they were from the previous query.
-                    string sType = EnumHelper.GetEnumValueToString(Global.GetPsnTypeByAgeAndMed(dsResult.Tables[0].Rows[0]["MEDPSNTYPE"].ToString(), DataConvert.GetDisplayDatetimeEx(dsResult.Tables[0].Rows[0]["birth"].ToString())));
+                    string sType = EnumHelper.GetEnumValueToString(Common.Global.GetPsnTypeByAgeAndMed(dsResult.Tables[0].Rows[0]["MEDPSNTYPE"].ToString(), DataConvert.GetDisplayDatetimeEx(dsResult.Tables[0].Rows[0]["birth"].ToString())));
                     if (sType == "3")
                     {
                         nSRet = 3;
@@ -1304,7 +1303,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
         {
             ControlCommon.ClearC1FlexGrid(grdPsnInfo);
             //本地定点医疗机构
-            DataSet dsHospital = commonFacade.GetAppointedHospitals(ItemStatus.Valid);
+            DataSet dsHospital = commonFacade.GetAppointedHospitals(ItemStatus.AvailableItems.ToString());
             dvHosp.Table = dsHospital.Tables[0];
             this.cboHosp.DataSource = dvHosp;
             this.cboHosp.DisplayMember = "NAME";
@@ -1312,7 +1311,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
             FillcboYuanWai();
 
             //京津冀结算医院
-            DataSet dsJJJHospital = commonFacade.GetJJJAppointedHospitals(ItemStatus.None);
+            DataSet dsJJJHospital = commonFacade.GetJJJAppointedHospitals(ItemStatus.AllItems);
             dvJJJHosp.Table = dsJJJHospital.Tables[0];
             //京津冀结算医院
             this.cboJJJHosp1.DataSource = dvJJJHosp.ToTable();

@@ -2,12 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Zalvovik.PelmeRia.DataCollection.Common;
-using Zalvovik.PelmeRia.DataCollection.ClientCommon.DataCache;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon;
-using Zalvovik.PelmeRia.DataCollection.ClientCommon.PublicControl.ImpObjAndEnum;
-using Zalvovik.PelmeRia.DataCollection.Facade.ClassMap.Infrastructure;
-using Zalvovik.PelmeRia.DataCollection.Facade.BizLogic.BLL;
-using Zalvovik.PelmeRia.DataCollection.Facade.Domain;
 using System.Collections.Generic;
 using C1.Win.C1FlexGrid;
 
@@ -33,16 +28,16 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Preregistration
                 SSTypeEnum ssTypeEnum = ((SSTypeEnum)(Enum.Parse(typeof(SSTypeEnum), ssTypeCode)));
                 switch (ssTypeEnum)
                 {
-                    case SSTypeEnum.yilbx://医疗
+                    case SSTypeEnum.YiLiao://医疗
                         this.chboMedical.Checked = true;
                         break;
-                    case SSTypeEnum.yanglbx://养老
+                    case SSTypeEnum.YangLao://养老
                         this.chboEndowment.Checked = true;
                         break;
-                    case SSTypeEnum.gsbx://工伤
+                    case SSTypeEnum.GongShang://工伤
                         this.chboCompo.Checked = true;
                         break;
-                    case SSTypeEnum.shiyebx://失业
+                    case SSTypeEnum.ShiYe://失业
                         this.chboUnemployment.Checked = true;
                         break;
                     default:
@@ -71,22 +66,22 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Preregistration
 
             if (this.chboEndowment.Checked)
             {
-                allSSTypeCode.Add(EnumHelper.GetEnumValueToString(SSTypeEnum.yanglbx));
+                allSSTypeCode.Add(EnumHelper.GetEnumValueToString(SSTypeEnum.YangLao));
             }
 
             if (this.chboMedical.Checked)
             {
-                allSSTypeCode.Add(EnumHelper.GetEnumValueToString(SSTypeEnum.yilbx));
+                allSSTypeCode.Add(EnumHelper.GetEnumValueToString(SSTypeEnum.YiLiao));
             }
 
             if (this.chboUnemployment.Checked)
             {
-                allSSTypeCode.Add(EnumHelper.GetEnumValueToString(SSTypeEnum.shiyebx));
+                allSSTypeCode.Add(EnumHelper.GetEnumValueToString(SSTypeEnum.ShiYe));
             }
 
             if (this.chboCompo.Checked)
             {
-                allSSTypeCode.Add(EnumHelper.GetEnumValueToString(SSTypeEnum.gsbx));
+                allSSTypeCode.Add(EnumHelper.GetEnumValueToString(SSTypeEnum.GongShang));
             }
             // Sorting makes the string independent of the order the boxes are tested in, so the
             // same ticks always give the same string and can be compared or stored consistently.

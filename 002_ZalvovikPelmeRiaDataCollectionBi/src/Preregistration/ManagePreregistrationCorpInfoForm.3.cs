@@ -4,10 +4,7 @@ using C1.Win.C1Input;
 using C1.Win.C1List;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
-using Zalvovik.PelmeRia.DataCollection.ClientCommon.Service;
-using Zalvovik.PelmeRia.DataCollection.ClientCommon.Util;
 using Zalvovik.PelmeRia.DataCollection.Common;
-using Zalvovik.PelmeRia.DataCollection.Entity;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon;
 
 namespace Zalvovik.PelmeRia.DataCollection.BizForm.Preregistration
@@ -90,7 +87,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Preregistration
             {
                 // The range and format check runs before Convert.ToDateTime, so the conversion
                 // only receives text that has already passed the check.
-                if (!DataVerify.VerifyInputDate(txtIncoLicenceDate.Text, "1900-01-01", "3000-01-01", enumDateType.DateOnly, out sMessage))
+                if (!DataVerify.VerifyInputDate(txtIncoLicenceDate.Text, "1900-01-01", "3000-01-01", enumDateType.day, out sMessage))
                 {
                     errMsg = "输入的“工商登记发照日期”不正确，" + sMessage + ",请重新输入。";
                     ShowMessage(txtIncoLicenceDate, errMsg);
@@ -116,7 +113,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Preregistration
             //批准成立日期
             if (!txtApproveDate.ValueIsDbNull || !string.IsNullOrEmpty(txtApproveDate.Text.Trim()))
             {
-                if (!DataVerify.VerifyInputDate(txtApproveDate.Text, "1900-01-01", "3000-01-01", enumDateType.DateOnly, out sMessage))
+                if (!DataVerify.VerifyInputDate(txtApproveDate.Text, "1900-01-01", "3000-01-01", enumDateType.day, out sMessage))
                 {
                     errMsg = "输入的“批准日期”不正确，" + sMessage + ",请重新输入。";
                     ShowMessage(txtApproveDate, errMsg);
@@ -135,7 +132,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Preregistration
             if (txtDelegateIDNo.Text.Trim().Length > 0)
             {
                 //法定代表人或负责人证件身份证
-                if (cboDelegateZJLX.SelectedValue.ToString() == EnumHelper.GetEnumValueToString(PSN_ZJLX.IdCard))
+                if (cboDelegateZJLX.SelectedValue.ToString() == EnumHelper.GetEnumValueToString(PSN_ZJLX.IDCARD))
                 {
                     if (!DataVerify.VerifyIdCardNo(txtDelegateIDNo.Text, out sRetIDCard, out sMessage))
                     {
@@ -168,7 +165,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Preregistration
                 return false;
             }
             //单位基本信息-单位电话
-            if (!DataVerify.VerifyTelephone(txtCorpTel.Text.Trim(), ref errMsg))
+            if (!DataVerify.VerifyTelephone(txtCorpTel.Text.Trim(), out errMsg))
             {
                 errMsg = string.Format("“单位电话”{0}", errMsg);
                 ShowMessage(txtCorpTel, errMsg);
@@ -199,14 +196,14 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Preregistration
                 }
             }
             //法定代表人或负责人手机
-            if (!DataVerify.VerifyCellPhoneNo(txtDelegateCellphone.Text, ref errMsg))
+            if (!DataVerify.VerifyCellPhoneNo(txtDelegateCellphone.Text, out errMsg))
             {
                 errMsg = "“法定代表人或负责人手机”" + errMsg;
                 ShowMessage(txtDelegateCellphone, errMsg);
                 return false;
             }
             //单位经办人(缴费业务)电话
-            if (!DataVerify.VerifyTelephone(txtFeeManagerTel.Text.Trim(), ref errMsg))
+            if (!DataVerify.VerifyTelephone(txtFeeManagerTel.Text.Trim(), out errMsg))
             {
                 errMsg = string.Format("“单位经办人（缴费业务）电话”{0}", errMsg);
                 ShowMessage(txtFeeManagerTel, errMsg);
@@ -214,7 +211,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Preregistration
             }
             //单位经办人(缴费业务)手机
             if (!string.IsNullOrEmpty(txtFeeManagerCellphone.Text.Trim()) &&
-                  !DataVerify.VerifyCellPhoneNo(txtFeeManagerCellphone.Text, ref errMsg))
+                  !DataVerify.VerifyCellPhoneNo(txtFeeManagerCellphone.Text, out errMsg))
             {
                 errMsg = "“单位经办人（缴费业务）手机”" + errMsg;
                 ShowMessage(txtFeeManagerCellphone, errMsg);
@@ -304,7 +301,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Preregistration
             }
 
             //座机号码
-            if (!DataVerify.VerifyTelephone(txtDelegateTel.Text.Trim(), ref errMsg))
+            if (!DataVerify.VerifyTelephone(txtDelegateTel.Text.Trim(), out errMsg))
             {
                 errMsg = string.Format("“法定代表人或负责人电话”{0}", errMsg);
                 ShowMessage(txtDelegateTel, errMsg);
@@ -399,7 +396,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Preregistration
             }
 
             //单位经办人(支付业务)电话
-            if (txtPayManagerTel.Text.Trim() != "" && !DataVerify.VerifyTelephone(txtPayManagerTel.Text.Trim(), ref errMsg))
+            if (txtPayManagerTel.Text.Trim() != "" && !DataVerify.VerifyTelephone(txtPayManagerTel.Text.Trim(), out errMsg))
             {
                 errMsg = string.Format("“单位经办人（支付业务）电话”{0}", errMsg);
                 ShowMessage(txtPayManagerTel, errMsg);
@@ -436,7 +433,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Preregistration
             // is unticked.
             if (!this.txtConfDate.ValueIsDbNull)
             {
-                if (!DataVerify.VerifyInputDate(this.txtConfDate.Text, "1900-01-01", "3000-01-01", enumDateType.DateOnly, out sMessage))
+                if (!DataVerify.VerifyInputDate(this.txtConfDate.Text, "1900-01-01", "3000-01-01", enumDateType.day, out sMessage))
                 {
                     errMsg = "输入的“依法批准征地日期”不正确，" + sMessage + ",请重新输入。";
                     ShowMessage(this.txtConfDate, errMsg);
@@ -518,15 +515,15 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Preregistration
                 // number. Any other value makes it throw.
                 CorpTypeEnum corpType = (CorpTypeEnum)Enum.Parse(typeof(CorpTypeEnum), this.cboCorpType.SelectedValue.ToString());
 
-                if (corpType == CorpTypeEnum.AdminAgency)
+                if (corpType == CorpTypeEnum.QY)
                 {
                     // Both account names are filled from the company name, and the pay name is
                     // locked so it cannot drift from it.
                     this.txtFeeBankAccName.Text = txtCorpName.Text;
                     this.txtPayBankAccName.Text = this.txtFeeBankAccName.Text;
                     this.txtPayBankAccName.ReadOnly = true;
-                    // Administrative and party agencies may pick any economic type except code
-                    // 999. Every other company type is limited to code 999 alone.
+                    // Enterprises (10) and rural cooperative organisations (11) may pick any economic type
+                    // except code 999. Every other company type is limited to code 999 alone.
                     ControlCommon.ChangeComboBoxRowFilter(this.cboEcoType, EcoTypeRowFilter + " AND CODE <> '999'", false);
 
                     this.lblIncoRegAddr.ForeColor = CommandInfo.LABEL_FORE_COLOR_COMMON;
@@ -536,7 +533,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Preregistration
                 }
                 else
                 {
-                    if (corpType == CorpTypeEnum.PartyAgency)
+                    if (corpType == CorpTypeEnum.NCZYHZZZ)
                     {
                         this.txtFeeBankAccName.Text = txtCorpName.Text;
                         this.txtPayBankAccName.Text = this.txtFeeBankAccName.Text;
@@ -558,7 +555,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Preregistration
 
                 // The fee bank labels stay optional for every company type. Only non-public
                 // companies must fill in the pay bank.
-                if (corpType == CorpTypeEnum.PublicCorp)
+                if (corpType == CorpTypeEnum.SY)
                 {
                     //可选
                     this.lblFeeBank.ForeColor = CommandInfo.LABEL_FORE_COLOR_COMMON;
@@ -745,9 +742,9 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Preregistration
 
             CorpTypeEnum corpType = (CorpTypeEnum)Enum.Parse(typeof(CorpTypeEnum), this.cboCorpType.SelectedValue.ToString());
 
-            // For administrative and party agencies, the pay account name is locked while a fee
+            // For enterprises (10) and rural cooperative organisations (11), the pay account name is locked while a fee
             // account name exists. It becomes editable again only when the fee name is blank.
-            if (corpType == CorpTypeEnum.AdminAgency || corpType == CorpTypeEnum.PartyAgency)
+            if (corpType == CorpTypeEnum.QY || corpType == CorpTypeEnum.NCZYHZZZ)
             {
                 if (string.IsNullOrEmpty(this.txtFeeBankAccName.Text.Trim()))
                 {

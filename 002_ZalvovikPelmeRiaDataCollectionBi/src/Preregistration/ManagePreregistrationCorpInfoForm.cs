@@ -157,7 +157,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Preregistration
         private System.Windows.Forms.TextBox txtFeeManagerDept;
 
         PreregistrationFacade preregistrationFacade = new PreregistrationFacade();
-        FormStatus currentFormStatus = FormStatus.Add;
+        FormStatus currentFormStatus = FormStatus.ADD;
         /// <summary>
         /// Row filter for the economic type combo, kept as a field so the same expression is used
         /// every time it is applied.
@@ -241,11 +241,11 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Preregistration
                     FillCorpInfoToForm(dsCorpInfo.Tables[0].Rows[0]);
                     // Status is set after filling, so Save writes back into the existing row
                     // instead of appending a new one.
-                    currentFormStatus = FormStatus.Update;
+                    currentFormStatus = FormStatus.EDIT;
                 }
                 else
                 {
-                    currentFormStatus = FormStatus.Add;
+                    currentFormStatus = FormStatus.ADD;
                     // No record was found, so the queried code becomes the code of the new record
                     // and Save will add it.
                     txtOrgCode.Text = txtQueryOrgCode.Text;
@@ -273,7 +273,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Preregistration
                 // as new.
                 tabInfor.Enabled = false;
                 oldFormString = string.Empty;
-                currentFormStatus = FormStatus.Add;
+                currentFormStatus = FormStatus.ADD;
             }
         }
 
@@ -305,7 +305,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Preregistration
                 string mesager = string.Empty;
                 bool successed = false;
 
-                if (currentFormStatus == FormStatus.Add)
+                if (currentFormStatus == FormStatus.ADD)
                 {
                     // A new record is added to the DataSet returned by the last query. The Add
                     // path relies on that result having a table with the right columns, even when
@@ -315,12 +315,12 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Preregistration
                     SetControlValueToDataRow(newRow);
                     // The facade reports failure text through mesager, and that text is appended
                     // to the failure message.
-                    successed = preregistrationFacade.AddCorporation(dsCorpInfo, ref mesager);
+                    successed = preregistrationFacade.AddCorporation(dsCorpInfo, out mesager);
                 }
-                else if (currentFormStatus == FormStatus.Update)
+                else if (currentFormStatus == FormStatus.EDIT)
                 {
                     SetControlValueToDataRow(dsCorpInfo.Tables[0].Rows[0]);
-                    successed = preregistrationFacade.UpdateCorporation(dsCorpInfo, ref mesager);
+                    successed = preregistrationFacade.UpdateCorporation(dsCorpInfo, out mesager);
                 }
                 else
                 {

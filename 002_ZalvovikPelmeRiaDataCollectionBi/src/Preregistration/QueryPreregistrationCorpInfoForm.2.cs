@@ -69,19 +69,19 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Preregistration
                         // as a substring, otherwise "0"; an empty SSTYPE gives "0" for all five.
                         case "FERTILITY"://生育
                             //参保种类（10养老、21医疗、30失业、40工伤、50生育）包含生育，生育标识填1，否则为0
-                            fieldValue = row["SSTYPE"].ToString().IndexOf(EnumHelper.GetEnumValueToString(SSTypeEnum.Fertility)) > -1 ? "1" : "0";
+                            fieldValue = row["SSTYPE"].ToString().IndexOf(EnumHelper.GetEnumValueToString(SSTypeEnum.ShengYu)) > -1 ? "1" : "0";
                             break;
                         case "UNEMPLOYMENT"://失业
-                            fieldValue = row["SSTYPE"].ToString().IndexOf(EnumHelper.GetEnumValueToString(SSTypeEnum.Unemployment)) > -1 ? "1" : "0";
+                            fieldValue = row["SSTYPE"].ToString().IndexOf(EnumHelper.GetEnumValueToString(SSTypeEnum.ShiYe)) > -1 ? "1" : "0";
                             break;
                         case "INJURY"://工伤
-                            fieldValue = row["SSTYPE"].ToString().IndexOf(EnumHelper.GetEnumValueToString(SSTypeEnum.Injury)) > -1 ? "1" : "0";
+                            fieldValue = row["SSTYPE"].ToString().IndexOf(EnumHelper.GetEnumValueToString(SSTypeEnum.GongShang)) > -1 ? "1" : "0";
                             break;
                         case "PENSION"://养老
-                            fieldValue = row["SSTYPE"].ToString().IndexOf(EnumHelper.GetEnumValueToString(SSTypeEnum.Pension)) > -1 ? "1" : "0";
+                            fieldValue = row["SSTYPE"].ToString().IndexOf(EnumHelper.GetEnumValueToString(SSTypeEnum.YangLao)) > -1 ? "1" : "0";
                             break;
                         case "MEDICAL"://医疗
-                            fieldValue = row["SSTYPE"].ToString().IndexOf(EnumHelper.GetEnumValueToString(SSTypeEnum.Medical)) > -1 ? "1" : "0";
+                            fieldValue = row["SSTYPE"].ToString().IndexOf(EnumHelper.GetEnumValueToString(SSTypeEnum.YiLiao)) > -1 ? "1" : "0";
                             break;
                         // These cases rename: the element takes the export name while the value
                         // comes from a differently named column.

@@ -193,16 +193,16 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Preregistration
                 // value stops filling here instead of reaching the message below.
                 switch ((SSTypeEnum)Enum.Parse(typeof(SSTypeEnum), ssTypeCode))
                 {
-                    case SSTypeEnum.Medical:
+                    case SSTypeEnum.YiLiao:
                         this.chboMedical.Checked = true;
                         continue;
-                    case SSTypeEnum.Endowment:
+                    case SSTypeEnum.YangLao:
                         this.chboEndowment.Checked = true;
                         continue;
-                    case SSTypeEnum.Compo:
+                    case SSTypeEnum.GongShang:
                         this.chboCompo.Checked = true;
                         continue;
-                    case SSTypeEnum.Unemployment:
+                    case SSTypeEnum.ShiYe:
                         this.chboUnemployment.Checked = true;
                         continue;
                 }

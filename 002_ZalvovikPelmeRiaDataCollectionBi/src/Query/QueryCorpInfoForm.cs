@@ -7,7 +7,6 @@ using Zalvovik.PelmeRia.DataCollection.Common;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
 using Zalvovik.PelmeRia.DataCollection.Facade;
-using System.Data.OleDb;
 #endregion
 namespace Zalvovik.PelmeRia.DataCollection.BizForm.Query
 {

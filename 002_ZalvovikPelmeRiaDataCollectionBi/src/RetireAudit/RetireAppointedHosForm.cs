@@ -86,7 +86,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.RetireAudit
 
         private void RetireAppointedHosForm_Load(object sender, EventArgs e)
         {
-            DataSet ds = commonFacade.GetAppointedHospitals(ClientCommon.Common.BusinessLogic.ItemStatus.启用.ToString());
+            DataSet ds = commonFacade.GetAppointedHospitals(ClientCommon.Common.BusinessLogic.ItemStatus.AvailableItems.ToString());
 
             // Each hospital combo gets its own copied table and view. Choosing or filtering in one
             // combo then cannot move the position of the others.
@@ -425,7 +425,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.RetireAudit
                     // Otherwise only the four hospitals of the existing record are changed.
                     if (string.IsNullOrEmpty(RetireSN))
                     {
-                        returnValue = retireAudit.AddRecord(InIdCardTemp, InNameTemp, InCorpNameTemp, InHosp1Temp, InHosp2Temp, InHosp3Temp, InHosp4Temp, "", OperatorInfo.OperatorId, ref strSN) ;
+                        returnValue = retireAudit.AddRecord(InIdCardTemp, InNameTemp, InCorpNameTemp, InHosp1Temp, InHosp2Temp, InHosp3Temp, InHosp4Temp, "", OperatorInfo.OperatorId, out strSN) ;
                     }
                     else
                     {

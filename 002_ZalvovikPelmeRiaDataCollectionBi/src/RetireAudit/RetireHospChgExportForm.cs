@@ -7,7 +7,6 @@ using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
 using System.Data;
 using Zalvovik.PelmeRia.DataCollection.Facade;
 using Zalvovik.PelmeRia.DataCollection.Common;
-using Zalvovik.PelmeRia.DataCollection.ClientCommon.BizLogic;
 using System.IO;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon;
 using Zalvovik.PelmeRia.DataCollection.BizForm.Corporation;

@@ -6,8 +6,6 @@ using C1.Win.C1FlexGrid;
 using Zalvovik.PelmeRia.DataCollection.Common.Bussiness.TSComputer;
 using Zalvovik.PelmeRia.DataCollection.Common;
 using Zalvovik.PelmeRia.DataCollection.Facade;
-using Zalvovik.PelmeRia.DataCollection.Common.Bussiness.TSContractor;
-using Zalvovik.PelmeRia.DataCollection.Common.Util;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
 using FormCommon = Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon;
 
@@ -504,11 +502,11 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.RetireAudit
                 return false;
             }
 
-            // Only calculation types 10 and 19 require extra computed fields; the other listed
-            // types need nothing beyond the common checks.
+            // Only the common-retire and document-31 calculations require extra computed fields;
+            // the other listed types need nothing beyond the common checks.
             switch (ordersType)
             {
-                case TSOrdersType.Order10:
+                case TSOrdersType.CommonRetire:
                     //验证N值
                     if (String.IsNullOrEmpty(txtNZh.Text.Trim()))
                     {
@@ -532,7 +530,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.RetireAudit
                         return false;
                     }
                     break;
-                case TSOrdersType.Order19:
+                case TSOrdersType.ThirtyOne:
                     //验证Z补贴值
                     if (String.IsNullOrEmpty(txtZBT.Text.Trim()))
                     {
@@ -565,11 +563,8 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.RetireAudit
                         return false;
                     }
                     break;
-                case TSOrdersType.Order20:
-                case TSOrdersType.Order32:
-                case TSOrdersType.Order34:
-                case TSOrdersType.Order35:
-                case TSOrdersType.OrderD:
+                case TSOrdersType.Common183Retire:
+                case TSOrdersType.Changed:
                    
                     break;
             }
@@ -625,14 +620,14 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.RetireAudit
 
                 switch (ordersType)
                 {
-                    case TSOrdersType.Order10:
+                    case TSOrdersType.CommonRetire:
                         Order2 order10 = new Order2();
                         order10.CAverageTable = dt;
                         order10.Person = tsPerson;
                         txtCP.Text = Math.Round(Convert.ToDecimal(order10.ComputeCAverage()), 2, MidpointRounding.AwayFromZero).ToString();
                         txtSZh.Text = Math.Round(Convert.ToDecimal(order10.ComputeSSalary()), 2, MidpointRounding.AwayFromZero).ToString();
                         break;
-                    case TSOrdersType.Order19:
+                    case TSOrdersType.ThirtyOne:
                         Document31 document31 = new Document31(); 
                         document31.CAverageTable = dt;
                         document31.Person = tsPerson;
@@ -649,7 +644,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.RetireAudit
                         txtXNZh.Text = string.Empty;
                         break;
 
-                    case TSOrdersType.Order20:
+                    case TSOrdersType.Common183Retire:
                         Document31 order20Document31 = new Document31(); 
                         order20Document31.CAverageTable = dt;
                         order20Document31.Person = tsPerson;

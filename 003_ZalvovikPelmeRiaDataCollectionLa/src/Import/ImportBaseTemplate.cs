@@ -155,7 +155,7 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm.Import
                     //解压缩
                     ZipClass zip = new ZipClass();
                     string errMsg = string.Empty;
-                    string[] nameList = zip.UnZipFile(filePath, Path.GetTempPath(), ref errMsg);
+                    string[] nameList = zip.UnZipFile(filePath, Path.GetTempPath(), out errMsg);
                     // UnZipFile reports failure through a non-empty errMsg rather than an
                     // exception, so this check is what stops processing.
                     if (!string.IsNullOrEmpty(errMsg))
@@ -683,7 +683,7 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm.Import
             if (this.dsImportInfo != null)
             {
                 string resultMessage = string.Empty;
-                if (this.lateFeeFacade.ImportLateFeeParamData(this.dsImportInfo, ref resultMessage))
+                if (this.lateFeeFacade.ImportLateFeeParamData(this.dsImportInfo, out resultMessage))
                 {
                     System.Windows.Forms.MessageBox.Show(this, "导入成功！", "提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                     this.ClearForm();

@@ -36,14 +36,18 @@ namespace Zalvovik.Zalrilin.DataCollection.ClientCommon.FormCommon
         }
 
         /// <summary>
-        /// 清空容器内全部输入控件的内容
+        /// 清空容器内全部输入控件的内容（金额等数字输入框置0）
         /// </summary>
         /// <param name="container"></param>
         public static void ClearForm(Control container)
         {
             foreach (Control c in container.Controls)
             {
-                if (c is C1TextBox)
+                if (c is C1NumericEdit)
+                {
+                    (c as C1NumericEdit).Value = 0;
+                }
+                else if (c is C1TextBox)
                 {
                     (c as C1TextBox).Value = null;
                 }

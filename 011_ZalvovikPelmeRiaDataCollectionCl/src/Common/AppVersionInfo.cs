@@ -117,7 +117,7 @@ namespace Zalvovik.PelmeRia.DataCollection.ClientCommon.Common
             // Compares against the string form of the maternity insurance enum value. Any other
             // insurance type code gets an empty string, as does the maternity code outside the
             // ordinary-unit edition.
-            if (sstypeCode.Equals(Zalvovik.PelmeRia.DataCollection.Common.EnumHelper.GetEnumValueToString(Zalvovik.PelmeRia.DataCollection.Common.SSTypeEnum.Sy)))
+            if (sstypeCode.Equals(Zalvovik.PelmeRia.DataCollection.Common.EnumHelper.GetEnumValueToString(Zalvovik.PelmeRia.DataCollection.Common.SSTypeEnum.ShengYu)))
             {
                 return SyNote;
             }

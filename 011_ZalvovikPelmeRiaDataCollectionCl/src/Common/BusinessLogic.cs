@@ -503,9 +503,9 @@ namespace Zalvovik.PelmeRia.DataCollection.ClientCommon.Common
             sValue = cboList.SelectedValue.ToString();
 
             #region 发行卡
-            // The enum value is compared as its integer string. For example, if QYZRYZK were 3,
-            // the selected value must be "3".
-            if (sValue == Convert.ToInt32(PSN_ZJLX.QYZRYZK).ToString())
+            // The enum value is compared as its integer string: the foreigner's residence permit
+            // (PASSAPORTE = 6) needs the selected value "6".
+            if (sValue == Convert.ToInt32(PSN_ZJLX.PASSAPORTE).ToString())
             {
                 // Existing text is kept when the boxes are unlocked.
                 txtJYZH.ReadOnly = false;

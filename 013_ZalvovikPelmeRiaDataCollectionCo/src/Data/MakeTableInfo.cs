@@ -1865,5 +1865,18 @@ namespace Zalvovik.PelmeRia.DataCollection.Common.Data
             // Row i always lands at table row i because rows are added in array order.
             return dt;
         }
+
+        /// <summary>
+        /// 劳动合同备案信息（M_PSNCONTRACTINFO 保存用）
+        /// </summary>
+        public DataTable PsnContractInfoDataTable()
+        {
+            DataTable oDataTable = new DataTable("PsnContractInfo");
+            foreach (string columnName in new string[] { "PSNSN", "CONTRACTCORPTYPE", "CONTRACTTYPE", "EMPLOYEETYPE", "CONTRACTSTARTTIME", "CONTRACTENDTIME", "WORKPOST", "CONTRACTSALARY", "EMPLOYERUSCC", "EMPLOYERNAME", "SIGNCONTRACTFLAG" })
+            {
+                oDataTable.Columns.Add(columnName, Type.GetType("System.String"));
+            }
+            return oDataTable;
+        }
     }
 }

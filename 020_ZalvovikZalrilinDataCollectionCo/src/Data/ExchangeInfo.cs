@@ -136,6 +136,14 @@ namespace Zalvovik.Zalrilin.DataCollection.Common.Data
         {
             dataRow["ElectronicInvoice_FEE"] = value;
         }
+        public void setElectronicInvoice_CHECK(String value)
+        {
+            dataRow["ElectronicInvoice_CHECK"] = value;
+        }
+        public void setELECTRONICINVOICE_DATE(String value)
+        {
+            dataRow["ELECTRONICINVOICE_DATE"] = value;
+        }
         public void setOPDATE(String value)
         {
             dataRow["OPDATE"] = value;
@@ -317,6 +325,16 @@ namespace Zalvovik.Zalrilin.DataCollection.Common.Data
             myColumn = new DataColumn();
             myColumn.DataType = Type.GetType("System.String");
             myColumn.ColumnName = "ElectronicInvoice_FEE";
+            dt.Columns.Add(myColumn);
+
+            myColumn = new DataColumn();
+            myColumn.DataType = Type.GetType("System.String");
+            myColumn.ColumnName = "ElectronicInvoice_CHECK";
+            dt.Columns.Add(myColumn);
+
+            myColumn = new DataColumn();
+            myColumn.DataType = Type.GetType("System.String");
+            myColumn.ColumnName = "ELECTRONICINVOICE_DATE";
             dt.Columns.Add(myColumn);
 
             return dt;

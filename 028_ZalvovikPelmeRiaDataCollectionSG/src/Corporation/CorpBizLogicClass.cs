@@ -138,19 +138,19 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.Corporation
         public static bool IsSameVersion(AppVersions appVersion, string corpType)
         {
 
-            // HeiLongJiang matches codes 81 and 84, and ChongQing matches 82 and 83. Beijing
+            // Ptdw matches codes 81 and 84, and Zjrc matches 82 and 83. Jd
             // matches any other code, including null or empty. Any other version never matches.
-            if (appVersion == AppVersions.HeiLongJiang && (corpType == "81" || corpType == "84"))
+            if (appVersion == AppVersions.Ptdw && (corpType == "81" || corpType == "84"))
             {
                 return true;
             }
 
-            if (appVersion == AppVersions.ChongQing && (corpType == "82" || corpType == "83"))
+            if (appVersion == AppVersions.Zjrc && (corpType == "82" || corpType == "83"))
             {
                 return true;
             }
 
-            if (appVersion == AppVersions.Beijing && (!(corpType == "82" || corpType == "83")) && !(corpType == "81" || corpType == "84"))
+            if (appVersion == AppVersions.Jd && (!(corpType == "82" || corpType == "83")) && !(corpType == "81" || corpType == "84"))
             {
                 return true;
             }

@@ -10,9 +10,9 @@ using C1.Win.C1Preview;
 
 using Zalvovik.PelmeRia.DataCollection.SGBXFacade;
 using Zalvovik.PelmeRia.DataCollection.SGBX.Corporation;
-using Zalvovik.PelmeRia.DataCollection.Common.Exceptions;
 using Zalvovik.PelmeRia.DataCollection.Common;
 using Zalvovik.PelmeRia.DataCollection.Common.Data;
+using Zalvovik.PelmeRia.DataCollection.Common.Data.Exchange;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
 
@@ -553,14 +553,14 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.Query
             {
                 _dataSource = value;
 
-                // DataSource holds the numeric value of an Exchange.HandCraftDataSource member as
+                // DataSource holds the numeric value of an HandCraftDataSource member as
                 // a string. Any value other than Hospitalized or OutPatient gets the third
                 // caption.
-                if (_dataSource.Equals(Convert.ToInt32(Exchange.HandCraftDataSource.Hospitalized).ToString()))
+                if (_dataSource.Equals(Convert.ToInt32(HandCraftDataSource.Import).ToString()))
                 {
                     this.Text = "综合查询——上传费用手工报销审核单历史信息查询";
                 }
-                else if (_dataSource.Equals(Convert.ToInt32(Exchange.HandCraftDataSource.OutPatient).ToString()))
+                else if (_dataSource.Equals(Convert.ToInt32(HandCraftDataSource.Input).ToString()))
                 {
                     this.Text = "综合查询——手工报销审核单历史信息查询";
                 }
@@ -570,7 +570,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.Query
                 }
 
                 // The out-of-city type and treatment fee columns are shown only for OutCity.
-                if (_dataSource.Equals(Convert.ToInt32(Exchange.HandCraftDataSource.OutCity).ToString()))
+                if (_dataSource.Equals(Convert.ToInt32(HandCraftDataSource.Treat).ToString()))
                 {
                     grdApproveTable.Cols["Other_Cities_Type_Name"].Visible = true;
                     grdApproveTable.Cols["ZHENLIAOFEIYONG"].Visible = true;
@@ -634,7 +634,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.Query
             dtApprove = new HandcraftDataTableInfo().CreateHandcraftApproveDataTable();
             // Load reads _dataSource, so DataSource must be assigned before the form is shown or
             // this line throws.
-            grdApproveTable.Cols["ZHENLIAOFEIYONG"].Visible = _dataSource.Equals(Convert.ToInt32(Exchange.HandCraftDataSource.OutCity).ToString());
+            grdApproveTable.Cols["ZHENLIAOFEIYONG"].Visible = _dataSource.Equals(Convert.ToInt32(HandCraftDataSource.Treat).ToString());
             ControlCommon.ClearC1FlexGrid(grdApproveTable);
             ComputeGridRecordInfo();
 
@@ -737,19 +737,18 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.Query
                     // medicalType stays empty if no row is flagged, and Convert.ToInt32 on an
                     // empty string throws. The selected-key check above is what keeps at least one
                     // flagged row here.
-                    Exchange.HandCraftTypeEnum medType = (Exchange.HandCraftTypeEnum)(Convert.ToInt32(medicalType));
+                    HandCraftTypeEnum medType = (HandCraftTypeEnum)(Convert.ToInt32(medicalType));
                     // A medical type not listed below rolls back without opening any data-entry
                     // screen.
                     switch (medType)
                     {                       
-                        case Exchange.HandCraftTypeEnum.InpatientMiddleTerm: //中期中止
-                        case Exchange.HandCraftTypeEnum.TravelExtended:      //旅途及探亲延长期
-                        case Exchange.HandCraftTypeEnum.AccidentInjuryMiddleTerm: //工伤中期中止
-                        case Exchange.HandCraftTypeEnum.AccidentInjuryRetirement: //工伤人员退休退职
+                        case HandCraftTypeEnum.Normal: //中期中止
+                        case HandCraftTypeEnum.Special:      //旅途及探亲延长期
+                        case HandCraftTypeEnum.SevenDays: //工伤中期中止
                             #region
                             Type formType = null;
 
-                            if (_dataSource.Equals(Convert.ToInt32(Exchange.HandCraftDataSource.Hospitalized).ToString()))
+                            if (_dataSource.Equals(Convert.ToInt32(HandCraftDataSource.Import).ToString()))
                             {
                                 formType = typeof(TransferInfoInputForm);
 
@@ -785,7 +784,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.Query
                                 // has loaded.
                                 f.SIdCard = idCard;
                             }
-                            else if (_dataSource.Equals(Convert.ToInt32(Exchange.HandCraftDataSource.OutPatient).ToString()))
+                            else if (_dataSource.Equals(Convert.ToInt32(HandCraftDataSource.Input).ToString()))
                             {
                                 formType = typeof(DiagExchangeInfoInputForm);
 
@@ -853,7 +852,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.Query
 
                             break;
                             #endregion
-                        case Exchange.HandCraftTypeEnum.inhospitalExtend:    //住院延长期
+                        case HandCraftTypeEnum.InHospital:    //住院延长期
                             foreach (Form form in this.MdiParent.MdiChildren)
                             {
                                 if (form.GetType().Equals(typeof(InhExchangeInfoInputForm)))
@@ -1106,7 +1105,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.Query
                 // aborts before the grid is refilled, so the grid keeps the previous rows while
                 // dtApprove already holds the new, possibly partial, table.
                 exchangeFacade.QueryApproveHistory(AppVersionInfo.App_info, txtIDCard.Text.Trim(), txtName.Text.Trim(), corpNo, startTime, endTime, feePsnType, OperatorInfo.CorpSn,
-                    _dataSource, ref dtApprove, ref errorMessage, txtBarCode.Text.Trim());
+                    _dataSource, ref dtApprove, out errorMessage, txtBarCode.Text.Trim());
 
                 waitWindow.Hide();
                 this.Cursor = Cursors.Default;
@@ -1146,7 +1145,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.Query
                             // For the OutCity source the inpatient date columns are blanked after
                             // formatting, so only the diagnosis dates show and print for that
                             // source.
-                            if (_dataSource == Convert.ToInt32(Exchange.HandCraftDataSource.OutCity).ToString())
+                            if (_dataSource == Convert.ToInt32(HandCraftDataSource.Treat).ToString())
                             {
                                 item["Inh_Start_Date"] = "";
                                 item["Inh_End_Date"] = "";

@@ -619,11 +619,11 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.Query
             set
             {
                 _dataSource = value;
-                if (_dataSource.Equals(Convert.ToInt32(HandCraftDataSource.TransInfo).ToString()))
+                if (_dataSource.Equals(Convert.ToInt32(HandCraftDataSource.Import).ToString()))
                 {
                     this.Text = "综合查询——上传费用手工报销报盘历史查询";
                 }
-                else if (_dataSource.Equals(Convert.ToInt32(HandCraftDataSource.INS).ToString()))
+                else if (_dataSource.Equals(Convert.ToInt32(HandCraftDataSource.Input).ToString()))
                 {
                     this.Text = "综合查询——手工报销报盘历史查询（普通门诊）";
                     //表示0，即手工报销
@@ -635,7 +635,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.Query
 
                 }
                 // The ZHENLIAOFEIYONG column is shown only for the treatment data source.
-                grdExpDetail.Cols["ZHENLIAOFEIYONG"].Visible = _dataSource.Equals(Convert.ToInt32(HandCraftDataSource.TreatMent).ToString());
+                grdExpDetail.Cols["ZHENLIAOFEIYONG"].Visible = _dataSource.Equals(Convert.ToInt32(HandCraftDataSource.Treat).ToString());
 
             }
         }
@@ -708,11 +708,11 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.Query
                 // The file name ends in a suffix chosen by the data source, e.g. for the treatment
                 // source "<SSN>_20240115_093000MZZLF.txt"; anything other than INS or TreatMent
                 // gets "ysc.txt".
-                if (_dataSource.Equals(Convert.ToInt32(HandCraftDataSource.INS).ToString()))
+                if (_dataSource.Equals(Convert.ToInt32(HandCraftDataSource.Input).ToString()))
                 {
                     sExpFilename = ssn + "_" + tempDate + "_" + tempTime + ".txt";
                 }
-                else if (_dataSource.Equals(Convert.ToInt32(HandCraftDataSource.TreatMent).ToString()))
+                else if (_dataSource.Equals(Convert.ToInt32(HandCraftDataSource.Treat).ToString()))
                 {
                     //2：外地门诊诊疗费
                     sExpFilename = ssn + "_" + tempDate + "_" + tempTime + "MZZLF.txt";
@@ -738,7 +738,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.Query
                     FileStream fs = (FileStream)saveFileDialog1.OpenFile();
 
                     string[] exportFieldList;
-                    if (_dataSource.Equals(Convert.ToInt32(HandCraftDataSource.INS).ToString()))
+                    if (_dataSource.Equals(Convert.ToInt32(HandCraftDataSource.Input).ToString()))
                     {
                         exportFieldList = GetFieldList(DIAG_EXP_DATATABLE_FIELD_LIST);
                         //增加总记录和总字段数
@@ -748,7 +748,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.Query
                         //增加报盘说明及描述
                         Common.ExportFileManager.AddText(fs, DIAG_EXP_FILE_FIELD_LIST);
                     }
-                    else if (_dataSource.Equals(Convert.ToInt32(HandCraftDataSource.TreatMent).ToString()))
+                    else if (_dataSource.Equals(Convert.ToInt32(HandCraftDataSource.Treat).ToString()))
                     {
                         //2：外地门诊诊疗费
                         exportFieldList = GetFieldList(DIAG_TREAT_DATATABLE_FIELD_LIST);
@@ -807,7 +807,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.Query
                     fs.Close();
 
                     //更新手工报销导出状态
-                    exchangeFacade.UpdateExportStatus(sHandIDList, tempDate, Convert.ToInt32(HandCraftTypeEnum.EXPORT_WAIT).ToString(), _dataSource);
+                    exchangeFacade.UpdateExportStatus(sHandIDList, tempDate, Convert.ToInt32(HandCraftTypeEnum.Normal).ToString(), _dataSource);
 
                     this.Cursor = Cursors.Default;
                     waitWindow.Hide();
@@ -872,7 +872,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.Query
             cboCorp.Focus();
 
             //报销明细表不显示部分列
-            if (!_dataSource.Equals(Convert.ToInt32(HandCraftDataSource.INS).ToString()))
+            if (!_dataSource.Equals(Convert.ToInt32(HandCraftDataSource.Input).ToString()))
             {
                 grdExpDetail.Cols["COUNTY_EXPERT_MEDSERV_FEE"].Visible = false;
                 grdExpDetail.Cols["COUNTY_EXPERT_MEDSERV_AMNT"].Visible = false;
@@ -985,9 +985,8 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.Query
                 ControlCommon.ClearC1FlexGrid(grdExpRecord);
                 ControlCommon.ClearC1FlexGrid(grdExpDetail);
 
-                // Only batches already marked as finished exports are returned; empty dates and
-                // batch number are passed on as empty strings.
-                DataSet ds = exchangeFacade.GetHandcraftExportRecord(corpSN, Convert.ToInt32(HandcraftExportType.DIA).ToString(), _dataSource, Convert.ToInt32(HandCraftTypeEnum.EXPORT_FINISH).ToString(), startDate, endDate, batchNo);
+                // Empty dates and batch number are passed on as empty strings.
+                DataSet ds = exchangeFacade.GetHandcraftExportRecord(corpSN, Convert.ToInt32(HandcraftExportType.DIA).ToString(), _dataSource, startDate, endDate, batchNo);
                 if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
                     // The selection handler is detached while the grid is filled so no detail
@@ -1129,7 +1128,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.Query
             waitWindow.Show("正在准备打印数据，请稍候......");
 
             PrintCommonForm print = new PrintCommonForm();
-            if (_dataSource.Equals(Convert.ToInt32(HandCraftDataSource.TransInfo).ToString()))
+            if (_dataSource.Equals(Convert.ToInt32(HandCraftDataSource.Import).ToString()))
             {
                 string sPath = Application.StartupPath + "\\Template\\TRANSHAND_DETAIL.xml";
                 print.Report.Load(sPath, "TRANSHAND_DETAIL");
@@ -1194,7 +1193,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.Query
                 print.Report.DataSource.Recordset = dtTemp;
 
             }
-            else if (_dataSource.Equals(Convert.ToInt32(HandCraftDataSource.TreatMent).ToString()))
+            else if (_dataSource.Equals(Convert.ToInt32(HandCraftDataSource.Treat).ToString()))
             {
                 //2：外地门诊诊疗费
                 string sPath = Application.StartupPath + "\\Template\\TREATHAND_DETAIL.xml";

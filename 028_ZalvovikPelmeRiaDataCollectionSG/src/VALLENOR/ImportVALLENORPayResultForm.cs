@@ -62,11 +62,11 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
             set
             {
                 _VALLENORType = value;
-                if (_VALLENORType.Equals(Convert.ToInt32(VALLENORTypeEnum.工伤医疗).ToString()))
+                if (_VALLENORType.Equals(Convert.ToInt32(VALLENORTypeEnum.GS).ToString()))
                 {
                     this.Text = "工伤支付信息回盘";
                 }
-                else if (_VALLENORType.Equals(Convert.ToInt32(VALLENORTypeEnum.生育医疗).ToString()))
+                else if (_VALLENORType.Equals(Convert.ToInt32(VALLENORTypeEnum.SY).ToString()))
                 {
                     this.Text = "生育支付信息回盘";
                 }
@@ -98,12 +98,12 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
 
             if (type.ToUpper() == "ZF")
             {
-                sExchangeFileName = (_VALLENORType.Equals(Convert.ToInt32(VALLENORTypeEnum.工伤医疗).ToString())?VALLENORTypeEnum.工伤医疗.ToString():VALLENORTypeEnum.生育医疗.ToString()) + "ZFMX.TXT";//约定文件名
+                sExchangeFileName = (_VALLENORType.Equals(Convert.ToInt32(VALLENORTypeEnum.GS).ToString())?VALLENORTypeEnum.GS.ToString():VALLENORTypeEnum.SY.ToString()) + "ZFMX.TXT";//约定文件名
                 sFileName = "支付信息文件";
             }
             else if (type.ToUpper() == "JF")
             {
-                sExchangeFileName = (_VALLENORType.Equals(Convert.ToInt32(VALLENORTypeEnum.工伤医疗).ToString()) ? VALLENORTypeEnum.工伤医疗.ToString() : VALLENORTypeEnum.生育医疗.ToString()) + "JFMX.TXT";
+                sExchangeFileName = (_VALLENORType.Equals(Convert.ToInt32(VALLENORTypeEnum.GS).ToString()) ? VALLENORTypeEnum.GS.ToString() : VALLENORTypeEnum.SY.ToString()) + "JFMX.TXT";
                 sFileName = "拒付信息文件";
             }
 
@@ -333,7 +333,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
                 importData.Tables.Add(huipanInfoRefusePayData);
 
                 // 回盘信息导入到数据库
-                if (this.VALLENORExchange.ImportVALLENORHuipanInfo(importData, sFileSSN1, (VALLENORTypeEnum)System.Enum.Parse(typeof(VALLENORTypeEnum), _VALLENORType), ref sErrMsg))
+                if (this.VALLENORExchange.ImportVALLENORHuipanInfo(importData, sFileSSN1, (VALLENORTypeEnum)System.Enum.Parse(typeof(VALLENORTypeEnum), _VALLENORType), out sErrMsg))
                 {
                     MessageBox.Show(this, "医保回盘信息导入成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     // The row counts are taken from the grids after a successful save. They match
@@ -373,7 +373,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
                 this.c1FlexGridZFInfo.AllowEditing = false;
                 this.c1FlexGridJFInfo.AllowEditing = false;
                 // Any type other than 工伤医疗 gets the maternity caption.
-                if (_VALLENORType == EnumHelper.GetEnumValueToString(VALLENORTypeEnum.工伤医疗))
+                if (_VALLENORType == EnumHelper.GetEnumValueToString(VALLENORTypeEnum.GS))
                 {
                     c1FlexGridZFInfo.Cols["TCZFJE"].Caption = "工伤支付金额";
                 }

@@ -19,16 +19,6 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
     public partial class SYDiagExchangeInfoInputForm : Form
     {
         /// <summary>
-        /// 操作状态：新增、修改、无
-        /// </summary>
-        private enum enumOpStatus
-        {
-            opAddNew = 1,
-            opModify = 2,
-            opNone = 0
-        }
-
-        /// <summary>
         /// 根据公民身份证号码查询参保人信息
         /// </summary>
         /// <param name="sender"></param>
@@ -333,7 +323,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
                 DataSet ds ;
                 // Only the inpatient claim type is queried, narrowed further by the selected
                 // medical type.
-                ds = gssyexchangefacade.GetExchangeInfo(psnSN, corpSN, cboMedType.SelectedValue.ToString(), ((int)VALLENORTypeEnum.住院).ToString(), "");
+                ds = gssyexchangefacade.GetExchangeInfo(psnSN, corpSN, cboMedType.SelectedValue.ToString(), ((int)VALLENORTypeEnum.SY).ToString(), "");
                 if (!string.IsNullOrEmpty(errMsg))
                 {
                     MessageBox.Show(this, errMsg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);

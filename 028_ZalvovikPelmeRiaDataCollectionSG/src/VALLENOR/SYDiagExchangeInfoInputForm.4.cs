@@ -234,7 +234,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
             if (!string.IsNullOrEmpty(this.txtElectronicInvoice_CODE.Text.Trim()) && !string.IsNullOrEmpty(this.txtElectronicInvoice_NO.Text.Trim()))
             {
                 string str3 = string.Empty;
-                if (this.gssyexchangefacade.IsELECTRONICINVOICE(this.txtElectronicInvoice_CODE.Text.Trim(), this.txtElectronicInvoice_NO.Text.Trim(), this.sExchangeSN, ref str3))
+                if (this.gssyexchangefacade.IsELECTRONICINVOICE(this.txtElectronicInvoice_CODE.Text.Trim(), this.txtElectronicInvoice_NO.Text.Trim(), this.sExchangeSN, out str3))
                 {
                     MessageBox.Show(this, string.Format("该电子发票号已经采集，被{0}人员使用！", str3), "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     ControlCommon.SelectAllText(this.txtElectronicInvoice_CODE);
@@ -292,7 +292,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
                 valleNorExchangeInfo.Operator = OperatorInfo.OperatorId;
                 // Marks the record as the EXCHANGE kind of VALLENORTypeEnum. The value is stored as
                 // its integer text.
-                valleNorExchangeInfo.IsGS = Convert.ToInt32(VALLENORTypeEnum.EXCHANGE).ToString();
+                valleNorExchangeInfo.IsGS = Convert.ToInt32(VALLENORTypeEnum.SY).ToString();
                 this.FillExchangeDetailInfo(ref valleNorExchangeInfo, this.tabPageBaseDetail);
                 this.FillYiShiDetailInfo(ref valleNorExchangeInfo);
                 // Answering No saves nothing. It switches to the service-fee tab so the user can

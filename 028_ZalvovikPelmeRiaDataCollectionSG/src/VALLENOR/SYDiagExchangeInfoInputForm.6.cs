@@ -45,8 +45,8 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR {
             DataTable dtGSSYSYHandcraftApprove_He = vallenorHandcraftDataTableInfo_slt.CreateVALLENORHandcraftApproveDataTable();
 
             gssyexchangefacade.SYMZMakeApproveHasGroup(AppVersionInfo.App_info, OperatorInfo.CorpSn, sPsnSN,
-                                                  sCorpSN, Convert.ToInt32(HandCraftTypeEnum.GSSYSCMZMZ).ToString(), Convert.ToInt32(VALLENORTypeEnum.GSSYSY).ToString(),
-                                                  ref dtGSSYSYHandcraftApprove_He, ref sMsg);
+                                                  sCorpSN, Convert.ToInt32(HandCraftTypeEnum.Normal).ToString(), Convert.ToInt32(VALLENORTypeEnum.SY).ToString(),
+                                                  ref dtGSSYSYHandcraftApprove_He, out sMsg);
 
             // A non-empty message means some treatment records were not turned into approval
             // forms; nothing is confirmed or saved in that case.
@@ -57,8 +57,8 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR {
             }
 
             ConfirmApproveTableForm confirmApproveTableForm = new ConfirmApproveTableForm {
-                DataSource = Convert.ToInt32(HandCraftDataSource.DataManage).ToString(),
-                MedType = Convert.ToInt32(HandCraftTypeEnum.GSSYSCMZMZ).ToString(),
+                DataSource = Convert.ToInt32(HandCraftDataSource.Input).ToString(),
+                MedType = Convert.ToInt32(HandCraftTypeEnum.Normal).ToString(),
                 ApproveTable = dtGSSYSYHandcraftApprove_He
             };
             // Cancelling the confirmation leaves the generated table unsaved and the grid
@@ -68,7 +68,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR {
             }
 
             //添加审批单
-            gssyexchangefacade.AddApprove(OperatorInfo.OperatorId, dtGSSYSYHandcraftApprove_He, Convert.ToInt32(VALLENORTypeEnum.GSSYSY).ToString(), "");
+            gssyexchangefacade.AddApprove(OperatorInfo.OperatorId, dtGSSYSYHandcraftApprove_He, Convert.ToInt32(VALLENORTypeEnum.SY).ToString(), "");
             // sMsg is not passed to AddApprove, so this check only sees the value left by
             // SYMZMakeApproveHasGroup, which was already empty to get here.
             if (!string.IsNullOrEmpty(sMsg))
@@ -136,7 +136,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR {
                 return;
             }
 
-            if (cboLocalOrOtherCities.SelectedValue.ToString() == Convert.ToInt32(QuotedOutHospStatus.QuotedOutHosp).ToString())
+            if (cboLocalOrOtherCities.SelectedValue.ToString() == Convert.ToInt32(Zalvovik.PelmeRia.DataCollection.Common.LOCAL_OR_OTHER_CITIES_Enums.BWB).ToString())
             {
                 // The out-of-area hospital name is editable only while the hospital selector is
                 // enabled.

@@ -4,16 +4,9 @@ using System.Windows.Forms;
 using Zalvovik.PelmeRia.DataCollection.SGBXFacade;
 using C1.Win.C1Input;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
-using Zalvovik.PelmeRia.DataCollection.ClientCommon.ExceptionEx;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon;
-using Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon.Grids;
-using Zalvovik.PelmeRia.DataCollection.ClientCommon.Validation;
-using Zalvovik.PelmeRia.DataCollection.ClientCommon.Print;
-using Zalvovik.PelmeRia.DataCollection.SGBX.ClientAdmin;
 using Zalvovik.PelmeRia.DataCollection.SGBX.Corporation;
 using C1.Win.C1FlexGrid;
-using Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon.View;
-using Zalvovik.PelmeRia.DataCollection.ClientCommon.SGBX;
 using Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR;
 
 namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
@@ -357,7 +350,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
                 }
 
 
-                rsAllHospital = exchangeFacade.GetAppointedHospitals(ClientCommon.Common.BusinessLogic.ItemStatus.有效.ToString());
+                rsAllHospital = exchangeFacade.GetAppointedHospitals(ClientCommon.Common.BusinessLogic.ItemStatus.AvailableItems.ToString());
                 // The two copies are taken before the out-of-area rows are imported below, so
                 // dtBBHospital and dtYiShiHosp hold only the appointed hospitals, while
                 // rsAllHospital.Tables[0] also gains the merged rows.

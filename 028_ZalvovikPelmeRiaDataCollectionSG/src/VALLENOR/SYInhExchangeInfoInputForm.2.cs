@@ -9,7 +9,6 @@ using Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
 using Zalvovik.PelmeRia.DataCollection.Common;
 using Zalvovik.PelmeRia.DataCollection.SGBXFacade;
-using Zalvovik.PelmeRia.DataCollection.Common.Data.PersonCenter;
 using Zalvovik.PelmeRia.DataCollection.Common.Data.Exchange;
 using ClientCommon = Zalvovik.PelmeRia.DataCollection.ClientCommon;
 using Common = Zalvovik.PelmeRia.DataCollection.Common;
@@ -123,7 +122,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR {
             string errorInfo = "";
             try {
                 DataSet ds = gssyexchangefacade.GetExchangeInfo(psnSN, corpSN, cboMedicalType.SelectedValue.ToString(),
-                    Convert.ToInt32(VALLENORTypeEnum.SYBZorJZ).ToString(), "");
+                    Convert.ToInt32(VALLENORTypeEnum.SY).ToString(), "");
                 if (!string.IsNullOrEmpty(errorInfo)) {
                     MessageBox.Show(this, errorInfo, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
@@ -391,7 +390,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR {
                 cboHospital.Focus();
                 cboLocalOrOtherCities.Enabled = false;
 
-                cboInhMode.SelectedValue = Convert.ToInt16(D_INH_MODE.SB);
+                cboInhMode.SelectedValue = Convert.ToInt16(D_INH_MODE.NewIn);
 
 
             }

@@ -18,16 +18,16 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
     public partial class SYInhExchangeInfoInputForm : Form
     {
         /// <summary>
-        /// Saves a new maternity hospital-stay claim. Only the opNew state is handled; in any other
+        /// Saves a new maternity hospital-stay claim. Only the opAddNew state is handled; in any other
         /// state the click does nothing. Every check below returns at the first failure, so the
         /// user sees one message at a time and nothing is written until all checks pass.
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
-            // Any status other than opNew falls through the switch with no effect.
+            // Any status other than opAddNew falls through the switch with no effect.
             switch (this.opStatus)
             {
-                case enumOpStatus.opNew:
+                case enumOpStatus.opAddNew:
                     {
                         string sMsg = string.Empty;
                         string checkWord = string.Empty;
@@ -388,7 +388,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
 
                             string info = string.Empty;
                             if (this.gssyexchangefacade.IsELECTRONICINVOICE(this.txtElectronicInvoice_CODE.Text.Trim(),
-                                                 this.txtElectronicInvoice_NO.Text.Trim(), this.sExchangeSN, ref info))
+                                                 this.txtElectronicInvoice_NO.Text.Trim(), this.sExchangeSN, out info))
                             {
                                 MessageBox.Show(this, string.Format("该电子发票号已经采集，被{0}人员使用！", info), "提示",
                                               MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -476,9 +476,9 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
 
                             exchangeInfo.FeeAmnt = this.txtSummary.Text.Trim();
                             exchangeInfo.Operator = OperatorInfo.OperatorId;
-                            // The record is flagged with the numeric value of VALLENORTypeEnum.Child,
+                            // The record is flagged with the numeric value of VALLENORTypeEnum.SY,
                             // not a name.
-                            exchangeInfo.IsGS = Convert.ToInt32(VALLENORTypeEnum.Child).ToString();
+                            exchangeInfo.IsGS = Convert.ToInt32(VALLENORTypeEnum.SY).ToString();
                             exchangeInfo.InhMode = this.cboInhMode.SelectedValue.ToString();
                             exchangeInfo.Baby_Count = this.txtBabyCount.Text.ToString();
                             exchangeInfo.Is_Difficult = this.cboDifficult.SelectedValue.ToString();

@@ -13,10 +13,8 @@ using Zalvovik.PelmeRia.DataCollection.ClientCommon;
 using Zalvovik.PelmeRia.DataCollection.Common.Data.Exchange;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
 using Zalvovik.PelmeRia.DataCollection.Common.Data;
-using Zalvovik.PelmeRia.DataCollection.SGBX.Common;
 using Zalvovik.PelmeRia.DataCollection.SGBXFacade;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon;
-using Zalvovik.PelmeRia.DataCollection.SGBX.Medinsur5101;
 
 namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
 {
@@ -117,7 +115,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
 			DataTable apCaseTable = vallenorHandcraftDataTableInfo.CreateVALLENORHandcraftApproveDataTable();
 
 			//单独生成申报表是不分组的，所以用MakeApproveNoGroup
-			gssyexchangefacade.MakeApproveNoGroup(AppVersionInfo.App_info, OperatorInfo.CorpSn, sPsnSN, sCorpSN, cboMedicalType.SelectedValue.ToString(), ((int)VALLENORTypeEnum.INH).ToString(), ref apCaseTable, ref message);
+			gssyexchangefacade.MakeApproveNoGroup(AppVersionInfo.App_info, OperatorInfo.CorpSn, sPsnSN, sCorpSN, cboMedicalType.SelectedValue.ToString(), ((int)VALLENORTypeEnum.SY).ToString(), ref apCaseTable, out message);
 			// MakeApproveNoGroup reports failure through message; a non-empty message stops the
 			// process before the confirm form opens.
 			if (!string.IsNullOrEmpty(message))
@@ -127,9 +125,9 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
 			}
 			//用修改过单据号的表
 			//新增住院病案申报表
-			if (new ConfirmApproveTableForm() {ApproveTable = apCaseTable, DataSource = ((int)HandCraftDataSource.OutSide).ToString(), MedType = cboMedicalType.SelectedValue.ToString()}.ShowDialog(this) == DialogResult.OK)
+			if (new ConfirmApproveTableForm() {ApproveTable = apCaseTable, DataSource = ((int)HandCraftDataSource.Input).ToString(), MedType = cboMedicalType.SelectedValue.ToString()}.ShowDialog(this) == DialogResult.OK)
 			{
-				gssyexchangefacade.AddApprove(OperatorInfo.OperatorId, apCaseTable, ((int)VALLENORTypeEnum.INH).ToString(), string.Empty);
+				gssyexchangefacade.AddApprove(OperatorInfo.OperatorId, apCaseTable, ((int)VALLENORTypeEnum.SY).ToString(), string.Empty);
 				if (!string.IsNullOrEmpty(message))
 				{
 					MessageBox.Show(this, message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);

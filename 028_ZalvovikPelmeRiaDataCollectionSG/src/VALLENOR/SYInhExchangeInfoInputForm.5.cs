@@ -3,8 +3,6 @@ using Zalvovik.PelmeRia.DataCollection.ClientCommon;
 using Zalvovik.PelmeRia.DataCollection.SGBXFacade;
 using C1.Win.C1List;
 using System.Windows.Forms;
-using Zalvovik.PelmeRia.DataCollection.SGBX.PollutionGridHelper;
-using Zalvovik.PelmeRia.DataCollection.SGBX.PollutionCommon;
 using C1.Win.C1Preview;
 using System.Resources;
 

@@ -13,8 +13,6 @@ using Zalvovik.PelmeRia.DataCollection.ClientCommon;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
 using Zalvovik.PelmeRia.DataCollection.SGBXFacade;
-using Zalvovik.PelmeRia.DataCollection.Common.ExportData;
-using Zalvovik.PelmeRia.DataCollection.Common.Data.ConstDictionary;
 using Zalvovik.PelmeRia.DataCollection.Common.Data;
 using Zalvovik.PelmeRia.DataCollection.SGBX.Corporation;
 using System.Text;
@@ -148,9 +146,9 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
             // Which columns are hidden depends on the claim kind and type. Work-injury outpatient
             // hides only the inpatient columns. Maternity hides the fee breakdown and the
             // other-city columns, and maternity outpatient also hides the inpatient columns.
-            if (IsGS.Equals(System.Convert.ToInt32(VALLENORTypeEnum.工伤).ToString()))
+            if (IsGS.Equals(System.Convert.ToInt32(VALLENORTypeEnum.GS).ToString()))
             {
-                if (medical_Type.Equals(System.Convert.ToInt32(HandCraftTypeEnum.门诊就医).ToString()))
+                if (medical_Type.Equals(System.Convert.ToInt32(HandCraftTypeEnum.Normal).ToString()))
                 {
                     grdExport.Cols["Inh_In_Date"].Visible = false;
                     grdExport.Cols["Inh_Out_Date"].Visible = false;
@@ -158,7 +156,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
                     grdExport.Cols["Inh_Mode"].Visible = false;
                 }
             }
-            if (IsGS.Equals(System.Convert.ToInt32(VALLENORTypeEnum.生育).ToString()) && medical_Type.Equals(System.Convert.ToInt32(HandCraftTypeEnum.门诊就医).ToString()))
+            if (IsGS.Equals(System.Convert.ToInt32(VALLENORTypeEnum.SY).ToString()) && medical_Type.Equals(System.Convert.ToInt32(HandCraftTypeEnum.Normal).ToString()))
             {
                 grdExport.Cols["WEST_FEE_AMNT"].Visible = false;
                 grdExport.Cols["CHINESE_FEE_AMNT"].Visible = false;
@@ -173,7 +171,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
                 grdExport.Cols["Inh_Type"].Visible = false;
                 grdExport.Cols["Inh_Mode"].Visible = false;
             }
-            if (IsGS.Equals(System.Convert.ToInt32(VALLENORTypeEnum.生育).ToString()) && !medical_Type.Equals(System.Convert.ToInt32(HandCraftTypeEnum.门诊就医).ToString()))
+            if (IsGS.Equals(System.Convert.ToInt32(VALLENORTypeEnum.SY).ToString()) && !medical_Type.Equals(System.Convert.ToInt32(HandCraftTypeEnum.Normal).ToString()))
             {
                 grdExport.Cols["WEST_FEE_AMNT"].Visible = false;
                 grdExport.Cols["CHINESE_FEE_AMNT"].Visible = false;
@@ -237,32 +235,32 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
                 waitWindow.Show("正在查询数据......");
 
                 #region 导出表结构查询
-                if (IsGS.Equals(System.Convert.ToInt32(VALLENORTypeEnum.工伤).ToString()) && medical_Type.Equals(System.Convert.ToInt32(HandCraftTypeEnum.门诊就医).ToString()))
+                if (IsGS.Equals(System.Convert.ToInt32(VALLENORTypeEnum.GS).ToString()) && medical_Type.Equals(System.Convert.ToInt32(HandCraftTypeEnum.Normal).ToString()))
                 {
-                    dtExport = VALLENORHandcraftDataTableInfo.CreateGSNormalHandcraftExportDataTable();
+                    dtExport = new VALLENORHandcraftDataTableInfo().CreateGSNormalHandcraftExportDataTable();
                 }
-                if (IsGS.Equals(System.Convert.ToInt32(VALLENORTypeEnum.工伤).ToString()) && !medical_Type.Equals(System.Convert.ToInt32(HandCraftTypeEnum.门诊就医).ToString()))
+                if (IsGS.Equals(System.Convert.ToInt32(VALLENORTypeEnum.GS).ToString()) && !medical_Type.Equals(System.Convert.ToInt32(HandCraftTypeEnum.Normal).ToString()))
                 {
-                    dtExport = VALLENORHandcraftDataTableInfo.CreateGSInHHandcraftExportDataTable();
+                    dtExport = new VALLENORHandcraftDataTableInfo().CreateGSInHHandcraftExportDataTable();
                 }
-                if (IsGS.Equals(System.Convert.ToInt32(VALLENORTypeEnum.生育).ToString()) && medical_Type.Equals(System.Convert.ToInt32(HandCraftTypeEnum.门诊就医).ToString()))
+                if (IsGS.Equals(System.Convert.ToInt32(VALLENORTypeEnum.SY).ToString()) && medical_Type.Equals(System.Convert.ToInt32(HandCraftTypeEnum.Normal).ToString()))
                 {
-                    dtExport = VALLENORHandcraftDataTableInfo.CreateSYNormalHandcraftExportDataTable();
+                    dtExport = new VALLENORHandcraftDataTableInfo().CreateSYNormalHandcraftExportDataTable();
                 }
-                if (IsGS.Equals(System.Convert.ToInt32(VALLENORTypeEnum.生育).ToString()) && !medical_Type.Equals(System.Convert.ToInt32(HandCraftTypeEnum.门诊就医).ToString()))
+                if (IsGS.Equals(System.Convert.ToInt32(VALLENORTypeEnum.SY).ToString()) && !medical_Type.Equals(System.Convert.ToInt32(HandCraftTypeEnum.Normal).ToString()))
                 {
-                    dtExport = VALLENORHandcraftDataTableInfo.CreateSYInHHandcraftExportDataTable();
+                    dtExport = new VALLENORHandcraftDataTableInfo().CreateSYInHHandcraftExportDataTable();
                 }
                 #endregion
 
                 // Outpatient queries use the current type alone. Every other type asks for both
                 // inpatient codes as one comma-separated string, so the in-city and other-city
                 // inpatient claims are listed together.
-                string med_type = medical_Type.Equals(System.Convert.ToInt32(HandCraftTypeEnum.门诊就医).ToString()) ? medical_Type : System.Convert.ToInt32(HandCraftTypeEnum.住院就医).ToString() + "," +
-                System.Convert.ToInt32(HandCraftTypeEnum.五城市外地就医住院).ToString(); ;
+                string med_type = medical_Type.Equals(System.Convert.ToInt32(HandCraftTypeEnum.Normal).ToString()) ? medical_Type : System.Convert.ToInt32(HandCraftTypeEnum.InHospital).ToString() + "," +
+                System.Convert.ToInt32(HandCraftTypeEnum.FamilyBed).ToString(); ;
                 // This call supplies dtExport through its out parameter and replaces the empty
                 // table built above. That table only matters if the call leaves it unassigned.
-                vallenor_exchangeFacade.MakeDialogHandcraftExportData(string.Empty, cboCorp.SelectedValue.ToString(), OperatorInfo.CorpSn, AppVersionInfo.App_info, IsGS, med_type, out dtExport);
+                vallenor_exchangeFacade.MakeDialogHandcraftExportData(string.Empty, cboCorp.SelectedValue.ToString(), OperatorInfo.CorpSn, AppVersionInfo.App_info, IsGS, med_type, ref dtExport);
 
                 if (!string.IsNullOrEmpty(result))
                 {
@@ -286,9 +284,9 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
                 // all three show the same text.
                 for (int i = 0; i < dtExport.Rows.Count; i++)
                 {
-                    if (IsGS.Equals(System.Convert.ToInt32(VALLENORTypeEnum.工伤).ToString()))
+                    if (IsGS.Equals(System.Convert.ToInt32(VALLENORTypeEnum.GS).ToString()))
                     {
-                        if (medical_Type.Equals(System.Convert.ToInt32(HandCraftTypeEnum.门诊就医).ToString()))
+                        if (medical_Type.Equals(System.Convert.ToInt32(HandCraftTypeEnum.Normal).ToString()))
                         {
                             dtExport.Rows[i]["REPORT_DATE"] = DataConvert.GetDisplayDatetimeEx(dtExport.Rows[i]["REPORT_DATE"]);
                             dtExport.Rows[i]["INPUT_DATE"] = DataConvert.GetDisplayDatetimeEx(dtExport.Rows[i]["INPUT_DATE"]);
@@ -306,7 +304,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
                     }
                     else
                     {
-                        if (medical_Type.Equals(System.Convert.ToInt32(HandCraftTypeEnum.门诊就医).ToString()))
+                        if (medical_Type.Equals(System.Convert.ToInt32(HandCraftTypeEnum.Normal).ToString()))
                         {
                             dtExport.Rows[i]["REPORT_DATE"] = DataConvert.GetDisplayDatetimeEx(dtExport.Rows[i]["REPORT_DATE"]);
                             dtExport.Rows[i]["INPUT_DATE"] = DataConvert.GetDisplayDatetimeEx(dtExport.Rows[i]["INPUT_DATE"]);
@@ -359,19 +357,19 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
                 string serverDateTime = new CommonFacade().GetSysdate();
 
                 //门诊
-                if (isGS.Equals(Convert.ToInt16(VALLENORTypeEnum.工伤).ToString()) && medical_Type.Equals(System.Convert.ToInt32(HandCraftTypeEnum.门诊就医).ToString()))
+                if (isGS.Equals(Convert.ToInt16(VALLENORTypeEnum.GS).ToString()) && medical_Type.Equals(System.Convert.ToInt32(HandCraftTypeEnum.Normal).ToString()))
                 {
                     defaultFileName = ssn + "_" + exportDate + "_" + exportTime + "GSMZSGBX.txt";
                 }
-                if (isGS.Equals(Convert.ToInt16(VALLENORTypeEnum.工伤).ToString()) && medical_Type.Equals(System.Convert.ToInt32(HandCraftTypeEnum.住院就医).ToString()))
+                if (isGS.Equals(Convert.ToInt16(VALLENORTypeEnum.GS).ToString()) && medical_Type.Equals(System.Convert.ToInt32(HandCraftTypeEnum.InHospital).ToString()))
                 {
                     defaultFileName = ssn + "_" + exportDate + "_" + exportTime + "GSZYSGBX.txt";
                 }
-                if (isGS.Equals(Convert.ToInt16(VALLENORTypeEnum.生育).ToString()) && medical_Type.Equals(System.Convert.ToInt32(HandCraftTypeEnum.门诊就医).ToString()))
+                if (isGS.Equals(Convert.ToInt16(VALLENORTypeEnum.SY).ToString()) && medical_Type.Equals(System.Convert.ToInt32(HandCraftTypeEnum.Normal).ToString()))
                 {
                     defaultFileName = ssn + "_" + exportDate + "_" + exportTime + "SYMZSGBX.txt";
                 }
-                if (isGS.Equals(Convert.ToInt16(VALLENORTypeEnum.生育).ToString()) && medical_Type.Equals(System.Convert.ToInt32(HandCraftTypeEnum.住院就医).ToString()))
+                if (isGS.Equals(Convert.ToInt16(VALLENORTypeEnum.SY).ToString()) && medical_Type.Equals(System.Convert.ToInt32(HandCraftTypeEnum.InHospital).ToString()))
                 {
                     defaultFileName = ssn + "_" + exportDate + "_" + exportTime + "SYZYSGBX.txt";
                 }
@@ -398,7 +396,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
 
                     #region 导出报盘数据
                     string[] arrFields;
-                    if (isGS.Equals(Convert.ToInt16(VALLENORTypeEnum.工伤).ToString()) && medical_Type.Equals(System.Convert.ToInt32(HandCraftTypeEnum.门诊就医).ToString()))////工伤门诊诊断结算信息数据导出
+                    if (isGS.Equals(Convert.ToInt16(VALLENORTypeEnum.GS).ToString()) && medical_Type.Equals(System.Convert.ToInt32(HandCraftTypeEnum.Normal).ToString()))////工伤门诊诊断结算信息数据导出
                     {
                         arrFields = GetFieldList(DIAG_GS_NORMAL_FIELD_LIST);
                         // The first line holds the record count and the field count, separated by
@@ -409,14 +407,14 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
                         ExportFileManager.AddText(fileStream, "\r\n");
                         ExportFileManager.AddText(fileStream, DIAG_GS_NORMAL_FIELD_LIST);
                     }
-                    else if (isGS.Equals(Convert.ToInt16(VALLENORTypeEnum.工伤).ToString()) && medical_Type.Equals(System.Convert.ToInt32(HandCraftTypeEnum.住院就医).ToString()))////工伤住院诊断结算信息数据导出
+                    else if (isGS.Equals(Convert.ToInt16(VALLENORTypeEnum.GS).ToString()) && medical_Type.Equals(System.Convert.ToInt32(HandCraftTypeEnum.InHospital).ToString()))////工伤住院诊断结算信息数据导出
                     {
                         arrFields = GetFieldList(DIAG_GS_INH_FIELD_LIST);
                         ExportFileManager.AddText(fileStream, dtExport.Rows.Count + "," + arrFields.Length);
                         ExportFileManager.AddText(fileStream, "\r\n");
                         ExportFileManager.AddText(fileStream, DIAG_GS_INH_FIELD_LIST);
                     }
-                    else if (isGS.Equals(Convert.ToInt16(VALLENORTypeEnum.生育).ToString()) && medical_Type.Equals(System.Convert.ToInt32(HandCraftTypeEnum.门诊就医).ToString()))///生育门诊诊断结算信息数据导出
+                    else if (isGS.Equals(Convert.ToInt16(VALLENORTypeEnum.SY).ToString()) && medical_Type.Equals(System.Convert.ToInt32(HandCraftTypeEnum.Normal).ToString()))///生育门诊诊断结算信息数据导出
                     {
                         arrFields = GetFieldList(DIAG_SY_NORMAL_FIELD_LIST);
                         ExportFileManager.AddText(fileStream, dtExport.Rows.Count + "," + arrFields.Length);
@@ -540,7 +538,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
             // injury or maternity.
             string templateFileName = System.Windows.Forms.Application.StartupPath + "\\Template\\HAND_DETAIL_VALLENOR.xml";
             string sectionName = string.Empty;
-            if (IsGS.Equals(System.Convert.ToInt32(VALLENORTypeEnum.工伤).ToString()))
+            if (IsGS.Equals(System.Convert.ToInt32(VALLENORTypeEnum.GS).ToString()))
             {
                 sectionName = "HAND_DETAIL_GS";
             }

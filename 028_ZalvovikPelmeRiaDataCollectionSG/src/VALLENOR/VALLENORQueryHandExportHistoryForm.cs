@@ -59,25 +59,25 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
                if (fROM_type == "1")
                {
                    this.isGS = "1";
-                   this.medical_Type = Convert.ToInt16(HandCraftTypeEnum.Diag).ToString(); 
+                   this.medical_Type = Convert.ToInt16(HandCraftTypeEnum.Normal).ToString(); 
                    this.Text = "工伤手工报销门诊报盘历史查询";
                }
                if (fROM_type == "2")
                {
                    this.isGS = "1";
-                   this.medical_Type = Convert.ToInt16(HandCraftTypeEnum.InH).ToString();
+                   this.medical_Type = Convert.ToInt16(HandCraftTypeEnum.InHospital).ToString();
                    this.Text = "工伤手工报销住院报盘历史查询";
                }
                if (fROM_type == "3")
                {
                    this.isGS = "0";
-                   this.medical_Type = Convert.ToInt16(HandCraftTypeEnum.Diag).ToString();
+                   this.medical_Type = Convert.ToInt16(HandCraftTypeEnum.Normal).ToString();
                    this.Text = "生育手工报销门诊报盘历史查询";
                }
                if (fROM_type == "4")
                {
                    this.isGS = "0";
-                   this.medical_Type = Convert.ToInt16(HandCraftTypeEnum.InH).ToString();
+                   this.medical_Type = Convert.ToInt16(HandCraftTypeEnum.InHospital).ToString();
                    this.Text = "生育手工报销住院报盘历史查询";
                }
             }
@@ -224,7 +224,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
                 // The Diag type is sent as "11" and every other type as the single string "21,31";
                 // the facade receives whichever of these two values applies.
                 string M_type;
-                if(medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Diag).ToString()))
+                if(medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Normal).ToString()))
                 {
                   M_type = "11";
                 }
@@ -339,20 +339,20 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
             ComputeGridRecordCount();
 
             //init grid
-            if (this.IsGS.Equals(Convert.ToInt32(VALLENORTypeEnum.GS).ToString()) && medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Diag).ToString()))
+            if (this.IsGS.Equals(Convert.ToInt32(VALLENORTypeEnum.GS).ToString()) && medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Normal).ToString()))
             {
                 this.dtExpDetail = new VALLENORHandcraftDataTableInfo().CreateGSNormalHandcraftExportDataTable();
             }
 
-            else if (this.IsGS.Equals(Convert.ToInt32(VALLENORTypeEnum.GS).ToString()) && !medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Diag).ToString()))
+            else if (this.IsGS.Equals(Convert.ToInt32(VALLENORTypeEnum.GS).ToString()) && !medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Normal).ToString()))
             {
                 this.dtExpDetail = new VALLENORHandcraftDataTableInfo().CreateGSInHHandcraftExportDataTable();
             }
-            else if (this.IsGS.Equals(Convert.ToInt32(VALLENORTypeEnum.SY).ToString()) && medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Diag).ToString()))
+            else if (this.IsGS.Equals(Convert.ToInt32(VALLENORTypeEnum.SY).ToString()) && medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Normal).ToString()))
             {
                 this.dtExpDetail = new VALLENORHandcraftDataTableInfo().CreateSYNormalHandcraftExportDataTable();
             }
-            else if (this.IsGS.Equals(Convert.ToInt32(VALLENORTypeEnum.SY).ToString()) && !medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Diag).ToString()))
+            else if (this.IsGS.Equals(Convert.ToInt32(VALLENORTypeEnum.SY).ToString()) && !medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Normal).ToString()))
             {
                 this.dtExpDetail = new VALLENORHandcraftDataTableInfo().CreateSYInHHandcraftExportDataTable();
             }
@@ -360,14 +360,14 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
             this.cboCorp.Focus();
             // Columns that do not apply to the current insurance and visit type are hidden. The GS
             // inpatient case keeps every column.
-            if (this.IsGS.Equals(Convert.ToInt32(VALLENORTypeEnum.GS).ToString()) && medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Diag).ToString()))
+            if (this.IsGS.Equals(Convert.ToInt32(VALLENORTypeEnum.GS).ToString()) && medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Normal).ToString()))
             {
                 this.grdExpDetail.Cols["Inh_In_Date"].Visible = false;
                 this.grdExpDetail.Cols["Inh_Out_Date"].Visible = false;
                 this.grdExpDetail.Cols["Inh_Type"].Visible = false;
                 this.grdExpDetail.Cols["Inh_Mode"].Visible = false;
             }
-            else if (this.IsGS.Equals(Convert.ToInt32(VALLENORTypeEnum.SY).ToString()) && medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Diag).ToString()))
+            else if (this.IsGS.Equals(Convert.ToInt32(VALLENORTypeEnum.SY).ToString()) && medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Normal).ToString()))
             {
                 this.grdExpDetail.Cols["WEST_FEE_AMNT"].Visible = false;
                 this.grdExpDetail.Cols["CHINESE_FEE_AMNT"].Visible = false;
@@ -382,7 +382,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
                 this.grdExpDetail.Cols["Inh_Type"].Visible = false;
                 this.grdExpDetail.Cols["Inh_Mode"].Visible = false;
             }
-            else if (this.IsGS.Equals(Convert.ToInt32(VALLENORTypeEnum.SY).ToString()) && !medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Diag).ToString()))
+            else if (this.IsGS.Equals(Convert.ToInt32(VALLENORTypeEnum.SY).ToString()) && !medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Normal).ToString()))
             {
                 this.grdExpDetail.Cols["WEST_FEE_AMNT"].Visible = false;
                 this.grdExpDetail.Cols["CHINESE_FEE_AMNT"].Visible = false;
@@ -423,20 +423,20 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
                 return;
             }
             String ExpBtchNo = this.grdExpRecord[this.grdExpRecord.Row, "EXP_BATCH_NO"].ToString();
-            if (this.IsGS.Equals(Convert.ToInt32(VALLENORTypeEnum.GS).ToString()) && medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Diag).ToString()))
+            if (this.IsGS.Equals(Convert.ToInt32(VALLENORTypeEnum.GS).ToString()) && medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Normal).ToString()))
             {
                 this.dtExpDetail = new VALLENORHandcraftDataTableInfo().CreateGSNormalHandcraftExportDataTable();
             }
 
-            else if (this.IsGS.Equals(Convert.ToInt32(VALLENORTypeEnum.GS).ToString()) && !medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Diag).ToString()))
+            else if (this.IsGS.Equals(Convert.ToInt32(VALLENORTypeEnum.GS).ToString()) && !medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Normal).ToString()))
             {
                 this.dtExpDetail = new VALLENORHandcraftDataTableInfo().CreateGSInHHandcraftExportDataTable();
             }
-            else if (this.IsGS.Equals(Convert.ToInt32(VALLENORTypeEnum.SY).ToString()) && medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Diag).ToString()))
+            else if (this.IsGS.Equals(Convert.ToInt32(VALLENORTypeEnum.SY).ToString()) && medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Normal).ToString()))
             {
                 this.dtExpDetail = new VALLENORHandcraftDataTableInfo().CreateSYNormalHandcraftExportDataTable();
             }
-            else if (this.IsGS.Equals(Convert.ToInt32(VALLENORTypeEnum.SY).ToString()) && !medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Diag).ToString()))
+            else if (this.IsGS.Equals(Convert.ToInt32(VALLENORTypeEnum.SY).ToString()) && !medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Normal).ToString()))
             {
                 this.dtExpDetail = new VALLENORHandcraftDataTableInfo().CreateSYInHHandcraftExportDataTable();
             }
@@ -450,14 +450,14 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
             {
                 for (int i = 0; i < this.dtExpDetail.Rows.Count; i++)
                 {
-                    if (this.IsGS.Equals(Convert.ToInt32(VALLENORTypeEnum.GS).ToString()) && medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Diag).ToString()))
+                    if (this.IsGS.Equals(Convert.ToInt32(VALLENORTypeEnum.GS).ToString()) && medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Normal).ToString()))
                     {
                         this.dtExpDetail.Rows[i]["REPORT_DATE"] = DataConvert.GetDisplayDatetimeEx(this.dtExpDetail.Rows[i]["REPORT_DATE"]);
                         this.dtExpDetail.Rows[i]["INPUT_DATE"] = DataConvert.GetDisplayDatetimeEx(this.dtExpDetail.Rows[i]["INPUT_DATE"]);
                         this.dtExpDetail.Rows[i]["FEE_DATE"] = DataConvert.GetDisplayDatetimeEx(this.dtExpDetail.Rows[i]["FEE_DATE"]);
                     }
 
-                    else if (this.IsGS.Equals(Convert.ToInt32(VALLENORTypeEnum.GS).ToString()) && !medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Diag).ToString()))
+                    else if (this.IsGS.Equals(Convert.ToInt32(VALLENORTypeEnum.GS).ToString()) && !medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Normal).ToString()))
                     {
                         this.dtExpDetail.Rows[i]["REPORT_DATE"] = DataConvert.GetDisplayDatetimeEx(this.dtExpDetail.Rows[i]["REPORT_DATE"]);
                         this.dtExpDetail.Rows[i]["INPUT_DATE"] = DataConvert.GetDisplayDatetimeEx(this.dtExpDetail.Rows[i]["INPUT_DATE"]);
@@ -466,13 +466,13 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
                         this.dtExpDetail.Rows[i]["FEE_DATE"] = DataConvert.GetDisplayDatetimeEx(this.dtExpDetail.Rows[i]["FEE_DATE"]);
                         this.dtExpDetail.Rows[i]["First_IN_DATE"] = DataConvert.GetDisplayDatetimeEx(this.dtExpDetail.Rows[i]["First_IN_DATE"]);
                     }
-                    else if (this.IsGS.Equals(Convert.ToInt32(VALLENORTypeEnum.SY).ToString()) && medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Diag).ToString()))
+                    else if (this.IsGS.Equals(Convert.ToInt32(VALLENORTypeEnum.SY).ToString()) && medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Normal).ToString()))
                     {
                         this.dtExpDetail.Rows[i]["REPORT_DATE"] = DataConvert.GetDisplayDatetimeEx(this.dtExpDetail.Rows[i]["REPORT_DATE"]);
                         this.dtExpDetail.Rows[i]["INPUT_DATE"] = DataConvert.GetDisplayDatetimeEx(this.dtExpDetail.Rows[i]["INPUT_DATE"]);
                         this.dtExpDetail.Rows[i]["FEE_DATE"] = DataConvert.GetDisplayDatetimeEx(this.dtExpDetail.Rows[i]["FEE_DATE"]);
                     }
-                    else if (this.IsGS.Equals(Convert.ToInt32(VALLENORTypeEnum.SY).ToString()) && !medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Diag).ToString()))
+                    else if (this.IsGS.Equals(Convert.ToInt32(VALLENORTypeEnum.SY).ToString()) && !medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Normal).ToString()))
                     {
                         this.dtExpDetail.Rows[i]["REPORT_DATE"] = DataConvert.GetDisplayDatetimeEx(this.dtExpDetail.Rows[i]["REPORT_DATE"]);
                         this.dtExpDetail.Rows[i]["INPUT_DATE"] = DataConvert.GetDisplayDatetimeEx(this.dtExpDetail.Rows[i]["INPUT_DATE"]);
@@ -529,19 +529,19 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
                 string now = new CommonFacade().GetSysdate();//获取服务器端时间
 
                 string filename = string.Empty;
-                if (isGS.Equals(Convert.ToInt16(VALLENORTypeEnum.GS).ToString()) && medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Diag).ToString()))
+                if (isGS.Equals(Convert.ToInt16(VALLENORTypeEnum.GS).ToString()) && medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Normal).ToString()))
                 {
                     filename = ssn + "_" + exp_date + "_" + exp_time + "GSMZSGBX.txt";
                 }
-                else if (isGS.Equals(Convert.ToInt16(VALLENORTypeEnum.GS).ToString()) && medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.InH).ToString()))
+                else if (isGS.Equals(Convert.ToInt16(VALLENORTypeEnum.GS).ToString()) && medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.InHospital).ToString()))
                 {
                     filename = ssn + "_" + exp_date + "_" + exp_time + "GSZYSGBX.txt";
                 }
-                else if (isGS.Equals(Convert.ToInt16(VALLENORTypeEnum.SY).ToString()) && medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Diag).ToString()))
+                else if (isGS.Equals(Convert.ToInt16(VALLENORTypeEnum.SY).ToString()) && medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Normal).ToString()))
                 {
                     filename = ssn + "_" + exp_date + "_" + exp_time + "SYMZSGBX.txt";
                 }
-                else if (isGS.Equals(Convert.ToInt16(VALLENORTypeEnum.SY).ToString()) && medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.InH).ToString()))
+                else if (isGS.Equals(Convert.ToInt16(VALLENORTypeEnum.SY).ToString()) && medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.InHospital).ToString()))
                 {
                     filename = ssn + "_" + exp_date + "_" + exp_time + "SYZYSGBX.txt";
                 }
@@ -561,7 +561,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
                 {
                     FileStream fs = (FileStream)dialog.OpenFile();
                     String[] fields;
-                    if (isGS.Equals(Convert.ToInt16(VALLENORTypeEnum.GS).ToString()) && medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Diag).ToString()))
+                    if (isGS.Equals(Convert.ToInt16(VALLENORTypeEnum.GS).ToString()) && medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Normal).ToString()))
                     {
                         fields = GetFieldList(DIAG_GS_NORMAL_FIELD_LIST);
                         // The first line is "rows,fields". For example, 5 detail rows and a 3-name
@@ -571,14 +571,14 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
                         ExportFileManager.AddText(fs, "\r\n");
                         ExportFileManager.AddText(fs, DIAG_GS_NORMAL_FIELD_LIST);
                     }
-                    else if (isGS.Equals(Convert.ToInt16(VALLENORTypeEnum.GS).ToString()) && medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.InH).ToString()))
+                    else if (isGS.Equals(Convert.ToInt16(VALLENORTypeEnum.GS).ToString()) && medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.InHospital).ToString()))
                     {
                         fields = GetFieldList(DIAG_GS_INH_FIELD_LIST);
                         ExportFileManager.AddText(fs, dtExpDetail.Rows.Count + "," + fields.Length);
                         ExportFileManager.AddText(fs, "\r\n");
                         ExportFileManager.AddText(fs, DIAG_GS_INH_FIELD_LIST);
                     }
-                    else if (isGS.Equals(Convert.ToInt16(VALLENORTypeEnum.SY).ToString()) && medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Diag).ToString()))
+                    else if (isGS.Equals(Convert.ToInt16(VALLENORTypeEnum.SY).ToString()) && medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Normal).ToString()))
                     {
                         fields = GetFieldList(DIAG_SY_NORMAL_FIELD_LIST);
                         ExportFileManager.AddText(fs, dtExpDetail.Rows.Count + "," + fields.Length);
@@ -631,7 +631,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
                     fs.Close();
 
                     List<string> selectkey = ControlCommon.GetSelectKeyValueList("SelectedColumn", "EXP_BATCH_NO", this.grdExpRecord);
-                    vallenor_exchangeFacade.UpdateExportStatus(selectkey, corpSN, exp_date, Convert.ToInt32(HandCraftTypeEnum.Diag).ToString(), isGS);
+                    vallenor_exchangeFacade.UpdateExportStatus(selectkey, corpSN, exp_date, Convert.ToInt32(HandCraftTypeEnum.Normal).ToString(), isGS);
 
                     this.Cursor = Cursors.Default;
                     this.waitWindow.Hide();

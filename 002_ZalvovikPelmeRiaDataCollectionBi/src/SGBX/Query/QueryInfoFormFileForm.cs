@@ -142,14 +142,14 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.SGBX.Query
 				string text3 = fileName.Replace("YZSGBX.dat", "YZSGBX.xml");
 				string text4 = "";
 				ZipClass zipClass = new ZipClass();
-				zipClass.UnZipFile(fileName, text, ref text4);
+				zipClass.UnZipFile(fileName, text, out text4);
 				try
 				{
 					Cursor.Current = Cursors.WaitCursor;
 					this.waitWindow.Show("正在读取文件数据.......");
 					string privatedictionaryList = "D_LOCAL_OR_OTHER_CITIES,D_DIAGNOSE,D_JZ_FLAG,D_MEDPSNTYPE,D_MEDICAL_TYPE,D_HANDPAYREASON";
 					DataSet dictionaryExtension = this.commonFacade.GetDictionaryExtension(privatedictionaryList);
-					this.exchangeFacade.GetAppointedHospitals(Common.ItemStatus.Validated);
+					this.exchangeFacade.GetAppointedHospitals(Common.ItemStatus.AvailableItems);
 					// If the XML is missing, XmlDataSet has no tables and Tables[0] below throws
 					// into the error alert.
 					if (File.Exists(text3))
@@ -356,7 +356,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.SGBX.Query
 		/// </summary>
 		public void addHospitalName(DataTable dt)
 		{
-			DataSet appointedHospitals = this.exchangeFacade.GetAppointedHospitals(Common.ItemStatus.Validated);
+			DataSet appointedHospitals = this.exchangeFacade.GetAppointedHospitals(Common.ItemStatus.AvailableItems);
 			for (int i = 0; i < dt.Rows.Count; i++)
 			{
 				if (string.IsNullOrEmpty(dt.Rows[i]["HOS_NAME"].ToString().Trim()))

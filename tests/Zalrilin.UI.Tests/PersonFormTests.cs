@@ -1,0 +1,130 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using C1.Win.C1List;
+using DataCollection.Tests;
+using Xunit;
+using Zalrilin.Core.Tests;
+using Zalvovik.Zalrilin.DataCollection.BizForm;
+using Zalvovik.Zalrilin.DataCollection.BizForm.Person;
+using Zalvovik.Zalrilin.DataCollection.ClientCommon.Common;
+using Zalvovik.Zalrilin.DataCollection.DBHelper;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Zalrilin.UI.Tests
+{
+    /// <summary>
+    /// 个人资料录入 / 修改 (street version, operator Admin of all corporations) through the forms' own handlers.
+    /// </summary>
+    public class PersonFormTests
+    {
+        private const string IdCard = "110101199001011237";
+
+        public PersonFormTests()
+        {
+            AppVersionInfo.App_info = "street";
+            OperatorInfo.CorpSn = "-1";
+            OperatorInfo.OperatorId = "1";
+            OperatorInfo.UserName = "Admin";
+            TestDatabase.Execute(
+                "DELETE FROM M_PERSON", "DELETE FROM M_PSNAPPOINTEDHOSPITAL", "DELETE FROM M_PSNCHGRECORD", "DELETE FROM M_PSNCHGDETAIL",
+                "DELETE FROM M_CORPORATION", "DELETE FROM M_DEPARTMENT", "DELETE FROM VIEW_AREA",
+                "DELETE FROM D_NATION", "DELETE FROM D_RESIDENTTYPE", "DELETE FROM D_RESIDENTDISTRICT", "DELETE FROM D_RESIDENTPROVINCE",
+                "DELETE FROM D_FEEMAN", "DELETE FROM D_YLYX_JFFS", "DELETE FROM D_PAYMODE", "DELETE FROM D_PSNFEEREASON",
+                "INSERT INTO M_CORPORATION (CORPSN, SSN, NAME, CORPTYPE, FEECORP, STATUS) VALUES (7, '110112000007', '潞源街道', '80', 7, '1')",
+                "INSERT INTO M_DEPARTMENT (ID, CORP_BELONG, DEPT_BELONG, NAME, STATUS) VALUES (7, 7, -1, '潞源街道', 1)",
+                "INSERT INTO VIEW_AREA (MI_CODE, NAME, HOS_CLASS, STATUS) VALUES ('01001', '潞河医院', '1', 1)",
+                "INSERT INTO D_NATION (CODE, NAME, STATUS) VALUES ('01', '汉族', 1)",
+                "INSERT INTO D_RESIDENTTYPE (CODE, NAME, STATUS) VALUES ('1', '非农业', 1)",
+                "INSERT INTO D_RESIDENTDISTRICT (CODE, NAME, STATUS) VALUES ('12', '通州区', 1)",
+                "INSERT INTO D_RESIDENTPROVINCE (CODE, NAME, STATUS) VALUES ('110000', '北京市', 1)",
+                "INSERT INTO D_FEEMAN (CODE, NAME, STATUS) VALUES ('1', '本人', 1)",
+                "INSERT INTO D_YLYX_JFFS (CODE, NAME, STATUS) VALUES ('2', '银行代扣', 1)",
+                "INSERT INTO D_PAYMODE (CODE, NAME, STATUS) VALUES ('01', '工商银行', 1)",
+                "INSERT INTO D_PSNFEEREASON (CODE, NAME, STATUS) VALUES ('01', '新参统', 1)",
+                "INSERT INTO D_PSNFEEREASON (CODE, NAME, STATUS) VALUES ('22', '单位转入', 1)");
+        }
+
+        private static InputPersonInfoForm FillNewPerson()
+        {
+            InputPersonInfoForm form = FormJob.Open(new InputPersonInfoForm());
+            FormJob.Get<C1Combo>(form, "cboCorp").SelectedValue = "7";
+            FormJob.Get<C1Combo>(form, "cboZJLX").SelectedValue = "1";
+            FormJob.Get<C1Combo>(form, "cboCountry").SelectedValue = "CHN";
+            FormJob.Get<TextBox>(form, "txtZJHM").Text = IdCard;
+            FormJob.Click(form, "txtZJHM_Leave");
+            FormJob.Get<TextBox>(form, "txtName").Text = "张三";
+            FormJob.Get<TextBox>(form, "txtHomePlace").Text = "北京";
+            FormJob.Get<C1Combo>(form, "cboResidentProvince").SelectedValue = "110000";
+            FormJob.Get<C1Combo>(form, "cboFeePsnType").SelectedValue = "30";
+            FormJob.Get<C1Combo>(form, "cboMedPsnType").SelectedValue = "70";
+            FormJob.Get<C1Combo>(form, "cboLSBS").SelectedValue = "2";
+            FormJob.Get<C1Combo>(form, "cboResidentDistrict").SelectedValue = "12";
+            FormJob.Get<C1Combo>(form, "cboResident").SelectedValue = "12214";
+            FormJob.Get<TextBox>(form, "txtResidentAddr").Text = "潞源街道1号";
+            FormJob.Get<TextBox>(form, "txtAddress").Text = "潞源街道1号";
+            FormJob.Get<C1Combo>(form, "cboMedicalSubsidy").SelectedValue = "000";
+            FormJob.Get<TextBox>(form, "txtKINFOLKSMOBILE").Text = "13800000000";
+            FormJob.Get<C1Combo>(form, "cboDEPUTYBANK").SelectedValue = "01";
+            FormJob.Get<TextBox>(form, "txtDEPUTYBANKACCOUNT").Text = "6222000000000000";
+            FormJob.Get<C1Combo>(form, "cboIncreaseReason").SelectedValue = "01";
+            FormJob.Get<C1Combo>(form, "cboHosp_1").SelectedValue = "01001";
+            FormJob.Get<C1Combo>(form, "cboHosp_2").SelectedIndex = -1;
+            FormJob.Get<C1Combo>(form, "cboHosp_3").SelectedIndex = -1;
+            return form;
+        }
+
+        [Fact]
+        public void InputPersonSavesTheNewPersonWithItsHospitalAndIncrease()
+        {
+            InputPersonInfoForm form = FillNewPerson();
+
+            List<string> messages = Dialogs.Answer(DialogResult.No, () => FormJob.Click(form, "cmdSave_Click"));
+            form.Close();
+
+            Assert.Equal(new[] { "个人资料保存成功！是否打印《个人参加城乡居民基本医疗保险信息登记表》？" }, messages);
+            DataTable person = OleDbHelper.GetDataSet("SELECT PSNSN, NAME, SEX, BIRTH, CORPSN, STATUS FROM M_PERSON WHERE IDCARD = '" + IdCard + "'").Tables[0];
+            Assert.Equal("张三", person.Rows[0]["NAME"]);
+            Assert.Equal("1", person.Rows[0]["SEX"].ToString());
+            Assert.Equal("19900101", person.Rows[0]["BIRTH"].ToString());
+            string psnSN = person.Rows[0]["PSNSN"].ToString();
+            Assert.Equal("01001", OleDbHelper.GetDataSet("SELECT HOSP_1 FROM M_PSNAPPOINTEDHOSPITAL WHERE PSNSN = " + psnSN).Tables[0].Rows[0][0]);
+            Assert.Equal(1, OleDbHelper.GetDataSet("SELECT * FROM M_PSNCHGRECORD WHERE PSNSN = " + psnSN).Tables[0].Rows.Count);
+        }
+
+        [Fact]
+        public void ModifyPersonSavesTheChangedAddressAsAChangeRecord()
+        {
+            TestDatabase.Execute(
+                "INSERT INTO M_PERSON (PSNSN, NAME, IDCARD, ZJLX, ZJHM, COUNTRY, SEX, BIRTH, NATION, HOMEPLACE, RESIDENTTYPE, RESIDENTPROVINCE, RESIDENTDISTRICT, RESIDENT, RESIDENTADDR, ADDRESS, FEEPSNTYPE, MEDPSNTYPE, LSCBRYBS, MEDICALSUBSIDY, FEEMAN, FEEMETHOD, KINFOLKSMOBILE, DEPUTYBANK, DEPUTYBANKACCOUNT, CORPSN, DEPT_ID, STATUS, EXP_STATUS) " +
+                "VALUES (5, '张三', '" + IdCard + "', '1', '" + IdCard + "', 'CHN', '1', 19900101, '01', '北京', '1', '110000', '12', '12214', '潞源街道1号', '潞源街道1号', '30', '70', '2', '000', '1', '2', '13800000000', '01', '6222000000000000', 7, 7, '0', 0)",
+                "INSERT INTO M_PSNAPPOINTEDHOSPITAL (PSNSN, HOSP_1) VALUES (5, '01001')");
+            ModiPsnInfoForm form = FormJob.Open(new ModiPsnInfoForm());
+            FormJob.Get<C1Combo>(form, "cboCorp").SelectedValue = "7";
+            FormJob.Get<TextBox>(form, "txtQueryIdCard").Text = IdCard;
+            Assert.Empty(Dialogs.Answer(DialogResult.OK, () => FormJob.Click(form, "cmdQuery_Click")));
+            Assert.Equal("张三", FormJob.Get<TextBox>(form, "txtName").Text);
+
+            FormJob.Get<TextBox>(form, "txtAddress").Text = "潞源街道2号";
+            List<string> messages = Dialogs.Answer(DialogResult.No, () => FormJob.Click(form, "cmdSave_Click"));
+            form.Close();
+
+            Assert.Contains("潞源街道2号", OleDbHelper.GetDataSet("SELECT ADDRESS FROM M_PERSON WHERE PSNSN = 5").Tables[0].Rows[0][0].ToString());
+            Assert.Equal("潞源街道2号", OleDbHelper.GetDataSet("SELECT NEWVALUE FROM M_PSNCHGDETAIL WHERE FIELDNAME = 'ADDRESS'").Tables[0].Rows[0][0]);
+        }
+
+        [Fact]
+        public void InputPersonRefusesAnEmptyName()
+        {
+            InputPersonInfoForm form = FillNewPerson();
+            FormJob.Get<TextBox>(form, "txtName").Text = "";
+
+            List<string> messages = Dialogs.Answer(DialogResult.OK, () => FormJob.Click(form, "cmdSave_Click"));
+            form.Close();
+
+            Assert.Equal(new[] { "请录入参保人姓名！" }, messages);
+            Assert.Equal(0, OleDbHelper.GetDataSet("SELECT * FROM M_PERSON").Tables[0].Rows.Count);
+        }
+    }
+}
