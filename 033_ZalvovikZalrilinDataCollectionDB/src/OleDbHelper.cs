@@ -300,10 +300,10 @@ namespace Zalvovik.Zalrilin.DataCollection.DBHelper
                 connection.Open();
                 using (OleDbTransaction transaction = connection.BeginTransaction())
                 {
-                    OleDbDataAdapter adapter = new OleDbDataAdapter();
-
                     for (int i = 0; i < cmdTexts.Length; i++)
                     {
+                        // 每张表用自己的适配器和命令生成器，更新命令按该表生成
+                        OleDbDataAdapter adapter = new OleDbDataAdapter();
                         OleDbCommand command = new OleDbCommand();
                         PrepareCommand(command, connection, transaction, CommandType.Text, cmdTexts[i], null);
 

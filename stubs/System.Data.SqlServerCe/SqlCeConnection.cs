@@ -1,5 +1,6 @@
 // Stand-in for System.Data.SqlServerCe.SqlCeConnection (SQL Server Compact): opens the database
 // file that "Data Source" names as a SQLite database through Mono.Data.Sqlite.
+using System.Collections.Generic;
 using System.Data.Common;
 using System.IO;
 using Mono.Data.Sqlite;
@@ -10,6 +11,12 @@ namespace System.Data.SqlServerCe
     {
         private string connectionString = string.Empty;
         internal SqliteConnection Inner;
+
+        // Connections to one file share one SQLite connection, so that a second connection can write
+        // while the first holds a transaction, as SQL Server Compact's row locks allow (SQLite locks
+        // the whole file).
+        private static readonly Dictionary<string, SqliteConnection> Shared = new Dictionary<string, SqliteConnection>();
+        private static readonly Dictionary<SqliteConnection, int> Users = new Dictionary<SqliteConnection, int>();
 
         static SqlCeConnection()
         {
@@ -78,23 +85,32 @@ namespace System.Data.SqlServerCe
             string path = GetFilePath(connectionString);
             if (!File.Exists(path))
                 throw new SqlCeException("The database file cannot be found. Check the path to the database. [ Data Source = " + path + " ]");
-            Inner = CreateInner(path);
-            try
+            string key = Path.GetFullPath(path);
+            lock (Shared)
             {
-                Inner.Open();
-                // SQLite reads the file header only at the first statement; a file that is no
-                // database fails here, as SQL Server Compact fails on opening it.
-                using (SqliteCommand check = Inner.CreateCommand())
+                if (!Shared.TryGetValue(key, out Inner))
                 {
-                    check.CommandText = "PRAGMA schema_version";
-                    check.ExecuteScalar();
+                    SqliteConnection inner = CreateInner(path);
+                    try
+                    {
+                        inner.Open();
+                        // SQLite reads the file header only at the first statement; a file that is no
+                        // database fails here, as SQL Server Compact fails on opening it.
+                        using (SqliteCommand check = inner.CreateCommand())
+                        {
+                            check.CommandText = "PRAGMA schema_version";
+                            check.ExecuteScalar();
+                        }
+                    }
+                    catch (SqliteException ex)
+                    {
+                        inner.Dispose();
+                        throw SqlCeException.From(ex, null);
+                    }
+                    Shared[key] = Inner = inner;
+                    Users[inner] = 0;
                 }
-            }
-            catch (SqliteException ex)
-            {
-                Inner.Dispose();
-                Inner = null;
-                throw SqlCeException.From(ex, null);
+                Users[Inner]++;
             }
             OnStateChange(new StateChangeEventArgs(ConnectionState.Closed, ConnectionState.Open));
         }
@@ -103,7 +119,17 @@ namespace System.Data.SqlServerCe
         {
             if (Inner != null)
             {
-                Inner.Dispose();
+                lock (Shared)
+                {
+                    if (--Users[Inner] == 0)
+                    {
+                        Users.Remove(Inner);
+                        foreach (var entry in new List<KeyValuePair<string, SqliteConnection>>(Shared))
+                            if (entry.Value == Inner)
+                                Shared.Remove(entry.Key);
+                        Inner.Dispose();
+                    }
+                }
                 Inner = null;
                 OnStateChange(new StateChangeEventArgs(ConnectionState.Open, ConnectionState.Closed));
             }
