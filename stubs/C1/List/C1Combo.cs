@@ -74,7 +74,9 @@ namespace C1.Win.C1List
                 _binding.AddItemTable = null;
                 _selectedIndex = -1;
                 _binding.Bind(value);
-                SelectedIndex = ListCount > 0 ? 0 : -1;
+                // Binding leaves nothing selected: the callers preselect a row themselves where they want one.
+                SetEditorText(string.Empty);
+                SelectedIndex = -1;
             }
         }
         public string DisplayMember
