@@ -6,7 +6,9 @@ dotnet build DataCollection.sln -nologo -v:q
 packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
 runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 export MONO_IOMAP=all
-mapfile -t assemblies < <(find bin -maxdepth 2 -name '*.Tests.dll' | sort)
+# The test assemblies of the test projects in the solution.
+mapfile -t assemblies < <(grep -o '"tests\\[^"]*\.csproj"' DataCollection.sln | sed 's/.*\\\(.*\)\.csproj"/\1.dll/' \
+  | while read -r dll; do find bin -maxdepth 2 -name "$dll"; done | sort)
 # One runner process per test assembly: Mono can crash when one process loads several that use SQLite.
 rm -f bin/*-results.xml bin/Zalrilin/*-results.xml
 status=0

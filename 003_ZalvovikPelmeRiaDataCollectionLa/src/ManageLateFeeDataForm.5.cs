@@ -39,7 +39,7 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
         #region 窗体加载
         private void ManageLateFeeDataForm_Load(object sender, EventArgs e)
         {
-            CorpBizLogicClass.GetOperatorCorpList(AppVersionInfo.App_info, OperatorInfo.CorpSn, cboCorp, "Name", "CorpSN", new string[] { "CorpSN" }, false);
+            CorpBizLogicClass.GetOperatorCorpList(AppVersionInfo.App_info, OperatorInfo.CorpSn, cboCorp, "Name", "CorpSN", new string[] { "CorpSN" });
             dsSstype = lateFeeFacade.GetDictionaryExtension("D_SSTYPE,D_FEEPSNTYPE,D_PSNFEEREASON");
             ControlCommon.BindingDataTableToComboBox(dsSstype.Tables["D_FEEPSNTYPE"], cboFeePsnType);
             ControlCommon.BindingDataTableToComboBox(dsSstype.Tables["D_PSNFEEREASON"], cboBJYY);

@@ -41,7 +41,7 @@ namespace Zalvovik.Zalrilin.DataCollection.MainForm
         /// <summary>
         /// 获取程序内部版本号
         /// </summary>
-        private static string GetVersion()
+        internal static string GetVersion()
         {
             string strVersion = string.Format("v{0}.{1}.{2}", Assembly.GetExecutingAssembly().GetName().Version.Major.ToString(), Assembly.GetExecutingAssembly().GetName().Version.Minor, Assembly.GetExecutingAssembly().GetName().Version.MinorRevision);
             return strVersion;

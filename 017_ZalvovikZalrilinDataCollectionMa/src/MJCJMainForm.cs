@@ -7,16 +7,9 @@ using System.Reflection;
 using System.Resources;
 using System.Windows.Forms;
 using Zalvovik.Zalrilin.DataCollection.ClientCommon;
-using Zalvovik.Zalrilin.DataCollection.ClientCommon.UI;
 using Zalvovik.Zalrilin.DataCollection.Common;
-using Zalvovik.Zalrilin.DataCollection.Common.Config;
 using Zalvovik.Zalrilin.DataCollection.Common.Data;
-using Zalvovik.Zalrilin.DataCollection.Common.Exception;
-using Zalvovik.Zalrilin.DataCollection.Common.FD;
-using Zalvovik.Zalrilin.DataCollection.Common.Message;
-using Zalvovik.Zalrilin.DataCollection.DataBaseInstaller;
 using Zalvovik.Zalrilin.DataCollection.Facade;
-using Zalvovik.Zalrilin.DataCollection.Facade.Async;
 using Zalvovik.Zalrilin.DataCollection.BizForm;
 #endregion
 

@@ -355,7 +355,7 @@ namespace Zalvovik.Zalrilin.DataCollection.MainForm
             // The enum is passed as its integer text because SGBXFormInstance compares property
             // values as strings. This keeps the ordinary and family-planning inpatient windows
             // apart even though they share one form type.
-            SGBXFormInstance(typeof(Zalvovik.Zalrilin.DataCollection.BizForm.InhExchangeInfoInputForm), "MedicalType", Convert.ToInt32(HandCraftTypeEnum.住院).ToString());
+            SGBXFormInstance(typeof(Zalvovik.Zalrilin.DataCollection.BizForm.InhExchangeInfoInputForm), "MedicalType", Convert.ToInt32(HandCraftTypeEnum.InHospital).ToString());
         }
 
         private void SgbxMainForm_Load(object sender, System.EventArgs e)
@@ -385,7 +385,7 @@ namespace Zalvovik.Zalrilin.DataCollection.MainForm
         {
             // The same approval-history form type serves three menu items. Each DataSource value
             // below gets its own window.
-            SGBXFormInstance(typeof(Zalvovik.Zalrilin.DataCollection.BizForm.QueryApproveHistoryForm), "DataSource", Convert.ToInt32(HandCraftDataSource.数据中心录入).ToString());
+            SGBXFormInstance(typeof(Zalvovik.Zalrilin.DataCollection.BizForm.QueryApproveHistoryForm), "DataSource", Convert.ToInt32(HandCraftDataSource.Input).ToString());
         }
 
         private void mnuQueryInputHand_Click(object sender, System.EventArgs e)
@@ -429,12 +429,12 @@ namespace Zalvovik.Zalrilin.DataCollection.MainForm
 
         private void mnuQueryAppTabTansInfo_Click(object sender, EventArgs e)
         {
-            SGBXFormInstance(typeof(Zalvovik.Zalrilin.DataCollection.BizForm.QueryApproveHistoryForm), "DataSource", Convert.ToInt32(HandCraftDataSource.在线传送).ToString());
+            SGBXFormInstance(typeof(Zalvovik.Zalrilin.DataCollection.BizForm.QueryApproveHistoryForm), "DataSource", Convert.ToInt32(HandCraftDataSource.Import).ToString());
         }
 
         private void mnuTreatApproveTable_Click(object sender, EventArgs e)
         {
-            SGBXFormInstance(typeof(Zalvovik.Zalrilin.DataCollection.BizForm.QueryApproveHistoryForm), "DataSource", Convert.ToInt32(HandCraftDataSource.门诊诊疗).ToString());
+            SGBXFormInstance(typeof(Zalvovik.Zalrilin.DataCollection.BizForm.QueryApproveHistoryForm), "DataSource", Convert.ToInt32(HandCraftDataSource.Treat).ToString());
         }
 
         private void mnuExportTreat_Click(object sender, EventArgs e)
@@ -450,7 +450,7 @@ namespace Zalvovik.Zalrilin.DataCollection.MainForm
                 // DataSource is set before Show, so it is in place before the form first appears.
                 // This export window shares the empty claim code with two others and is told apart
                 // from them only by this value.
-                frmExportHandcraftDataTreat.DataSource = Convert.ToInt32(HandCraftDataSource.门诊诊疗).ToString();
+                frmExportHandcraftDataTreat.DataSource = Convert.ToInt32(HandCraftDataSource.Treat).ToString();
                 userFacade.insertRoute(OperatorInfo.OperatorId, this.frmExportHandcraftDataTreat.Text);
                 this.frmExportHandcraftDataTreat.MdiParent = this;
                 this.frmExportHandcraftDataTreat.Show();
@@ -481,7 +481,7 @@ namespace Zalvovik.Zalrilin.DataCollection.MainForm
 		{
 			// Shares InhExchangeInfoInputForm with the ordinary inpatient item and differs only in
 			// MedicalType.
-			SGBXFormInstance(typeof(Zalvovik.Zalrilin.DataCollection.BizForm.InhExchangeInfoInputForm), "MedicalType", Convert.ToInt32(HandCraftTypeEnum.计划生育住院).ToString());
+			SGBXFormInstance(typeof(Zalvovik.Zalrilin.DataCollection.BizForm.InhExchangeInfoInputForm), "MedicalType", Convert.ToInt32(HandCraftTypeEnum.InHosp_Plan).ToString());
 		}
 		#endregion
 
@@ -498,7 +498,7 @@ namespace Zalvovik.Zalrilin.DataCollection.MainForm
 				this.frmExportHandcraftData = new ExportHandcraftData_InhForm("");
 				// DataSource separates this window from the treatment and upload export windows,
 				// which are also built with an empty claim code.
-				frmExportHandcraftData.DataSource = Convert.ToInt32(HandCraftDataSource.数据中心录入).ToString();
+				frmExportHandcraftData.DataSource = Convert.ToInt32(HandCraftDataSource.Input).ToString();
 				userFacade.insertRoute(OperatorInfo.OperatorId, this.frmExportHandcraftData.Text);
 				this.frmExportHandcraftData.MdiParent = this;
 				this.frmExportHandcraftData.Show();
@@ -519,8 +519,8 @@ namespace Zalvovik.Zalrilin.DataCollection.MainForm
 				// Built with "16", the same code as the emergency-observation input and query
 				// forms.
 				this.frmExportHandcraftDataJZLG = new ExportHandcraftData_InhForm("16");
-				frmExportHandcraftData.DataSource = Convert.ToInt32(HandCraftDataSource.数据中心录入).ToString();
-				userFacade.insertRoute(OperatorInfo.OperatorId, this.frmExportHandcraftData.Text);
+				frmExportHandcraftDataJZLG.DataSource = Convert.ToInt32(HandCraftDataSource.Input).ToString();
+				userFacade.insertRoute(OperatorInfo.OperatorId, this.frmExportHandcraftDataJZLG.Text);
 				this.frmExportHandcraftDataJZLG.MdiParent = this;
 				this.frmExportHandcraftDataJZLG.Show();
 			}
@@ -538,7 +538,7 @@ namespace Zalvovik.Zalrilin.DataCollection.MainForm
 			else
 			{
 				this.frmExportHandcraftData_InhForm = new ExportHandcraftData_InhForm("");
-				frmExportHandcraftData_InhForm.DataSource = Convert.ToInt32(HandCraftDataSource.在线传送).ToString();
+				frmExportHandcraftData_InhForm.DataSource = Convert.ToInt32(HandCraftDataSource.Import).ToString();
 				userFacade.insertRoute(OperatorInfo.OperatorId, this.frmExportHandcraftData_InhForm.Text);
 				this.frmExportHandcraftData_InhForm.MdiParent = this;
 				this.frmExportHandcraftData_InhForm.Show();
@@ -559,7 +559,7 @@ namespace Zalvovik.Zalrilin.DataCollection.MainForm
 				this.frmQueryExportHandcraftData = new QueryHandcraftData_InhForm("");
 				// The query windows mirror the export windows: the same claim code and the same
 				// DataSource for each kind of claim.
-				frmQueryExportHandcraftData.DataSource = Convert.ToInt32(HandCraftDataSource.数据中心录入).ToString();
+				frmQueryExportHandcraftData.DataSource = Convert.ToInt32(HandCraftDataSource.Input).ToString();
 				userFacade.insertRoute(OperatorInfo.OperatorId, this.frmQueryExportHandcraftData.Text);
 				this.frmQueryExportHandcraftData.MdiParent = this;
 				this.frmQueryExportHandcraftData.Show();
@@ -578,7 +578,7 @@ namespace Zalvovik.Zalrilin.DataCollection.MainForm
 			else
 			{
 				this.frmQueryExportHandcraftDataJZLG = new QueryHandcraftData_InhForm("16");
-				frmQueryExportHandcraftDataJZLG.DataSource = Convert.ToInt32(HandCraftDataSource.数据中心录入).ToString();
+				frmQueryExportHandcraftDataJZLG.DataSource = Convert.ToInt32(HandCraftDataSource.Input).ToString();
 				userFacade.insertRoute(OperatorInfo.OperatorId, this.frmQueryExportHandcraftDataJZLG.Text);
 				this.frmQueryExportHandcraftDataJZLG.MdiParent = this;
 				this.frmQueryExportHandcraftDataJZLG.Show();
@@ -597,7 +597,7 @@ namespace Zalvovik.Zalrilin.DataCollection.MainForm
             else
             {
                 this.frmQueryExportHandcraftDataTreat = new QueryHandcraftData_InhForm("");
-                frmQueryExportHandcraftDataTreat.DataSource = Convert.ToInt32(HandCraftDataSource.门诊诊疗).ToString();
+                frmQueryExportHandcraftDataTreat.DataSource = Convert.ToInt32(HandCraftDataSource.Treat).ToString();
                 userFacade.insertRoute(OperatorInfo.OperatorId, this.frmQueryExportHandcraftDataTreat.Text);
                 this.frmQueryExportHandcraftDataTreat.MdiParent = this;
                 this.frmQueryExportHandcraftDataTreat.Show();
@@ -616,7 +616,7 @@ namespace Zalvovik.Zalrilin.DataCollection.MainForm
             else
             {
                 this.frmQueryExportHandcraftDataTrans = new QueryHandcraftData_InhForm("");
-                frmQueryExportHandcraftDataTrans.DataSource = Convert.ToInt32(HandCraftDataSource.在线传送).ToString();
+                frmQueryExportHandcraftDataTrans.DataSource = Convert.ToInt32(HandCraftDataSource.Import).ToString();
                 userFacade.insertRoute(OperatorInfo.OperatorId, this.frmQueryExportHandcraftDataTrans.Text);
                 this.frmQueryExportHandcraftDataTrans.MdiParent = this;
                 this.frmQueryExportHandcraftDataTrans.Show();
@@ -658,8 +658,8 @@ namespace Zalvovik.Zalrilin.DataCollection.MainForm
 			{
 				// Built with "31", the same code as the family-bed input and query forms.
 				this.frmExportHandcraftDataJTBC = new ExportHandcraftData_InhForm("31");
-				frmExportHandcraftData.DataSource = Convert.ToInt32(HandCraftDataSource.数据中心录入).ToString();
-				userFacade.insertRoute(OperatorInfo.OperatorId, this.frmExportHandcraftData.Text);
+				frmExportHandcraftDataJTBC.DataSource = Convert.ToInt32(HandCraftDataSource.Input).ToString();
+				userFacade.insertRoute(OperatorInfo.OperatorId, this.frmExportHandcraftDataJTBC.Text);
 				this.frmExportHandcraftDataJTBC.MdiParent = this;
 				this.frmExportHandcraftDataJTBC.Show();
 			}
@@ -675,7 +675,7 @@ namespace Zalvovik.Zalrilin.DataCollection.MainForm
 			else
 			{
 				this.frmQueryExportHandcraftDataJTBC = new QueryHandcraftData_InhForm("31");
-				frmQueryExportHandcraftDataJTBC.DataSource = Convert.ToInt32(HandCraftDataSource.数据中心录入).ToString();
+				frmQueryExportHandcraftDataJTBC.DataSource = Convert.ToInt32(HandCraftDataSource.Input).ToString();
 				userFacade.insertRoute(OperatorInfo.OperatorId, this.frmQueryExportHandcraftDataJTBC.Text);
 				this.frmQueryExportHandcraftDataJTBC.MdiParent = this;
 				this.frmQueryExportHandcraftDataJTBC.Show();
@@ -727,7 +727,7 @@ namespace Zalvovik.Zalrilin.DataCollection.MainForm
 			else
 			{
 				this.frmQueryExportHandcraftData_MZAGDBL = new QueryHandcraftData_InhForm("61");
-				frmQueryExportHandcraftData_MZAGDBL.DataSource = Convert.ToInt32(HandCraftDataSource.数据中心录入).ToString();
+				frmQueryExportHandcraftData_MZAGDBL.DataSource = Convert.ToInt32(HandCraftDataSource.Input).ToString();
 				userFacade.insertRoute(OperatorInfo.OperatorId, this.frmQueryExportHandcraftData_MZAGDBL.Text);
 				this.frmQueryExportHandcraftData_MZAGDBL.MdiParent = this;
 				this.frmQueryExportHandcraftData_MZAGDBL.Show();

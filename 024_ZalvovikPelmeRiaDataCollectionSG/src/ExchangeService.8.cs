@@ -474,8 +474,8 @@ UPDATE M_APPROVE_TABLE_RECORD SET
 			APPROVE_TAB_NO = M_APPROVE_TABLE_RECORD.SN 
 			AND M_EXCHANGE_RECORD.DATASOURCE = '{0}')", dataSource.Replace("'", "''")).AppendLine();
             }
-            // Any type other than "11" or "16" exports medical types 21 and 12 together. A null
-            // type throws before the update runs.
+            // Any type other than "11" or "16" (the in-hospital export, called with "21" or "61")
+            // marks medical types 21, 12 and 61 together. A null type throws before the update runs.
             if (type.Equals("11"))
             {
                 cmdText.AppendLine("And Medical_Type = '11' ");
@@ -486,7 +486,7 @@ UPDATE M_APPROVE_TABLE_RECORD SET
             }
             else
             {
-                cmdText.AppendLine("And Medical_Type In ('21', '12') ");
+                cmdText.AppendLine("And Medical_Type In ('21', '12', '61') ");
             }
             // Only active records that have not yet been exported are stamped, so an earlier batch
             // number is never overwritten.

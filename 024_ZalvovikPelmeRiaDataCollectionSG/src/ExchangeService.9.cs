@@ -5,6 +5,8 @@ using System.Data.Common;
 using System.Text;
 using Zalvovik.PelmeRia.DataCollection.Common.Bussiness;
 using Zalvovik.PelmeRia.DataCollection.Common.Data.Exchange;
+using Zalvovik.PelmeRia.DataCollection.Common;
+using Zalvovik.PelmeRia.DataCollection.SysUtil;
 
 namespace Zalvovik.PelmeRia.DataCollection.SGBXService
 {
@@ -172,17 +174,239 @@ WHERE 1 = 1
             }
         }
 
-        #region 尚无表结构的接口方法 [P-DATA]
+        #region 特殊病备案、异地医院上报、城乡数据导入
 
-        // [P-DATA] 特殊病、院外就医、城乡数据（Zlxmfy）导入三组方法：程序中没有它们的表，也没有窗体调用，留待确定表结构
-        bool IService.IExchangeService.DeleteSpecialMedical(string sPsnSN, List<string> sHosp, List<string> sDiagnose, List<string> sOther_DiagList) { throw new NotImplementedException(); }
-        DataTable IService.IExchangeService.QuerySpecialMedicalDetail(string[] QuerList) { throw new NotImplementedException(); }
-        DataTable IService.IExchangeService.QuerySpecialMedicalForPrint(string sPsnSN, List<string> sHosp, List<string> sDiagnose, List<string> sOther_DiagList) { throw new NotImplementedException(); }
-        DataTable IService.IExchangeService.QuerySpecialMedicalInfo(string sPsnSN) { throw new NotImplementedException(); }
-        bool IService.IExchangeService.SaveSpecialMedical(DataTable dtSpecialMedicalDetail, string[] recordList) { throw new NotImplementedException(); }
-        DataTable IService.IExchangeService.QueryOutHospitalInfoByCorpSN(string sCorpSN, string sReport_Staus) { throw new NotImplementedException(); }
-        bool IService.IExchangeService.UpdateOutHospExportStatus(string SSN, DataTable dtExport, out string sReturnMessage) { throw new NotImplementedException(); }
-        bool IService.IExchangeService.ImportSGBXData(DataSet dsImport, out string errMsg) { throw new NotImplementedException(); }
+        /// <summary>
+        /// 特殊病备案查询（人员、单位、定点医院、诊断名称），其后按条件追加“AND …”
+        /// </summary>
+        private const string SQL_SPECIAL_MEDICAL = @"
+SELECT M_SPECIAL_MEDICAL.PSNSN, M_PERSON_COMMON.IDCARD, M_PERSON_COMMON.NAME AS PSN_NAME, M_CORPORATION_COMMON.SSN, M_CORPORATION_COMMON.NAME AS CORP_NAME,
+    M_SPECIAL_MEDICAL.HOSP, VIEW_AREA.NAME AS HOSP_NAME, M_SPECIAL_MEDICAL.DIAGNOSE, D_DIAGNOSE.NAME AS DIAGNOSE_NAME, M_SPECIAL_MEDICAL.OTHER_DIAG, M_SPECIAL_MEDICAL.OPDATE
+FROM M_SPECIAL_MEDICAL
+    INNER JOIN M_PERSON_COMMON ON M_SPECIAL_MEDICAL.PSNSN = M_PERSON_COMMON.PSNSN
+    LEFT JOIN M_CORPORATION_COMMON ON M_PERSON_COMMON.CORPSN = M_CORPORATION_COMMON.CORPSN
+    LEFT JOIN VIEW_AREA ON M_SPECIAL_MEDICAL.HOSP = VIEW_AREA.MI_CODE
+    LEFT JOIN D_DIAGNOSE ON M_SPECIAL_MEDICAL.DIAGNOSE = D_DIAGNOSE.CODE
+WHERE 1 = 1
+";
+
+        /// <summary>
+        /// 一条特殊病备案：人员、定点医院、诊断、其他诊断
+        /// </summary>
+        private const string SQL_SPECIAL_MEDICAL_KEY = "M_SPECIAL_MEDICAL.PSNSN = @PSNSN AND M_SPECIAL_MEDICAL.HOSP = @HOSP{0} AND M_SPECIAL_MEDICAL.DIAGNOSE = @DIAGNOSE{0} AND M_SPECIAL_MEDICAL.OTHER_DIAG = @OTHER_DIAG{0}";
+
+        private DbParameter[] SpecialMedicalKey(string psnSN, object hosp, object diagnose, object otherDiag, string suffix)
+        {
+            return new[] { db.CreateParameter("HOSP" + suffix, DbType.String, Convert.ToString(hosp)), db.CreateParameter("DIAGNOSE" + suffix, DbType.String, Convert.ToString(diagnose)),
+                           db.CreateParameter("OTHER_DIAG" + suffix, DbType.String, Convert.ToString(otherDiag)), db.CreateParameter("PSNSN", DbType.String, psnSN) };
+        }
+
+        /// <summary>
+        /// 删除人员的特殊病备案：sHosp、sDiagnose、sOther_DiagList同一位置为一条
+        /// </summary>
+        bool IService.IExchangeService.DeleteSpecialMedical(string sPsnSN, List<string> sHosp, List<string> sDiagnose, List<string> sOther_DiagList)
+        {
+            string sql = "DELETE FROM M_SPECIAL_MEDICAL WHERE " + string.Format(SQL_SPECIAL_MEDICAL_KEY, string.Empty);
+            using (DbConnection conn = db.CreateConnection())
+            {
+                conn.Open();
+                using (DbTransaction trans = conn.BeginTransaction())
+                {
+                    try
+                    {
+                        for (int i = 0; i < sHosp.Count; i++)
+                        {
+                            db.ExecuteNonQuery(trans, CommandType.Text, sql, SpecialMedicalKey(sPsnSN, sHosp[i], sDiagnose[i], sOther_DiagList[i], string.Empty));
+                        }
+                        trans.Commit();
+                        return true;
+                    }
+                    catch (Exception ex)
+                    {
+                        trans.Rollback();
+                        ExceptionManager.OutPutLog(ex);
+                        return false;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// 特殊病备案查询：QuerList为{单位编号, 身份证号, 姓名}，空条件不限
+        /// </summary>
+        DataTable IService.IExchangeService.QuerySpecialMedicalDetail(string[] QuerList)
+        {
+            StringBuilder sql = new StringBuilder(SQL_SPECIAL_MEDICAL);
+            List<DbParameter> parameters = new List<DbParameter>();
+            AddFilter(sql, parameters, "M_PERSON_COMMON.CORPSN", "CORPSN", QuerList[0]);
+            AddFilter(sql, parameters, "M_PERSON_COMMON.IDCARD", "IDCARD", QuerList[1]);
+            AddFilter(sql, parameters, "M_PERSON_COMMON.NAME", "NAME", QuerList[2]);
+            sql.Append(" ORDER BY M_PERSON_COMMON.IDCARD, M_SPECIAL_MEDICAL.HOSP, M_SPECIAL_MEDICAL.DIAGNOSE");
+            return db.ExecuteDataSet(sql.ToString(), parameters.ToArray()).Tables[0];
+        }
+
+        /// <summary>
+        /// 打印所选的特殊病备案：sHosp、sDiagnose、sOther_DiagList同一位置为一条
+        /// </summary>
+        DataTable IService.IExchangeService.QuerySpecialMedicalForPrint(string sPsnSN, List<string> sHosp, List<string> sDiagnose, List<string> sOther_DiagList)
+        {
+            StringBuilder sql = new StringBuilder(SQL_SPECIAL_MEDICAL).Append(" AND (1 = 0");
+            List<DbParameter> parameters = new List<DbParameter> { db.CreateParameter("PSNSN", DbType.String, sPsnSN) };
+            for (int i = 0; i < sHosp.Count; i++)
+            {
+                sql.Append(" OR (").AppendFormat(SQL_SPECIAL_MEDICAL_KEY, i).Append(")");
+                DbParameter[] key = SpecialMedicalKey(sPsnSN, sHosp[i], sDiagnose[i], sOther_DiagList[i], i.ToString());
+                parameters.AddRange(new[] { key[0], key[1], key[2] });
+            }
+            sql.Append(") ORDER BY M_SPECIAL_MEDICAL.HOSP, M_SPECIAL_MEDICAL.DIAGNOSE");
+            return db.ExecuteDataSet(sql.ToString(), parameters.ToArray()).Tables[0];
+        }
+
+        /// <summary>
+        /// 人员的全部特殊病备案
+        /// </summary>
+        DataTable IService.IExchangeService.QuerySpecialMedicalInfo(string sPsnSN)
+        {
+            return db.ExecuteDataSet(SQL_SPECIAL_MEDICAL + " AND M_SPECIAL_MEDICAL.PSNSN = @PSNSN ORDER BY M_SPECIAL_MEDICAL.HOSP, M_SPECIAL_MEDICAL.DIAGNOSE",
+                db.CreateParameter("PSNSN", DbType.String, sPsnSN)).Tables[0];
+        }
+
+        /// <summary>
+        /// 保存特殊病备案：recordList为{人员编号, 操作员}，dtSpecialMedicalDetail每行一条（HOSP定点医院、DIAGNOSE诊断、OTHER_DIAG其他诊断），同一条已有时替换
+        /// </summary>
+        bool IService.IExchangeService.SaveSpecialMedical(DataTable dtSpecialMedicalDetail, string[] recordList)
+        {
+            string opDate = Util.GetSysDate();
+            using (DbConnection conn = db.CreateConnection())
+            {
+                conn.Open();
+                using (DbTransaction trans = conn.BeginTransaction())
+                {
+                    try
+                    {
+                        foreach (DataRow dr in dtSpecialMedicalDetail.Rows)
+                        {
+                            db.ExecuteNonQuery(trans, CommandType.Text, "DELETE FROM M_SPECIAL_MEDICAL WHERE " + string.Format(SQL_SPECIAL_MEDICAL_KEY, string.Empty),
+                                SpecialMedicalKey(recordList[0], dr["HOSP"], dr["DIAGNOSE"], dr["OTHER_DIAG"], string.Empty));
+                            List<DbParameter> parameters = new List<DbParameter>(SpecialMedicalKey(recordList[0], dr["HOSP"], dr["DIAGNOSE"], dr["OTHER_DIAG"], string.Empty));
+                            parameters.Add(db.CreateParameter("OPERATOR", DbType.String, recordList[1]));
+                            parameters.Add(db.CreateParameter("OPDATE", DbType.String, opDate));
+                            db.ExecuteNonQuery(trans, CommandType.Text, "INSERT INTO M_SPECIAL_MEDICAL (PSNSN, HOSP, DIAGNOSE, OTHER_DIAG, OPERATOR, OPDATE) VALUES (@PSNSN, @HOSP, @DIAGNOSE, @OTHER_DIAG, @OPERATOR, @OPDATE)",
+                                parameters.ToArray());
+                        }
+                        trans.Commit();
+                        return true;
+                    }
+                    catch (Exception ex)
+                    {
+                        trans.Rollback();
+                        ExceptionManager.OutPutLog(ex);
+                        return false;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// 单位人员的异地医院（M_PSNOTHERHOSPINFO）：sReport_Staus为上报状态（0未上报 1已上报），空为全部
+        /// </summary>
+        DataTable IService.IExchangeService.QueryOutHospitalInfoByCorpSN(string sCorpSN, string sReport_Staus)
+        {
+            StringBuilder sql = new StringBuilder(@"
+SELECT M_PSNOTHERHOSPINFO.PSNSN, M_PERSON_COMMON.IDCARD, M_PERSON_COMMON.NAME AS PSN_NAME, M_PSNOTHERHOSPINFO.HOSPSN, M_PSNOTHERHOSPINFO.HOSPFULLNAME,
+    M_PSNOTHERHOSPINFO.BEGINDATE, M_PSNOTHERHOSPINFO.ENDDATE, M_PSNOTHERHOSPINFO.EXP_STATUS, M_PSNOTHERHOSPINFO.EXP_DATE
+FROM M_PSNOTHERHOSPINFO INNER JOIN M_PERSON_COMMON ON M_PSNOTHERHOSPINFO.PSNSN = M_PERSON_COMMON.PSNSN
+WHERE 1 = 1
+");
+            List<DbParameter> parameters = new List<DbParameter>();
+            AddFilter(sql, parameters, "M_PERSON_COMMON.CORPSN", "CORPSN", sCorpSN);
+            AddFilter(sql, parameters, "M_PSNOTHERHOSPINFO.EXP_STATUS", "EXP_STATUS", sReport_Staus);
+            sql.Append(" ORDER BY M_PERSON_COMMON.IDCARD, M_PSNOTHERHOSPINFO.HOSPSN");
+            return db.ExecuteDataSet(sql.ToString(), parameters.ToArray()).Tables[0];
+        }
+
+        /// <summary>
+        /// 上报后标记异地医院已上报：dtExport每行一条（PSNSN、HOSPSN），只更新社保登记号为SSN的单位的人员
+        /// </summary>
+        bool IService.IExchangeService.UpdateOutHospExportStatus(string SSN, DataTable dtExport, out string sReturnMessage)
+        {
+            const string sql = @"UPDATE M_PSNOTHERHOSPINFO SET EXP_STATUS = 1, EXP_DATE = @EXP_DATE
+WHERE PSNSN = @PSNSN AND HOSPSN = @HOSPSN
+    AND PSNSN IN (SELECT M_PERSON_COMMON.PSNSN FROM M_PERSON_COMMON INNER JOIN M_CORPORATION_COMMON ON M_PERSON_COMMON.CORPSN = M_CORPORATION_COMMON.CORPSN WHERE M_CORPORATION_COMMON.SSN = @SSN)";
+            string expDate = DateTime.Now.ToString("yyyyMMdd");
+            sReturnMessage = string.Empty;
+            using (DbConnection conn = db.CreateConnection())
+            {
+                conn.Open();
+                using (DbTransaction trans = conn.BeginTransaction())
+                {
+                    try
+                    {
+                        foreach (DataRow dr in dtExport.Rows)
+                        {
+                            db.ExecuteNonQuery(trans, CommandType.Text, sql, db.CreateParameter("EXP_DATE", DbType.String, expDate),
+                                db.CreateParameter("PSNSN", DbType.String, Convert.ToString(dr["PSNSN"])), db.CreateParameter("HOSPSN", DbType.String, Convert.ToString(dr["HOSPSN"])),
+                                db.CreateParameter("SSN", DbType.String, SSN));
+                        }
+                        trans.Commit();
+                        return true;
+                    }
+                    catch (Exception ex)
+                    {
+                        trans.Rollback();
+                        ExceptionManager.OutPutLog(ex);
+                        sReturnMessage = ex.Message;
+                        return false;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// 导入城乡数据至ZlxmfyCunZaiZiFei、ZlxmfyWaiDi表（文件中的同名表整体替换原数据，列ITEM_CODE、ITEM_NAME、ITEM_COST）
+        /// </summary>
+        bool IService.IExchangeService.ImportSGBXData(DataSet dsImport, out string errMsg)
+        {
+            errMsg = string.Empty;
+            if (!dsImport.Tables.Contains("ZlxmfyCunZaiZiFei") && !dsImport.Tables.Contains("ZlxmfyWaiDi"))
+            {
+                errMsg = "导入文件中没有城乡数据！";
+                return false;
+            }
+            using (DbConnection conn = db.CreateConnection())
+            {
+                conn.Open();
+                using (DbTransaction trans = conn.BeginTransaction())
+                {
+                    try
+                    {
+                        foreach (string table in new[] { "ZlxmfyCunZaiZiFei", "ZlxmfyWaiDi" })
+                        {
+                            if (!dsImport.Tables.Contains(table))
+                            {
+                                continue;
+                            }
+                            db.ExecuteNonQuery(trans, CommandType.Text, "DELETE FROM " + table.ToUpper());
+                            foreach (DataRow dr in dsImport.Tables[table].Rows)
+                            {
+                                db.ExecuteNonQuery(trans, CommandType.Text, "INSERT INTO " + table.ToUpper() + " (ITEM_CODE, ITEM_NAME, ITEM_COST) VALUES (@ITEM_CODE, @ITEM_NAME, @ITEM_COST)",
+                                    db.CreateParameter("ITEM_CODE", DbType.String, Convert.ToString(dr["ITEM_CODE"])), db.CreateParameter("ITEM_NAME", DbType.String, Convert.ToString(dr["ITEM_NAME"])),
+                                    db.CreateParameter("ITEM_COST", DbType.Decimal, Convert.ToDecimal(dr["ITEM_COST"])));
+                            }
+                        }
+                        trans.Commit();
+                        return true;
+                    }
+                    catch (Exception ex)
+                    {
+                        trans.Rollback();
+                        ExceptionManager.OutPutLog(ex);
+                        errMsg = ex.Message;
+                        return false;
+                    }
+                }
+            }
+        }
 
         #endregion
     }

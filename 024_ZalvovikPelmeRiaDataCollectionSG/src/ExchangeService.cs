@@ -658,7 +658,7 @@ WHERE  1=1
         {
             string[] columns = { "DECLARE_CORP", "PSNSN", "MEDICAL_TYPE", "AREA_FLAG", "OTHER_CITY_TYPE", "MEDI_ORG", "OUTHOSP_NAME", "DIAG_INH_NO", "CHARGE_NO",
                                  "INH_TYPE", "INH_MODE", "START_DATE", "END_DATE", "FEE_DATE", "BILL_COUNT", "FEE_AMNT", "APPROVE_TAB_NO", "OPDATE", "DATASOURCE",
-                                 "WAIGOUFLAG", "ELECTRONICINVOICE_CODE", "ELECTRONICINVOICE_NO", "ELECTRONICINVOICE_FEE" };
+                                 "WAIGOUFLAG", "ELECTRONICINVOICE_CODE", "ELECTRONICINVOICE_NO", "ELECTRONICINVOICE_FEE", "ELECTRONICINVOICE_CHECK", "ELECTRONICINVOICE_DATE" };
             string sqlInsert = "INSERT INTO M_EXCHANGE_RECORD (SN, " + string.Join(", ", columns) + ") VALUES (@SN, @" + string.Join(", @", columns) + ")";
             string sqlUpdate = "UPDATE M_EXCHANGE_RECORD SET " + string.Join(", ", columns.Select(c => c + " = @" + c).ToArray()) + " WHERE SN = @SN";
             string nowSysDate = Util.GetSysDate();
@@ -680,7 +680,7 @@ WHERE  1=1
                             object[] values = { info.DeclareCorp, info.PsnSN, info.MedicalType, info.AreaFlag, info.OtherCityType, info.MediOrg, info.Outhosp_name,
                                                 info.DiagInhNo, info.ChargNo, info.InhType, info.InhMode, info.StartDate, info.EndDate, info.FeeDate, info.BillCount,
                                                 info.FeeAmnt, info.ApproveTabNo, nowSysDate, info.DataSource, info.WaigouFlag, info.ELECTRONICINVOICE_CODE,
-                                                info.ELECTRONICINVOICE_NO, info.ELECTRONICINVOICE_FEE };
+                                                info.ELECTRONICINVOICE_NO, info.ELECTRONICINVOICE_FEE, info.ELECTRONICINVOICE_CHECK, info.ELECTRONICINVOICE_DATE };
                             List<DbParameter> parameters = new List<DbParameter> { db.CreateParameter("SN", DbType.String, info.SN) };
                             for (int i = 0; i < columns.Length; i++)
                             {
@@ -812,7 +812,9 @@ SELECT
     M_EXCHANGE_RECORD.WAIGOUFLAG,
     M_EXCHANGE_RECORD.ELECTRONICINVOICE_CODE,
     M_EXCHANGE_RECORD.ELECTRONICINVOICE_NO,
-    M_EXCHANGE_RECORD.ELECTRONICINVOICE_FEE
+    M_EXCHANGE_RECORD.ELECTRONICINVOICE_FEE,
+    M_EXCHANGE_RECORD.ELECTRONICINVOICE_CHECK,
+    M_EXCHANGE_RECORD.ELECTRONICINVOICE_DATE
 FROM M_EXCHANGE_RECORD    
     LEFT JOIN D_LOCAL_OR_OTHER_CITIES 
         ON M_EXCHANGE_RECORD.AREA_FLAG = D_LOCAL_OR_OTHER_CITIES.CODE
@@ -862,9 +864,13 @@ WHERE M_EXCHANGE_RECORD.APPROVE_TAB_NO IS NULL
         /// <summary>
         /// 查询手工理赔导出记录（按批次）
         /// </summary>
-        /// <param name="handcraftExportType">医疗类别（逗号分隔，空为全部）</param>
+        /// <param name="handcraftExportType">医疗类别（逗号分隔，空为全部）；门诊报盘类型（0）即普通门诊11</param>
         public DataSet GetHandcraftExportRecord(string corpSN, string handcraftExportType, string dataSource, string startDate, string endDate, string batchNo)
         {
+            if (handcraftExportType == "0")
+            {
+                handcraftExportType = Convert.ToInt32(HandCraftTypeEnum.Normal).ToString();
+            }
             StringBuilder sql = new StringBuilder(@"SELECT DISTINCT M_APPROVE_TABLE_RECORD.EXP_BATCH_NO, M_APPROVE_TABLE_RECORD.EXP_DATE, M_APPROVE_TABLE_RECORD.DECLARE_CORP, M_CORPORATION_COMMON.SSN, M_CORPORATION_COMMON.NAME AS CORP_NAME
 FROM M_APPROVE_TABLE_RECORD INNER JOIN M_CORPORATION_COMMON ON M_APPROVE_TABLE_RECORD.DECLARE_CORP = M_CORPORATION_COMMON.CORPSN
 WHERE M_APPROVE_TABLE_RECORD.STATUS = 1 AND M_APPROVE_TABLE_RECORD.EXP_STATUS = 1
@@ -974,29 +980,29 @@ WHERE M_PSNSSINFO.PSNSN = @PSNSN", db.CreateParameter("PSNSN", DbType.String, ps
         }
 
         /// <summary>
-        /// 生成门诊（普通门诊、门诊特殊病）手工理赔上报数据：批次号为空时取已审批未导出的
+        /// 生成普通门诊手工理赔上报数据（报盘后按类别11更新导出标识）：批次号为空时取已审批未导出的
         /// </summary>
         public void MakeDialogHandcraftExportData(string batchNo, string corpSN, string operatorCorpSN, string appInfo, string dataSource, ref DataTable dtExport)
         {
-            string medType = Convert.ToInt32(HandCraftTypeEnum.Normal) + "," + Convert.ToInt32(HandCraftTypeEnum.Special);
+            string medType = Convert.ToInt32(HandCraftTypeEnum.Normal).ToString();
             MakeHandcraftExportData(GetExportData(batchNo, corpSN, medType, dataSource, appInfo), corpSN, operatorCorpSN, false, dtExport);
         }
 
         /// <summary>
-        /// 生成住院（住院、家庭病床、七日）手工理赔上报数据
+        /// 生成住院、门诊特殊病、门诊按固定比例支付药品（61）手工理赔上报数据（与UpdateExportStatus非11、16类别所更新者相同）
         /// </summary>
         public void MakeInHospitalHandcraftExportData(string batchNo, string corpSN, string operatorCorpSN, string appInfo, ref DataTable dtExport)
         {
-            string medType = Convert.ToInt32(HandCraftTypeEnum.InHospital) + "," + Convert.ToInt32(HandCraftTypeEnum.FamilyBed) + "," + Convert.ToInt32(HandCraftTypeEnum.SevenDays);
+            string medType = Convert.ToInt32(HandCraftTypeEnum.InHospital) + "," + Convert.ToInt32(HandCraftTypeEnum.Special) + ",61";
             MakeHandcraftExportData(GetExportData(batchNo, corpSN, medType, null, appInfo), corpSN, operatorCorpSN, false, dtExport);
         }
 
         /// <summary>
-        /// 生成门诊特殊病（含个人自付）手工理赔上报数据
+        /// 生成急诊留观（类别16，含个人自付）手工理赔上报数据
         /// </summary>
         public void MakeJZLGHandcraftExportData(string batchNo, string corpSN, string operatorCorpSN, string appInfo, ref DataTable dtExport)
         {
-            string medType = Convert.ToInt32(HandCraftTypeEnum.Special).ToString();
+            string medType = Convert.ToInt32(HandCraftTypeEnum.SevenDays).ToString();
             MakeHandcraftExportData(GetExportData(batchNo, corpSN, medType, null, appInfo), corpSN, operatorCorpSN, true, dtExport);
         }
 

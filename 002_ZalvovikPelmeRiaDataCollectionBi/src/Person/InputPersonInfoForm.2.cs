@@ -125,7 +125,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
             // GetDYBS turns the selected rows into the display text, shown as the value, and the
             // ID string, kept in Tag. Other code must read the IDs from Tag, not from the
             // displayed value.
-            BussinessLogicCommon.GetDYBS(this.btDYBS, out strDYBS, out strDYBSID);
+            BussinessLogicCommon.GetDYBS(this.btDYBS, ref strDYBS, ref strDYBSID);
             this.txtDybs.Value = strDYBS;
             this.txtDybs.Tag = strDYBSID;
 

@@ -95,7 +95,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                         nSex = Convert.ToInt32(id.Substring(16, 1)) % 2;
                         DataVerify.DateVerify(strBirth, enumDateType.day);
                         txtBirth.Value = strBirth;
-                        iAge = Global.GetAge(strBirth, sysdate);
+                        iAge = Common.Global.GetAge(strBirth, sysdate);
                         // The number is written back in upper case so that a lowercase check
                         // character 'x' is stored as 'X'.
                         txtZJHM_NEW.Text = id.ToUpper();
@@ -149,7 +149,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                                 nSex = Convert.ToInt32(id.Substring(16, 1)) % 2;
                                 DataVerify.DateVerify(strBirth, enumDateType.day);
                                 txtBirth.Value = strBirth;
-                                iAge = Global.GetAge(strBirth, sysdate);
+                                iAge = Common.Global.GetAge(strBirth, sysdate);
                                 txtZJHM_NEW.Text = id.ToUpper();
                                 cboSex.Enabled = false;
                                 txtBirth.Enabled = false;
@@ -174,7 +174,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                     // and is treated as the code "2" below.
                     if (!string.IsNullOrEmpty(txtBirth.Text.Trim()))
                     {
-                        iAge = Global.GetAge(txtBirth.Text, sysdate);
+                        iAge = Common.Global.GetAge(txtBirth.Text, sysdate);
                     }
                     if (cboSex.SelectedIndex > -1)
                     {
@@ -310,7 +310,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
             // only changes when both inputs are known.
             if (!string.IsNullOrEmpty(txtBirth.Text.Trim()))
             {
-                iAge = Global.GetAge(txtBirth.Text, sysdate);
+                iAge = Common.Global.GetAge(txtBirth.Text, sysdate);
             }
             else
             {
@@ -734,7 +734,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
             else
             {
                 cboPostDistrict.Enabled = false;
-                ((Control)cboPostDistrict).ClearForm();
+                ControlCommon.ClearForm(cboPostDistrict);
             }
         }
 

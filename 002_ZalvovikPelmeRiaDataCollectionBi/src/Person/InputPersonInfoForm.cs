@@ -1322,7 +1322,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
             // Global.GetAge is given the birth date and the work date, so this is the age at which
             // the person started work. Under 16 only triggers a confirmation; the user can still
             // save.
-            int age = Global.GetAge(txtBirth.Text.Trim(), txtWorkDate.Text.Trim());
+            int age = Common.Global.GetAge(txtBirth.Text.Trim(), txtWorkDate.Text.Trim());
             if (age < 16)
             {
                 if (MessageBox.Show(this, "请检查：该人员" + age + "岁参加工作！是否继续保存?", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)

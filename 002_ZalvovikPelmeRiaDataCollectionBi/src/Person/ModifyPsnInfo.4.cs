@@ -85,7 +85,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                             iSex = Convert.ToInt32(sPsnIdCardNo.Substring(16, 1)) % 2;
                             DataVerify.DateVerify(sBirthday, enumDateType.day);
                             this.txtBirth.Value = sBirthday;
-                            this.iAge = Global.GetAge(sBirthday, sToday);
+                            this.iAge = Common.Global.GetAge(sBirthday, sToday);
                             this.txtZJHM_NEW.Text = sPsnIdCardNo.ToUpper();
                         }
                         else
@@ -128,7 +128,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                             iSex = Convert.ToInt32(sPsnIdCardNo.Substring(16, 1)) % 2;
                             DataVerify.DateVerify(sBirthday, enumDateType.day);
                             this.txtBirth.Value = sBirthday;
-                            this.iAge = Global.GetAge(sBirthday, sToday);
+                            this.iAge = Common.Global.GetAge(sBirthday, sToday);
                             this.txtZJHM_NEW.Text = sPsnIdCardNo.ToUpper();
 
                             // Sex and birth date come from the number in this case, so both fields
@@ -157,7 +157,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                     // no sex is selected, iSex stays 0, and that is treated as female below.
                     if (!string.IsNullOrEmpty(this.txtBirth.Text.Trim()))
                     {
-                        this.iAge = Global.GetAge(this.txtBirth.Text,sToday);
+                        this.iAge = Common.Global.GetAge(this.txtBirth.Text,sToday);
                     }
 
                     if (this.cboSex.SelectedIndex > -1)
@@ -344,7 +344,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
             if (!string.IsNullOrEmpty(this.txtBirth.Text.Trim()))
             {
                 string ciToday = DateTime.Today.ToString("yyyy-MM-dd");
-                this.iAge = Global.GetAge(this.txtBirth.Text, ciToday);
+                this.iAge = Common.Global.GetAge(this.txtBirth.Text, ciToday);
             } 
             else
             {

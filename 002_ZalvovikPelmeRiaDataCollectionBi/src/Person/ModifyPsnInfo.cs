@@ -1210,7 +1210,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
             }
             #endregion
             //校验单位参保等级与人员年龄密切相关
-            iAge = Global.GetAge(txtBirth.Text.Trim(), DataConvert.GetDisplayDatetimeEx(iOpDate));
+            iAge = Common.Global.GetAge(txtBirth.Text.Trim(), DataConvert.GetDisplayDatetimeEx(iOpDate));
             //检查“连户”、“合户”单位的缴费人员类别
             if (corpInfo.TransType != "" && strPersonTypeSelected != "1" && strPersonTypeSelected != "37" && strPersonTypeSelected != "38" && strPersonTypeSelected != "10" && strPersonTypeSelected != "5")
             {
@@ -1364,7 +1364,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                 }
             }
             //校验参加工作时间 与 年龄的关系 
-            int iAge1 = Global.GetAge(txtBirth.Text.Trim(), txtWorkDate.Text.Trim());
+            int iAge1 = Common.Global.GetAge(txtBirth.Text.Trim(), txtWorkDate.Text.Trim());
             // This age is measured at the work start date, not today. Under 16 only asks for
             // confirmation; answering Yes continues the checks.
             if (iAge1 < 16)

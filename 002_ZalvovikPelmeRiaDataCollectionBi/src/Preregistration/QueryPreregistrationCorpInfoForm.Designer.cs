@@ -10,7 +10,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Preregistration
         /// </summary>
         private void InitializeComponent()
         {
-            global::System.ComponentModel.ComponentResourceManager resources = new global::System.ComponentModel.ComponentResourceManager(typeof(global::Zalvovik.PelmeRia.DataCollection.BizForm.Preregistration.ManagePreregistrationCorpInfoForm));
+            global::System.ComponentModel.ComponentResourceManager resources = new global::System.ComponentModel.ComponentResourceManager(typeof(global::Zalvovik.PelmeRia.DataCollection.BizForm.Preregistration.QueryPreregistrationCorpInfoForm));
             this.label1 = new global::System.Windows.Forms.Label();
             this.chboBearing = new global::System.Windows.Forms.CheckBox();
             this.chboCompo = new global::System.Windows.Forms.CheckBox();

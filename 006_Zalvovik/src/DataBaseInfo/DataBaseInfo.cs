@@ -43,6 +43,8 @@ namespace DataBaseInfo
             {
                 message = "查询数据库版本时出现错误!\n" + ex.Message;
                 _strRes = "";
+                // 新数据库没有版本表：关闭连接，以便按全部脚本更新
+                this.oleConn.Close();
             }
 
             return _strRes;

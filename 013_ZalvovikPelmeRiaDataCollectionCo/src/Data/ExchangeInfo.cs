@@ -485,6 +485,16 @@ namespace Zalvovik.PelmeRia.DataCollection.Common.Data
           get { return eLECTRONICINVOICE_FEE; }
           set {this.eLECTRONICINVOICE_FEE = value; }
         }
+
+        /// <summary>
+        /// 电子票据校验码
+        /// </summary>
+        public String ELECTRONICINVOICE_CHECK { get; set; }
+
+        /// <summary>
+        /// 电子票据日期
+        /// </summary>
+        public String ELECTRONICINVOICE_DATE { get; set; }
         
         /// <summary>
         /// 操作时间

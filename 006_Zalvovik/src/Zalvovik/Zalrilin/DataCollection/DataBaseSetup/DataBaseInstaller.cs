@@ -105,7 +105,7 @@ namespace Zalvovik.Zalrilin.DataCollection.DataBaseSetup
 
             for (int i = 0; i < sArray.Length; i++)
             {
-                fileNameInfo = sArray[i].ToString().Split('\\');
+                fileNameInfo = sArray[i].ToString().Split('\\', '/');
                 fileName = fileNameInfo[fileNameInfo.Length - 1].ToString();// 获取文件完整名
                 fileName = fileName.Substring(0, fileName.Length - CommonInfoClass.SQL_SCRIPT_FILE_EXTENSION.Length);
                 if (ComparisonFileNames(_sCurVer, fileName) < 0 || fileName.ToUpper() == CommonInfoClass.FILE_NAME_OF_COMMON_SQL_SCRIPT)

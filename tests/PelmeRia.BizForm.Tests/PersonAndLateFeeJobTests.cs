@@ -1,0 +1,314 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlServerCe;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DataCollection.Tests;
+using Xunit;
+using Zalvovik.PelmeRia.DataCollection.BizForm.Person;
+using Zalvovik.PelmeRia.DataCollection.BizForm.Preregistration;
+using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
+using Zalvovik.PelmeRia.DataCollection.Facade;
+using Zalvovik.PelmeRia.DataCollection.LateFeeBizForm;
+using Zalvovik.PelmeRia.DataCollection.LateFeeBizForm.Import;
+
+namespace PelmeRia.BizForm.Tests.P002B
+{
+    /// <summary>
+    /// Preregistration, late-fee parameter import and late-fee jobs, through the forms' own handlers (called as a
+    /// click calls them) and their facades → ServiceAccess → SqlCeService, on a database made from the shipped
+    /// scripts (012 SQL\).
+    /// </summary>
+    [Collection("PelmeRia.BizForm database")]
+    public class PersonAndLateFeeJobTests
+    {
+        [Fact]
+        public void APreregisteredCompanyIsFoundAndShownByTheQueryForm()
+        {
+            Db.Ensure();
+            Db.Execute("DELETE FROM M_CORP_PREREGISTRATION WHERE ORGCODE = 'A1234567'");
+            // Saved as the entry screen saves it: a row added to the set the facade's query returns.
+            PreregistrationFacade facade = new PreregistrationFacade();
+            DataSet corp = facade.GetCorporationInfo("", "A1234567");
+            DataRow row = corp.Tables[0].NewRow();
+            row["ORGCODE"] = "A1234567";
+            row["NAME"] = "测试预登记单位";
+            row["ZIP"] = "100010";
+            row["CORPTYPE"] = "10";
+            row["SSTYPE"] = "10,21,30,40";
+            corp.Tables[0].Rows.Add(row);
+            string message;
+            Assert.True(facade.AddCorporation(corp, out message), message);
+            string corpsn = Db.Query("SELECT CORPSN FROM M_CORP_PREREGISTRATION WHERE ORGCODE = 'A1234567'").Rows[0][0].ToString();
+
+            QueryPreregistrationCorpInfoForm query = new QueryPreregistrationCorpInfoForm();
+            Dialogs.Answer(DialogResult.OK, () =>
+            {
+                query.Show();
+                ((C1.Win.C1List.C1Combo)Field(query, "cboCorp")).SelectedValue = corpsn;
+                Click(query, "btnQuery_Click");
+                C1.Win.C1FlexGrid.C1FlexGrid grid = (C1.Win.C1FlexGrid.C1FlexGrid)Field(query, "gridCorpList");
+                Assert.Equal(grid.Rows.Fixed + 1, grid.Rows.Count);
+                Assert.Equal("A1234567", grid[grid.Rows.Fixed, "ORGCODE"].ToString());
+                grid.Select(grid.Rows.Fixed, 1);
+                Click(query, "gridCorpList_SelChange");
+            });
+            Assert.Equal("测试预登记单位", ((Control)Field(query, "txtCorpName")).Text);
+            Assert.Equal("100010", ((Control)Field(query, "txtZip")).Text);
+            query.Dispose();
+        }
+
+        [Fact]
+        public void ImportingABaseTemplateFileStoresTheLateFeeParameters()
+        {
+            Db.Ensure();
+            Db.Execute("DELETE FROM P_LATEFEE_TOPBOTTOMLIMIT");
+            string zip = BaseTemplateZip("base2015", true);
+            ImportBaseTemplate form = new ImportBaseTemplate();
+            List<string> messages = Dialogs.Answer(DialogResult.OK, () =>
+            {
+                form.Show();
+                OpenFile(zip, () => Click(form, "cmdBrowse_Click"));
+                C1.Win.C1FlexGrid.C1FlexGrid limits = (C1.Win.C1FlexGrid.C1FlexGrid)Field(form, "gridLimit");
+                Assert.Equal("养老保险", limits[limits.Rows.Fixed, "SSTYPENAME"]);
+                Click(form, "cmdImport_Click");
+            });
+            form.Dispose();
+            Assert.Contains("导入成功！", messages);
+            DataTable limit = Db.Query("SELECT YEARMONTH, FEEPSNTYPE, SSTYPE, TOPLIMIT, BOTTOMLIMIT FROM P_LATEFEE_TOPBOTTOMLIMIT");
+            Assert.Equal(1, limit.Rows.Count);
+            Assert.Equal("10", limit.Rows[0]["SSTYPE"].ToString());
+            Assert.Equal(20000m, Convert.ToDecimal(limit.Rows[0]["TOPLIMIT"]));
+        }
+
+        [Fact]
+        public void ABaseTemplateFileWithoutTheTransferScaleIsRefused()
+        {
+            Db.Ensure();
+            string zip = BaseTemplateZip("base2016", false);
+            ImportBaseTemplate form = new ImportBaseTemplate();
+            List<string> messages = Dialogs.Answer(DialogResult.OK, () =>
+            {
+                form.Show();
+                OpenFile(zip, () => Click(form, "cmdBrowse_Click"));
+                Click(form, "cmdImport_Click");
+            });
+            form.Dispose();
+            Assert.Contains("文件类型不正确或数据为空！", messages);
+            Assert.Contains("没有要导入的数据，请选择文件后重试！", messages);
+        }
+
+        [Fact]
+        public void ALateFeeForAPeriodIsComputedAndSaved()
+        {
+            LateFeeParameters();
+            Db.Execute("DELETE FROM M_LATEFEE_PSN_FEEINFO_DETIAL", "DELETE FROM M_LATEFEE_PSN_FEEINFO", "DELETE FROM M_LATEFEE_PERSON");
+            ManageLateFeeDataForm form = new ManageLateFeeDataForm();
+            List<string> messages = Dialogs.Answer(DialogResult.OK, () =>
+            {
+                form.Show();
+                EnterLateFee(form, "王五");
+                Click(form, "btnSave_Click");
+            });
+            form.Dispose();
+            Assert.Contains("保存成功！", messages);
+            DataTable months = Db.Query("SELECT YEARMONTH FROM M_LATEFEE_PSN_FEEINFO WHERE IDCARD = '110101198001010010' ORDER BY YEARMONTH");
+            Assert.Equal(new[] { "201502", "201503", "201504" }, months.Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
+            DataTable detail = Db.Query("SELECT SSTYPE, FEEBASE, PSN_MONEY FROM M_LATEFEE_PSN_FEEINFO_DETIAL");
+            Assert.Equal(3, detail.Rows.Count);
+            // Base: salary 5000 within the limits 2000–20000; personal share 8 %.
+            Assert.Equal("10", detail.Rows[0]["SSTYPE"].ToString());
+            Assert.Equal(5000m, Convert.ToDecimal(detail.Rows[0]["FEEBASE"]));
+            Assert.Equal(400m, Convert.ToDecimal(detail.Rows[0]["PSN_MONEY"]));
+        }
+
+        [Fact]
+        public void ALateFeeWithoutAPersonNameIsRefused()
+        {
+            LateFeeParameters();
+            Db.Execute("DELETE FROM M_LATEFEE_PSN_FEEINFO_DETIAL", "DELETE FROM M_LATEFEE_PSN_FEEINFO", "DELETE FROM M_LATEFEE_PERSON");
+            ManageLateFeeDataForm form = new ManageLateFeeDataForm();
+            List<string> messages = Dialogs.Answer(DialogResult.OK, () =>
+            {
+                form.Show();
+                EnterLateFee(form, "");
+                Click(form, "btnSave_Click");
+            });
+            form.Dispose();
+            Assert.Equal(new[] { "请录入姓名！" }, messages.ToArray());
+            Assert.Equal(0, Db.Query("SELECT * FROM M_LATEFEE_PSN_FEEINFO").Rows.Count);
+        }
+
+        [Fact]
+        public void APersonWithoutANameIsRefused()
+        {
+            LateFeeParameters();
+            Db.Execute("DELETE FROM M_PERSON_COMMON WHERE IDCARD = '110101198001010010'");
+            InputPersonInfoForm form = new InputPersonInfoForm();
+            List<string> messages = Dialogs.Answer(DialogResult.OK, () =>
+            {
+                form.Show();
+                ((C1.Win.C1List.C1Combo)Field(form, "cboCorp")).SelectedValue = "880001";
+                Set(form, "txtName", "");
+                Click(form, "btnSave_Click");
+            });
+            form.Dispose();
+            Assert.Equal(new[] { "请录入参保人姓名！" }, messages.ToArray());
+            Assert.Equal(0, Db.Query("SELECT * FROM M_PERSON_COMMON WHERE IDCARD = '110101198001010010'").Rows.Count);
+        }
+
+        #region helpers
+        /// <summary>The company, the operator as login sets it, and the late-fee parameters of 2015 (the rates as the base-template import stores them).</summary>
+        private static void LateFeeParameters()
+        {
+            Db.Ensure();
+            Db.Execute("DELETE FROM M_CORPORATION_COMMON WHERE CORPSN = 880001",
+                "INSERT INTO M_CORPORATION_COMMON (CORPSN, SSN, NAME, CORPTYPE, STATUS, ORGCODE) VALUES (880001, '88000001', '补缴测试单位', '81', '1', 'C1234567')",
+                "DELETE FROM D_PSNFEEREASON", "INSERT INTO D_PSNFEEREASON (CODE, NAME, STATUS) VALUES ('401', '正常补缴', 1)",
+                "DELETE FROM R_FEEPSNTYPE_SX", "INSERT INTO R_FEEPSNTYPE_SX (CODE, SXCODE) VALUES ('1', '1')",
+                "DELETE FROM P_BOTTOMSALARY", "INSERT INTO P_BOTTOMSALARY (YEAR, BOTTOMSALARY) VALUES (2015, 1720)",
+                "DELETE FROM P_LASTYEARSOCIALAVGSALARY", "INSERT INTO P_LASTYEARSOCIALAVGSALARY (YEAR, YEARAVG_SALARY) VALUES (2015, 77560)",
+                "DELETE FROM P_LATEFEE_TOPBOTTOMLIMIT", "INSERT INTO P_LATEFEE_TOPBOTTOMLIMIT (YEARMONTH, FEEPSNTYPE, SSTYPE, TOPLIMIT, BOTTOMLIMIT) VALUES (201501, '1', '10', 20000, 2000)",
+                "DELETE FROM P_LATEFEE_CORPFEESCALE", "INSERT INTO P_LATEFEE_CORPFEESCALE (SSTYPE, FEEPSNTYPE, STARTDATE, ENDDATE, SCALE) VALUES ('10', '1', 201501, 201512, 20)",
+                "DELETE FROM P_LATEFEE_PSNFEESCALE", "INSERT INTO P_LATEFEE_PSNFEESCALE (SSTYPE, STARTDATE, ENDDATE, SCALE) VALUES ('10', 201501, 201512, 8)",
+                "DELETE FROM P_LATEFEE_CORPTRANSFERSCALE", "INSERT INTO P_LATEFEE_CORPTRANSFERSCALE (STARTDATE, SCALE) VALUES (201501, 12)");
+            OperatorInfo.CorpSn = "880001";
+            OperatorInfo.OperatorId = "1";
+        }
+
+        private static void EnterLateFee(Form form, string name)
+        {
+            ((C1.Win.C1List.C1Combo)Field(form, "cboCorp")).SelectedValue = "880001";
+            Set(form, "txtIDCard", "110101198001010010");
+            Set(form, "txtName", name);
+            Set(form, "cDateFeeStartYearMonth", "2015-02");
+            Set(form, "cDateFeeEndYearMonth", "2015-04");
+            ((C1.Win.C1List.C1Combo)Field(form, "cboFeePsnType")).SelectedValue = "1";
+            ((C1.Win.C1List.C1Combo)Field(form, "cboBJYY")).SelectedValue = "401";
+            Set(form, "numSalary", "5000");
+            ((CheckBox)Field(form, "chkYanglao")).Checked = true;
+        }
+
+        /// <summary>The zip the program reads: one XML file of the zip's name, made with the program's own ZipClass.</summary>
+        private static string BaseTemplateZip(string name, bool withTransferScale)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "P002B-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string xml = Path.Combine(dir, name + ".xml");
+            File.WriteAllText(xml,
+                "<ROOT>" +
+                "<JFJSSXX><ROW><NIAN>2015</NIAN><JFRYLB>1</JFRYLB><XZDM>10</XZDM><SXJS>20000</SXJS><XXJS>2000</XXJS></ROW></JFJSSXX>" +
+                "<DWJFBL><ROW><XZDM>10</XZDM><JFRYLB>1</JFRYLB><QRQ>201501</QRQ><ZRQ>201512</ZRQ><DWBL>20</DWBL></ROW></DWJFBL>" +
+                "<GRJFBL><ROW><XZDM>10</XZDM><QRQ>201501</QRQ><ZRQ>201512</ZRQ><GRBL>8</GRBL></ROW></GRJFBL>" +
+                (withTransferScale ? "<DWHZBL><ROW><RQ>201501</RQ><HZBL>12</HZBL></ROW></DWHZBL>" : "") +
+                "</ROOT>");
+            string zip = Path.Combine(dir, name + ".zip");
+            Assert.True(new ZipClass().ZipFile(new[] { xml }, zip));
+            return zip;
+        }
+
+        /// <summary>Runs action; the open-file dialog it shows is answered with path and OK.</summary>
+        private static void OpenFile(string path, Action action)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    FieldInfo owner = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
+                    FileDialog dialog = owner == null ? null : owner.GetValue(f) as FileDialog;
+                    if (dialog == null) continue;
+                    timer.Stop();
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = path;
+                    typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        private static object Field(object form, string name)
+        {
+            return form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        private static void Set(object form, string control, string text)
+        {
+            ((Control)Field(form, control)).Text = text;
+        }
+
+        /// <summary>Calls a private handler as a click does.</summary>
+        private static void Click(object form, string handler)
+        {
+            try
+            {
+                form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, new object[] { null, EventArgs.Empty });
+            }
+            catch (TargetInvocationException ex)
+            {
+                throw ex.InnerException;
+            }
+        }
+        #endregion
+    }
+
+    [CollectionDefinition("PelmeRia.BizForm database", DisableParallelization = true)]
+    public class BizFormDatabaseCollection { }
+
+    /// <summary>The database file App.config's SQLCE string names, made once from the shipped scripts.</summary>
+    internal static class Db
+    {
+        private static readonly string Path_ = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PelmeRia.BizForm.Tests.sdf");
+
+        public static void Ensure()
+        {
+            // As the Loader sets it from its config.
+            AppVersionInfo.App_info = System.Configuration.ConfigurationManager.AppSettings["appInfo"];
+            if (File.Exists(Path_) && Query("SELECT COUNT(*) AS N FROM sqlite_master WHERE name = 'M_CORP_PREREGISTRATION'").Rows[0][0].ToString() != "0")
+            {
+                return;
+            }
+            File.WriteAllBytes(Path_, new byte[0]);
+            string sqlFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "012_ZalvovikPelmeRiaDataCollectionDa", "SQL");
+            foreach (string script in new[] { "1.0.0.0.SQL", "COMMON20140301.SQL" })
+            {
+                foreach (string statement in File.ReadAllText(Path.Combine(sqlFolder, script)).Split(';'))
+                {
+                    if (statement.Trim().Length > 0) Execute(statement);
+                }
+            }
+        }
+
+        public static void Execute(params string[] statements)
+        {
+            using (SqlCeConnection conn = new SqlCeConnection("Data Source=" + Path_))
+            {
+                conn.Open();
+                foreach (string sql in statements)
+                {
+                    using (SqlCeCommand cmd = conn.CreateCommand())
+                    {
+                        cmd.CommandText = sql;
+                        cmd.ExecuteNonQuery();
+                    }
+                }
+            }
+        }
+
+        public static DataTable Query(string sql)
+        {
+            using (SqlCeConnection conn = new SqlCeConnection("Data Source=" + Path_))
+            {
+                DataTable table = new DataTable();
+                SqlCeCommand cmd = conn.CreateCommand();
+                cmd.CommandText = sql;
+                new SqlCeDataAdapter(cmd).Fill(table);
+                return table;
+            }
+        }
+    }
+}

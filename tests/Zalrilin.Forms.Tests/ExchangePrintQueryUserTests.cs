@@ -1,0 +1,162 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Windows.Forms;
+using C1.C1Zip;
+using C1.Win.C1FlexGrid;
+using C1.Win.C1List;
+using DataCollection.Tests;
+using Xunit;
+using Zalrilin.Core.Tests;
+using Zalrilin.UI.Tests;
+using Zalvovik.Zalrilin.DataCollection.BizForm;
+using Zalvovik.Zalrilin.DataCollection.ClientCommon.Common;
+using Zalvovik.Zalrilin.DataCollection.DBHelper;
+
+namespace Zalrilin.Forms.Tests
+{
+    /// <summary>
+    /// 单位内数据导出、个人新参统信息报盘、单位基本信息查询、用户管理、用户路径查询 (street version, operator Admin)
+    /// through the forms' own handlers. 张三 (101) is insured in 潞源街道 (70).
+    /// </summary>
+    public class ExchangePrintQueryUserTests
+    {
+        public ExchangePrintQueryUserTests()
+        {
+            AppVersionInfo.App_info = "street";
+            OperatorInfo.CorpSn = "-1";
+            OperatorInfo.OperatorId = "1";
+            OperatorInfo.UserName = "Admin";
+            TestDatabase.Execute(
+                "DELETE FROM M_PERSON", "DELETE FROM M_PSNAPPOINTEDHOSPITAL", "DELETE FROM M_CORPORATION", "DELETE FROM M_DEPARTMENT",
+                "DELETE FROM S_USERROUTE", "DELETE FROM S_USER WHERE USERID <> 'Admin'",
+                "INSERT INTO M_CORPORATION (CORPSN, SSN, NAME, CORPTYPE, FEECORP, STATUS) VALUES (70, '110112000070', '潞源街道', '80', 70, '1')",
+                "INSERT INTO M_DEPARTMENT (ID, CORP_BELONG, DEPT_BELONG, NAME, STATUS) VALUES (70, 70, -1, '潞源街道', 1)",
+                "INSERT INTO M_PERSON (PSNSN, IDCARD, NAME, SEX, CORPSN, DEPT_ID, FEEPSNTYPE, MEDPSNTYPE, STATUS, EXP_STATUS) VALUES (101, '110101199001011237', '张三', '1', 70, 70, '24', '15', '1', 0)",
+                "INSERT INTO M_PSNAPPOINTEDHOSPITAL (PSNSN, HOSP_1) VALUES (101, '01001')");
+        }
+
+        private static DataTable Query(string sql)
+        {
+            return OleDbHelper.GetDataSet(sql).Tables[0];
+        }
+
+        [Fact]
+        public void InnerDataExportWritesTheZippedDataSetThatTheImportFormsRead()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "inner_export_test.dat");
+            File.Delete(file);
+            InnerDataExportForm form = FormJob.Open(new InnerDataExportForm());
+            FormJob.Get<C1Combo>(form, "cboCorp").SelectedValue = "70";
+            FormJob.Click(form, "btnQuery_Click");
+            FormJob.Get<TextBox>(form, "txtFile").Text = file;
+
+            List<string> messages = Dialogs.Answer(DialogResult.OK, () => FormJob.Click(form, "btnExport_Click"));
+            form.Close();
+
+            Assert.Equal(new[] { "单位内导出数据成功！" }, messages);
+            DataSet ds;
+            using (FileStream stream = File.OpenRead(file))
+            {
+                ds = (DataSet)new BinaryFormatter().Deserialize(new C1ZStreamReader(stream));
+            }
+            Assert.Equal(CommandInfo.VerString, ds.Tables["VER"].Rows[0]["VER"]);
+            Assert.Equal("110112000070", ds.Tables["M_Corporation"].Rows[0]["SSN"]);
+            Assert.Equal("张三", ds.Tables["M_Person"].Rows[0]["NAME"]);
+            Assert.Equal("01001", ds.Tables["M_PsnAppointedHospital"].Rows[0]["HOSP_1"]);
+            Assert.Equal(1, ds.Tables["m_department"].Rows.Count);
+        }
+
+        [Fact]
+        public void InnerDataExportAsksForTheFileFirst()
+        {
+            InnerDataExportForm form = FormJob.Open(new InnerDataExportForm());
+            FormJob.Get<C1Combo>(form, "cboCorp").SelectedValue = "70";
+            FormJob.Click(form, "btnQuery_Click");
+
+            List<string> messages = Dialogs.Answer(DialogResult.OK, () => FormJob.Click(form, "btnExport_Click"));
+            form.Close();
+
+            Assert.Equal(new[] { "请单击‘浏览’按钮，设定导出文件存放路径和名称！" }, messages);
+        }
+
+        [Fact]
+        public void DataExportFindsNothingToExportForTheRenewalExport()
+        {
+            DataExportForm form = new DataExportForm();
+            form.IsCorp = "0";
+            FormJob.Open(form);
+            FormJob.Get<C1Combo>(form, "cboCorp").SelectedValue = "70";
+
+            List<string> messages = Dialogs.Answer(DialogResult.OK, () => FormJob.Click(form, "btnQuery_Click"));
+            form.Close();
+
+            Assert.Equal("个人续保增员、减员信息报盘", form.Text);
+            Assert.Equal(new[] { "没有查询到要报盘的数据！" }, messages);
+        }
+
+        [Fact]
+        public void QueryCorpInfoFindsTheCorporationByItsName()
+        {
+            QueryCorpInfoForm form = FormJob.Open(new QueryCorpInfoForm());
+            FormJob.Get<TextBox>(form, "txtCorpName").Text = "潞源";
+
+            List<string> messages = Dialogs.Answer(DialogResult.OK, () => FormJob.Click(form, "cmdQuery_Click"));
+            C1FlexGrid grid = FormJob.Get<C1FlexGrid>(form, "grdCorp");
+            form.Close();
+
+            Assert.Empty(messages);
+            Assert.Equal(grid.Rows.Fixed + 1, grid.Rows.Count);
+            Assert.Equal("110112000070", grid[grid.Rows.Fixed, "SSN"]);
+        }
+
+        [Fact]
+        public void UserManagerAddsANewUser()
+        {
+            UserManagerForm form = FormJob.Open(new UserManagerForm());
+            FormJob.Get<TextBox>(form, "txtUserId").Text = "zhangsan";
+            FormJob.Get<TextBox>(form, "txtName").Text = "张三";
+            FormJob.Get<TextBox>(form, "txtPassword").Text = "pwd";
+            FormJob.Get<C1Combo>(form, "cboCorp").SelectedValue = "70";
+
+            List<string> messages = Dialogs.Answer(DialogResult.OK, () => FormJob.Click(form, "cmdSave_Click"));
+            int rows = FormJob.Get<C1FlexGrid>(form, "grdUser").Rows.Count;
+            form.Close();
+
+            Assert.Equal(new[] { "用户信息保存成功！" }, messages);
+            DataTable user = Query("SELECT NAME, PASSWORD, CORPSN, STATUS FROM S_USER WHERE USERID = 'zhangsan'");
+            Assert.Equal("张三", user.Rows[0]["NAME"]);
+            Assert.Equal("70", user.Rows[0]["CORPSN"].ToString());
+            Assert.Equal("1", user.Rows[0]["STATUS"].ToString());
+            Assert.Equal(2, rows);
+        }
+
+        [Fact]
+        public void UserManagerRefusesAnEmptyUserName()
+        {
+            UserManagerForm form = FormJob.Open(new UserManagerForm());
+
+            List<string> messages = Dialogs.Answer(DialogResult.OK, () => FormJob.Click(form, "cmdSave_Click"));
+            form.Close();
+
+            Assert.Equal(new[] { "用户名不能为空！" }, messages);
+        }
+
+        [Fact]
+        public void QueryUserRouteListsTheOpenedPages()
+        {
+            TestDatabase.Execute("INSERT INTO S_USERROUTE (MENU_NAME, OPDATE, OPERATORSN) VALUES ('单位内数据导出', 20240102030405, 1)");
+            QueryUserRouteFrom form = FormJob.Open(new QueryUserRouteFrom());
+
+            List<string> messages = Dialogs.Answer(DialogResult.OK, () => FormJob.Click(form, "cmdQuery_Click"));
+            C1FlexGrid grid = FormJob.Get<C1FlexGrid>(form, "grdRecord");
+            form.Close();
+
+            Assert.Empty(messages);
+            Assert.Equal("Admin", grid[grid.Rows.Fixed, "USERID"]);
+            Assert.Equal("单位内数据导出", grid[grid.Rows.Fixed, "MENU_NAME"]);
+        }
+    }
+}
