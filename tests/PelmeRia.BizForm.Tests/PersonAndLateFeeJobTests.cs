@@ -143,6 +143,27 @@ namespace PelmeRia.BizForm.Tests.P002B
         }
 
         [Fact]
+        public void EnteringAPersonSavesThemInTheCompany()
+        {
+            LateFeeParameters();
+            PersonDictionaries();
+            Db.Execute("DELETE FROM M_PERSON_COMMON WHERE IDCARD = '110101198001010010'");
+            InputPersonInfoForm form = new InputPersonInfoForm();
+            List<string> messages = Dialogs.Answer(DialogResult.OK, () =>
+            {
+                form.Show();
+                ((C1.Win.C1List.C1Combo)Field(form, "cboCorp")).SelectedValue = "880001";
+                EnterPerson(form);
+                Click(form, "btnSave_Click");
+            });
+            form.Dispose();
+            Assert.Equal(new[] { "保存成功！" }, messages.ToArray());
+            DataTable person = Db.Query("SELECT NAME, CORPSN, FEEPSNTYPE FROM M_PERSON_COMMON WHERE IDCARD = '110101198001010010'");
+            Assert.Equal("赵六", person.Rows[0]["NAME"]);
+            Assert.Equal("880001", person.Rows[0]["CORPSN"].ToString());
+        }
+
+        [Fact]
         public void APersonWithoutANameIsRefused()
         {
             LateFeeParameters();
@@ -179,6 +200,50 @@ namespace PelmeRia.BizForm.Tests.P002B
             OperatorInfo.OperatorId = "1";
         }
 
+        /// <summary>Dictionary rows the person screen picks from that the shipped scripts do not carry.</summary>
+        private static void PersonDictionaries()
+        {
+            // The company takes part in pension and medical insurance.
+            Db.Execute("DELETE FROM M_CORPSSINFO WHERE CORPSN = 880001",
+                "INSERT INTO M_CORPSSINFO (CORPSN, SSTYPE, CORPSSSTATE) VALUES (880001, '10', '1')",
+                "INSERT INTO M_CORPSSINFO (CORPSN, SSTYPE, CORPSSSTATE) VALUES (880001, '21', '1')");
+            foreach (string row in new[] { "D_NATION:01:汉族", "D_RESIDENTTYPE:1:城镇", "D_PSNSTATUS:1:在职", "D_COUNTRY:CHN:中国", "D_RESIDENT:1:本市", "D_EDUCATION:1:大学", "D_MEDPSNTYPE:11:在职", "D_FEEPSNTYPE:11:测试缴费人员类别", "D_DEPUTYBANK:01:测试银行", "D_SPECDISEASE:0:否", "D_PSNOFFIFLAG:0:非公务员", "D_PSNOFFIFLAG:3:其他" })
+            {
+                string[] parts = row.Split(':');
+                Db.Execute("DELETE FROM " + parts[0] + " WHERE CODE = '" + parts[1] + "'",
+                    "INSERT INTO " + parts[0] + " (CODE, NAME, STATUS) VALUES ('" + parts[1] + "', '" + parts[2] + "', 1)");
+            }
+        }
+
+        private static void EnterPerson(Form form)
+        {
+            ((C1.Win.C1List.C1Combo)Field(form, "cboZJLX_NEW")).SelectedValue = "1";
+            Set(form, "txtZJHM_NEW", "110101198001010010");
+            Set(form, "txtIdCard", "110101198001010010");
+            Set(form, "txtName", "赵六");
+            ((C1.Win.C1List.C1Combo)Field(form, "cboSex")).SelectedValue = "1";
+            Set(form, "txtBirth", "1980-01-01");
+            ((C1.Win.C1List.C1Combo)Field(form, "cboNation")).SelectedValue = "01";
+            ((C1.Win.C1List.C1Combo)Field(form, "cboCountry_NEW")).SelectedValue = "CHN";
+            ((C1.Win.C1List.C1Combo)Field(form, "cboFeePsnType")).SelectedValue = "11";
+            ((C1.Win.C1List.C1Combo)Field(form, "cboResidentType")).SelectedValue = "1";
+            ((C1.Win.C1List.C1Combo)Field(form, "cboPsnStatus")).SelectedValue = "1";
+            ((C1.Win.C1List.C1Combo)Field(form, "cboEducation")).SelectedValue = "1";
+            ((C1.Win.C1List.C1Combo)Field(form, "cboMedPsnType")).SelectedValue = "11";
+            Set(form, "txtWorkDate", "2000-07-01");
+            Set(form, "txtResidentAddr", "测试市测试路2号");
+            Set(form, "txtResidentZip", "100010");
+            Set(form, "txtAddress", "测试市测试路2号");
+            Set(form, "txtZip", "100010");
+            Set(form, "txtTel", "01087654321");
+            Set(form, "txtCellPhone", "13900000000");
+            Set(form, "txtSalary", "5000");
+            ((C1.Win.C1List.C1Combo)Field(form, "cboDEPUTYBANK")).SelectedValue = "01";
+            Set(form, "txtDEPUTYBANKACCOUNT", "6222000000000002");
+            ((C1.Win.C1List.C1Combo)Field(form, "cboSpecDisease")).SelectedValue = "0";
+            ((C1.Win.C1List.C1Combo)Field(form, "cboPsnOffiFlag")).SelectedValue = "0";
+        }
+
         private static void EnterLateFee(Form form, string name)
         {
             ((C1.Win.C1List.C1Combo)Field(form, "cboCorp")).SelectedValue = "880001";
@@ -186,7 +251,7 @@ namespace PelmeRia.BizForm.Tests.P002B
             Set(form, "txtName", name);
             Set(form, "cDateFeeStartYearMonth", "2015-02");
             Set(form, "cDateFeeEndYearMonth", "2015-04");
-            ((C1.Win.C1List.C1Combo)Field(form, "cboFeePsnType")).SelectedValue = "1";
+            ((C1.Win.C1List.C1Combo)Field(form, "cboFeePsnType")).SelectedValue = "11";
             ((C1.Win.C1List.C1Combo)Field(form, "cboBJYY")).SelectedValue = "401";
             Set(form, "numSalary", "5000");
             ((CheckBox)Field(form, "chkYanglao")).Checked = true;
@@ -250,7 +315,7 @@ namespace PelmeRia.BizForm.Tests.P002B
             }
             catch (TargetInvocationException ex)
             {
-                throw ex.InnerException;
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
             }
         }
         #endregion

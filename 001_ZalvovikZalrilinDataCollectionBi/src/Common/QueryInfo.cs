@@ -13,7 +13,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
         public QueryInfo()
         {
             queryDataTable = new DataTable("Person");
-            foreach (string columnName in new string[] { "CORPSN", "DEPT_ID", "IDCARD", "NAME", "STATUS" })
+            foreach (string columnName in new string[] { "CORPSN", "DEPT_ID", "IDCARD", "NAME", "STATUS", "FEETYPE" })
             {
                 queryDataTable.Columns.Add(columnName, typeof(string));
             }

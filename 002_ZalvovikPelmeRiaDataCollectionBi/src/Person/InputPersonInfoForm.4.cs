@@ -140,6 +140,8 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
             corpInfo = CorpCommon.setCorpInfo(dsCorp);
             bIsLHKOrZCK = corpInfo.OrgCode.ToUpper().StartsWith("LHK") || corpInfo.OrgCode.ToUpper().StartsWith("ZCK");
             treeViewForm.LoadDeptList(corpInfo.CorpSN);
+            // 个人公务员补助标识随单位隶属关系
+            cboPsnOffiFlag.SelectedValue = BusinessLogic.GetPsnOffiFlagByCorpBelong(corpInfo.Belong);
 
             //单位所参加的险种决定个人可参加的险种
             chkMedical.Checked = corpInfo.Medical;
