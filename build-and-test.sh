@@ -13,7 +13,9 @@ mapfile -t assemblies < <(grep -o '"tests\\[^"]*\.csproj"' DataCollection.sln | 
 rm -f bin/*-results.xml bin/Zalrilin/*-results.xml
 status=0
 for assembly in "${assemblies[@]}"; do
-  timeout 1200 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" "$assembly" -noshadow -xml "${assembly%.dll}-results.xml" || status=1
+  # Each runs in its program's folder, as the programs do.
+  (cd "$(dirname "$assembly")" && timeout 1200 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" "$(basename "$assembly")" \
+    -noshadow -xml "$(basename "${assembly%.dll}")-results.xml") || status=1
 done
 python3 - "${assemblies[@]}" <<'PY'
 import os, sys, xml.etree.ElementTree as ET

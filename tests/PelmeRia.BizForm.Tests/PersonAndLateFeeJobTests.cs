@@ -111,6 +111,8 @@ namespace PelmeRia.BizForm.Tests.P002B
             {
                 form.Show();
                 EnterLateFee(form, "王五");
+                var f = (C1.Win.C1List.C1Combo)Field(form, "cboFeePsnType");
+                Console.WriteLine("DBG idx=" + f.SelectedIndex + " val=" + f.SelectedValue + " count=" + f.ListCount + " bjyy=" + ((C1.Win.C1List.C1Combo)Field(form, "cboBJYY")).SelectedIndex);
                 Click(form, "btnSave_Click");
             });
             form.Dispose();
@@ -206,7 +208,10 @@ namespace PelmeRia.BizForm.Tests.P002B
             // The company takes part in pension and medical insurance.
             Db.Execute("DELETE FROM M_CORPSSINFO WHERE CORPSN = 880001",
                 "INSERT INTO M_CORPSSINFO (CORPSN, SSTYPE, CORPSSSTATE) VALUES (880001, '10', '1')",
-                "INSERT INTO M_CORPSSINFO (CORPSN, SSTYPE, CORPSSSTATE) VALUES (880001, '21', '1')");
+                "INSERT INTO M_CORPSSINFO (CORPSN, SSTYPE, CORPSSSTATE) VALUES (880001, '21', '1')",
+                "DELETE FROM VIEW_AREA WHERE MI_CODE IN ('H001', 'H002')",
+                "INSERT INTO VIEW_AREA (MI_CODE, NAME, STATUS) VALUES ('H001', '测试医院一', 1)",
+                "INSERT INTO VIEW_AREA (MI_CODE, NAME, STATUS) VALUES ('H002', '测试医院二', 1)");
             foreach (string row in new[] { "D_NATION:01:汉族", "D_RESIDENTTYPE:1:城镇", "D_PSNSTATUS:1:在职", "D_COUNTRY:CHN:中国", "D_RESIDENT:1:本市", "D_EDUCATION:1:大学", "D_MEDPSNTYPE:11:在职", "D_FEEPSNTYPE:11:测试缴费人员类别", "D_DEPUTYBANK:01:测试银行", "D_SPECDISEASE:0:否", "D_PSNOFFIFLAG:0:非公务员", "D_PSNOFFIFLAG:3:其他" })
             {
                 string[] parts = row.Split(':');
@@ -242,6 +247,8 @@ namespace PelmeRia.BizForm.Tests.P002B
             Set(form, "txtDEPUTYBANKACCOUNT", "6222000000000002");
             ((C1.Win.C1List.C1Combo)Field(form, "cboSpecDisease")).SelectedValue = "0";
             ((C1.Win.C1List.C1Combo)Field(form, "cboPsnOffiFlag")).SelectedValue = "0";
+            ((C1.Win.C1List.C1Combo)Field(form, "cboHosp1")).SelectedValue = "H001";
+            ((C1.Win.C1List.C1Combo)Field(form, "cboHosp2")).SelectedValue = "H002";
         }
 
         private static void EnterLateFee(Form form, string name)
