@@ -38,10 +38,10 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
         /// <summary>
         /// 医疗类别（住院 / 计划生育住院）
         /// </summary>
-        public HandCraftTypeEnum MedicalType
+        public string MedicalType
         {
-            get { return (HandCraftTypeEnum)Convert.ToInt32(this._medicaltype); }
-            set { this._medicaltype = Convert.ToInt32(value).ToString(); }
+            get { return this._medicaltype; }
+            set { this._medicaltype = value; }
         }
 
         #region 界面初始化

@@ -79,13 +79,12 @@ namespace Zalvovik.Zalrilin.DataCollection.Common
         /// </summary>
         public static object GetValueWithRegView(RegistryHive hive, String keyName, String valueName, RegistryView view)
         {
-            SafeRegistryHandle hiveHandle = new SafeRegistryHandle(GetHiveHandle(hive), true);
             // The view argument chooses 32-bit or 64-bit redirection. Passing the same key name
             // with a different view can reach a different physical key.
-            RegistryKey tempKey = RegistryKey.FromHandle(hiveHandle, view).OpenSubKey(keyName);
+            RegistryKey tempKey = RegistryKey.OpenBaseKey(hive, view).OpenSubKey(keyName);
             if (tempKey != null)
             {
-                RegistryKey valueKey = RegistryKey.FromHandle(tempKey.Handle, view);
+                RegistryKey valueKey = tempKey;
                 if (valueKey != null)
                 {
                     return valueKey.GetValue(valueName);
@@ -97,14 +96,12 @@ namespace Zalvovik.Zalrilin.DataCollection.Common
 
         public static void SetValueWithRegView(RegistryHive hive, String keyName, String valueName, Object value, RegistryValueKind kind, RegistryView view)
         {
-            SafeRegistryHandle hiveHandle = new SafeRegistryHandle(GetHiveHandle(hive), true);
             // CreateSubKey opens an existing key or creates it, so writing a value never fails
             // just because the path is missing.
-            RegistryKey tempKey = RegistryKey.FromHandle(hiveHandle, view).CreateSubKey(keyName, RegistryKeyPermissionCheck.Default);
+            RegistryKey tempKey = RegistryKey.OpenBaseKey(hive, view).CreateSubKey(keyName, RegistryKeyPermissionCheck.Default);
             if (tempKey != null)
             {
-                // The key is reopened from its own handle with the same view before writing.
-                RegistryKey valueKey = RegistryKey.FromHandle(tempKey.Handle, view);
+                RegistryKey valueKey = tempKey;
                 if (valueKey != null)
                 {
                     valueKey.SetValue(valueName, value, kind);

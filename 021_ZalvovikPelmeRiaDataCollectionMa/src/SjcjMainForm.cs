@@ -454,7 +454,7 @@ namespace Zalvovik.PelmeRia.DataCollection.MainForm
         /// </summary>
         private void mnuQueryApproveHistory_Click(object sender, EventArgs e)
         {
-            this.FormInstance(typeof(Zalvovik.PelmeRia.DataCollection.BizForm.SGBX.Query.QueryApproveTableHistoryForm), "DataSource", ((int)HandCraftDataSource.Input).ToString());
+            this.FormInstance(typeof(Zalvovik.PelmeRia.DataCollection.SGBX.Query.QueryApproveTableHistoryForm), "DataSource", ((int)HandCraftDataSource.Input).ToString());
         }
 
         /// <summary>

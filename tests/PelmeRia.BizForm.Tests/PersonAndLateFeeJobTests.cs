@@ -45,20 +45,26 @@ namespace PelmeRia.BizForm.Tests.P002B
             string corpsn = Db.Query("SELECT CORPSN FROM M_CORP_PREREGISTRATION WHERE ORGCODE = 'A1234567'").Rows[0][0].ToString();
 
             QueryPreregistrationCorpInfoForm query = new QueryPreregistrationCorpInfoForm();
-            Dialogs.Answer(DialogResult.OK, () =>
+            try
             {
-                query.Show();
-                ((C1.Win.C1List.C1Combo)Field(query, "cboCorp")).SelectedValue = corpsn;
-                Click(query, "btnQuery_Click");
-                C1.Win.C1FlexGrid.C1FlexGrid grid = (C1.Win.C1FlexGrid.C1FlexGrid)Field(query, "gridCorpList");
-                Assert.Equal(grid.Rows.Fixed + 1, grid.Rows.Count);
-                Assert.Equal("A1234567", grid[grid.Rows.Fixed, "ORGCODE"].ToString());
-                grid.Select(grid.Rows.Fixed, 1);
-                Click(query, "gridCorpList_SelChange");
-            });
-            Assert.Equal("测试预登记单位", ((Control)Field(query, "txtCorpName")).Text);
-            Assert.Equal("100010", ((Control)Field(query, "txtZip")).Text);
-            query.Dispose();
+                Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    query.Show();
+                    ((C1.Win.C1List.C1Combo)Field(query, "cboCorp")).SelectedValue = corpsn;
+                    Click(query, "btnQuery_Click");
+                    C1.Win.C1FlexGrid.C1FlexGrid grid = (C1.Win.C1FlexGrid.C1FlexGrid)Field(query, "gridCorpList");
+                    Assert.Equal(grid.Rows.Fixed + 1, grid.Rows.Count);
+                    Assert.Equal("A1234567", grid[grid.Rows.Fixed, "ORGCODE"].ToString());
+                    grid.Select(grid.Rows.Fixed, 1);
+                    Click(query, "gridCorpList_SelChange");
+                });
+                Assert.Equal("测试预登记单位", ((Control)Field(query, "txtCorpName")).Text);
+                Assert.Equal("100010", ((Control)Field(query, "txtZip")).Text);
+            }
+            finally
+            {
+                query.Dispose();
+            }
         }
 
         [Fact]
@@ -68,15 +74,22 @@ namespace PelmeRia.BizForm.Tests.P002B
             Db.Execute("DELETE FROM P_LATEFEE_TOPBOTTOMLIMIT");
             string zip = BaseTemplateZip("base2015", true);
             ImportBaseTemplate form = new ImportBaseTemplate();
-            List<string> messages = Dialogs.Answer(DialogResult.OK, () =>
+            List<string> messages;
+            try
             {
-                form.Show();
-                OpenFile(zip, () => Click(form, "cmdBrowse_Click"));
-                C1.Win.C1FlexGrid.C1FlexGrid limits = (C1.Win.C1FlexGrid.C1FlexGrid)Field(form, "gridLimit");
-                Assert.Equal("养老保险", limits[limits.Rows.Fixed, "SSTYPENAME"]);
-                Click(form, "cmdImport_Click");
-            });
-            form.Dispose();
+                messages = Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    OpenFile(zip, () => Click(form, "cmdBrowse_Click"));
+                    C1.Win.C1FlexGrid.C1FlexGrid limits = (C1.Win.C1FlexGrid.C1FlexGrid)Field(form, "gridLimit");
+                    Assert.Equal("养老保险", limits[limits.Rows.Fixed, "SSTYPENAME"]);
+                    Click(form, "cmdImport_Click");
+                });
+            }
+            finally
+            {
+                form.Dispose();
+            }
             Assert.Contains("导入成功！", messages);
             DataTable limit = Db.Query("SELECT YEARMONTH, FEEPSNTYPE, SSTYPE, TOPLIMIT, BOTTOMLIMIT FROM P_LATEFEE_TOPBOTTOMLIMIT");
             Assert.Equal(1, limit.Rows.Count);
@@ -90,13 +103,20 @@ namespace PelmeRia.BizForm.Tests.P002B
             Db.Ensure();
             string zip = BaseTemplateZip("base2016", false);
             ImportBaseTemplate form = new ImportBaseTemplate();
-            List<string> messages = Dialogs.Answer(DialogResult.OK, () =>
+            List<string> messages;
+            try
             {
-                form.Show();
-                OpenFile(zip, () => Click(form, "cmdBrowse_Click"));
-                Click(form, "cmdImport_Click");
-            });
-            form.Dispose();
+                messages = Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    OpenFile(zip, () => Click(form, "cmdBrowse_Click"));
+                    Click(form, "cmdImport_Click");
+                });
+            }
+            finally
+            {
+                form.Dispose();
+            }
             Assert.Contains("文件类型不正确或数据为空！", messages);
             Assert.Contains("没有要导入的数据，请选择文件后重试！", messages);
         }
@@ -107,15 +127,20 @@ namespace PelmeRia.BizForm.Tests.P002B
             LateFeeParameters();
             Db.Execute("DELETE FROM M_LATEFEE_PSN_FEEINFO_DETIAL", "DELETE FROM M_LATEFEE_PSN_FEEINFO", "DELETE FROM M_LATEFEE_PERSON");
             ManageLateFeeDataForm form = new ManageLateFeeDataForm();
-            List<string> messages = Dialogs.Answer(DialogResult.OK, () =>
+            List<string> messages;
+            try
             {
-                form.Show();
-                EnterLateFee(form, "王五");
-                var f = (C1.Win.C1List.C1Combo)Field(form, "cboFeePsnType");
-                Console.WriteLine("DBG idx=" + f.SelectedIndex + " val=" + f.SelectedValue + " count=" + f.ListCount + " bjyy=" + ((C1.Win.C1List.C1Combo)Field(form, "cboBJYY")).SelectedIndex);
-                Click(form, "btnSave_Click");
-            });
-            form.Dispose();
+                messages = Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    EnterLateFee(form, "王五");
+                    Click(form, "btnSave_Click");
+                });
+            }
+            finally
+            {
+                form.Dispose();
+            }
             Assert.Contains("保存成功！", messages);
             DataTable months = Db.Query("SELECT YEARMONTH FROM M_LATEFEE_PSN_FEEINFO WHERE IDCARD = '110101198001010010' ORDER BY YEARMONTH");
             Assert.Equal(new[] { "201502", "201503", "201504" }, months.Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
@@ -133,13 +158,20 @@ namespace PelmeRia.BizForm.Tests.P002B
             LateFeeParameters();
             Db.Execute("DELETE FROM M_LATEFEE_PSN_FEEINFO_DETIAL", "DELETE FROM M_LATEFEE_PSN_FEEINFO", "DELETE FROM M_LATEFEE_PERSON");
             ManageLateFeeDataForm form = new ManageLateFeeDataForm();
-            List<string> messages = Dialogs.Answer(DialogResult.OK, () =>
+            List<string> messages;
+            try
             {
-                form.Show();
-                EnterLateFee(form, "");
-                Click(form, "btnSave_Click");
-            });
-            form.Dispose();
+                messages = Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    EnterLateFee(form, "");
+                    Click(form, "btnSave_Click");
+                });
+            }
+            finally
+            {
+                form.Dispose();
+            }
             Assert.Equal(new[] { "请录入姓名！" }, messages.ToArray());
             Assert.Equal(0, Db.Query("SELECT * FROM M_LATEFEE_PSN_FEEINFO").Rows.Count);
         }
@@ -151,14 +183,21 @@ namespace PelmeRia.BizForm.Tests.P002B
             PersonDictionaries();
             Db.Execute("DELETE FROM M_PERSON_COMMON WHERE IDCARD = '110101198001010010'");
             InputPersonInfoForm form = new InputPersonInfoForm();
-            List<string> messages = Dialogs.Answer(DialogResult.OK, () =>
+            List<string> messages;
+            try
             {
-                form.Show();
-                ((C1.Win.C1List.C1Combo)Field(form, "cboCorp")).SelectedValue = "880001";
-                EnterPerson(form);
-                Click(form, "btnSave_Click");
-            });
-            form.Dispose();
+                messages = Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    ((C1.Win.C1List.C1Combo)Field(form, "cboCorp")).SelectedValue = "880001";
+                    EnterPerson(form);
+                    Click(form, "btnSave_Click");
+                });
+            }
+            finally
+            {
+                form.Dispose();
+            }
             Assert.Equal(new[] { "保存成功！" }, messages.ToArray());
             DataTable person = Db.Query("SELECT NAME, CORPSN, FEEPSNTYPE FROM M_PERSON_COMMON WHERE IDCARD = '110101198001010010'");
             Assert.Equal("赵六", person.Rows[0]["NAME"]);
@@ -171,14 +210,21 @@ namespace PelmeRia.BizForm.Tests.P002B
             LateFeeParameters();
             Db.Execute("DELETE FROM M_PERSON_COMMON WHERE IDCARD = '110101198001010010'");
             InputPersonInfoForm form = new InputPersonInfoForm();
-            List<string> messages = Dialogs.Answer(DialogResult.OK, () =>
+            List<string> messages;
+            try
             {
-                form.Show();
-                ((C1.Win.C1List.C1Combo)Field(form, "cboCorp")).SelectedValue = "880001";
-                Set(form, "txtName", "");
-                Click(form, "btnSave_Click");
-            });
-            form.Dispose();
+                messages = Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    ((C1.Win.C1List.C1Combo)Field(form, "cboCorp")).SelectedValue = "880001";
+                    Set(form, "txtName", "");
+                    Click(form, "btnSave_Click");
+                });
+            }
+            finally
+            {
+                form.Dispose();
+            }
             Assert.Equal(new[] { "请录入参保人姓名！" }, messages.ToArray());
             Assert.Equal(0, Db.Query("SELECT * FROM M_PERSON_COMMON WHERE IDCARD = '110101198001010010'").Rows.Count);
         }
@@ -258,7 +304,7 @@ namespace PelmeRia.BizForm.Tests.P002B
             Set(form, "txtName", name);
             Set(form, "cDateFeeStartYearMonth", "2015-02");
             Set(form, "cDateFeeEndYearMonth", "2015-04");
-            ((C1.Win.C1List.C1Combo)Field(form, "cboFeePsnType")).SelectedValue = "11";
+            ((C1.Win.C1List.C1Combo)Field(form, "cboFeePsnType")).SelectedValue = "1";
             ((C1.Win.C1List.C1Combo)Field(form, "cboBJYY")).SelectedValue = "401";
             Set(form, "numSalary", "5000");
             ((CheckBox)Field(form, "chkYanglao")).Checked = true;

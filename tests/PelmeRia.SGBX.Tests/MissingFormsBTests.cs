@@ -23,7 +23,7 @@ namespace PelmeRia.SGBX.Tests
     [Collection("PelmeRia.SGBX database")]
     public class MissingFormsBTests
     {
-        private const string IdCard = "110101198001010011";
+        private const string IdCard = "110101198001010029";
 
         [Fact]
         public void EnteredFeesOfAPersonAreListedAndAQueryWithNoMatchSaysSo()
@@ -157,6 +157,8 @@ namespace PelmeRia.SGBX.Tests
             Person();
             Db.Execute("DELETE FROM M_PSN_NOTINSTREET",
                 "INSERT INTO M_PSN_NOTINSTREET (PSNSN, IDCARD, NAME, SEX, DECLARE_CORP) VALUES (811, '" + IdCard + "', '外来人', '2', 901)");
+            // An operator of all corporations, so that 902 is in the corporation list.
+            OperatorInfo.CorpSn = "-1";
             OutPsnChgCorp form = Open<OutPsnChgCorp>(null, null);
             List<string> messages = Dialogs.Answer(DialogResult.Yes, () =>
             {
@@ -231,7 +233,7 @@ namespace PelmeRia.SGBX.Tests
             Db.Execute("DELETE FROM M_CORPORATION_COMMON", "DELETE FROM M_PERSON_COMMON", "DELETE FROM M_PERSON_MEDICAL", "DELETE FROM S_LINK",
                 "INSERT INTO M_CORPORATION_COMMON (CORPSN, SSN, NAME, ORGCODE, CORPTYPE, STATUS) VALUES (901, '10000001', '测试单位甲', 'ORG00001', '10', '1')",
                 "INSERT INTO M_CORPORATION_COMMON (CORPSN, SSN, NAME, ORGCODE, CORPTYPE, STATUS) VALUES (902, '10000002', '测试单位乙', 'ORG00002', '10', '1')",
-                "INSERT INTO M_PERSON_COMMON (PSNSN, IDCARD, NAME, SEX, CORPSN, FEEPSNTYPE, STATUS) VALUES (801, '" + IdCard + "', '测试人', '1', 901, '12', '1')",
+                "INSERT INTO M_PERSON_COMMON (PSNSN, IDCARD, NAME, SEX, BIRTH, CORPSN, FEEPSNTYPE, STATUS) VALUES (801, '" + IdCard + "', '测试人', '1', 19800101, 901, '12', '1')",
                 "INSERT INTO M_PERSON_MEDICAL (PSNSN, MEDPSNTYPE) VALUES (801, '21')");
             OperatorInfo.CorpSn = "901";
         }

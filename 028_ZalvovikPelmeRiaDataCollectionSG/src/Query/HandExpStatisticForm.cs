@@ -201,6 +201,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.Query
 
             this.grdStatistic.Dock = DockStyle.Fill;
             this.grdStatistic.AllowEditing = false;
+            this.grdStatistic.Rows.Count = this.grdStatistic.Rows.Fixed;
             this.grdStatistic.Cols.Count = this.grdStatistic.Cols.Fixed;
             foreach (string column in new string[] { "MEDPSNTYPE_NAME|人员类别", "REN_SHU|报销人数", "REN_CI|报销人次", "JIN_E|报销金额" })
             {

@@ -332,6 +332,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.Query
         /// </summary>
         private static void SetGridColumns(C1FlexGrid grid, string[] columns)
         {
+            grid.Rows.Count = grid.Rows.Fixed;
             grid.Cols.Count = grid.Cols.Fixed;
             foreach (string column in columns)
             {

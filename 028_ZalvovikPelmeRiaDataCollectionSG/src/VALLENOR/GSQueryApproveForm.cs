@@ -334,6 +334,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
                 this.label4, this.txtName, this.label5, this.txtStartDate, this.label6, this.txtEndDate });
 
             this.grdApproveTable.Dock = DockStyle.Fill;
+            this.grdApproveTable.Rows.Count = this.grdApproveTable.Rows.Fixed;
             this.grdApproveTable.Cols.Count = this.grdApproveTable.Cols.Fixed;
             foreach (string column in new string[] { "SelectedColumn|选择", "SN|审批单号", "IDCard|身份证号", "Psn_Name|姓名", "Sex|性别", "SSN|单位编号", "Corp_Name|单位名称",
                 "Medical_Type_Name|医疗类别", "Area_Flag_Name|本地/外埠", "Other_Cities_Type_Name|外埠类别", "Diag_Start_Date|门诊开始日期", "Diag_End_Date|门诊结束日期",

@@ -342,6 +342,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
         /// </summary>
         private static void SetGridColumns(C1FlexGrid grid, string[] columns)
         {
+            grid.Rows.Count = grid.Rows.Fixed;
             grid.Cols.Count = grid.Cols.Fixed;
             foreach (string column in columns)
             {
