@@ -205,6 +205,41 @@ namespace PelmeRia.BizForm.Tests.P002B
         }
 
         [Fact]
+        public void ModifyingAPersonSavesTheChange()
+        {
+            LateFeeParameters();
+            PersonDictionaries();
+            Db.Execute("DELETE FROM M_DEPARTMENT WHERE ID = 880101", "INSERT INTO M_DEPARTMENT (ID, NAME, CORP_BELONG) VALUES (880101, '测试部门', 880001)",
+                "DELETE FROM M_PERSON_COMMON WHERE PSNSN = 880201",
+                "INSERT INTO M_PERSON_COMMON (PSNSN, DEPT_ID, IDCARD, NAME, SEX, BIRTH, NATION, FEEPSNTYPE, TEL, ZJLX, ZJHM, COUNTRY, EDUCATION, RESIDENTTYPE, PSNSTATUS, WORKDATE, RESIDENT, RESIDENTADDR, RESIDENTZIP, ADDRESS, ZIP, CELLPHONE, DEPUTYBANK, DEPUTYBANKACCOUNT) " +
+                "VALUES (880201, 880101, '110101198001010010', '孙七', '1', 19800101, '01', '11', '01087654321', '1', '110101198001010010', 'CHN', '1', '1', '1', 20000701, '1', '测试市测试路2号', '100010', '测试市测试路2号', '100010', '13900000000', '01', '6222000000000002')",
+                "DELETE FROM M_PERSON_MEDICAL WHERE PSNSN = 880201", "INSERT INTO M_PERSON_MEDICAL (PSNSN, MEDPSNTYPE, SPECDISEASE) VALUES (880201, '11', '0')",
+                "DELETE FROM M_PERSON_SIXIAN WHERE PSNSN = 880201", "INSERT INTO M_PERSON_SIXIAN (PSNSN) VALUES (880201)",
+                "DELETE FROM M_PSNSSINFO WHERE PSNSN = 880201",
+                "INSERT INTO M_PSNSSINFO (PSNSN, SSTYPE, PSNSSSTATE, INPUTSSSTATE) VALUES (880201, '21', '1', '1')");
+            ModifyPsnInfo form = new ModifyPsnInfo();
+            List<string> messages;
+            try
+            {
+                messages = Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    ((C1.Win.C1List.C1Combo)Field(form, "cboCorp")).SelectedValue = "880001";
+                    Click(form, "btnQuery_Click");
+                    Assert.Equal("孙七", ((Control)Field(form, "txtName")).Text);
+                    Set(form, "txtTel", "01012340000");
+                    Click(form, "btnSave_Click");
+                });
+            }
+            finally
+            {
+                form.Dispose();
+            }
+            Assert.Contains("个人资料修改保存成功,将重新查询数据。", messages);
+            Assert.Equal("01012340000", Db.Query("SELECT TEL FROM M_PERSON_COMMON WHERE PSNSN = 880201").Rows[0][0]);
+        }
+
+        [Fact]
         public void APersonWithoutANameIsRefused()
         {
             LateFeeParameters();

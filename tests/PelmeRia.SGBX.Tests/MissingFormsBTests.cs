@@ -126,6 +126,8 @@ namespace PelmeRia.SGBX.Tests
                 Click(form, "btnQuery_Click");
                 C1FlexGrid record = (C1FlexGrid)Field(form, "grdExpRecord");
                 Assert.Equal("7001", record[record.Rows.Fixed, "EXP_BATCH_NO"].ToString());
+                { var dt = new Zalvovik.PelmeRia.DataCollection.Common.Data.HandcraftDataTableInfo().CreateHandcraftExportDataTable();
+                  try { new Zalvovik.PelmeRia.DataCollection.SGBXFacade.ExchangeFacade().GetHandcraftExportDetail(AppVersionInfo.App_info, "7001", string.Empty, ref dt); Console.WriteLine("DBG rows " + dt.Rows.Count + " row " + record.Row); } catch (Exception ex) { Console.WriteLine("DBG " + ex); } }
                 C1FlexGrid detail = (C1FlexGrid)Field(form, "grdExpDetail");
                 Assert.Equal(IdCard, detail[detail.Rows.Fixed, "ID_CARD"].ToString());
                 record[record.Rows.Fixed, "SelectedColumn"] = true;
@@ -295,7 +297,7 @@ namespace PelmeRia.SGBX.Tests
             {
                 // As the Loader sets it from its config.
                 AppVersionInfo.App_info = System.Configuration.ConfigurationManager.AppSettings["appInfo"];
-                if (File.Exists(Path_) && Query("SELECT COUNT(*) AS N FROM sqlite_master WHERE name = 'M_CORPEXTRAINSURANCE' AND sql LIKE '%OPDATE%'").Rows[0][0].ToString() != "0")
+                if (File.Exists(Path_) && Query("SELECT (SELECT COUNT(*) FROM sqlite_master WHERE name = 'M_CORPEXTRAINSURANCE' AND sql LIKE '%OPDATE%') - (SELECT COUNT(*) FROM sqlite_master WHERE name = 'M_PERSON_COMMON' AND sql LIKE '%MEDPSNTYPE%') AS N").Rows[0][0].ToString() == "1")
                 {
                     return;
                 }

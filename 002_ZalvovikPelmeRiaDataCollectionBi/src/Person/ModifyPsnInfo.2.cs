@@ -487,7 +487,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
             try
             {
                 //保存人员信息
-                bool succ = psnchgFacade.SavePsnChgInfo(dsPsnChange, ref psnChgSN, ref errMsg);
+                bool succ = psnchgFacade.SavePsnChgInfo(dsPsnChange, out psnChgSN, out errMsg);
 
                 waitWindow.Hide();
                 this.Cursor = Cursors.Default;

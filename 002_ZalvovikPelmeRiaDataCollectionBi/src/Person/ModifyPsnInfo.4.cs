@@ -252,7 +252,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                 string message = string.Empty;// 用于接收生成证件号码时出现的错误信息
                 //获取证件号码
                 string certificateId = BussinessLogicCommon.GenerateID(this.txtZJHM_NEW.Text.Trim(),
-                   this.cboCountry_NEW.SelectedValue.ToString(), this.cboZJLX_NEW.SelectedValue.ToString(), ref message);
+                   this.cboCountry_NEW.SelectedValue.ToString(), this.cboZJLX_NEW.SelectedValue.ToString(), out message);
 
                 // A non-empty message means generation failed, and the existing txtIdCard value is
                 // kept.

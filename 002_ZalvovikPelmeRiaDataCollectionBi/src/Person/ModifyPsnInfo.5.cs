@@ -109,7 +109,10 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
             tabControl1.Enabled = false;
 
             List<string> sqlQueryParameters = new List<string>();
+            // 单位、部门、公民身份号码、姓名、缴费人员类别；空串为不限
             sqlQueryParameters.Add(cboCorp.SelectedIndex > -1 ? cboCorp.SelectedValue.ToString() : "");
+            sqlQueryParameters.Add(cboDept.ValueIsDbNull ? "" : Convert.ToString(cboDept.Value));
+            sqlQueryParameters.Add("");
             sqlQueryParameters.Add("");
             sqlQueryParameters.Add("");
             waitWindow.Show("正在查询数据......");
