@@ -470,17 +470,17 @@ WHERE 1=1
                if (items[i].ToUpper().Equals("D_ZHENLIAOXIANGMUFEIYONG"))
                {
                    // With isAll true, the STATUS filter is left out and every row is returned.
-                   sqlList[i] = "SELECT Item_Name,Item_Cost,Item_Code FROM " + quotedTable + " WHERE 1=1" + (isAll ? "" : "and STATUS = 1") + " ORDER BY Item_Code";
+                   sqlList[i] = "SELECT Item_Name,Item_Cost,Item_Code FROM " + quotedTable + " WHERE 1=1" + (isAll ? "" : " and STATUS = 1") + " ORDER BY Item_Code";
                }
                else if (items[i].ToUpper().Equals("D_MEDICALSERVICECHARGE"))
                {
                    // This table is sorted by Item_Code in descending order, unlike the other
                    // tables, which sort ascending.
-                   sqlList[i] = "SELECT Item_Name,Item_Cost,Item_Code,ITEM_SN,HOS_LEVEL FROM " + quotedTable + " WHERE 1=1" + (isAll ? "" : "and STATUS = 1") + " ORDER BY Item_Code desc";
+                   sqlList[i] = "SELECT Item_Name,Item_Cost,Item_Code,ITEM_SN,HOS_LEVEL FROM " + quotedTable + " WHERE 1=1" + (isAll ? "" : " and STATUS = 1") + " ORDER BY Item_Code desc";
                }
                else
                {
-                   sqlList[i] = "SELECT CODE, NAME FROM " + quotedTable + " WHERE 1=1" + (isAll ? "" : "and STATUS = 1") + "  ORDER BY CODE";
+                   sqlList[i] = "SELECT CODE, NAME FROM " + quotedTable + " WHERE 1=1" + (isAll ? "" : " and STATUS = 1") + "  ORDER BY CODE";
                }
            }
            return db.GetDataSetFromTables(sqlList,items);

@@ -1,8 +1,6 @@
 // Stand-in for System.Data.OleDb.OleDbConnection (Jet 4.0 provider): the "Data Source" of the OLE DB
 // connection string is opened as a SQLite file through Mono.Data.Sqlite; Provider and the Jet password are not used.
-using System.Collections.Generic;
 using System.Data.Common;
-using System.IO;
 using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
@@ -17,11 +15,6 @@ namespace System.Data.OleDb
         private string connectionString = string.Empty;
 
         internal SqliteConnection Inner;
-
-        // Connections to one file share one SQLite connection, so that a second connection can write
-        // while the first holds a transaction, as Jet's page locks allow (SQLite locks the whole file).
-        private static readonly Dictionary<string, SqliteConnection> Shared = new Dictionary<string, SqliteConnection>();
-        private static readonly Dictionary<SqliteConnection, int> Users = new Dictionary<SqliteConnection, int>();
 
         public OleDbConnection()
         {
@@ -62,37 +55,21 @@ namespace System.Data.OleDb
         {
             if (State == ConnectionState.Open)
                 throw new InvalidOperationException("连接已打开。");
-            string key = Path.GetFullPath(DataSource);
-            lock (Shared)
+            Inner = SqliteStandIn.SharedConnections.Open(DataSource, () =>
             {
-                if (!Shared.TryGetValue(key, out Inner))
-                {
-                    // Jet does not create a missing .mdb, so neither does SQLite here (FailIfMissing).
-                    var builder = new SqliteConnectionStringBuilder { DataSource = DataSource, FailIfMissing = true };
-                    var inner = new SqliteConnection(builder.ConnectionString);
-                    inner.Open();
-                    Shared[key] = Inner = inner;
-                    Users[inner] = 0;
-                }
-                Users[Inner]++;
-            }
+                // Jet does not create a missing .mdb, so neither does SQLite here (FailIfMissing).
+                var builder = new SqliteConnectionStringBuilder { DataSource = DataSource, FailIfMissing = true };
+                var inner = new SqliteConnection(builder.ConnectionString);
+                inner.Open();
+                return inner;
+            });
         }
 
         public override void Close()
         {
             if (Inner == null)
                 return;
-            lock (Shared)
-            {
-                if (--Users[Inner] == 0)
-                {
-                    Users.Remove(Inner);
-                    foreach (var entry in new List<KeyValuePair<string, SqliteConnection>>(Shared))
-                        if (entry.Value == Inner)
-                            Shared.Remove(entry.Key);
-                    Inner.Dispose();
-                }
-            }
+            SqliteStandIn.SharedConnections.Close(Inner);
             Inner = null;
         }
 
@@ -108,7 +85,7 @@ namespace System.Data.OleDb
 
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel)
         {
-            return new OleDbTransaction(this, Inner.BeginTransaction());
+            return new OleDbTransaction(this, SqliteStandIn.SharedConnections.Begin(Inner, DataSource));
         }
 
         public new OleDbCommand CreateCommand()

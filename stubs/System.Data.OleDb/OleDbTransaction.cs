@@ -14,6 +14,7 @@ namespace System.Data.OleDb
         {
             this.connection = connection;
             Inner = inner;
+            shared = connection.Inner;
         }
 
         public new OleDbConnection Connection
@@ -31,20 +32,35 @@ namespace System.Data.OleDb
             get { return Inner.IsolationLevel; }
         }
 
+        private readonly SqliteConnection shared;
+        private bool ended;
+
         public override void Commit()
         {
             Inner.Commit();
+            End();
         }
 
         public override void Rollback()
         {
             Inner.Rollback();
+            End();
+        }
+
+        private void End()
+        {
+            if (!ended)
+                SqliteStandIn.SharedConnections.Ended(shared);
+            ended = true;
         }
 
         protected override void Dispose(bool disposing)
         {
             if (disposing)
+            {
                 Inner.Dispose();
+                End();
+            }
             base.Dispose(disposing);
         }
     }

@@ -1,6 +1,5 @@
 // Stand-in for System.Data.SqlServerCe.SqlCeConnection (SQL Server Compact): opens the database
 // file that "Data Source" names as a SQLite database through Mono.Data.Sqlite.
-using System.Collections.Generic;
 using System.Data.Common;
 using System.IO;
 using Mono.Data.Sqlite;
@@ -11,12 +10,6 @@ namespace System.Data.SqlServerCe
     {
         private string connectionString = string.Empty;
         internal SqliteConnection Inner;
-
-        // Connections to one file share one SQLite connection, so that a second connection can write
-        // while the first holds a transaction, as SQL Server Compact's row locks allow (SQLite locks
-        // the whole file).
-        private static readonly Dictionary<string, SqliteConnection> Shared = new Dictionary<string, SqliteConnection>();
-        private static readonly Dictionary<SqliteConnection, int> Users = new Dictionary<SqliteConnection, int>();
 
         static SqlCeConnection()
         {
@@ -85,33 +78,27 @@ namespace System.Data.SqlServerCe
             string path = GetFilePath(connectionString);
             if (!File.Exists(path))
                 throw new SqlCeException("The database file cannot be found. Check the path to the database. [ Data Source = " + path + " ]");
-            string key = Path.GetFullPath(path);
-            lock (Shared)
+            Inner = SqliteStandIn.SharedConnections.Open(path, () =>
             {
-                if (!Shared.TryGetValue(key, out Inner))
+                SqliteConnection inner = CreateInner(path);
+                try
                 {
-                    SqliteConnection inner = CreateInner(path);
-                    try
+                    inner.Open();
+                    // SQLite reads the file header only at the first statement; a file that is no
+                    // database fails here, as SQL Server Compact fails on opening it.
+                    using (SqliteCommand check = inner.CreateCommand())
                     {
-                        inner.Open();
-                        // SQLite reads the file header only at the first statement; a file that is no
-                        // database fails here, as SQL Server Compact fails on opening it.
-                        using (SqliteCommand check = inner.CreateCommand())
-                        {
-                            check.CommandText = "PRAGMA schema_version";
-                            check.ExecuteScalar();
-                        }
+                        check.CommandText = "PRAGMA schema_version";
+                        check.ExecuteScalar();
                     }
-                    catch (SqliteException ex)
-                    {
-                        inner.Dispose();
-                        throw SqlCeException.From(ex, null);
-                    }
-                    Shared[key] = Inner = inner;
-                    Users[inner] = 0;
                 }
-                Users[Inner]++;
-            }
+                catch (SqliteException ex)
+                {
+                    inner.Dispose();
+                    throw SqlCeException.From(ex, null);
+                }
+                return inner;
+            });
             OnStateChange(new StateChangeEventArgs(ConnectionState.Closed, ConnectionState.Open));
         }
 
@@ -119,17 +106,7 @@ namespace System.Data.SqlServerCe
         {
             if (Inner != null)
             {
-                lock (Shared)
-                {
-                    if (--Users[Inner] == 0)
-                    {
-                        Users.Remove(Inner);
-                        foreach (var entry in new List<KeyValuePair<string, SqliteConnection>>(Shared))
-                            if (entry.Value == Inner)
-                                Shared.Remove(entry.Key);
-                        Inner.Dispose();
-                    }
-                }
+                SqliteStandIn.SharedConnections.Close(Inner);
                 Inner = null;
                 OnStateChange(new StateChangeEventArgs(ConnectionState.Open, ConnectionState.Closed));
             }
@@ -144,7 +121,7 @@ namespace System.Data.SqlServerCe
         {
             if (State != ConnectionState.Open)
                 throw new InvalidOperationException("BeginTransaction requires an open connection.");
-            return new SqlCeTransaction(this, Inner.BeginTransaction());
+            return new SqlCeTransaction(this, SqliteStandIn.SharedConnections.Begin(Inner, GetFilePath(connectionString)));
         }
 
         public new SqlCeTransaction BeginTransaction()

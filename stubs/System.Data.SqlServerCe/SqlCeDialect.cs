@@ -132,6 +132,8 @@ namespace System.Data.SqlServerCe
                         while (i < s.Length && char.IsDigit(s[i])) i++;
                     }
                     list.Add(new Node(Kind.Number, s.Substring(start, i - start)));
+                    // T-SQL reads "1and" as a number and a keyword; SQLite needs the space.
+                    if (i < s.Length && char.IsLetter(s[i])) list.Add(new Node(Kind.Space, " "));
                 }
                 else if (char.IsLetter(c) || c == '_' || c == '[' || c == '"' || c == '#')
                 {

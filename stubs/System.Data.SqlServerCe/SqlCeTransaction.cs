@@ -9,11 +9,14 @@ namespace System.Data.SqlServerCe
     {
         private SqlCeConnection connection;
         internal readonly SqliteTransaction Inner;
+        private readonly SqliteConnection shared;
+        private bool ended;
 
         internal SqlCeTransaction(SqlCeConnection connection, SqliteTransaction inner)
         {
             this.connection = connection;
             this.Inner = inner;
+            shared = connection.Inner;
         }
 
         protected override DbConnection DbConnection { get { return connection; } }
@@ -24,6 +27,7 @@ namespace System.Data.SqlServerCe
         {
             try { Inner.Commit(); }
             catch (SqliteException ex) { throw SqlCeException.From(ex, null); }
+            End();
             connection = null;
         }
 
@@ -31,7 +35,15 @@ namespace System.Data.SqlServerCe
         {
             try { Inner.Rollback(); }
             catch (SqliteException ex) { throw SqlCeException.From(ex, null); }
+            End();
             connection = null;
+        }
+
+        private void End()
+        {
+            if (!ended)
+                SqliteStandIn.SharedConnections.Ended(shared);
+            ended = true;
         }
 
         protected override void Dispose(bool disposing)
@@ -39,6 +51,7 @@ namespace System.Data.SqlServerCe
             if (disposing)
             {
                 Inner.Dispose();
+                End();
                 connection = null;
             }
             base.Dispose(disposing);

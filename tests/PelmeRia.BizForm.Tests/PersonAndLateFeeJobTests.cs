@@ -465,3 +465,4 @@ namespace PelmeRia.BizForm.Tests.P002B
         }
     }
 }
+

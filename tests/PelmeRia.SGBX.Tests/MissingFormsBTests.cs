@@ -126,8 +126,6 @@ namespace PelmeRia.SGBX.Tests
                 Click(form, "btnQuery_Click");
                 C1FlexGrid record = (C1FlexGrid)Field(form, "grdExpRecord");
                 Assert.Equal("7001", record[record.Rows.Fixed, "EXP_BATCH_NO"].ToString());
-                { var dt = new Zalvovik.PelmeRia.DataCollection.Common.Data.HandcraftDataTableInfo().CreateHandcraftExportDataTable();
-                  try { new Zalvovik.PelmeRia.DataCollection.SGBXFacade.ExchangeFacade().GetHandcraftExportDetail(AppVersionInfo.App_info, "7001", string.Empty, ref dt); Console.WriteLine("DBG rows " + dt.Rows.Count + " row " + record.Row); } catch (Exception ex) { Console.WriteLine("DBG " + ex); } }
                 C1FlexGrid detail = (C1FlexGrid)Field(form, "grdExpDetail");
                 Assert.Equal(IdCard, detail[detail.Rows.Fixed, "ID_CARD"].ToString());
                 record[record.Rows.Fixed, "SelectedColumn"] = true;

@@ -285,7 +285,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                 }
                 else if (cboZJLX_NEW.SelectedIndex > -1)
                 {
-                    // With the listed document types (HTBC, UWPsnID2, NewForeignerCard) residence
+                    // With the listed document types (OTHER, PASSAPORTE) residence
                     // is forced to 3; any other document type forces 1.
                     if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.OTHER).ToString() &&//无证件人员(IDCARD=98TEMPID,IDCAR=9999999...)转为医保人员
                         cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.OTHER).ToString() &&

@@ -138,13 +138,15 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.Query
             {
                 return;
             }
-            DataTable dtExpDetail = new HandcraftDataTableInfo().CreateHandcraftExportDataTable();
+            DataTable dtExpDetail = medicalTypes == Convert.ToInt32(HandCraftTypeEnum.SevenDays).ToString()
+                ? new HandcraftDataTableInfo().CreateHandcraftJZLGExportDataTable() : new HandcraftDataTableInfo().CreateHandcraftInhsExportDataTable();
             exchangeFacade.GetHandcraftExportDetail(AppVersionInfo.App_info, grdExpRecord[grdExpRecord.Row, "EXP_BATCH_NO"].ToString(), string.Empty, ref dtExpDetail);
             ControlCommon.FillGrid(grdExpDetail, dtExpDetail);
             for (int i = grdExpDetail.Rows.Fixed; i < grdExpDetail.Rows.Count; i++)
             {
                 grdExpDetail[i, "REPORT_DATE"] = DataConvert.GetDisplayDatetimeEx(grdExpDetail[i, "REPORT_DATE"]);
-                grdExpDetail[i, "DIAG_DATE"] = DataConvert.GetDisplayDatetimeEx(grdExpDetail[i, "DIAG_DATE"]);
+                grdExpDetail[i, "INH_IN_DATE"] = DataConvert.GetDisplayDatetimeEx(grdExpDetail[i, "INH_IN_DATE"]);
+                grdExpDetail[i, "INH_OUT_DATE"] = DataConvert.GetDisplayDatetimeEx(grdExpDetail[i, "INH_OUT_DATE"]);
             }
             ComputeGridRecordCount();
         }
@@ -329,8 +331,8 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.Query
             this.grdExpRecord.CellChanged += new RowColEventHandler(this.grdExpRecord_CellChanged);
             this.grdExpDetail.Dock = DockStyle.Fill;
             this.grdExpDetail.AllowEditing = false;
-            SetGridColumns(this.grdExpDetail, new string[] { "DIAG_HAND_ID|报盘编号", "PER_NAME|姓名", "ID_CARD|身份证号", "M_CLASS_NAME|医疗类别", "UNIT_CODE|单位编号",
-                "UNIT_NAME|单位名称", "FEE_COUNT|单据张数", "DIAG_DATE|就诊日期", "HOS_CODE|医院编码", "FEE_AMNT|费用金额", "REPORT_DATE|上报日期", "BARCODE|条形码" });
+            SetGridColumns(this.grdExpDetail, new string[] { "INH_ID|审批表编号", "PER_NAME|姓名", "ID_CARD|身份证号", "M_CLASS_NAME|医疗类别", "UNIT_CODE|单位编号",
+                "UNIT_NAME|单位名称", "FEE_COUNT|单据张数", "INH_IN_DATE|入院日期", "INH_OUT_DATE|出院日期", "HOS_CODE|医院编码", "FEE_AMNT|费用金额", "REPORT_DATE|上报日期", "BARCODE|条形码" });
             this.splitContainer1.Dock = DockStyle.Fill;
             this.splitContainer1.SplitterDistance = 300;
             this.splitContainer1.Panel1.Controls.Add(this.grdExpRecord);

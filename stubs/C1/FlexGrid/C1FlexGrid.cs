@@ -330,7 +330,7 @@ namespace C1.Win.C1FlexGrid
             List<string[]> cells = new List<string[]>();
             foreach (string line in lines)
             {
-                string[] parts = line.TrimEnd(rowSep == '\n' ? '\r' : '\0').Split(colSep);
+                string[] parts = (rowSep == '\r' ? line.TrimStart('\n') : line.TrimEnd('\r')).Split(colSep);
                 cells.Add(parts);
                 width = Math.Max(width, parts.Length);
             }
