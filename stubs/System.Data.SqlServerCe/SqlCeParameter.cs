@@ -211,7 +211,7 @@ namespace System.Data.SqlServerCe
         public override int IndexOf(string parameterName)
         {
             for (int i = 0; i < items.Count; i++)
-                if (string.Equals(items[i].ParameterName, parameterName, StringComparison.OrdinalIgnoreCase))
+                if (string.Equals(items[i].ParameterName.TrimStart('@'), parameterName.TrimStart('@'), StringComparison.OrdinalIgnoreCase))
                     return i;
             return -1;
         }

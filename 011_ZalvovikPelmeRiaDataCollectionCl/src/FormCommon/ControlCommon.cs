@@ -443,7 +443,7 @@ namespace Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon
         /// 当日期编辑控件值为空按回车键时退出
         /// </summary>
         /// <param name="c1DataEdit"></param>
-        static void Form_KeyDown_c1DateEdit(C1DateEdit c1DataEdit)
+        public static void Form_KeyDown_c1DateEdit(this C1DateEdit c1DataEdit)
         {
             if (c1DataEdit.Text == string.Empty)
             {
