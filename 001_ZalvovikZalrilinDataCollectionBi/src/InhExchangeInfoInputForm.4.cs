@@ -1784,7 +1784,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
             this.grdExchangeInfo.SelectionMode = C1.Win.C1FlexGrid.SelectionModeEnum.ListBox;
             this.grdExchangeInfo.Size = new System.Drawing.Size(270, 438);
             this.grdExchangeInfo.TabIndex = 0;
-            this.grdExchangeInfo.SizeChanged += new System.EventHandler(this.grdExchangeInfo_SelChange);
+            this.grdExchangeInfo.SelChange += new System.EventHandler(this.grdExchangeInfo_SelChange);
             // 
             // InhExchangeInfoInputForm
             // 

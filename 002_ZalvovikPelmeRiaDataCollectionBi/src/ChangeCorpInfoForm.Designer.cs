@@ -553,6 +553,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
             this.txtCountCorp.Size = new System.Drawing.Size(80, 21);
             this.txtCountCorp.TabIndex = 3;
             this.gridCorpList.AllowEditing = false;
+            this.gridCorpList.ColumnInfo = "5,1,0,0,0,85,Columns:1{Name:\"CORPSN\";}\t2{Name:\"SSN\";}\t3{Name:\"NAME\";}\t4{Name:\"CORPTYPE\";}\t";
             this.gridCorpList.Location = new System.Drawing.Point(12, 36);
             this.gridCorpList.Name = "gridCorpList";
             this.gridCorpList.Size = new System.Drawing.Size(0x2f0, 0x60);

@@ -363,8 +363,11 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                     sqlQueryParameters.Add(""); 
                 }
 
+                // 单位、部门、公民身份号码、姓名、缴费人员类别；本界面不按部门、缴费人员类别查询
+                sqlQueryParameters.Add("");
                 sqlQueryParameters.Add(this.txtQueryIdCard.Text.Trim());
                 sqlQueryParameters.Add(this.txtQueryName.Text.Trim());
+                sqlQueryParameters.Add("");
 
                 #endregion
 

@@ -921,6 +921,11 @@ WHERE   (TABLENAME = '{0}')", EscapeSqlValue(tableName)));
         /// <summary>
         /// 获取定点医院信息。p_HospStatus用于将定点医疗机构分为已有和所有两类。
         /// </summary>
+        public DataSet GetJJJAppointedHospitals(ItemStatus p_HospStatus)
+        {
+            return new SysUtil.CommonService().GetJJJAppointedHospitals(p_HospStatus);
+        }
+
         public DataSet GetAppointedHospitals(string p_HospStatus)
         {
             string sqlCommand = "SELECT VIEW_AREA.MI_CODE, VIEW_AREA.NAME, VIEW_AREA.SHORT_NAME, D_HOS_LEVEL.NAME AS HOS_LEVEL, VIEW_AREA.ADDR, VIEW_AREA.INPUT_METHOD,VIEW_AREA.HOS_CLASS FROM VIEW_AREA LEFT JOIN D_HOS_LEVEL ON VIEW_AREA.HOS_LEVEL = D_HOS_LEVEL.CODE ";

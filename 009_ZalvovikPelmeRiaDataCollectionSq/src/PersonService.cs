@@ -2783,5 +2783,185 @@ WHERE 1=1 ");
 
 
         #endregion
+
+        #region 异地安置备案（M_PSNOTHERHOSPINFO，每家医院一行；京津冀结算医院OUT_H_TYPE=2时HOSPFULLNAME存医院编码）
+
+        /// <summary>
+        /// 异地医院名称：京津冀结算医院取D_OUT_HOSPITAL中的名称
+        /// </summary>
+        private const string OUTHOSPNAME_SQL = "CASE WHEN M_PSNOTHERHOSPINFO.OUT_H_TYPE = 2 THEN D_OUT_HOSPITAL.NAME ELSE M_PSNOTHERHOSPINFO.HOSPFULLNAME END AS OUTHOSPNAME";
+
+        /// <summary>
+        /// 一条申报记录（人员、起止日期，日期可带“-”）的参数，参数名加后缀suffix
+        /// </summary>
+        private DbParameter[] OutHospKeyParameters(string psnSN, string beginDate, string endDate, string suffix)
+        {
+            return new DbParameter[] {
+                db.CreateParameter("@PSNSN" + suffix, DbType.Decimal, Convert.ToDecimal(psnSN)),
+                db.CreateParameter("@BEGINDATE" + suffix, DbType.Decimal, Convert.ToDecimal(beginDate.Replace("-", ""))),
+                db.CreateParameter("@ENDDATE" + suffix, DbType.Decimal, Convert.ToDecimal(endDate.Replace("-", ""))) };
+        }
+
+        /// <summary>
+        /// 按身份证号取人员及其单位、医疗人员类别、出生日期；corpSN为空或-1时不限单位，appInfo限定单位类型（PTDW非81-84，ZJRC为82、83，其他为81、84）
+        /// </summary>
+        public DataSet GetPersonByIdCard(string idCard, string corpSN, string appInfo)
+        {
+            StringBuilder strSql = new StringBuilder(@"
+SELECT M_PERSON_COMMON.PSNSN, M_PERSON_COMMON.IDCARD, M_PERSON_COMMON.NAME AS PSN_NAME, M_PERSON_COMMON.BIRTH,
+    M_PERSON_MEDICAL.MEDPSNTYPE, D_MEDPSNTYPE.NAME AS MEDPSNTYPE_NAME,
+    M_CORPORATION_COMMON.CORPSN, M_CORPORATION_COMMON.SSN, M_CORPORATION_COMMON.NAME AS CORP_NAME
+FROM M_PERSON_COMMON
+    LEFT JOIN M_PERSON_MEDICAL ON M_PERSON_MEDICAL.PSNSN = M_PERSON_COMMON.PSNSN
+    LEFT JOIN D_MEDPSNTYPE ON M_PERSON_MEDICAL.MEDPSNTYPE = D_MEDPSNTYPE.CODE
+    LEFT JOIN M_DEPARTMENT ON M_PERSON_COMMON.DEPT_ID = M_DEPARTMENT.ID
+    LEFT JOIN M_CORPORATION_COMMON ON M_DEPARTMENT.CORP_BELONG = M_CORPORATION_COMMON.CORPSN
+WHERE UPPER(M_PERSON_COMMON.IDCARD) = UPPER(@IDCARD)");
+            List<DbParameter> parameters = new List<DbParameter>();
+            parameters.Add(db.CreateParameter("@IDCARD", DbType.String, idCard));
+            if (!string.IsNullOrEmpty(corpSN) && corpSN != "-1")
+            {
+                strSql.Append(" AND M_CORPORATION_COMMON.CORPSN = @CORPSN");
+                parameters.Add(db.CreateParameter("@CORPSN", DbType.Decimal, Convert.ToDecimal(corpSN)));
+            }
+            if (!string.IsNullOrEmpty(appInfo))
+            {
+                if (appInfo.ToUpper() == "PTDW")
+                {
+                    strSql.Append(" AND M_CORPORATION_COMMON.CORPTYPE NOT IN ('81', '82', '83', '84')");
+                }
+                else if (appInfo.ToUpper() == "ZJRC")
+                {
+                    strSql.Append(" AND M_CORPORATION_COMMON.CORPTYPE IN ('82', '83')");
+                }
+                else
+                {
+                    strSql.Append(" AND M_CORPORATION_COMMON.CORPTYPE IN ('81', '84')");
+                }
+            }
+            return db.ExecuteDataSet(strSql.ToString(), parameters.ToArray());
+        }
+
+        /// <summary>
+        /// 人员的异地医院申报记录，每家医院一行（OUTHOSPNAME、JJJHospCode、OUT_H_TYPE），援外标识为显示文字
+        /// </summary>
+        public DataTable NewQueryOutHospitalInfo(string sPsnSN)
+        {
+            string strSql = @"
+SELECT M_PSNOTHERHOSPINFO.PSNSN, M_PSNOTHERHOSPINFO.BEGINDATE, M_PSNOTHERHOSPINFO.ENDDATE,
+    CASE WHEN M_PSNOTHERHOSPINFO.YUANWAIFLAG = 1 THEN '援藏人员' ELSE '非援外人员' END AS YuanWaiFlag,
+    " + OUTHOSPNAME_SQL + @",
+    CASE WHEN M_PSNOTHERHOSPINFO.OUT_H_TYPE = 2 THEN M_PSNOTHERHOSPINFO.HOSPFULLNAME ELSE '' END AS JJJHospCode,
+    M_PSNOTHERHOSPINFO.OUT_H_TYPE
+FROM M_PSNOTHERHOSPINFO LEFT JOIN D_OUT_HOSPITAL ON M_PSNOTHERHOSPINFO.HOSPFULLNAME = D_OUT_HOSPITAL.MI_CODE
+WHERE M_PSNOTHERHOSPINFO.PSNSN = @PSNSN
+ORDER BY M_PSNOTHERHOSPINFO.BEGINDATE, M_PSNOTHERHOSPINFO.HOSPSN";
+            return db.ExecuteDataTable(CommandType.Text, strSql, db.CreateParameter("@PSNSN", DbType.Decimal, Convert.ToDecimal(sPsnSN)));
+        }
+
+        /// <summary>
+        /// 保存异地医院申报：修改时（OLDBEGINDATE不为空）先删去原时间段的记录，再逐家医院写入，HOSPSN为该人员的顺序号
+        /// </summary>
+        public bool SaveOutHospitalInfo(DataSet dsOutHospitalInfo, ref string sReturn)
+        {
+            const string insertSql = @"INSERT INTO M_PSNOTHERHOSPINFO (PSNSN, HOSPSN, HOSPFULLNAME, BEGINDATE, ENDDATE, OUT_H_TYPE, YUANWAIFLAG, OPERATOR, EXP_STATUS)
+VALUES (@PSNSN, @HOSPSN, @HOSPFULLNAME, @BEGINDATE, @ENDDATE, @OUT_H_TYPE, @YUANWAIFLAG, @OPERATOR, 0)";
+            using (DbConnection conn = db.CreateConnection())
+            {
+                conn.Open();
+                using (DbTransaction trans = db.BeginTransaction(conn))
+                {
+                    try
+                    {
+                        foreach (DataTable dtInfo in dsOutHospitalInfo.Tables)
+                        {
+                            if (dtInfo.Rows.Count > 0 && Convert.ToString(dtInfo.Rows[0]["OLDBEGINDATE"]) != "")
+                            {
+                                db.ExecuteNonQuery(trans, CommandType.Text, "DELETE FROM M_PSNOTHERHOSPINFO WHERE PSNSN = @PSNSN AND BEGINDATE = @BEGINDATE AND ENDDATE = @ENDDATE",
+                                    OutHospKeyParameters(Convert.ToString(dtInfo.Rows[0]["PSNSN"]), Convert.ToString(dtInfo.Rows[0]["OLDBEGINDATE"]), Convert.ToString(dtInfo.Rows[0]["OLDENDDATE"]), ""));
+                            }
+                            foreach (DataRow dr in dtInfo.Rows)
+                            {
+                                List<DbParameter> parameters = new List<DbParameter>(OutHospKeyParameters(Convert.ToString(dr["PSNSN"]), Convert.ToString(dr["BEGINDATE"]), Convert.ToString(dr["ENDDATE"]), ""));
+                                parameters.Add(db.CreateParameter("@HOSPSN", DbType.Decimal, db.ExecuteScalar(trans, CommandType.Text,
+                                    "SELECT COALESCE(MAX(HOSPSN), 0) + 1 FROM M_PSNOTHERHOSPINFO WHERE PSNSN = @PSNSN", db.CreateParameter("@PSNSN", DbType.Decimal, Convert.ToDecimal(dr["PSNSN"])))));
+                                parameters.Add(db.CreateParameter("@HOSPFULLNAME", DbType.String, Convert.ToString(dr["OUTHOSPNAME"])));
+                                parameters.Add(db.CreateParameter("@OUT_H_TYPE", DbType.Decimal, Convert.ToDecimal(dr["OUT_H_TYPE"])));
+                                parameters.Add(db.CreateParameter("@YUANWAIFLAG", DbType.Decimal, Convert.ToDecimal(dr["YuanWaiFlag"])));
+                                parameters.Add(db.CreateParameter("@OPERATOR", DbType.Decimal, Convert.ToDecimal(dr["OPERATOR"])));
+                                db.ExecuteNonQuery(trans, CommandType.Text, insertSql, parameters.ToArray());
+                            }
+                        }
+                        trans.Commit();
+                        return true;
+                    }
+                    catch (Exception ex)
+                    {
+                        trans.Rollback();
+                        ExceptionManager.OutPutLog(ex);
+                        sReturn = ex.Message;
+                        return false;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// 删除选中的申报记录，每项为"PSNSN,BEGINDATE,ENDDATE"
+        /// </summary>
+        public bool DeleteOutHospitalInfo(List<string> lstValue, ref string sMessage)
+        {
+            using (DbConnection conn = db.CreateConnection())
+            {
+                conn.Open();
+                using (DbTransaction trans = db.BeginTransaction(conn))
+                {
+                    try
+                    {
+                        foreach (string value in lstValue)
+                        {
+                            string[] keys = value.Split(',');
+                            db.ExecuteNonQuery(trans, CommandType.Text, "DELETE FROM M_PSNOTHERHOSPINFO WHERE PSNSN = @PSNSN AND BEGINDATE = @BEGINDATE AND ENDDATE = @ENDDATE",
+                                OutHospKeyParameters(keys[0], keys[1], keys[2], ""));
+                        }
+                        trans.Commit();
+                        return true;
+                    }
+                    catch (Exception ex)
+                    {
+                        trans.Rollback();
+                        ExceptionManager.OutPutLog(ex);
+                        sMessage = ex.Message;
+                        return false;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// 打印选中的申报记录（每项为"PSNSN,BEGINDATE,ENDDATE"），每家医院一行
+        /// </summary>
+        public DataTable QueryOutHospitalInfoForPrint(List<string> lstValue)
+        {
+            StringBuilder strSql = new StringBuilder(@"
+SELECT M_PSNOTHERHOSPINFO.PSNSN, M_PERSON_COMMON.IDCARD, M_PERSON_COMMON.NAME, M_CORPORATION_COMMON.SSN, M_CORPORATION_COMMON.NAME AS CORP_NAME,
+    M_PSNOTHERHOSPINFO.BEGINDATE, M_PSNOTHERHOSPINFO.ENDDATE, " + OUTHOSPNAME_SQL + @"
+FROM M_PSNOTHERHOSPINFO
+    INNER JOIN M_PERSON_COMMON ON M_PSNOTHERHOSPINFO.PSNSN = M_PERSON_COMMON.PSNSN
+    LEFT JOIN M_DEPARTMENT ON M_PERSON_COMMON.DEPT_ID = M_DEPARTMENT.ID
+    LEFT JOIN M_CORPORATION_COMMON ON M_DEPARTMENT.CORP_BELONG = M_CORPORATION_COMMON.CORPSN
+    LEFT JOIN D_OUT_HOSPITAL ON M_PSNOTHERHOSPINFO.HOSPFULLNAME = D_OUT_HOSPITAL.MI_CODE
+WHERE 1 = 0");
+            List<DbParameter> parameters = new List<DbParameter>();
+            for (int i = 0; i < lstValue.Count; i++)
+            {
+                string[] keys = lstValue[i].Split(',');
+                strSql.AppendFormat(" OR (M_PSNOTHERHOSPINFO.PSNSN = @PSNSN{0} AND M_PSNOTHERHOSPINFO.BEGINDATE = @BEGINDATE{0} AND M_PSNOTHERHOSPINFO.ENDDATE = @ENDDATE{0})", i);
+                parameters.AddRange(OutHospKeyParameters(keys[0], keys[1], keys[2], i.ToString()));
+            }
+            strSql.Append(" ORDER BY M_PERSON_COMMON.IDCARD, M_PSNOTHERHOSPINFO.BEGINDATE, M_PSNOTHERHOSPINFO.HOSPSN");
+            return db.ExecuteDataTable(CommandType.Text, strSql.ToString(), parameters.ToArray());
+        }
+        #endregion
     }
 }

@@ -82,6 +82,14 @@ namespace Zalvovik.PelmeRia.DataCollection.Facade
 		}
 
 		/// <summary>
+		/// 京津冀结算医院（MI_CODE、NAME、HOS_CLASS_NAME）
+		/// </summary>
+		public DataSet GetJJJAppointedHospitals(Common.ItemStatus p_HospStatus)
+		{
+            return commonService.GetJJJAppointedHospitals(p_HospStatus);
+		}
+
+		/// <summary>
 		/// 根据状态获取指定医疗机构表的所有指定医疗机构信息（含自费标志、收管费医疗类型等信息）
 		/// </summary>
 		/// <param name="p_HospStatus">医疗机构表的状态.为空则不按状态过滤.</param>

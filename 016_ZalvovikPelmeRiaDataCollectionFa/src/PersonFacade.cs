@@ -358,5 +358,41 @@ namespace Zalvovik.PelmeRia.DataCollection.Facade
         }
 
         #endregion
+
+        #region 异地安置备案
+        /// <summary>
+        /// 按身份证号取人员（含单位、医疗人员类别、出生日期），corpSN、appInfo限定单位范围
+        /// </summary>
+        public DataSet GetPersonByIdCard(string idCard, string corpSN, string appInfo)
+        {
+            return personService.GetPersonByIdCard(idCard, corpSN, appInfo);
+        }
+
+        /// <summary>
+        /// 人员的异地医院申报记录，每家医院一行
+        /// </summary>
+        public DataTable NewQueryOutHospitalInfo(string sPsnSN)
+        {
+            return personService.NewQueryOutHospitalInfo(sPsnSN);
+        }
+
+        public bool SaveOutHospitalInfo(DataSet dsOutHospitalInfo, ref string sReturn)
+        {
+            return personService.SaveOutHospitalInfo(dsOutHospitalInfo, ref sReturn);
+        }
+
+        /// <summary>
+        /// 删除选中的申报记录，每项为"PSNSN,BEGINDATE,ENDDATE"
+        /// </summary>
+        public bool DeleteOutHospitalInfo(List<string> lstValue, ref string sMessage)
+        {
+            return personService.DeleteOutHospitalInfo(lstValue, ref sMessage);
+        }
+
+        public DataTable QueryOutHospitalInfoForPrint(List<string> lstValue)
+        {
+            return personService.QueryOutHospitalInfoForPrint(lstValue);
+        }
+        #endregion
     }
 }

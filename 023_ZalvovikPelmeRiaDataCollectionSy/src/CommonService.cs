@@ -917,6 +917,20 @@ WHERE 1=1 ";
         /// </summary>
         /// <param name="p_HospStatus">医院状态</param>
         /// <param name="includeOtherPorts">是否包含其它医院</param>
+        public DataSet GetJJJAppointedHospitals(Common.ItemStatus p_HospStatus)
+        {
+            // 京津冀结算医院：异地医院字典D_OUT_HOSPITAL，医院级别取其名称
+            string sql = "SELECT D_OUT_HOSPITAL.MI_CODE, D_OUT_HOSPITAL.NAME, D_HOS_LEVEL.NAME AS HOS_CLASS_NAME FROM D_OUT_HOSPITAL LEFT JOIN D_HOS_LEVEL ON D_OUT_HOSPITAL.HOS_LEVEL = D_HOS_LEVEL.CODE WHERE 1=1 ";
+            List<DbParameter> parameters = new List<DbParameter>();
+            if (p_HospStatus != Common.ItemStatus.AllItems)
+            {
+                sql += " AND D_OUT_HOSPITAL.STATUS = @STATUS ";
+                parameters.Add(db.CreateParameter("@STATUS", DbType.Int32, p_HospStatus == Common.ItemStatus.AvailableItems ? 1 : 0));
+            }
+            sql += " ORDER BY D_OUT_HOSPITAL.MI_CODE ";
+            return db.ExecuteDataSet(sql, parameters.ToArray());
+        }
+
         public DataSet GetAppointedHospitals(Common.ItemStatus p_HospStatus, bool includeOtherPorts)
         {
             string sql = "SELECT VIEW_AREA.MI_CODE, VIEW_AREA.NAME, VIEW_AREA.SHORT_NAME, D_HOS_LEVEL.NAME AS HOS_LEVEL, VIEW_AREA.ADDR, VIEW_AREA.INPUT_METHOD,VIEW_AREA.HOS_CLASS FROM VIEW_AREA LEFT JOIN D_HOS_LEVEL ON VIEW_AREA.HOS_LEVEL = D_HOS_LEVEL.CODE WHERE 1=1 ";

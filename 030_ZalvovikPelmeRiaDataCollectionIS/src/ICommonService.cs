@@ -18,6 +18,7 @@ namespace Zalvovik.PelmeRia.DataCollection.IService
         DataSet GetAppointedHospitalForPeasantry(string p_HospStatus);
         DataSet GetAppointedHospitals(ItemStatus p_HospStatus, bool includeOtherPorts);
         DataSet GetAppointedHospitals(string p_HospStatus);
+        DataSet GetJJJAppointedHospitals(ItemStatus p_HospStatus);
         string GetBizYear(string sYearMonth);
         DataSet GetCorpInfoByOrgCode(string orgCode);
         DataSet GetCorpInfoBySsn(string ssn);

@@ -33,5 +33,10 @@ namespace Zalvovik.PelmeRia.DataCollection.IService
         bool SaveTransInfo(DataTable dtTransInfo, out string sReturnEsg);
         bool UpdatePersonInnerImport(string psnSn, DataSet dsSource, string localPsnSN, string operatorID, out string errorMessage);
         bool UpdateTransExpStatus(IList<string> IdCardList);
+        DataSet GetPersonByIdCard(string idCard, string corpSN, string appInfo);
+        DataTable NewQueryOutHospitalInfo(string sPsnSN);
+        bool SaveOutHospitalInfo(DataSet dsOutHospitalInfo, ref string sReturn);
+        bool DeleteOutHospitalInfo(List<string> lstValue, ref string sMessage);
+        DataTable QueryOutHospitalInfoForPrint(List<string> lstValue);
     }
 }

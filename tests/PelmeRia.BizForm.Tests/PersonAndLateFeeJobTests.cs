@@ -199,9 +199,10 @@ namespace PelmeRia.BizForm.Tests.P002B
                 form.Dispose();
             }
             Assert.Equal(new[] { "保存成功！" }, messages.ToArray());
-            DataTable person = Db.Query("SELECT NAME, CORPSN, FEEPSNTYPE FROM M_PERSON_COMMON WHERE IDCARD = '110101198001010010'");
+            // The program ties a person to a company through the department; a company's own department has the company's number.
+            DataTable person = Db.Query("SELECT NAME, DEPT_ID, FEEPSNTYPE FROM M_PERSON_COMMON WHERE IDCARD = '110101198001010010'");
             Assert.Equal("赵六", person.Rows[0]["NAME"]);
-            Assert.Equal("880001", person.Rows[0]["CORPSN"].ToString());
+            Assert.Equal("880001", person.Rows[0]["DEPT_ID"].ToString());
         }
 
         [Fact]
@@ -210,7 +211,7 @@ namespace PelmeRia.BizForm.Tests.P002B
             LateFeeParameters();
             PersonDictionaries();
             Db.Execute("DELETE FROM M_DEPARTMENT WHERE ID = 880101", "INSERT INTO M_DEPARTMENT (ID, NAME, CORP_BELONG) VALUES (880101, '测试部门', 880001)",
-                "DELETE FROM M_PERSON_COMMON WHERE PSNSN = 880201",
+                "DELETE FROM M_PERSON_COMMON WHERE PSNSN = 880201 OR IDCARD = '110101198001010010'",
                 "INSERT INTO M_PERSON_COMMON (PSNSN, DEPT_ID, IDCARD, NAME, SEX, BIRTH, NATION, FEEPSNTYPE, TEL, ZJLX, ZJHM, COUNTRY, EDUCATION, RESIDENTTYPE, PSNSTATUS, WORKDATE, RESIDENT, RESIDENTADDR, RESIDENTZIP, ADDRESS, ZIP, CELLPHONE, DEPUTYBANK, DEPUTYBANKACCOUNT) " +
                 "VALUES (880201, 880101, '110101198001010010', '孙七', '1', 19800101, '01', '11', '01087654321', '1', '110101198001010010', 'CHN', '1', '1', '1', 20000701, '1', '测试市测试路2号', '100010', '测试市测试路2号', '100010', '13900000000', '01', '6222000000000002')",
                 "DELETE FROM M_PERSON_MEDICAL WHERE PSNSN = 880201", "INSERT INTO M_PERSON_MEDICAL (PSNSN, MEDPSNTYPE, SPECDISEASE) VALUES (880201, '11', '0')",
@@ -235,7 +236,8 @@ namespace PelmeRia.BizForm.Tests.P002B
             {
                 form.Dispose();
             }
-            Assert.Contains("个人资料修改保存成功,将重新查询数据。", messages);
+            // A changed field is listed on the change sheet, so the success message also offers to print it.
+            Assert.Contains(messages, m => m.StartsWith("个人资料修改保存成功,将重新查询数据。"));
             Assert.Equal("01012340000", Db.Query("SELECT TEL FROM M_PERSON_COMMON WHERE PSNSN = 880201").Rows[0][0]);
         }
 

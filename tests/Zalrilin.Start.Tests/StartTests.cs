@@ -35,6 +35,14 @@ namespace Zalrilin.Start.Tests
         public string ChildProperty;
 
         /// <summary>
+        /// When set, every shown menu item of each main window (drop-downs walked, items named in Skip left out) is clicked in
+        /// turn; each window it opens is noted as "item=form" (MDI children are closed again, dialogs are closed).
+        /// </summary>
+        public bool ClickAll;
+        public string[] Skip = new string[0];
+        private string clicking;
+
+        /// <summary>
         /// Runs the Loader's Main. Each login form shown gets the next user/password pair and OK,
         /// or Cancel when the pairs are used up; message boxes are answered OK and their texts kept.
         /// After the login the start window's buttons are clicked in turn; each main window is noted
@@ -59,6 +67,14 @@ namespace Zalrilin.Start.Tests
                         box.Close();
                         return;
                     }
+                }
+                Form dialog = clicking == null ? null : forms.FirstOrDefault(f => f.Modal && f.Name != "LoginForm");
+                if (dialog != null)
+                {
+                    Opened.Add(clicking + "=" + dialog.GetType().FullName);
+                    dialog.DialogResult = DialogResult.Cancel;
+                    dialog.Close();
+                    return;
                 }
                 if (busy)
                 {
@@ -97,11 +113,23 @@ namespace Zalrilin.Start.Tests
                 {
                     return;
                 }
-                busy = true;
-                try
+                Form main = forms.FirstOrDefault(f => !f.IsMdiChild && f != entry);
+                if (main == null && button >= Buttons.Length)
                 {
-                    foreach (Form main in forms.Where(f => !f.IsMdiChild && f != entry))
+                    entry.Close();
+                    return;
+                }
+                // Clicks run outside the tick, so that the tick answers the message boxes and dialogs they show.
+                busy = true;
+                entry.BeginInvoke(new MethodInvoker(() =>
+                {
+                    try
                     {
+                        if (main == null)
+                        {
+                            ((Button)entry.Controls[Buttons[button++]]).PerformClick();
+                            return;
+                        }
                         Opened.Add(main.GetType().FullName);
                         foreach (string name in Clicks)
                         {
@@ -111,25 +139,32 @@ namespace Zalrilin.Start.Tests
                                 item.PerformClick();
                             }
                         }
+                        if (ClickAll)
+                        {
+                            foreach (ToolStripMenuItem item in Leaves(main.MainMenuStrip.Items).Where(i => i.Available && !Skip.Contains(i.Name)).ToArray())
+                            {
+                                Form[] before = main.MdiChildren;
+                                clicking = item.Name;
+                                item.PerformClick();
+                                clicking = null;
+                                foreach (Form child in main.MdiChildren.Except(before).ToArray())
+                                {
+                                    Opened.Add(item.Name + "=" + Child(child));
+                                    child.Close();
+                                }
+                            }
+                        }
                         foreach (Form child in main.MdiChildren)
                         {
-                            PropertyInfo property = ChildProperty == null ? null : child.GetType().GetProperty(ChildProperty);
-                            Opened.Add(child.GetType().FullName + (property == null ? "" : "=" + property.GetValue(child, null)));
+                            Opened.Add(Child(child));
                         }
                         main.Close();
-                        return;
                     }
-                    if (button < Buttons.Length)
+                    finally
                     {
-                        ((Button)entry.Controls[Buttons[button++]]).PerformClick();
-                        return;
+                        busy = false;
                     }
-                    entry.Close();
-                }
-                finally
-                {
-                    busy = false;
-                }
+                }));
             };
             timer.Start();
             try
@@ -140,6 +175,29 @@ namespace Zalrilin.Start.Tests
             {
                 timer.Stop();
                 timer.Dispose();
+            }
+        }
+
+        /// <summary>The form's type, with the value of ChildProperty where the form has it.</summary>
+        private string Child(Form child)
+        {
+            PropertyInfo property = ChildProperty == null ? null : child.GetType().GetProperty(ChildProperty);
+            return child.GetType().FullName + (property == null ? "" : "=" + property.GetValue(child, null));
+        }
+
+        /// <summary>The menu items without drop-down items, among the items and their drop-downs.</summary>
+        private static IEnumerable<ToolStripMenuItem> Leaves(ToolStripItemCollection items)
+        {
+            foreach (ToolStripMenuItem item in items.OfType<ToolStripMenuItem>())
+            {
+                if (item.DropDownItems.Count == 0)
+                {
+                    yield return item;
+                }
+                foreach (ToolStripMenuItem leaf in Leaves(item.DropDownItems))
+                {
+                    yield return leaf;
+                }
             }
         }
 

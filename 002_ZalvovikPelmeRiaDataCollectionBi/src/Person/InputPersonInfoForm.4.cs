@@ -447,7 +447,8 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
             DataTable dtCommon = makeTableInfo.MakePersonCommonDataTable();
             DataRow common = dtCommon.NewRow();
             common["CORPSN"] = corpInfo.CorpSN;
-            common["DEPT_ID"] = cboDept.ValueIsDbNull ? "" : Convert.ToString(cboDept.Value);
+            // 未选部门时归入单位本身（单位的机构编号即单位编号）
+            common["DEPT_ID"] = cboDept.ValueIsDbNull ? corpInfo.CorpSN : Convert.ToString(cboDept.Value);
             common["IDCARD"] = txtIdCard.Text.Trim().ToUpper();
             common["NAME"] = txtName.Text.Trim();
             common["SEX"] = ComboValue(cboSex);

@@ -1878,5 +1878,18 @@ namespace Zalvovik.PelmeRia.DataCollection.Common.Data
             }
             return oDataTable;
         }
+
+        /// <summary>
+        /// 员工异地医院申报信息（M_PSNOTHERHOSPINFO 保存用，每家医院一行）
+        /// </summary>
+        public DataTable MakeOutHospitalDataTable()
+        {
+            DataTable oDataTable = new DataTable("OutHospitalInfo");
+            foreach (string columnName in new string[] { "PSNSN", "OLDBEGINDATE", "OLDENDDATE", "BEGINDATE", "ENDDATE", "OUTHOSPNAME", "OUT_H_TYPE", "OPERATOR", "YuanWaiFlag" })
+            {
+                oDataTable.Columns.Add(columnName, Type.GetType("System.String"));
+            }
+            return oDataTable;
+        }
     }
 }
