@@ -266,14 +266,6 @@ namespace Zalvovik.PelmeRia.DataCollection.MainForm
         }
 
         /// <summary>
-        /// 基本资料核定>>Z实指数编辑
-        /// </summary>
-        private void mnuBasicInfoZExponent_Click(object sender, EventArgs e)
-        {
-            this.FormInstance(typeof(Zalvovik.PelmeRia.DataCollection.BizForm.RetireAudit.ZExponentEditForm));
-        }
-
-        /// <summary>
         /// 基本资料核定>>移交社会化人员管理
         /// </summary>
         private void mnuBasicInfoTCWDY_Click(object sender, EventArgs e)
@@ -531,7 +523,6 @@ namespace Zalvovik.PelmeRia.DataCollection.MainForm
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.mnuBasicInfoPsnOutHosp = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuBasicInfoPsnHospChg = new System.Windows.Forms.ToolStripMenuItem();
-            this.mnuBasicInfoZExponent = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
             this.mnuBasicInfoTCWDY = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuBasicInfoPCPerson = new System.Windows.Forms.ToolStripMenuItem();
@@ -703,12 +694,6 @@ namespace Zalvovik.PelmeRia.DataCollection.MainForm
             this.mnuBasicInfoPsnHospChg.Text = "退休人员定点医疗机构变更";
             this.mnuBasicInfoPsnHospChg.Click += new System.EventHandler(this.mnuBasicInfoPsnHospChg_Click);
             // 
-            // mnuBasicInfoZExponent
-            // 
-            this.mnuBasicInfoZExponent.Name = "mnuBasicInfoZExponent";
-            this.mnuBasicInfoZExponent.Text = "Z实指数编辑";
-            this.mnuBasicInfoZExponent.Click += new System.EventHandler(this.mnuBasicInfoZExponent_Click);
-            // 
             // toolStripSeparator4
             // 
             this.toolStripSeparator4.Name = "toolStripSeparator4";
@@ -740,7 +725,6 @@ namespace Zalvovik.PelmeRia.DataCollection.MainForm
             this.toolStripSeparator3,
             this.mnuBasicInfoPsnOutHosp,
             this.mnuBasicInfoPsnHospChg,
-            this.mnuBasicInfoZExponent,
             this.toolStripSeparator4,
             this.mnuBasicInfoTCWDY,
             this.mnuBasicInfoPCPerson});
@@ -1057,7 +1041,6 @@ namespace Zalvovik.PelmeRia.DataCollection.MainForm
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
         private System.Windows.Forms.ToolStripMenuItem mnuBasicInfoPsnOutHosp;
         private System.Windows.Forms.ToolStripMenuItem mnuBasicInfoPsnHospChg;
-        private System.Windows.Forms.ToolStripMenuItem mnuBasicInfoZExponent;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
         private System.Windows.Forms.ToolStripMenuItem mnuBasicInfoTCWDY;
         private System.Windows.Forms.ToolStripMenuItem mnuBasicInfoPCPerson;

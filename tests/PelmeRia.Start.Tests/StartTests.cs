@@ -25,14 +25,122 @@ namespace PelmeRia.Start.Tests
         public List<string> Messages = new List<string>();
         public List<string> Opened = new List<string>();
 
-        /// <summary>Menu items clicked in the main window, and the child window property noted with each child.</summary>
-        public string[] Clicks = new string[0];
-        public string ChildProperty;
+        /// <summary>
+        /// Whether the main window's menus are walked: every item without sub-items is clicked
+        /// (but Exit and Close All), as a user opens each form in turn.
+        /// </summary>
+        public bool WalkMenus;
+
+        /// <summary>"item: form Property=value" for each child window or dialog an item opened, "item: text" for each message box it showed or error it wrote.</summary>
+        public List<string> Menus = new List<string>();
+
+        /// <summary>What the items opened when clicked a second time.</summary>
+        public List<string> Reopened = new List<string>();
+
+        /// <summary>The menu items (and separators) of the main window that its edition hides.</summary>
+        public List<string> Hidden = new List<string>();
+
+        private static readonly string[] NotClicked = { "mnuFileExit", "closeAllToolStripMenuItem" };
+
+        /// <summary>The properties through which the main windows tell a form what to show.</summary>
+        private static readonly string[] ChildProperties = { "FLAG", "DataSource", "MedicalType", "IsGS", "VALLENORType", "FROM_type", "LocalOrOther" };
+
+        private bool walking;
+        private string dialog;
+
+        private static IEnumerable<ToolStripItem> Items(ToolStripItemCollection items)
+        {
+            foreach (ToolStripItem item in items)
+            {
+                yield return item;
+                ToolStripMenuItem menu = item as ToolStripMenuItem;
+                if (menu != null)
+                {
+                    foreach (ToolStripItem sub in Items(menu.DropDownItems))
+                    {
+                        yield return sub;
+                    }
+                }
+            }
+        }
+
+        private static string Describe(Form form)
+        {
+            string text = form.GetType().FullName;
+            foreach (string name in ChildProperties)
+            {
+                PropertyInfo property = form.GetType().GetProperty(name);
+                if (property != null)
+                {
+                    text += " " + name + "=" + property.GetValue(form, null);
+                }
+            }
+            return text;
+        }
+
+        private void Walk(Form main)
+        {
+            if (main.MainMenuStrip == null)
+            {
+                return;
+            }
+            ToolStripItem[] items = Items(main.MainMenuStrip.Items).ToArray();
+            Hidden.AddRange(items.Where(i => !i.Available).Select(i => i.Name));
+            if (!WalkMenus)
+            {
+                return;
+            }
+            walking = true;
+            TextWriter console = Console.Out;
+            // A dialog that a menu item shows is noted and closed (message boxes are answered by Dialogs).
+            Timer dialogs = new Timer { Interval = 100 };
+            dialogs.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic) == null).ToArray())
+                {
+                    dialog = Describe(box);
+                    box.Close();
+                }
+            };
+            dialogs.Start();
+            // The second round finds each form open already: it adds no child window.
+            foreach (List<string> noted in new[] { Menus, Reopened })
+            {
+                foreach (ToolStripMenuItem item in items.OfType<ToolStripMenuItem>().Where(i => i.DropDownItems.Count == 0 && !NotClicked.Contains(i.Name)))
+                {
+                    Form[] before = main.MdiChildren;
+                    // The main windows write the errors of a form that fails to open to the console only.
+                    StringWriter written = new StringWriter();
+                    Console.SetOut(written);
+                    dialog = null;
+                    foreach (string text in DataCollection.Tests.Dialogs.Answer(DialogResult.OK, item.PerformClick))
+                    {
+                        noted.Add(item.Name + ": " + text);
+                    }
+                    Console.SetOut(console);
+                    if (written.ToString().Length > 0)
+                    {
+                        noted.Add(item.Name + ": " + written.ToString().Split('\n')[0].TrimEnd());
+                    }
+                    if (dialog != null && noted == Menus)
+                    {
+                        noted.Add(item.Name + ": " + dialog);
+                    }
+                    foreach (Form child in main.MdiChildren.Except(before))
+                    {
+                        noted.Add(item.Name + ": " + Describe(child));
+                    }
+                }
+            }
+            dialogs.Stop();
+            dialogs.Dispose();
+            walking = false;
+        }
 
         /// <summary>
         /// Runs the Loader's Main. Each login form shown gets the next user/password pair and OK,
         /// or Cancel when the pairs are used up; message boxes are answered OK and their texts kept;
-        /// the main window is noted and closed.
+        /// the main window is noted, its menus walked (WalkMenus) and closed.
         /// </summary>
         public void Run(string[] logins)
         {
@@ -42,6 +150,10 @@ namespace PelmeRia.Start.Tests
             timer.Tick += (s, e) =>
             {
                 Form[] forms = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray();
+                if (walking)
+                {
+                    return;
+                }
                 foreach (Form box in forms)
                 {
                     FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
@@ -79,15 +191,7 @@ namespace PelmeRia.Start.Tests
                 foreach (Form main in forms.Where(f => !f.IsMdiChild))
                 {
                     Opened.Add(main.GetType().FullName);
-                    foreach (string name in Clicks)
-                    {
-                        main.MainMenuStrip.Items.Find(name, true)[0].PerformClick();
-                    }
-                    foreach (Form child in main.MdiChildren)
-                    {
-                        PropertyInfo property = ChildProperty == null ? null : child.GetType().GetProperty(ChildProperty);
-                        Opened.Add(child.GetType().FullName + (property == null ? "" : "=" + property.GetValue(child, null)));
-                    }
+                    Walk(main);
                     main.Close();
                 }
             };
