@@ -62,7 +62,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizLogic
         private static readonly string[] DetailColumns = { "SSN", "ID_CARD", "PERSON_NAME", "PSN_STATUS_NAME", "SEX_NAME", "BIRTH", "FEEPSNTYPE_NAME", "CORP_NAME", "DEPT_NAME", "NATION_NAME", "WORK_DATE", "EDUCATION_NAME", "RESIDENTTYPE_NAME", "RESIDENT", "RESIDENTADDR", "ZIP", "TEL", "LINKMAN", "LINKMAN_TEL", "ADDRESS", "MOBILE_PHONE", "CC_ZIP", "TRANSTYPE_NAME", "HOSP_NAME", "PSN_DELE_FEE_TYPE", "WJZJLX", "PSND_DELE_FEE_ACCOUNT", "DEPUTY_BANK", "FOREIGNER_RESIDE_NO", "HOSP_2_NAME", "DEPUTY_BANK_NAME", "WJZJHM", "HOSP_3_NAME", "DEPUTY_BANK_ACCOUNT", "COUNTRY", "FEE_LAST_TIME", "HOSP_4_NAME", "FEE_FIRST_TIME", "NEWBASELEV", "LIST_ADDR", "LIST_ADDR_ZIP", "RESIDENTCODE", "HANDICAPCERTCODE", "RESIDENTENDTIME", "PSN_SPECIAL", "REG_ARD_TIME", "BXH", "HOSP_5_NAME", "RETIRE_DATE", "REAL_CORP_NAME", "RETIRETYPE_NAME", "CONF_DATE", "SOCIALIZED_STREET", "MARRIAGE_NAME", "SPEC_DISEASE_NAME", "MEDPSNTYPE_NAME", "JOBLESS_TYPE", "ENJOY_BEGIN_TIME", "CONTINUE_TIME", "PREVIOUS_IDENTITY_END_DATE", "HM_FLAG", "HM_START_DATE", "HM_END_DATE", "GET_BILL_METHOD_NAME", "EMAIL", "PSNNO" };
 
         /// <summary>明细列 ← 本库个人查询结果的列</summary>
-        private static readonly Dictionary<string, string> ColumnSource = new Dictionary<string, string> { { "ID_CARD", "IDCARD" }, { "PERSON_NAME", "PSNNAME" }, { "SEX_NAME", "SEX" }, { "FEEPSNTYPE_NAME", "FEEPSNTYPE" }, { "CORP_NAME", "CORPNAME" }, { "WORK_DATE", "WORKDATE" }, { "MEDPSNTYPE_NAME", "MEDPSNTYPE" }, { "PSNNO", "PSNSN" } };
+        private static readonly Dictionary<string, string> ColumnSource = new Dictionary<string, string> { { "ID_CARD", "IDCARD" }, { "PERSON_NAME", "PSNNAME" }, { "SEX_NAME", "SEX" }, { "FEEPSNTYPE_NAME", "FEEPSNTYPE" }, { "CORP_NAME", "CORPNAME" }, { "MEDPSNTYPE_NAME", "MEDPSNTYPE" }, { "PSNNO", "PSNSN" } };
 
         /// <summary>
         /// 按条件查询人员：0 个人明细，1 检索结果，2 参加险种，3 不参加险种，4 历史信息
@@ -84,6 +84,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizLogic
             dtJoined.Columns.Add("PSNNO");
             dtJoined.Columns.Add("PHICTYPCD");
             dtJoined.Columns.Add("PENSTYPCD");
+            PersonFacade personFacade = new PersonFacade();
             foreach (DataRow drList in dtList.Rows)
             {
                 DataRow dr = dtDetail.NewRow();
@@ -95,6 +96,9 @@ namespace Zalvovik.PelmeRia.DataCollection.BizLogic
                         dr[column] = Convert.ToString(drList[source]);
                     }
                 }
+                // 窗体截取 yyyy-MM-dd 的年月显示；出生日期取自按身份证号查询的人员信息
+                dr["BIRTH"] = DataConvert.GetDisplayDatetimeEx(personFacade.GetPersonByIdCard(Convert.ToString(drList["IDCARD"]), Convert.ToString(drList["CORPSN"]), AppVersionInfo.App_info).Tables[0].Rows[0]["BIRTH"]);
+                dr["WORK_DATE"] = DataConvert.GetDisplayDatetimeEx(drList["WORKDATE"]);
                 dtDetail.Rows.Add(dr);
             }
             ds.Tables.Add(dtDetail);

@@ -50,6 +50,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Query
             this.gridCorpList.Name = "gridCorpList";
             this.gridCorpList.SelectionMode = C1.Win.C1FlexGrid.SelectionModeEnum.Row;
             this.gridCorpList.Size = new Size(800, 150);
+            this.gridCorpList.ColumnInfo = "5,1,0,0,0,90,Columns:0{Width:20;}\t1{Name:\"CorpSN\";Visible:False;}\t2{Name:\"SSN\";Caption:\"社会保险登记号\";}\t3{Name:\"Name\";Caption:\"单位名称\";}\t4{Name:\"OrgCode\";Caption:\"组织机构代码\";}\t";
             this.gridCorpList.SelChange += new EventHandler(this.gridCorpList_SelChange);
             this.tabInfor.Controls.Add(this.tabPageBasic);
             this.tabInfor.Controls.Add(this.tabPageSS);
@@ -236,10 +237,12 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Query
             this.gridCorpChgList.Name = "gridCorpChgList";
             this.gridCorpChgList.SelectionMode = C1.Win.C1FlexGrid.SelectionModeEnum.Row;
             this.gridCorpChgList.Size = new Size(800, 160);
+            this.gridCorpChgList.ColumnInfo = "7,1,0,0,0,90,Columns:0{Width:20;}\t1{Name:\"Sequence\";Caption:\"序号\";}\t2{Name:\"CorpChgSN\";Visible:False;}\t3{Name:\"CORPCHGTYPE\";Caption:\"变更类型\";}\t4{Name:\"CHGDATE\";Caption:\"变更日期\";}\t5{Name:\"OPERATOR\";Caption:\"操作员\";}\t6{Name:\"OPDATE\";Caption:\"操作日期\";}\t";
             this.gridCorpChgList.SelChange += new EventHandler(this.gridCorpChgList_SelChange);
             this.gridCorpChgDetail.AllowEditing = false;
             this.gridCorpChgDetail.Dock = DockStyle.Fill;
             this.gridCorpChgDetail.Name = "gridCorpChgDetail";
+            this.gridCorpChgDetail.ColumnInfo = "4,1,0,0,0,90,Columns:0{Width:20;}\t1{Name:\"FIELDDISPLAYNAME\";Caption:\"变更项目\";}\t2{Name:\"OLDDISPLAYVALUE\";Caption:\"变更前\";}\t3{Name:\"NEWDISPLAYVALUE\";Caption:\"变更后\";}\t";
             this.tabPageChange.Controls.Add(this.gridCorpChgDetail);
             this.tabPageChange.Controls.Add(this.gridCorpChgList);
             this.btnExit.Dock = DockStyle.Bottom;

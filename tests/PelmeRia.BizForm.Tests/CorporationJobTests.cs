@@ -1,0 +1,314 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DataCollection.Tests;
+using PelmeRia.BizForm.Tests.P002B;
+using Xunit;
+using Zalvovik.PelmeRia.DataCollection.BizForm;
+using Zalvovik.PelmeRia.DataCollection.BizForm.DataExchange;
+using Zalvovik.PelmeRia.DataCollection.BizForm.Query;
+using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
+
+namespace PelmeRia.BizForm.Tests.P002A
+{
+    /// <summary>
+    /// Company entry, change and query, the new-insured export and the person query of 002, through the forms'
+    /// own handlers (called as a click calls them) and their facades → ServiceAccess → services, on the database
+    /// made from the shipped scripts.
+    /// </summary>
+    [Collection("PelmeRia.BizForm database")]
+    public class CorporationJobTests
+    {
+        private const string NewSsn = "880000000031";
+
+        [Fact]
+        public void EnteringACompanySavesIt()
+        {
+            CorpDictionaries();
+            Db.Execute("DELETE FROM M_CORPORATION_COMMON WHERE SSN = '" + NewSsn + "'");
+            InputCorpInfoForm form = new InputCorpInfoForm();
+            List<string> messages;
+            try
+            {
+                messages = Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    EnterCompany(form);
+                    Click(form, "btnSave_Click");
+                });
+            }
+            finally
+            {
+                form.Dispose();
+            }
+            Assert.Contains(messages, m => m.StartsWith("单位基本信息保存成功！"));
+            DataTable corp = Db.Query("SELECT NAME, CORPTYPE, ZIP FROM M_CORPORATION_COMMON WHERE SSN = '" + NewSsn + "'");
+            Assert.Equal(1, corp.Rows.Count);
+            Assert.Equal("录入测试单位", corp.Rows[0]["NAME"]);
+            Assert.Equal("81", corp.Rows[0]["CORPTYPE"].ToString());
+        }
+
+        [Fact]
+        public void ACompanyWithoutAShortNameIsRefused()
+        {
+            CorpDictionaries();
+            Db.Execute("DELETE FROM M_CORPORATION_COMMON WHERE SSN = '" + NewSsn + "'");
+            InputCorpInfoForm form = new InputCorpInfoForm();
+            List<string> messages;
+            try
+            {
+                messages = Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    EnterCompany(form);
+                    Set(form, "txtShortName", "");
+                    Click(form, "btnSave_Click");
+                });
+            }
+            finally
+            {
+                form.Dispose();
+            }
+            Assert.Equal(new[] { "“单位简称”不可为空" }, messages.ToArray());
+            Assert.Equal(0, Db.Query("SELECT * FROM M_CORPORATION_COMMON WHERE SSN = '" + NewSsn + "'").Rows.Count);
+        }
+
+        [Fact]
+        public void ChangingACompanySavesTheChange()
+        {
+            CorpDictionaries();
+            Company();
+            ChangeCorpInfoForm form = new ChangeCorpInfoForm();
+            List<string> messages;
+            try
+            {
+                messages = Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    ((C1.Win.C1List.C1Combo)Field(form, "cboCorp")).SelectedValue = "880000000003";
+                    Click(form, "btnQuery_Click");
+                    Assert.Equal("变更测试单位", ((Control)Field(form, "txtCorpName")).Text);
+                    Set(form, "txtCorpTel", "01099998888");
+                    Click(form, "btnSave_Click");
+                });
+            }
+            finally
+            {
+                form.Dispose();
+            }
+            Assert.Contains(messages, m => m.StartsWith("单位资料修改保存成功！"));
+            Assert.Equal("01099998888", Db.Query("SELECT TEL FROM M_CORPORATION_COMMON WHERE CORPSN = 880003").Rows[0][0]);
+        }
+
+        [Fact]
+        public void TheQueryFormShowsACompany()
+        {
+            CorpDictionaries();
+            Company();
+            // As login caches them.
+            Zalvovik.PelmeRia.DataCollection.BizForm.Corporation.CorpBizLogicClass.SetOperatorCorps();
+            QueryCorpInfoForm form = new QueryCorpInfoForm();
+            List<string> messages;
+            try
+            {
+                messages = Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    C1.Win.C1FlexGrid.C1FlexGrid grid = (C1.Win.C1FlexGrid.C1FlexGrid)Field(form, "gridCorpList");
+                    int row = Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed).Single(r => grid[r, "CorpSN"].ToString() == "880003");
+                    // Selecting the row raises the form's SelChange handler.
+                    grid.Select(row, 1);
+                });
+                Assert.Equal("变更测试单位", ((Control)Field(form, "txtName")).Text);
+                Assert.Equal("01012345678", ((Control)Field(form, "txtTel")).Text);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+            Assert.Empty(messages);
+        }
+
+        [Fact]
+        public void NewInsuredPeopleAreExportedToAFile()
+        {
+            CorpDictionaries();
+            Company();
+            InsuredPerson();
+            string dat = Path.Combine(Path.GetTempPath(), "P002A-" + Guid.NewGuid().ToString("N") + ".dat");
+            NewInsuredDataExportForm form = new NewInsuredDataExportForm();
+            List<string> messages;
+            try
+            {
+                messages = Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    ((C1.Win.C1List.C1Combo)Field(form, "cboCorp")).SelectedValue = "880003";
+                    Click(form, "btnQuery_Click");
+                    C1.Win.C1FlexGrid.C1FlexGrid grid = (C1.Win.C1FlexGrid.C1FlexGrid)Field(form, "c1FlexGridPsn");
+                    Assert.Equal(grid.Rows.Fixed + 1, grid.Rows.Count);
+                    FileDialogAnswer(dat, () => Click(form, "btnExport_Click"));
+                });
+            }
+            finally
+            {
+                form.Dispose();
+            }
+            Assert.True(File.Exists(dat), string.Join(" | ", messages));
+            string dir = Path.Combine(Path.GetTempPath(), "P002A-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string error;
+            new ZipClass().UnZipFile(dat, dir, out error);
+            string xml = File.ReadAllText(Directory.GetFiles(dir, "*.xml").Single());
+            Assert.Contains("<IDCARD>110101199001010011</IDCARD>", xml);
+            Assert.Contains("<NAME>郑十</NAME>", xml);
+            Assert.Equal("1", Db.Query("SELECT EXP_STATUS FROM M_PSNCHGRECORD WHERE PSNCHGSN = 880501").Rows[0][0].ToString());
+        }
+
+        [Fact]
+        public void ThePersonQueryFormShowsAFoundPerson()
+        {
+            CorpDictionaries();
+            Company();
+            InsuredPerson();
+            QueryPsnInfoForm form = new QueryPsnInfoForm();
+            try
+            {
+                Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    Set(form, "txtQueryIdCard", "110101199001010011");
+                    Click(form, "btnQuery_Click");
+                });
+                C1.Win.C1FlexGrid.C1FlexGrid grid = (C1.Win.C1FlexGrid.C1FlexGrid)Field(form, "gridPsnList");
+                Assert.Equal(grid.Rows.Fixed + 1, grid.Rows.Count);
+                Assert.Equal("郑十", ((Control)Field(form, "txtPersonName")).Text);
+                Assert.Equal("1990-01", ((Control)Field(form, "txtBirth")).Text);
+                Assert.Equal("2010-07", ((Control)Field(form, "txtWorkDate")).Text);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        #region helpers
+        /// <summary>The operator as login sets it, and dictionary rows the company screens pick from that the shipped scripts do not carry.</summary>
+        private static void CorpDictionaries()
+        {
+            Db.Ensure();
+            OperatorInfo.CorpSn = "-1";
+            OperatorInfo.OperatorId = "1";
+            foreach (string row in new[] { "D_TRADECODE:A01:测试行业", "P_BANKNO:102:测试银行", "D_FEEAREA:2301:测试缴费地区", "P_SSORG:01:测试社保机构", "D_PAYAREA:01:测试报销地区", "D_DELEGATECORPTYPE:3:代办", "D_FEETYPE:2:单独缴费", "D_CORPOFFIFLAG:0:否", "D_ECOTYPE:999:虚拟单位" })
+            {
+                string[] parts = row.Split(':');
+                Db.Execute("DELETE FROM " + parts[0] + " WHERE CODE = '" + parts[1] + "'",
+                    "INSERT INTO " + parts[0] + " (CODE, NAME, STATUS) VALUES ('" + parts[1] + "', '" + parts[2] + "', 1)");
+            }
+        }
+
+        /// <summary>A company of the JD edition with its own department.</summary>
+        private static void Company()
+        {
+            Db.Execute("DELETE FROM M_CORPORATION_COMMON WHERE CORPSN = 880003",
+                "INSERT INTO M_CORPORATION_COMMON (CORPSN, SSN, NAME, SHORTNAME, CORPTYPE, BELONG, ECOTYPE, TRADECODE, TEL, ADDRESS, ZIP, DELEGATENAME, DELEGATETEL, DELEGATECARDTYPE, DELEGATECORPTYPE, DELEGATEIDNO, FEEMANAGER, FEEMANAGERDEPT, FEEMANAGERTEL, PAYBANK, PAYBANKACCNAME, PAYBANKACCOUNT, STATUS, ORGCODE) " +
+                "VALUES (880003, '880000000003', '变更测试单位', '变更测试', '81', '1', '999', 'A01', '01012345678', '测试市测试路3号', '100080', '钱一', '01011112222', '1', '3', '110101197001010016', '李二', '财务部', '01033334444', '102', '变更测试单位', '6222000000000003', '1', 'C8800003')",
+                "DELETE FROM M_CORPORATION_MEDICAL WHERE CORPSN = 880003",
+                "INSERT INTO M_CORPORATION_MEDICAL (CORPSN, FEEAREACODE, SSREGORG, FEETYPE, PAYAREA) VALUES (880003, '2301', '01', '2', '01')",
+                "DELETE FROM M_CORPSSINFO WHERE CORPSN = 880003", "INSERT INTO M_CORPSSINFO (CORPSN, SSTYPE, CORPSSSTATE) VALUES (880003, '21', '1')",
+                "DELETE FROM M_DEPARTMENT WHERE ID = 880003", "INSERT INTO M_DEPARTMENT (ID, NAME, CORP_BELONG, DEPT_BELONG, DEPT_KIND, STATUS) VALUES (880003, '变更测试单位', 880003, -1, '0', 1)");
+        }
+
+        /// <summary>A person newly insured in the company: the person and the new-insurance change not yet exported.</summary>
+        private static void InsuredPerson()
+        {
+            Db.Execute("DELETE FROM M_PERSON_COMMON WHERE PSNSN = 880501 OR IDCARD = '110101199001010011'",
+                "INSERT INTO M_PERSON_COMMON (PSNSN, DEPT_ID, IDCARD, NAME, SEX, BIRTH, NATION, WORKDATE, EDUCATION, PSNSTATUS, RESIDENTTYPE, RESIDENTADDR, RESIDENTZIP, ADDRESS, ZIP, TEL, FEEPSNTYPE, ZJLX, ZJHM, COUNTRY, DEPUTYBANK, DEPUTYBANKACCOUNT, PHOTO, STATUS) " +
+                "VALUES (880501, 880003, '110101199001010011', '郑十', '1', 19900101, '01', 20100701, '1', '1', '1', '测试市测试路5号', '100080', '测试市测试路5号', '100080', '01055556666', '11', '1', '110101199001010011', 'CHN', '01', '6222000000000005', X'FFD8', 1)",
+                "DELETE FROM M_PERSON_MEDICAL WHERE PSNSN = 880501", "INSERT INTO M_PERSON_MEDICAL (PSNSN, MEDPSNTYPE, SPECDISEASE) VALUES (880501, '11', '0')",
+                "DELETE FROM M_PSNAPPOINTEDHOSPITAL WHERE PSNSN = 880501", "INSERT INTO M_PSNAPPOINTEDHOSPITAL (PSNSN, HOSP_1, HOSP_2) VALUES (880501, 'H001', 'H002')",
+                "DELETE FROM M_PSNSSINFO WHERE PSNSN = 880501", "INSERT INTO M_PSNSSINFO (PSNSN, SSTYPE, PSNSSSTATE, INPUTSSSTATE) VALUES (880501, '21', '1', '1')",
+                "DELETE FROM D_PSNFEEREASON WHERE CODE = '12'", "INSERT INTO D_PSNFEEREASON (CODE, NAME, STATUS) VALUES ('12', '新参统', 1)",
+                "DELETE FROM M_PSNCHGRECORD WHERE PSNSN = 880501", "DELETE FROM M_PSNCHGDETAIL WHERE PSNCHGSN = 880501",
+                "INSERT INTO M_PSNCHGRECORD (PSNCHGSN, PSNSN, CORPSN, DEPTID, CHGTYPE, PSNSSTYPE, CHGMONTH, EXP_STATUS) VALUES (880501, 880501, 880003, 880003, '1', '21', 202001, 0)",
+                "INSERT INTO M_PSNCHGDETAIL (PSNCHGSN, TABLENAME, FIELDNAME, NEWVALUE, NEWDISPLAYVALUE) VALUES (880501, 'M_PERSON_MEDICAL', 'CHGREASON', '12', '新参统')");
+        }
+
+        private static void EnterCompany(Form form)
+        {
+            Set(form, "txtSSN", NewSsn);
+            Set(form, "txtCorpName", "录入测试单位");
+            Set(form, "txtShortName", "录入测试");
+            Set(form, "txtCorpTel", "01012345678");
+            Set(form, "txtAddress", "测试市测试路1号");
+            Set(form, "txtZip", "100080");
+            Set(form, "txtOrgCode", "C8800031");
+            Set(form, "txtDelegateName", "钱一");
+            Set(form, "txtDelegateTel", "01011112222");
+            ((C1.Win.C1List.C1Combo)Field(form, "cboDelegateCardType")).SelectedValue = "1";
+            Set(form, "txtDelegateIDNo", "110101197001010016");
+            Set(form, "txtFeeManager", "李二");
+            Set(form, "txtFeeManagerDept", "财务部");
+            Set(form, "txtFeeManagerTel", "01033334444");
+            ((C1.Win.C1List.C1Combo)Field(form, "cboCorpType")).SelectedValue = "81";
+            ((C1.Win.C1List.C1Combo)Field(form, "cboBelong")).SelectedValue = "1";
+            ((C1.Win.C1List.C1Combo)Field(form, "cboDelegateCorpType")).SelectedValue = "3";
+            ((C1.Win.C1List.C1Combo)Field(form, "cboTradeCode")).SelectedValue = "A01";
+            ((C1.Win.C1List.C1Combo)Field(form, "cboPayBank")).SelectedValue = "102";
+            Set(form, "txtPayBankAccName", "录入测试单位");
+            Set(form, "txtPayBankAccount", "6222000000000001");
+            ((C1.Win.C1List.C1Combo)Field(form, "cboFeeArea")).SelectedValue = "2301";
+            ((C1.Win.C1List.C1Combo)Field(form, "cboSSRegOrg")).SelectedValue = "01";
+            ((C1.Win.C1List.C1Combo)Field(form, "cboPayArea")).SelectedValue = "01";
+        }
+
+        /// <summary>Runs action; the file dialog it shows is answered with path and OK.</summary>
+        private static void FileDialogAnswer(string path, Action action)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    FieldInfo owner = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
+                    FileDialog dialog = owner == null ? null : owner.GetValue(f) as FileDialog;
+                    if (dialog == null) continue;
+                    timer.Stop();
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = path;
+                    typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        private static object Field(object form, string name)
+        {
+            return form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        private static void Set(object form, string control, string text)
+        {
+            ((Control)Field(form, control)).Text = text;
+        }
+
+        /// <summary>Calls a private handler as a click does.</summary>
+        private static void Click(object form, string handler)
+        {
+            try
+            {
+                form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, new object[] { null, EventArgs.Empty });
+            }
+            catch (TargetInvocationException ex)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+            }
+        }
+        #endregion
+    }
+}
