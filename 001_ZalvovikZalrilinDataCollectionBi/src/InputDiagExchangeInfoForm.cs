@@ -309,8 +309,8 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
 
         private void MakeApprove(string appInfo, string userName, string personSN, string corpSN, string medicalType, ref DataTable dtApprove)
         {
-            // dtApprove is replaced by the table returned through the ref parameter, so the table
-            // passed in by the caller is discarded. "0" selects outpatient data.
+            // dtApprove is passed by ref: the caller's table is kept, and a new one is made only
+            // when it is null. "0" selects outpatient data.
             DataSet dsSource = this.exchangeFacade.MakeNoApproveInfo(appInfo, userName, personSN, corpSN, medicalType, ref dtApprove,"0");//0门诊 1住院
             DataTable drSourceBase = this.exchangeFacade.MakeRowNoApproveInfo(personSN, corpSN, medicalType,"0");//0门诊 1住院
 

@@ -561,8 +561,8 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
             //输入状态下，急救外检人员为必填
             if (flag && (MedicalType.Equals(((int)HandCraftTypeEnum.SevenDays).ToString())))
             {
-                // The purchase-flag combo is enabled only in input mode for the Ems and Temp
-                // types; every other call disables it.
+                // The purchase-flag combo is enabled only in input mode for the SevenDays
+                // type; every other call disables it.
                 this.cboWaiGouFlag.Enabled = true;
             }
             else
@@ -1527,7 +1527,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
             this.txtOutHospName.Text = string.Empty;
             ControlCommon.ClearForm(grpInput);
 
-            // Ems and Temp types start with no purchase flag, so one must be chosen; other types
+            // The SevenDays type starts with no purchase flag, so one must be chosen; other types
             // default to "0".
             if (MedicalType.Equals(((int)HandCraftTypeEnum.SevenDays).ToString()))
             {
@@ -1814,7 +1814,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
 
             //合并单据生成审核表
             this.MakeApprove(AppVersionInfo.App_info, OperatorInfo.UserName, sPsnSN, sCorpSN, this.MedicalType, ref  dtApprove);
-            // For Ems, the date and day fields are blanked before the confirmation form.
+            // For SevenDays, the date and day fields are blanked before the confirmation form.
             if (MedicalType.Equals(((int)HandCraftTypeEnum.SevenDays).ToString()))
             {
                 foreach (DataRow row in dtApprove.Rows)

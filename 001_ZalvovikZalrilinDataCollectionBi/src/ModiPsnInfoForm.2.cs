@@ -258,7 +258,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
 
             try
             {
-                // psnChgSN is passed by ref and filled by the save; PrintT_6 reads it afterwards
+                // psnChgSN is an out argument filled by the save; PrintT_6 reads it afterwards
                 // to find the change entry to print.
                 blSaveSuccess = pf.ModifyPerson(saveDataSet, out psnChgSN,out strReturnMsg);
                 waitWindow.Hide();

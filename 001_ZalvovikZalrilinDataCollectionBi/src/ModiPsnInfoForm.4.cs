@@ -153,9 +153,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
                     if (!oldVal.Trim().Equals(curVal.Trim()) && !"Status".Equals(columnName)
                         )
                     {
-                        // The display texts come back through the ref arguments. oldDisplay and
-                        // curDisplay are declared once per table, so a column whose lookup leaves
-                        // them unset keeps the previous column's text.
+                        // The display texts come back through the out arguments.
                         pf.GetDisplayValue(tablename, columnName, oldVal, curVal, out oldDisplay, out curDisplay);
                         // The year-make-up flag is stored as "0" or "1". Empty, "0" and "1" are
                         // turned into 否 or 是, and any other value is shown unchanged. Example: "1"
@@ -336,7 +334,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
             //FLAG90DAY
             this.chkFLAG90DAY.Checked = dsPerson.Tables["M_PERSON"].Rows[0]["FLAG90DAY"] == System.DBNull.Value ? false : true;
             bool flag = false;
-            // IsFLag90Day decides here, through the ref flag, only whether the box may be edited.
+            // IsFLag90Day decides here, through the out flag, only whether the box may be edited.
             // The ticked state read above is kept.
             CommonFunction.IsFLag90Day(
                 cboFeePsnType.SelectedIndex > -1 ? cboFeePsnType.SelectedValue.ToString() : "",

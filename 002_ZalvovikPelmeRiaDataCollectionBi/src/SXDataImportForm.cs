@@ -518,7 +518,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                         //数据只有81,82,83,84
                         string sType = corpxmlNodeList[i].SelectSingleNode("CORPTYPE").InnerText;
                         string[] corpTypeArray = new string[] { };
-                        // Which employer types a build may load depends on the version. ALL
+                        // Which employer types a build may load depends on the version. Ptdw
                         // rejects 81 to 84. JD accepts only 81 and 84. ZJRC accepts only 82 and
                         // 83. Any other version value skips the type check.
                         switch (AppVersionInfo.AppVersion)

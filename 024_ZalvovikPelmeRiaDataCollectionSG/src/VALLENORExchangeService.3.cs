@@ -329,7 +329,7 @@ GROUP BY
                 drApprove["Inh_End_Date"] = dsRecord.Tables[0].Rows[0]["Inh_End_Date"];
                 drApprove["Inh_Fee_Date"] = dsRecord.Tables[0].Rows[0]["Inh_Fee_Date"];
 
-                // For the 两定特殊病种 type, the treatment period is the span of fee dates, not the
+                // For the Special type, the treatment period is the span of fee dates, not the
                 // start and end dates, and the inpatient date fields are cleared.
                 if (Convert.ToInt32(HandCraftTypeEnum.Special).ToString().Equals(medicalType))
                 {
@@ -374,15 +374,15 @@ GROUP BY
                 }
                 if (dsGSSItemSummary != null && dsGSSItemSummary.Tables.Count > 0 && dsGSSItemSummary.Tables[0].Rows.Count > 0)
                 {
-                    // The first flag marks the 单病种 treatment type and the second marks the 三个目录
-                    // disclosure type. Convert.ToInt32 on Medical_Type needs a numeric code from
+                    // The first flag marks the Special type and the second marks the SY
+                    // type. Convert.ToInt32 on Medical_Type needs a numeric code from
                     // the first row.
                     FillItemSummaryAmnt(drApprove, dsGSSItemSummary, Convert.ToInt32(drApprove["Medical_Type"]).Equals(Convert.ToInt32(HandCraftTypeEnum.Special)),
                         isGS.Equals(Convert.ToInt32(VALLENORTypeEnum.SY).ToString()));
 
                 }
 
-                // The 医事 summary is added only when isGS is "0" and the type is 两定特殊病种. isGS must
+                // The 医事 summary is added only when isGS is "0" and the type is Special. isGS must
                 // not be null here, because Equals is called on it at the line above.
                 if (isGS == "0")
                 {

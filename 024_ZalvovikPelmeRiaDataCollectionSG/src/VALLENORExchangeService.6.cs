@@ -411,14 +411,14 @@ WHERE  M_CORPORATION_COMMON.STATUS = 1
                     // The Diag branch appends onto this empty builder without clearing it again.
                     sqlCmd.Remove(0, sqlCmd.Length);
                     DataSet dsSummary = GetItemSummaryRecordByAppTabNo(sSN);
-                    // The amount flag is true for inpatient and More types. The last argument is
-                    // true only when isGS equals the Normal enum value as a string.
+                    // The amount flag is true for InHospital and FamilyBed types. The last argument is
+                    // true only when isGS equals the SY enum value as a string.
                     FillItemSummaryAmnt(drAppoveRow, dsSummary, Convert.ToInt32(drAppoveRow["Medical_Type"]).Equals(Convert.ToInt32(HandCraftTypeEnum.InHospital)) || Convert.ToInt32(drAppoveRow["Medical_Type"]).Equals(Convert.ToInt32(HandCraftTypeEnum.FamilyBed)), isGS.Equals(Convert.ToInt32(Zalvovik.PelmeRia.DataCollection.Common.Data.Exchange.VALLENORTypeEnum.SY).ToString()));
                     //贯生
                     if (isGS == "0")
                     {
                         #region 医师费用汇总
-                        // Physician fee totals are filled only for Diag forms when isGS is 0.
+                        // Physician fee totals are filled only for Normal forms when isGS is 0.
                         if (drQuery["Medical_Type_Code"].ToString().Equals(Convert.ToInt32(HandCraftTypeEnum.Normal).ToString()))
                         {
                             DataSet dsYiShi = GetYiShiSummaryRecordByAppTabNo(sSN);
@@ -429,7 +429,7 @@ WHERE  M_CORPORATION_COMMON.STATUS = 1
                     #endregion
 
                     #region 结算信息
-                    // Inpatient and More forms take only the first exchange record's dates,
+                    // InHospital and FamilyBed forms take only the first exchange record's dates,
                     // organisation and counts, even if several records share the approval form.
                     if (drQuery["Medical_Type_Code"].ToString().Equals(Convert.ToInt32(HandCraftTypeEnum.InHospital).ToString())
                         || drQuery["Medical_Type_Code"].ToString().Equals(Convert.ToInt32(HandCraftTypeEnum.FamilyBed).ToString()))
@@ -510,7 +510,7 @@ WHERE  M_CORPORATION_COMMON.STATUS = 1
                         //计算处方密段费用
                         GetExchangeChargeNo(psnSN, corpSN, null, null, null, isGS, drAppoveRow, sSN);
 
-                        // For Diag forms, visits are aggregated across all exchange records of the
+                        // For Normal forms, visits are aggregated across all exchange records of the
                         // form. The earliest and latest Fee_Date become the visit span.
                         sqlCmd.AppendFormat(@"
                                 Select Sum(Bill_Count) As Bill_Count, Min(Fee_Date) As Diag_Start_Date,Max(Fee_Date) As Diag_Fee_Date,

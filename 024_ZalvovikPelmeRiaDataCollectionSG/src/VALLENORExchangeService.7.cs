@@ -85,7 +85,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBXService
                 sbSql.AppendLine(string.Format("and  a.ISGS = '{0}'", isGS.Replace("'", "''")));
             }
 
-            // When both isGS and medicalType match the GS and ZP codes, the area and other-city
+            // When both isGS and medicalType match the GS and Normal codes, the area and other-city
             // filters are skipped entirely, so those rows are totalled across every area and
             // other-city type.
             if (!(
@@ -139,7 +139,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBXService
 	                            M_VALLENOR_APPROVE_TABLE_RECORD.OPDATE ,
                                 M_VALLENOR_APPROVE_TABLE_RECORD.BARCODE
                             ");
-            // For ZP requests the exchange-record columns and join are left out, so each approved
+            // For Normal requests the exchange-record columns and join are left out, so each approved
             // claim yields one row. Any other medType adds these columns and can yield one row per
             // exchange record.
             if (medType != Convert.ToInt32(HandCraftTypeEnum.Normal).ToString())
@@ -440,8 +440,8 @@ WHERE 1=1
         /// </summary>
         public void GSInHCount(System.Data.DataRow drTemp, ref DataRow drExport)
         {
-            // Area BJS maps to "1" and other-city type BJSNBD maps to "3". Any other value passes
-            // through unchanged. The area check is tested first, so a BJS row gives "1" whatever
+            // Area BB maps to "1" and other-city type WBQT maps to "3". Any other value passes
+            // through unchanged. The area check is tested first, so a BB row gives "1" whatever
             // its other-city type is.
             drExport["OTHER_CITY_TYPE"] = Convert.ToString(drTemp["Area_Flag"]) == Convert.ToInt16(LOCAL_OR_OTHER_CITIES_Enums.BB).ToString() ? "1" : Convert.ToString(drTemp["OTHER_CITIES_TYPE"]) == Convert.ToInt16(OTHER_CITIES_TYPE.WBQT).ToString() ? "3" : Convert.ToString(drTemp["OTHER_CITIES_TYPE"]);
             drExport["First_IN_DATE"] = drTemp["First_IN_DATE"];
@@ -472,7 +472,7 @@ WHERE 1=1
         public void GSNormalCount(System.Data.DataRow drTemp, ref DataRow drExport)
         {
             string sExchangeSN = drTemp["SN"].ToString();
-            // This uses the same mapping as the inpatient case: BJS gives "1", BJSNBD gives "3",
+            // This uses the same mapping as the inpatient case: BB gives "1", WBQT gives "3",
             // and anything else is passed through.
             drExport["OTHER_CITY_TYPE"] = Convert.ToString(drTemp["Area_Flag"]) == Convert.ToInt16(LOCAL_OR_OTHER_CITIES_Enums.BB).ToString() ? "1" : Convert.ToString(drTemp["OTHER_CITIES_TYPE"]) == Convert.ToInt16(OTHER_CITIES_TYPE.WBQT).ToString() ? "3" : Convert.ToString(drTemp["OTHER_CITIES_TYPE"]);
 
@@ -486,7 +486,7 @@ WHERE 1=1
 
         public void SYInHCount(System.Data.DataRow drTemp, ref DataRow drExport)
         {
-            // The SY export reduces the area to two values: "0" for BJS and "1" for every other
+            // The SY export reduces the area to two values: "0" for BB and "1" for every other
             // area. This differs from the GS mapping.
             drExport["OTHER_CITY_TYPE"] = Convert.ToString(drTemp["Area_Flag"]) == Convert.ToInt16(LOCAL_OR_OTHER_CITIES_Enums.BB).ToString() ? "0" : "1";
             drExport["CHILD_NUM"] = drTemp["BABY_COUNT"];

@@ -22,7 +22,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBXService
         private DataSet GetExportDataBySN(List<string> batchNos, string medType, string isGS, string appInfo)
         {
             StringBuilder strSql = new StringBuilder();
-            // Only the 公免救助 code is queried as given; every other medType is widened to the two
+            // Only the Normal code is queried as given; every other medType is widened to the two
             // codes 21 and 31, so the caller's own value is not used as a filter in that case.
             string strMedType = medType.Equals(Convert.ToInt16(HandCraftTypeEnum.Normal).ToString()) ? medType : "21,31";
             strSql.AppendLine(@"
@@ -42,7 +42,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBXService
                                 M_VALLENOR_APPROVE_TABLE_RECORD.OpDate,
                                 M_VALLENOR_APPROVE_TABLE_RECORD.BARCODE
                             ");
-            // The exchange-record columns are added only outside 公免救助. The same test guards the
+            // The exchange-record columns are added only outside Normal. The same test guards the
             // matching join in each branch, so the select list and the FROM clause always agree.
             if (medType != Convert.ToInt32(HandCraftTypeEnum.Normal).ToString())
             {
@@ -362,7 +362,7 @@ WHERE 1=1
                 {
                     #region 公免救助
                     // isGS is dereferenced here without a null check. Passing a null isGS throws
-                    // on the 公免救助 path, even though the query tolerates it.
+                    // on the Normal path, even though the query tolerates it.
                     if (isGS.Equals(Convert.ToInt16((VALLENORTypeEnum.GS)).ToString()))
                     {
                         GSNormalCount(dr, ref newRow);
@@ -411,7 +411,7 @@ WHERE 1=1
                     if (medType != Convert.ToInt32(HandCraftTypeEnum.Normal).ToString())
                     {
                         // These columns exist only because the query added the exchange-record
-                        // columns for non-公免救助 types. A LEFT JOIN miss leaves them DBNull.
+                        // columns for non-Normal types. A LEFT JOIN miss leaves them DBNull.
                         newRow["FEE_CODE"] = dr["CHARGE_NO"];
                         newRow["FEE_COUNT"] = dr["BILL_COUNT"];
                         newRow["CASE_CODE"] = dr["DIAG_INH_NO"];

@@ -119,8 +119,8 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
         /// </summary>
         private readonly string medicalType = Convert.ToInt32(HandCraftTypeEnum.Normal).ToString();
         /// <summary>
-        /// Passed only to the confirmation form. Queries, saves and approval generation use the 采集
-        /// source value instead.
+        /// Passed to the confirmation form. Queries, saves and approval generation use the same
+        /// Treat value.
         /// </summary>
         private readonly string dataSource = Convert.ToInt32(HandCraftDataSource.Treat).ToString();
 
@@ -340,7 +340,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
 
             try
             {
-                // Existing records are read with the 采集 source value, the same value used when
+                // Existing records are read with the Treat source value, the same value used when
                 // saving.
                 DataSet dsExch = exchangeFacade.GetExchangeInfo(sPsnSN, sCorpSN, medicalType, Convert.ToInt32(HandCraftDataSource.Treat).ToString());
 
@@ -1264,7 +1264,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
 
             DataTable handcraftApproveDataTable = handcraftData.CreateHandcraftApproveDataTable();
             // The approval rows are filled into the passed table by reference. The error text
-            // comes back by reference as well.
+            // comes back through an out parameter.
             exchangeFacade.MakeApproveHasGroup(AppVersionInfo.App_info,
                 OperatorInfo.CorpSn, sPsnSN, sCorpSN, this.medicalType,
                 Convert.ToInt32(HandCraftDataSource.Treat).ToString(),

@@ -262,7 +262,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
             {
                 string useName = string.Empty;
                 // The lookup excludes the current exchange SN, so re-saving an edited record does
-                // not report its own invoice. useName is filled by ref so the message can show who
+                // not report its own invoice. useName is filled through out so the message can show who
                 // already used the invoice.
                 if (this.exchangeFacade.IsELECTRONICINVOICE(this.txtElectronicInvoice_CODE.Text.Trim(), this.txtElectronicInvoice_NO.Text.Trim(), this.sExchangeSN, out useName))
                 {

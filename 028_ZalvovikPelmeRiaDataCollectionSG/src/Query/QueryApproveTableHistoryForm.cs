@@ -554,7 +554,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.Query
                 _dataSource = value;
 
                 // DataSource holds the numeric value of an HandCraftDataSource member as
-                // a string. Any value other than Hospitalized or OutPatient gets the third
+                // a string. Any value other than Import or Input gets the third
                 // caption.
                 if (_dataSource.Equals(Convert.ToInt32(HandCraftDataSource.Import).ToString()))
                 {
@@ -569,7 +569,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.Query
                     this.Text = "综合查询——手工报销外埠门诊诊疗费费用审核单历史信息查询";
                 }
 
-                // The out-of-city type and treatment fee columns are shown only for OutCity.
+                // The out-of-city type and treatment fee columns are shown only for Treat.
                 if (_dataSource.Equals(Convert.ToInt32(HandCraftDataSource.Treat).ToString()))
                 {
                     grdApproveTable.Cols["Other_Cities_Type_Name"].Visible = true;
@@ -1142,7 +1142,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.Query
                             item["Diag_Start_Date"] = DataConvert.GetDisplayDatetimeEx(item["Diag_Start_Date"]);
                             item["Diag_End_Date"] = DataConvert.GetDisplayDatetimeEx(item["Diag_End_Date"]);
 
-                            // For the OutCity source the inpatient date columns are blanked after
+                            // For the Treat source the inpatient date columns are blanked after
                             // formatting, so only the diagnosis dates show and print for that
                             // source.
                             if (_dataSource == Convert.ToInt32(HandCraftDataSource.Treat).ToString())

@@ -706,7 +706,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.Query
                 string tempTime = DateTime.Now.ToString("HHmmss", System.Globalization.CultureInfo.InvariantCulture);
                 string sExpFilename = string.Empty;
                 // The file name ends in a suffix chosen by the data source, e.g. for the treatment
-                // source "<SSN>_20240115_093000MZZLF.txt"; anything other than INS or TreatMent
+                // source "<SSN>_20240115_093000MZZLF.txt"; anything other than Input or Treat
                 // gets "ysc.txt".
                 if (_dataSource.Equals(Convert.ToInt32(HandCraftDataSource.Input).ToString()))
                 {

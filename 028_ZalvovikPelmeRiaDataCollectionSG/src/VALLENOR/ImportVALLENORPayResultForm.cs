@@ -372,7 +372,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
 
                 this.c1FlexGridZFInfo.AllowEditing = false;
                 this.c1FlexGridJFInfo.AllowEditing = false;
-                // Any type other than 工伤医疗 gets the maternity caption.
+                // Any type other than GS gets the maternity caption.
                 if (_VALLENORType == EnumHelper.GetEnumValueToString(VALLENORTypeEnum.GS))
                 {
                     c1FlexGridZFInfo.Cols["TCZFJE"].Caption = "工伤支付金额";

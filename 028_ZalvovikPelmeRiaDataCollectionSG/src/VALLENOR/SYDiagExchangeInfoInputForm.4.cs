@@ -290,7 +290,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
                 valleNorExchangeInfo.BillCount = Convert.ToString(this.txtBillCount.Value);
                 valleNorExchangeInfo.FeeAmnt = this.txtSummary.Text.Trim();
                 valleNorExchangeInfo.Operator = OperatorInfo.OperatorId;
-                // Marks the record as the EXCHANGE kind of VALLENORTypeEnum. The value is stored as
+                // Marks the record as the SY kind of VALLENORTypeEnum. The value is stored as
                 // its integer text.
                 valleNorExchangeInfo.IsGS = Convert.ToInt32(VALLENORTypeEnum.SY).ToString();
                 this.FillExchangeDetailInfo(ref valleNorExchangeInfo, this.tabPageBaseDetail);

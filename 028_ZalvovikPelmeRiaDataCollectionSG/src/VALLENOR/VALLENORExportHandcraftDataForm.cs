@@ -258,8 +258,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
                 // inpatient claims are listed together.
                 string med_type = medical_Type.Equals(System.Convert.ToInt32(HandCraftTypeEnum.Normal).ToString()) ? medical_Type : System.Convert.ToInt32(HandCraftTypeEnum.InHospital).ToString() + "," +
                 System.Convert.ToInt32(HandCraftTypeEnum.FamilyBed).ToString(); ;
-                // This call supplies dtExport through its out parameter and replaces the empty
-                // table built above. That table only matters if the call leaves it unassigned.
+                // This call fills the table built above through its ref parameter.
                 vallenor_exchangeFacade.MakeDialogHandcraftExportData(string.Empty, cboCorp.SelectedValue.ToString(), OperatorInfo.CorpSn, AppVersionInfo.App_info, IsGS, med_type, ref dtExport);
 
                 if (!string.IsNullOrEmpty(result))

@@ -221,7 +221,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
                
                 ControlCommon.ClearC1FlexGrid(this.grdExpRecord);
                 ControlCommon.ClearC1FlexGrid(this.grdExpDetail);
-                // The Diag type is sent as "11" and every other type as the single string "21,31";
+                // The Normal type is sent as "11" and every other type as the single string "21,31";
                 // the facade receives whichever of these two values applies.
                 string M_type;
                 if(medical_Type.Equals(Convert.ToInt16(HandCraftTypeEnum.Normal).ToString()))
