@@ -67,7 +67,7 @@ namespace System.Data.SqlServerCe
             if (CommandType != CommandType.Text)
                 throw new NotSupportedException("SQL Server Compact runs only text commands.");
             SqliteCommand inner = connection.Inner.CreateCommand();
-            inner.CommandText = SqlCeDialect.Translate(CommandText);
+            inner.CommandText = SqlCeDialect.Translate(CommandText, connection.Inner);
             if (transaction != null && transaction.Inner.Connection != null)
                 inner.Transaction = transaction.Inner;
             foreach (SqlCeParameter parameter in parameters)

@@ -1,8 +1,11 @@
 // Stand-in for SQL Server Compact's SQL dialect: turns the forms the program sends (CONVERT, CAST,
 // + on text, ISNULL, SUBSTRING, DATEPART, TOP n, DELETE without FROM, @@IDENTITY, N'..', text
-// columns that compare without regard to case) into SQLite's, before the command runs.
+// columns that compare without regard to case, unqualified columns in a JOIN's ON condition) into
+// SQLite's, before the command runs.
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 using System.Text;
+using Mono.Data.Sqlite;
 
 namespace System.Data.SqlServerCe
 {
@@ -39,13 +42,26 @@ namespace System.Data.SqlServerCe
             "NVARCHAR", "VARCHAR", "NCHAR", "CHAR", "NTEXT", "TEXT"
         };
 
-        public static string Translate(string sql)
+        // Words that end the FROM clause's table list, and those that start a JOIN (and end an ON condition).
+        private static readonly HashSet<string> EndsFrom = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            "WHERE", "GROUP", "ORDER", "HAVING", "UNION", "EXCEPT", "INTERSECT"
+        };
+
+        private static readonly HashSet<string> JoinWords = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            "JOIN", "LEFT", "RIGHT", "INNER", "CROSS", "FULL"
+        };
+
+        public static string Translate(string sql, SqliteConnection connection)
         {
             if (string.IsNullOrEmpty(sql))
                 return sql;
             int pos = 0;
             List<Node> nodes = Parse(sql, ref pos, false);
             RewriteTables(nodes);
+            if (sql.IndexOf("JOIN", StringComparison.OrdinalIgnoreCase) >= 0)
+                QualifyJoins(nodes, Schema.Of(connection));
             Rewrite(nodes);
             return Render(nodes);
         }
@@ -317,6 +333,124 @@ namespace System.Data.SqlServerCe
             else if (TextTypes.Contains(def[type].Text) && !hasCollate)
                 result.Insert(afterType + 1, new Node(Kind.Raw, " COLLATE NOCASE"));
             return result;
+        }
+
+        #endregion
+
+        #region JOIN … ON
+
+        /// <summary>Columns of the tables on one SQLite connection (PRAGMA table_info), kept until the schema changes.</summary>
+        private sealed class Schema
+        {
+            private static readonly ConditionalWeakTable<SqliteConnection, Schema> Cache = new ConditionalWeakTable<SqliteConnection, Schema>();
+            private readonly SqliteConnection connection;
+            private readonly Dictionary<string, HashSet<string>> tables = new Dictionary<string, HashSet<string>>(StringComparer.OrdinalIgnoreCase);
+            private long version = -1;
+
+            private Schema(SqliteConnection connection) { this.connection = connection; }
+
+            public static Schema Of(SqliteConnection connection)
+            {
+                Schema schema = Cache.GetValue(connection, c => new Schema(c));
+                using (SqliteCommand command = connection.CreateCommand())
+                {
+                    command.CommandText = "PRAGMA schema_version";
+                    long version = Convert.ToInt64(command.ExecuteScalar());
+                    lock (schema.tables)
+                        if (version != schema.version)
+                        {
+                            schema.tables.Clear();
+                            schema.version = version;
+                        }
+                }
+                return schema;
+            }
+
+            public HashSet<string> Columns(string table)
+            {
+                lock (tables)
+                {
+                    HashSet<string> columns;
+                    if (!tables.TryGetValue(table, out columns))
+                    {
+                        columns = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+                        using (SqliteCommand command = connection.CreateCommand())
+                        {
+                            command.CommandText = "PRAGMA table_info(\"" + table.Trim('[', ']', '"').Replace("\"", "\"\"") + "\")";
+                            using (SqliteDataReader reader = command.ExecuteReader())
+                                while (reader.Read())
+                                    columns.Add(reader.GetString(1));
+                        }
+                        tables[table] = columns;
+                    }
+                    return columns;
+                }
+            }
+        }
+
+        /// <summary>
+        /// SQL Server resolves an unqualified column in a JOIN's ON condition among the tables joined so
+        /// far; SQLite among all tables of the FROM clause, and finds it ambiguous when a later-joined table
+        /// (a self-join alias, say) has a column of that name. Such a column gets the name or alias of the
+        /// first table joined so far that has it. Each subquery (group) keeps its own scope.
+        /// </summary>
+        private static void QualifyJoins(List<Node> nodes, Schema schema)
+        {
+            foreach (Node n in nodes)
+                if (n.Kind == Kind.Group)
+                    QualifyJoins(n.Children, schema);
+            List<string[]> tables = null; // { name or alias, table }
+            for (int i = 0; i < nodes.Count; i++)
+            {
+                Node n = nodes[i];
+                if (n.IsWord("FROM") || (tables != null && (n.IsWord("JOIN") || n.Kind == Kind.Comma)))
+                {
+                    if (tables == null || n.IsWord("FROM"))
+                        tables = new List<string[]>();
+                    int t = Next(nodes, i);
+                    if (t >= nodes.Count || nodes[t].Kind != Kind.Word || Keywords.Contains(nodes[t].Text))
+                        continue;
+                    int a = Next(nodes, t);
+                    if (a < nodes.Count && nodes[a].IsWord("AS"))
+                        a = Next(nodes, a);
+                    bool aliased = a < nodes.Count && nodes[a].Kind == Kind.Word && !Keywords.Contains(nodes[a].Text);
+                    tables.Add(new[] { aliased ? nodes[a].Text : nodes[t].Text, nodes[t].Text });
+                }
+                else if (tables != null && n.IsWord("ON"))
+                    i = QualifyOn(nodes, i + 1, tables, schema) - 1;
+                else if (n.Kind == Kind.Semicolon || (n.Kind == Kind.Word && EndsFrom.Contains(n.Text)))
+                    tables = null;
+            }
+        }
+
+        /// <summary>Qualifies the unqualified columns of the ON condition from i on; returns where it ends.</summary>
+        private static int QualifyOn(List<Node> nodes, int i, List<string[]> tables, Schema schema)
+        {
+            Node prev = null;
+            for (; i < nodes.Count; i++)
+            {
+                Node n = nodes[i];
+                if (n.Kind == Kind.Semicolon || (n.Kind == Kind.Op && n.Text == ")") || (n.Kind == Kind.Word && (EndsFrom.Contains(n.Text) || JoinWords.Contains(n.Text))))
+                    break;
+                int g = Next(nodes, i);
+                if (n.Kind == Kind.Group && !(Next(n.Children, -1) < n.Children.Count && n.Children[Next(n.Children, -1)].IsWord("SELECT")))
+                    QualifyOn(n.Children, 0, tables, schema);
+                else if (n.Kind == Kind.Word && n.Text.IndexOf('.') < 0 && !Keywords.Contains(n.Text)
+                    && !(prev != null && (prev.IsWord("AS") || prev.Text == "."))
+                    && !(g < nodes.Count && (nodes[g].Kind == Kind.Group || nodes[g].Text == ".")))
+                {
+                    // not a type (AS …), nor part of "T . COL", nor a function name
+                    foreach (string[] table in tables)
+                        if (schema.Columns(table[1]).Contains(n.Text.Trim('[', ']', '"')))
+                        {
+                            n.Text = table[0] + "." + n.Text;
+                            break;
+                        }
+                }
+                if (n.Kind != Kind.Space)
+                    prev = n;
+            }
+            return i;
         }
 
         #endregion

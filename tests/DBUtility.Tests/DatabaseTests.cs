@@ -195,5 +195,18 @@ namespace DBUtility.Tests
             Assert.Equal(1m, Convert.ToDecimal(One("SELECT PSNSN FROM M_PERSON_COMMON WHERE NAME = 'ZHANG SAN'")));
             Assert.Equal(1m, Convert.ToDecimal(One("SELECT PSNSN FROM M_PERSON_COMMON WHERE IDCARD LIKE '%01X'")));
         }
+
+        [Fact]
+        public void OnConditionColumnsResolveAmongTablesJoinedSoFar()
+        {
+            // QueryService.GetCorpDetailInfo: CHGMONTH is M_PSNCHGRECORD's, though the later self-join has it too
+            DataTable t = Db().ExecuteDataTable(@"SELECT P.NAME, LATER.PSNSN AS LATERPSN FROM M_PSNCHGRECORD
+                LEFT JOIN M_PERSON_COMMON P ON P.PSNSN = M_PSNCHGRECORD.PSNSN AND BIRTH > ISNULL(CHGMONTH, 0)
+                LEFT JOIN M_PSNCHGRECORD AS LATER ON LATER.CHGMONTH > M_PSNCHGRECORD.CHGMONTH
+                WHERE M_PSNCHGRECORD.PSNSN = 2");
+            DataRow row = Assert.Single(t.Rows.Cast<DataRow>());
+            Assert.Equal("李四", row["NAME"]);
+            Assert.Equal(1m, Convert.ToDecimal(row["LATERPSN"]));
+        }
     }
 }

@@ -104,7 +104,7 @@ namespace PelmeRia.BizForm.Tests.P002A
             Assert.Equal("01099998888", Db.Query("SELECT TEL FROM M_CORPORATION_COMMON WHERE CORPSN = 880003").Rows[0][0]);
         }
 
-        [Fact(Skip = "waits for the SQL CE stand-in to resolve unqualified columns of ON conditions among the tables joined so far")]
+        [Fact]
         public void TheQueryFormShowsACompany()
         {
             CorpDictionaries();
