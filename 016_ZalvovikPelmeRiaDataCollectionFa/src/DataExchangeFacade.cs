@@ -1,4 +1,4 @@
-using System.Collections;
+﻿using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 
@@ -183,7 +183,29 @@ namespace Zalvovik.PelmeRia.DataCollection.Facade
         /// </summary>
         public DataSet GetExportData(string corpSN, bool isFirstExport, string beginTime, string endTime)
         {
-            return new CorpFacade().GetExportData(corpSN, isFirstExport, beginTime, endTime, ClientCommon.Common.AppVersionInfo.App_info);
+            CorpFacade corpFacade = new CorpFacade();
+            DataSet ds = corpFacade.GetExportData(corpSN, isFirstExport, beginTime, endTime, ClientCommon.Common.AppVersionInfo.App_info);
+            //并入报盘文件所需的单位基本、医疗信息
+            DataSet dsCorp = corpFacade.GetExportCorp(corpSN);
+            ds.Tables["M_CORPORATION"].PrimaryKey = new DataColumn[] { ds.Tables["M_CORPORATION"].Columns["CORPSN"] };
+            ds.Tables["M_CORPORATION"].Merge(dsCorp.Tables["M_CORPORATION_COMMON"], false, MissingSchemaAction.Add);
+            ds.Tables["M_CORPORATION"].Merge(dsCorp.Tables["M_CORPORATION_MEDICAL"], false, MissingSchemaAction.Add);
+            //并入人员基本、医疗、定点医院信息，变更原因取医疗变更原因，增减员的变更类型为各自查询的类型
+            foreach (string tableName in new string[] { "M_PERSON", "M_INCREASE", "M_DECREASE" })
+            {
+                DataTable dt = ds.Tables[tableName];
+                List<string> psnSnList = new List<string>();
+                foreach (DataRow dr in dt.Rows)
+                {
+                    psnSnList.Add(dr["PSNSN"].ToString());
+                }
+                dt.PrimaryKey = new DataColumn[] { dt.Columns["PSNSN"] };
+                dt.Merge(this.dataExchangeService.GetNewInsuredData(psnSnList).Tables[0], false, MissingSchemaAction.Add);
+                dt.Columns.Add("CHGREASON", typeof(string), "PSNFEEREASONMEDICALCODE");
+            }
+            ds.Tables["M_INCREASE"].Columns.Add("CHG_TYPE", typeof(string), "'1'");
+            ds.Tables["M_DECREASE"].Columns.Add("CHG_TYPE", typeof(string), "'2'");
+            return ds;
         }
 
         /// <summary>

@@ -1,0 +1,116 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DataCollection.Tests;
+using PelmeRia.BizForm.Tests.P002B;
+using Xunit;
+using Zalvovik.PelmeRia.DataCollection.BizForm.Corporation;
+using Zalvovik.PelmeRia.DataCollection.BizForm.DataExchange;
+using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
+
+namespace PelmeRia.BizForm.Tests.P002C
+{
+    /// <summary>
+    /// The data export (数据报盘) of 002, through the form's own handlers (called as a click calls them) and its
+    /// facade → ServiceAccess → services, on the database made from the shipped scripts.
+    /// </summary>
+    [Collection("PelmeRia.BizForm database")]
+    public class DataExportTests
+    {
+        [Fact]
+        public void ACompanyAndItsNewPersonAreExportedToAFile()
+        {
+            Db.Ensure();
+            OperatorInfo.CorpSn = "-1";
+            OperatorInfo.OperatorId = "1";
+            Db.Execute("DELETE FROM M_CORPORATION_COMMON WHERE CORPSN = 880004",
+                "INSERT INTO M_CORPORATION_COMMON (CORPSN, SSN, NAME, SHORTNAME, CORPTYPE, BELONG, ADDRESS, ZIP, STATUS, ORGCODE, EXP_STATUS) VALUES (880004, '880000000004', '报盘测试单位', '报盘测试', '81', '1', '测试市测试路4号', '100080', '1', 'C8800004', 0)",
+                "DELETE FROM M_CORPORATION_MEDICAL WHERE CORPSN = 880004", "INSERT INTO M_CORPORATION_MEDICAL (CORPSN, FEEAREACODE, LICENSEDDATE) VALUES (880004, '2301', 20200101)",
+                "DELETE FROM M_DEPARTMENT WHERE ID = 880004", "INSERT INTO M_DEPARTMENT (ID, NAME, CORP_BELONG, DEPT_BELONG, DEPT_KIND, STATUS) VALUES (880004, '报盘测试单位', 880004, -1, '0', 1)",
+                "DELETE FROM M_PERSON_COMMON WHERE PSNSN = 880601 OR IDCARD = '110101199201010014'",
+                "INSERT INTO M_PERSON_COMMON (PSNSN, DEPT_ID, CORPSN, IDCARD, NAME, SEX, BIRTH, NATION, ADDRESS, ZIP, FEEPSNTYPE, COUNTRY, DEPUTYBANK, DEPUTYBANKACCOUNT, STATUS) " +
+                "VALUES (880601, 880004, 880004, '110101199201010014', '王报盘', '1', 19920101, '01', '测试市测试路6号', '100080', '11', 'CHN', '01', '6222000000000006', 1)",
+                "DELETE FROM M_PERSON_MEDICAL WHERE PSNSN = 880601", "INSERT INTO M_PERSON_MEDICAL (PSNSN, MEDPSNTYPE) VALUES (880601, '11')",
+                "DELETE FROM M_PSNAPPOINTEDHOSPITAL WHERE PSNSN = 880601", "INSERT INTO M_PSNAPPOINTEDHOSPITAL (PSNSN, HOSP_1) VALUES (880601, 'H001')",
+                "DELETE FROM M_PSNCHGRECORD WHERE PSNSN = 880601", "DELETE FROM M_PSNCHGDETAIL WHERE PSNCHGSN = 880601",
+                "INSERT INTO M_PSNCHGRECORD (PSNCHGSN, PSNSN, CORPSN, NEWCORPSN, DEPTID, CHGTYPE, PSNSSTYPE, CHGMONTH, EXP_STATUS) VALUES (880601, 880601, 880004, 880004, 880004, '1', '21', 202001, 0)",
+                "INSERT INTO M_PSNCHGDETAIL (PSNCHGSN, TABLENAME, FIELDNAME, NEWVALUE, NEWDISPLAYVALUE) VALUES (880601, 'TEMP', 'CHGREASON', '12', '新参统')");
+            // The operator's companies, as login keeps them.
+            CorpBizLogicClass.SetOperatorCorps();
+            string dat = Path.Combine(Path.GetTempPath(), "P002C-" + Guid.NewGuid().ToString("N") + ".dat");
+            DataExportForm form = new DataExportForm();
+            List<string> messages;
+            try
+            {
+                messages = Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    ((C1.Win.C1List.C1Combo)Field(form, "cboCorp")).SelectedValue = "880004";
+                    Click(form, "btnQuery_Click");
+                    FileDialogAnswer(dat, () => Click(form, "btnExport_Click"));
+                });
+            }
+            finally
+            {
+                form.Dispose();
+            }
+            Assert.True(File.Exists(dat), string.Join(" | ", messages));
+            string dir = Path.Combine(Path.GetTempPath(), "P002C-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string error;
+            new ZipClass().UnZipFile(dat, dir, out error);
+            string xml = File.ReadAllText(Directory.GetFiles(dir, "*.xml").Single());
+            Assert.Contains("<ORGCODE>C8800004</ORGCODE>", xml);
+            Assert.Contains("<FEEAREACODE>2301</FEEAREACODE>", xml);
+            Assert.Contains("<IDCARD>110101199201010014</IDCARD><NAME>王报盘</NAME>", xml);
+            Assert.Contains("<PSNFEEREASON>12</PSNFEEREASON>", xml);
+            Assert.Contains("<HOSP_1>H001</HOSP_1>", xml);
+            Assert.Contains("<DEPUTYBANKACCOUNT>6222000000000006</DEPUTYBANKACCOUNT>", xml);
+            Assert.Equal("1", Db.Query("SELECT EXP_STATUS FROM M_PSNCHGRECORD WHERE PSNCHGSN = 880601").Rows[0][0].ToString());
+        }
+
+        #region helpers
+        /// <summary>Runs action; the file dialog it shows is answered with path and OK.</summary>
+        private static void FileDialogAnswer(string path, Action action)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    FieldInfo owner = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
+                    FileDialog dialog = owner == null ? null : owner.GetValue(f) as FileDialog;
+                    if (dialog == null) continue;
+                    timer.Stop();
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = path;
+                    typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        private static object Field(object form, string name)
+        {
+            return form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        /// <summary>Calls a private handler as a click does.</summary>
+        private static void Click(object form, string handler)
+        {
+            try
+            {
+                form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, new object[] { null, EventArgs.Empty });
+            }
+            catch (TargetInvocationException ex)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+            }
+        }
+        #endregion
+    }
+}
