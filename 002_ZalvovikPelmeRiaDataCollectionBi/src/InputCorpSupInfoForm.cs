@@ -434,6 +434,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
             this.txtPayThisTime.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtPayThisTime.Value = new decimal(new int[] { 0, 0, 0, 0 });
             this.txtPayThisTime.VisibleButtons = C1.Win.C1Input.DropDownControlButtonFlags.None;
+            this.txtPayThisTime.ValueChanged += new System.EventHandler(this.txtIncomeThisTime_ValueChanged);
             // 
             // label3
             // 

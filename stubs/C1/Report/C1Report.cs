@@ -10,6 +10,7 @@
 //       <Field Name="fName"   Section="Detail"     Column="NAME" Left="0" Top="0" Width="120" Height="22" Border="true" />
 //       <Field Name="fSum"    Section="Detail"     Column="FEE" Format="#,##0.00" Align="Right" ... />
 //       <Field Name="Sign"    Section="Footer"     Text="经办人：" ... />
+//       <Field Name="Mark"    Section="Header"     Text="√" Visible="false" ... />   (hidden until code sets Visible)
 //     </Report>
 //   </Reports>
 //
@@ -67,6 +68,7 @@ namespace C1.Win.C1Report
                     Format = Attr(e, "Format"),
                     Align = Attr(e, "Align"),
                     Border = Attr(e, "Border") == "true",
+                    Visible = Attr(e, "Visible") != "false",
                     Bounds = new Rectangle(Num(e, "Left", 0), Num(e, "Top", 0), Num(e, "Width", 100), Num(e, "Height", 20)),
                 };
                 f.Font.Size = Num(e, "FontSize", 10);
