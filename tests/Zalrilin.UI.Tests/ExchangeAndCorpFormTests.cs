@@ -174,6 +174,7 @@ namespace Zalrilin.UI.Tests
             Assert.Equal("60000000", FormJob.Get<TextBox>(form, "txtCorpTel").Text);
 
             FormJob.Get<TextBox>(form, "txtCorpTel").Text = "60000099";
+            FormJob.Get<C1Combo>(form, "cboBelong").SelectedValue = "4";
             List<string> messages = Dialogs.Answer(DialogResult.No, () => FormJob.Click(form, "btnSave_Click"));
             form.Close();
 
@@ -181,6 +182,10 @@ namespace Zalrilin.UI.Tests
             Assert.Equal("60000099", Query("SELECT TEL FROM M_CORPORATION WHERE CORPSN = 70").Rows[0][0]);
             Assert.Equal("60000099", Assert.Single(Query("SELECT NEWVALUE FROM M_CORPCHGDETAIL WHERE FIELDNAME = 'TEL'").Rows.Cast<DataRow>())[0]);
             Assert.Equal(1, Query("SELECT * FROM M_CORPCHGRECORD WHERE CORPSN = 70").Rows.Count);
+            // Display texts come through M_FIELDCANBECHANGED: a plain field keeps its value, a coded one shows its D_BELONG name.
+            Assert.Equal("60000000", Query("SELECT OLDDISPLAYVALUE FROM M_CORPCHGDETAIL WHERE FIELDNAME = 'TEL'").Rows[0][0]);
+            DataRow belong = Query("SELECT OLDDISPLAYVALUE, NEWDISPLAYVALUE FROM M_CORPCHGDETAIL WHERE FIELDNAME = 'BELONG'").Rows[0];
+            Assert.Equal(new object[] { "区", "市" }, belong.ItemArray);
         }
 
         [Fact]
