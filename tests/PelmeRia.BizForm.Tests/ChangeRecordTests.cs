@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DataCollection.Tests;
+using PelmeRia.BizForm.Tests.P002B;
+using Xunit;
+using Zalvovik.PelmeRia.DataCollection.BizForm;
+using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
+
+namespace PelmeRia.BizForm.Tests.P002D
+{
+    /// <summary>
+    /// The change details ChangeCorpInfoForm records when a company is changed, through its own handlers and
+    /// CorpFacade → ServiceAccess → the services, on the database made from the shipped scripts: old and new
+    /// values carry the display text M_FIELDCANBECHANGED gives for the field.
+    /// </summary>
+    [Collection("PelmeRia.BizForm database")]
+    public class ChangeRecordTests
+    {
+        [Fact]
+        public void ChangeDetailsCarryTheDisplayTextOfTheChangedFields()
+        {
+            Db.Ensure();
+            OperatorInfo.CorpSn = "-1";
+            OperatorInfo.OperatorId = "1";
+            foreach (string row in new[] { "D_TRADECODE:A01:测试行业", "P_BANKNO:102:测试银行", "D_FEEAREA:2301:测试缴费地区", "P_SSORG:01:测试社保机构", "D_PAYAREA:01:测试报销地区", "D_DELEGATECORPTYPE:3:代办", "D_FEETYPE:2:单独缴费", "D_CORPOFFIFLAG:0:否", "D_ECOTYPE:999:虚拟单位" })
+            {
+                string[] parts = row.Split(':');
+                Db.Execute("DELETE FROM " + parts[0] + " WHERE CODE = '" + parts[1] + "'",
+                    "INSERT INTO " + parts[0] + " (CODE, NAME, STATUS) VALUES ('" + parts[1] + "', '" + parts[2] + "', 1)");
+            }
+            Db.Execute("DELETE FROM M_CORPORATION_COMMON WHERE CORPSN = 880009",
+                "INSERT INTO M_CORPORATION_COMMON (CORPSN, SSN, NAME, SHORTNAME, CORPTYPE, BELONG, ECOTYPE, TRADECODE, TEL, ADDRESS, ZIP, DELEGATENAME, DELEGATETEL, DELEGATECARDTYPE, DELEGATECORPTYPE, DELEGATEIDNO, FEEMANAGER, FEEMANAGERDEPT, FEEMANAGERTEL, PAYBANK, PAYBANKACCNAME, PAYBANKACCOUNT, STATUS, ORGCODE) " +
+                "VALUES (880009, '880000000009', '变更记录测试单位', '变更记录', '81', '1', '999', 'A01', '01012345678', '测试市测试路9号', '100080', '钱一', '01011112222', '1', '3', '110101197001010016', '李二', '财务部', '01033334444', '102', '变更记录测试单位', '6222000000000009', '1', 'C8800009')",
+                "DELETE FROM M_CORPORATION_MEDICAL WHERE CORPSN = 880009",
+                "INSERT INTO M_CORPORATION_MEDICAL (CORPSN, FEEAREACODE, SSREGORG, FEETYPE, PAYAREA) VALUES (880009, '2301', '01', '2', '01')",
+                "DELETE FROM M_CORPSSINFO WHERE CORPSN = 880009", "INSERT INTO M_CORPSSINFO (CORPSN, SSTYPE, CORPSSSTATE) VALUES (880009, '21', '1')",
+                "DELETE FROM M_DEPARTMENT WHERE ID = 880009", "INSERT INTO M_DEPARTMENT (ID, NAME, CORP_BELONG, DEPT_BELONG, DEPT_KIND, STATUS) VALUES (880009, '变更记录测试单位', 880009, -1, '0', 1)",
+                "DELETE FROM M_CORPCHGDETAIL WHERE CORPCHGSN IN (SELECT CORPCHGSN FROM M_CORPCHGRECORD WHERE CORPSN = 880009)",
+                "DELETE FROM M_CORPCHGRECORD WHERE CORPSN = 880009");
+
+            ChangeCorpInfoForm form = new ChangeCorpInfoForm();
+            List<string> messages;
+            try
+            {
+                messages = Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    ((C1.Win.C1List.C1Combo)Field(form, "cboCorp")).SelectedValue = "880000000009";
+                    Click(form, "btnQuery_Click");
+                    ((Control)Field(form, "txtCorpTel")).Text = "01099998888";
+                    ((C1.Win.C1List.C1Combo)Field(form, "cboBelong")).SelectedValue = "4";
+                    Click(form, "btnSave_Click");
+                });
+            }
+            finally
+            {
+                form.Dispose();
+            }
+            Assert.Contains(messages, m => m.StartsWith("单位资料修改保存成功！"));
+            DataTable details = Db.Query("SELECT M_CORPCHGDETAIL.TABLENAME, M_CORPCHGDETAIL.FIELDNAME, OLDVALUE, NEWVALUE, OLDDISPLAYVALUE, NEWDISPLAYVALUE FROM M_CORPCHGDETAIL " +
+                "INNER JOIN M_CORPCHGRECORD ON M_CORPCHGRECORD.CORPCHGSN = M_CORPCHGDETAIL.CORPCHGSN WHERE M_CORPCHGRECORD.CORPSN = 880009");
+            DataRow tel = details.Rows.Cast<DataRow>().Single(r => r["FIELDNAME"].ToString() == "TEL");
+            Assert.Equal("M_CORPORATION", tel["TABLENAME"]);
+            Assert.Equal(new object[] { "01012345678", "01099998888", "01012345678", "01099998888" },
+                new[] { tel["OLDVALUE"], tel["NEWVALUE"], tel["OLDDISPLAYVALUE"], tel["NEWDISPLAYVALUE"] });
+            DataRow belong = details.Rows.Cast<DataRow>().Single(r => r["FIELDNAME"].ToString() == "BELONG");
+            Assert.Equal(new object[] { "1", "4", "中央", "市" },
+                new[] { belong["OLDVALUE"], belong["NEWVALUE"], belong["OLDDISPLAYVALUE"], belong["NEWDISPLAYVALUE"] });
+        }
+
+        private static object Field(object form, string name)
+        {
+            return form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        /// <summary>Calls a private handler as a click does.</summary>
+        private static void Click(object form, string handler)
+        {
+            try
+            {
+                form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, new object[] { null, EventArgs.Empty });
+            }
+            catch (TargetInvocationException ex)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+            }
+        }
+    }
+}
