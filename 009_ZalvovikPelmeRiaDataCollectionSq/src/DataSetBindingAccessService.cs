@@ -13,7 +13,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
     /// <summary>
     /// 基于DataSet的Access服务
     /// </summary>
-    public class DataSetBindingAccessService : IDataSetBindingAccessService
+    public class DataSetBindingAccessService : MarshalByRefObject, IDataSetBindingAccessService
     {
         private const string AccessDataBaseConnectionString = "Provider=Microsoft.jet.OleDB.4.0;Jet OLEDB:database Password=YOUR_DB_PASSWORD;data Source=";
         /// <summary>

@@ -14,7 +14,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
     /// own connection and closes it before returning, so an instance holds no open connection
     /// between calls.
     /// </summary>
-    public class PreregistrationService : IPreregistrationService
+    public class PreregistrationService : MarshalByRefObject, IPreregistrationService
     {
         /// <summary>
         /// Read once, when the type is first used, and shared by every instance. A change to the

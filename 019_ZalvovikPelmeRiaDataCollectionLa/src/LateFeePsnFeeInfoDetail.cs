@@ -6,6 +6,7 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeModel
     /// <summary>
     /// 滞纳金缴费明细信息
     /// </summary>
+    [Serializable]
     public class LateFeePsnFeeInfoDetail
     {
         #region 构造函数

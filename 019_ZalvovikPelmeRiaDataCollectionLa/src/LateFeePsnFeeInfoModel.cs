@@ -6,6 +6,7 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeModel
     /// <summary>
     /// 滞纳金应收缴费信息实体类
     /// </summary>
+    [System.Serializable]
     public class LateFeePsnFeeInfoModel
     {
 

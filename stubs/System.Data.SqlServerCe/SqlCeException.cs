@@ -2,6 +2,7 @@
 // (SQL Server Compact); here they carry the errors of the SQLite database underneath.
 using System;
 using System.Data.Common;
+using System.Runtime.Serialization;
 
 namespace System.Data.SqlServerCe
 {
@@ -11,6 +12,8 @@ namespace System.Data.SqlServerCe
         public SqlCeException(string message) : base(message) { }
 
         public SqlCeException(string message, Exception innerException) : base(message, innerException) { }
+
+        protected SqlCeException(SerializationInfo info, StreamingContext context) : base(info, context) { }
 
         /// <summary>Turns an error of the SQLite engine into a SqlCeException.</summary>
         internal static SqlCeException From(Exception ex, string commandText)
@@ -26,5 +29,7 @@ namespace System.Data.SqlServerCe
     public class SqlCeInvalidDatabaseFormatException : SqlCeException
     {
         public SqlCeInvalidDatabaseFormatException(string message, Exception innerException) : base(message, innerException) { }
+
+        protected SqlCeInvalidDatabaseFormatException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 }

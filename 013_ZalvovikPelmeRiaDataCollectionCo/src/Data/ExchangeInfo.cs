@@ -7,6 +7,7 @@ namespace Zalvovik.PelmeRia.DataCollection.Common.Data
     /// <summary>
     /// 市二套转盘信息（单据明细信息）
     /// </summary>
+    [Serializable]
     public class ExchangeDetailInfo
     {
         /// <summary>
@@ -110,6 +111,7 @@ namespace Zalvovik.PelmeRia.DataCollection.Common.Data
     /// <summary>
     /// 市二套转盘（单据信息）
     /// </summary>
+    [Serializable]
     public class ExchangeInfo
     {
         /// <summary>

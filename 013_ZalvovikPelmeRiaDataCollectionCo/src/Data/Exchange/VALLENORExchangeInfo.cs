@@ -8,6 +8,7 @@ namespace Zalvovik.PelmeRia.DataCollection.Common.Data.Exchange
     /// <summary>
     /// 工伤生育转盘（单据信息）
     /// </summary>
+    [Serializable]
     public class VALLENORExchangeInfo
     {
         /// <summary>
