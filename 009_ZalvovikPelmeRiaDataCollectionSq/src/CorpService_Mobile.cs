@@ -318,10 +318,10 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
                 sqlBuilder.Append(" AND M_PERSON_COMMON.OPDATE").Append(" <= ").Append(ToNumericLiteral(endOpDate) + "235959");
             }
             // This condition can refer to M_CORPORATION_COMMON and M_PERSON_COMMON, so each of the
-            // eleven queries below joins both of those tables along with M_DEPARTMENT.
+            // twelve queries below joins both of those tables along with M_DEPARTMENT.
             string condition = sqlBuilder.ToString();
 
-            string[] sqls = new string[11];
+            string[] sqls = new string[12];
 
             sqlBuilder.Length = 0;
             sqlBuilder.Append("SELECT M_PERSON_COMMON.*,M_DEPARTMENT.NAME AS DEPT_NAME FROM M_PERSON_COMMON, M_DEPARTMENT,M_CORPORATION_COMMON ");
@@ -399,15 +399,22 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
             sqlBuilder.Append(" AND M_DEPARTMENT.CORP_BELONG = M_CORPORATION_COMMON.CORPSN ").Append(condition);
             sqls[10] = sqlBuilder.ToString();
 
+            //劳动合同备案信息
+            sqlBuilder.Length = 0;
+            sqlBuilder.Append("SELECT M_PSNCONTRACTINFO.* FROM M_PSNCONTRACTINFO,M_PERSON_COMMON,M_DEPARTMENT,M_CORPORATION_COMMON ");
+            sqlBuilder.Append(" WHERE M_PERSON_COMMON.STATUS = '1' AND M_PSNCONTRACTINFO.PSNSN = M_PERSON_COMMON.PSNSN ");
+            sqlBuilder.Append(" AND  M_PERSON_COMMON.DEPT_ID = M_DEPARTMENT.ID ");
+            sqlBuilder.Append(" AND M_DEPARTMENT.CORP_BELONG = M_CORPORATION_COMMON.CORPSN ").Append(condition);
+            sqls[11] = sqlBuilder.ToString();
 
 
-            // These are matched to sqls by position. All eleven tables are filtered only to active
+            // These are matched to sqls by position. All twelve tables are filtered only to active
             // staff (STATUS '1').
             string[] tableNames =
             {
                 "M_PERSON_COMMON","M_PERSON_MEDICAL","M_PERSON_SIXIAN","M_PSNSSINFO",
                 "M_PSNAPPOINTEDHOSPITAL","M_PSNOTHERDEALINFO","M_PSNOTHERHOSPINFO","M_PSNSALARY",
-                "M_PSNYANGLAODANGCI","M_PERSON_OFFI","M_BANKACCOUNTINFO"
+                "M_PSNYANGLAODANGCI","M_PERSON_OFFI","M_BANKACCOUNTINFO","M_PSNCONTRACTINFO"
             };
             return db.GetDataSetFromTables(sqls, tableNames);
         }

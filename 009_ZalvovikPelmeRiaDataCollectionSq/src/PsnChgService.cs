@@ -1326,6 +1326,17 @@ FROM M_PSNCHGDETAIL
 
                 sql.Remove(0, sql.Length);
                 sql.Remove(0, sql.Length);
+
+                //人员定点医院（没有定点医院的人员也返回一行）
+                sql.Append("SELECT M_PERSON_COMMON.PSNSN,M_PSNAPPOINTEDHOSPITAL.HOSP_1,M_PSNAPPOINTEDHOSPITAL.HOSP_2,M_PSNAPPOINTEDHOSPITAL.HOSP_3,");
+                sql.Append("M_PSNAPPOINTEDHOSPITAL.HOSP_4,M_PSNAPPOINTEDHOSPITAL.HOSP_5,M_PSNAPPOINTEDHOSPITAL.OPERATOR ");
+                sql.Append("FROM M_PERSON_COMMON LEFT JOIN M_PSNAPPOINTEDHOSPITAL ON M_PERSON_COMMON.PSNSN=M_PSNAPPOINTEDHOSPITAL.PSNSN ");
+                sql.Append("WHERE M_PERSON_COMMON.PSNSN=@PSNSN");
+                dt = db.ExecuteDataTable(conn, CommandType.Text, sql.ToString(),
+                    db.CreateParameter("@PSNSN", DbType.Decimal, decimal.Parse(sPsnSN, System.Globalization.CultureInfo.InvariantCulture)));
+                dt.TableName = "M_PSNAPPOINTEDHOSPITAL";
+                ds.Tables.Add(dt);
+                sql.Remove(0, sql.Length);
             }
 
             return ds;
@@ -1352,6 +1363,7 @@ FROM M_PSNCHGDETAIL
             DataRow drPsnSSInfo = null;
             DataRowCollection rowsPsnChgDetail = null;
             DataRow drPerson = null;
+            DataRow drHospital = null;
             using (DbConnection conn = db.CreateConnection())
             {
                 conn.Open();
@@ -1361,11 +1373,12 @@ FROM M_PSNCHGDETAIL
                 {
                     //依照表名称赋值
                     string tableName = dsPerson.Tables[i].TableName;
-                    if (tableName.Equals("PsnChgRecord"))
+                    //个人资料修改界面以库表名（M_PSNCHGRECORD、M_PSNCHGDETAIL）提交变更记录
+                    if (tableName.Equals("PsnChgRecord") || tableName.Equals("M_PSNCHGRECORD"))
                     {
                         drPsnChgRecord = dsPerson.Tables[i].Rows[0];
                     }
-                    else if (tableName.Equals("PsnChgDetail"))
+                    else if (tableName.Equals("PsnChgDetail") || tableName.Equals("M_PSNCHGDETAIL"))
                     {
                         rowsPsnChgDetail = dsPerson.Tables[i].Rows;
                     }
@@ -1376,6 +1389,10 @@ FROM M_PSNCHGDETAIL
                     else if (tableName.ToUpper(System.Globalization.CultureInfo.CurrentCulture).Equals("M_PSNSSINFO"))
                     {
                         drPsnSSInfo = dsPerson.Tables[i].Rows[0];
+                    }
+                    else if (tableName.ToUpper(System.Globalization.CultureInfo.CurrentCulture).Equals("M_PSNAPPOINTEDHOSPITAL"))
+                    {
+                        drHospital = dsPerson.Tables[i].Rows[0];
                     }
 
                 }
@@ -1388,7 +1405,8 @@ FROM M_PSNCHGDETAIL
                     errorMessage = "该人员已经不存在，可能已经删除!";
                     return false;
                 }
-                string strOperator = SqlNumber(drPsnChgRecord["OPERATOR"]);
+                //参保人员的资料修改不带变更记录，操作员取自定点医院行
+                string strOperator = SqlNumber((drPsnChgRecord ?? drHospital)["OPERATOR"]);
                 string dtOpDate = SysUtil.Util.GetSysDate();
                 StringBuilder sql = new StringBuilder();
 
@@ -1830,6 +1848,23 @@ FROM M_PSNCHGDETAIL
                     db.ExecuteNonQuery(trans, CommandType.Text, sql.ToString());
                     sql.Remove(0, sql.Length);
 
+                }
+
+                //表：M_PSNAPPOINTEDHOSPITAL
+                if (drHospital != null)
+                {
+                    string hospSql = db.GetOneValue("SELECT PSNSN FROM M_PSNAPPOINTEDHOSPITAL WHERE PSNSN=" + psnsn) == null
+                        ? "INSERT INTO M_PSNAPPOINTEDHOSPITAL (PSNSN,HOSP_1,HOSP_2,HOSP_3,HOSP_4,HOSP_5,OPERATOR,OPDATE,INPUT_OPERATOR,INPUT_OPDATE) VALUES (@PSNSN,@HOSP_1,@HOSP_2,@HOSP_3,@HOSP_4,@HOSP_5,@OPERATOR,@OPDATE,@OPERATOR,@OPDATE)"
+                        : "UPDATE M_PSNAPPOINTEDHOSPITAL SET HOSP_1=@HOSP_1,HOSP_2=@HOSP_2,HOSP_3=@HOSP_3,HOSP_4=@HOSP_4,HOSP_5=@HOSP_5,OPERATOR=@OPERATOR,OPDATE=@OPDATE WHERE PSNSN=@PSNSN";
+                    db.ExecuteNonQuery(trans, CommandType.Text, hospSql,
+                        db.CreateParameter("@PSNSN", DbType.Decimal, drPerson["PSNSN"]),
+                        db.CreateParameter("@HOSP_1", DbType.String, drHospital["HOSP_1"]),
+                        db.CreateParameter("@HOSP_2", DbType.String, drHospital["HOSP_2"]),
+                        db.CreateParameter("@HOSP_3", DbType.String, drHospital["HOSP_3"]),
+                        db.CreateParameter("@HOSP_4", DbType.String, drHospital["HOSP_4"]),
+                        db.CreateParameter("@HOSP_5", DbType.String, drHospital["HOSP_5"]),
+                        db.CreateParameter("@OPERATOR", DbType.Decimal, drHospital["OPERATOR"]),
+                        db.CreateParameter("@OPDATE", DbType.Decimal, Convert.ToDecimal(dtOpDate)));
                 }
 
                 db.CommitTransaction(trans);

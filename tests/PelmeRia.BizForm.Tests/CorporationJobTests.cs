@@ -186,6 +186,7 @@ namespace PelmeRia.BizForm.Tests.P002A
                 });
                 C1.Win.C1FlexGrid.C1FlexGrid grid = (C1.Win.C1FlexGrid.C1FlexGrid)Field(form, "gridPsnList");
                 Assert.Equal(grid.Rows.Fixed + 1, grid.Rows.Count);
+                Assert.Equal("郑十", grid[grid.Rows.Fixed, "PSNNAME"]);
                 Assert.Equal("郑十", ((Control)Field(form, "txtPersonName")).Text);
                 Assert.Equal("1990-01", ((Control)Field(form, "txtBirth")).Text);
                 Assert.Equal("2010-07", ((Control)Field(form, "txtWorkDate")).Text);

@@ -121,11 +121,11 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Corporation
         // 判断当前版本是否与参保单位类型相符
         public static bool IsSameVersion(AppVersions appVersion, string corpType)
         {
-            // Types 81 and 84 belong to the PTDW edition, 82 and 83 to ZJRC, and every other type
-            // to the street edition. Any other edition always returns false.
-            if ((appVersion == AppVersions.Ptdw && (corpType == "81" || corpType == "84")) ||
+            // Types 81 and 84 belong to the street edition, 82 and 83 to ZJRC, and every other type
+            // to the PTDW edition. Any other edition always returns false.
+            if ((appVersion == AppVersions.Jd && (corpType == "81" || corpType == "84")) ||
                 (appVersion == AppVersions.Zjrc && (corpType == "82" || corpType == "83")) ||
-                (appVersion == AppVersions.Jd && (corpType != "82" && corpType != "83" && corpType != "81" && corpType != "84")))
+                (appVersion == AppVersions.Ptdw && (corpType != "82" && corpType != "83" && corpType != "81" && corpType != "84")))
             {
                 return true;
             }
