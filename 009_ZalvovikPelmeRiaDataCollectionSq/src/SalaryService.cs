@@ -617,13 +617,13 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
                     db.ExecuteNonQuery(trans, CommandType.Text, "DELETE FROM M_DEPTMONTHACCOUNT WHERE ACCOUNTMONTH = @MONTH AND DEPT_ID IN (" + deptOfCorps + ")",
                         NumberParameter("@MONTH", accountMonth), NumberParameter("@CORPSN", corpSN));
 
-                    //参加医疗保险且有该业务年度核定工资的人员
+                    //参加医疗保险且有该业务年度核定工资的人员：参保缴费的，以及个人资料录入时选择参加医疗保险、尚待增员的（PSNSSSTATE为0、INPUTSSSTATE为1）
                     DataTable dtPerson = db.ExecuteDataTable(trans, CommandType.Text,
                         "SELECT M_PERSON_COMMON.PSNSN, M_PERSON_COMMON.DEPT_ID, M_PERSON_COMMON.FEEPSNTYPE, M_PSNSALARY.AVGSALARY, M_PSNSALARY.FEEBASE, M_PERSON_OFFI.PSNOFFIFLAG "
                         + "FROM M_PERSON_COMMON INNER JOIN M_DEPARTMENT ON M_DEPARTMENT.ID = M_PERSON_COMMON.DEPT_ID "
                         + "INNER JOIN M_CORPORATION_COMMON ON M_DEPARTMENT.CORP_BELONG = M_CORPORATION_COMMON.CORPSN "
                         + "INNER JOIN M_PSNSALARY ON M_PSNSALARY.PSNSN = M_PERSON_COMMON.PSNSN AND M_PSNSALARY.YEAR = @YEAR "
-                        + "INNER JOIN M_PSNSSINFO ON M_PSNSSINFO.PSNSN = M_PERSON_COMMON.PSNSN AND M_PSNSSINFO.SSTYPE = '21' AND M_PSNSSINFO.PSNSSSTATE = '1' "
+                        + "INNER JOIN M_PSNSSINFO ON M_PSNSSINFO.PSNSN = M_PERSON_COMMON.PSNSN AND M_PSNSSINFO.SSTYPE = '21' AND (M_PSNSSINFO.PSNSSSTATE = '1' OR (M_PSNSSINFO.PSNSSSTATE = '0' AND M_PSNSSINFO.INPUTSSSTATE = '1')) "
                         + "LEFT JOIN M_PERSON_OFFI ON M_PERSON_OFFI.PSNSN = M_PERSON_COMMON.PSNSN WHERE" + corpFilter,
                         NumberParameter("@YEAR", year), NumberParameter("@CORPSN", corpSN));
 
@@ -631,7 +631,9 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
                     Dictionary<string, decimal[]> deptSums = new Dictionary<string, decimal[]>();
                     foreach (DataRow person in dtPerson.Rows)
                     {
-                        decimal feeBase = person["FEEBASE"] == DBNull.Value ? 0 : Convert.ToDecimal(person["FEEBASE"]);
+                        // 没有核定缴费基数时（个人资料录入只保存工资），按工资与该月缴费工资上下限计算
+                        decimal feeBase = person["FEEBASE"] != DBNull.Value ? Convert.ToDecimal(person["FEEBASE"])
+                            : person["AVGSALARY"] != DBNull.Value && topSalary > 0 ? CalculatePersonFeeBase(topSalary, bottomSalary, Convert.ToDecimal(person["AVGSALARY"])) : 0;
                         decimal baseCorp = Math.Round(feeBase * corpRate, 2);
                         decimal basePsn = Math.Round(feeBase * personRate, 2);
                         decimal vastCorp = Math.Round(feeBase * vastCorpRate, 2);
