@@ -26,17 +26,11 @@ namespace PelmeRia.BizForm.Tests.P002D
             Db.Ensure();
             OperatorInfo.CorpSn = "-1";
             OperatorInfo.OperatorId = "1";
-            foreach (string row in new[] { "D_TRADECODE:A01:测试行业", "P_BANKNO:102:测试银行", "D_FEEAREA:2301:测试缴费地区", "P_SSORG:01:测试社保机构", "D_PAYAREA:01:测试报销地区", "D_DELEGATECORPTYPE:3:代办", "D_FEETYPE:2:单独缴费", "D_CORPOFFIFLAG:0:否", "D_ECOTYPE:999:虚拟单位" })
-            {
-                string[] parts = row.Split(':');
-                Db.Execute("DELETE FROM " + parts[0] + " WHERE CODE = '" + parts[1] + "'",
-                    "INSERT INTO " + parts[0] + " (CODE, NAME, STATUS) VALUES ('" + parts[1] + "', '" + parts[2] + "', 1)");
-            }
             Db.Execute("DELETE FROM M_CORPORATION_COMMON WHERE CORPSN = 880009",
                 "INSERT INTO M_CORPORATION_COMMON (CORPSN, SSN, NAME, SHORTNAME, CORPTYPE, BELONG, ECOTYPE, TRADECODE, TEL, ADDRESS, ZIP, DELEGATENAME, DELEGATETEL, DELEGATECARDTYPE, DELEGATECORPTYPE, DELEGATEIDNO, FEEMANAGER, FEEMANAGERDEPT, FEEMANAGERTEL, PAYBANK, PAYBANKACCNAME, PAYBANKACCOUNT, STATUS, ORGCODE) " +
-                "VALUES (880009, '880000000009', '变更记录测试单位', '变更记录', '81', '1', '999', 'A01', '01012345678', '测试市测试路9号', '100080', '钱一', '01011112222', '1', '3', '110101197001010016', '李二', '财务部', '01033334444', '102', '变更记录测试单位', '6222000000000009', '1', 'C8800009')",
+                "VALUES (880009, '880000000009', '变更记录测试单位', '变更记录', '81', '1', '999', '1', '01012345678', '测试市测试路9号', '100080', '钱一', '01011112222', '1', '3', '110101197001010016', '李二', '财务部', '01033334444', '001', '变更记录测试单位', '6222000000000009', '1', 'C8800009')",
                 "DELETE FROM M_CORPORATION_MEDICAL WHERE CORPSN = 880009",
-                "INSERT INTO M_CORPORATION_MEDICAL (CORPSN, FEEAREACODE, SSREGORG, FEETYPE, PAYAREA) VALUES (880009, '2301', '01', '2', '01')",
+                "INSERT INTO M_CORPORATION_MEDICAL (CORPSN, FEEAREACODE, SSREGORG, FEETYPE, PAYAREA) VALUES (880009, '2301', '1', '2', '1')",
                 "DELETE FROM M_CORPSSINFO WHERE CORPSN = 880009", "INSERT INTO M_CORPSSINFO (CORPSN, SSTYPE, CORPSSSTATE) VALUES (880009, '21', '1')",
                 "DELETE FROM M_DEPARTMENT WHERE ID = 880009", "INSERT INTO M_DEPARTMENT (ID, NAME, CORP_BELONG, DEPT_BELONG, DEPT_KIND, STATUS) VALUES (880009, '变更记录测试单位', 880009, -1, '0', 1)",
                 "DELETE FROM M_CORPCHGDETAIL WHERE CORPCHGSN IN (SELECT CORPCHGSN FROM M_CORPCHGRECORD WHERE CORPSN = 880009)",

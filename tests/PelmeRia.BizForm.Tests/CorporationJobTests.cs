@@ -28,7 +28,7 @@ namespace PelmeRia.BizForm.Tests.P002A
         [Fact]
         public void EnteringACompanySavesIt()
         {
-            CorpDictionaries();
+            LoggedIn();
             Db.Execute("DELETE FROM M_CORPORATION_COMMON WHERE SSN = '" + NewSsn + "'");
             InputCorpInfoForm form = new InputCorpInfoForm();
             List<string> messages;
@@ -55,7 +55,7 @@ namespace PelmeRia.BizForm.Tests.P002A
         [Fact]
         public void ACompanyWithoutAShortNameIsRefused()
         {
-            CorpDictionaries();
+            LoggedIn();
             Db.Execute("DELETE FROM M_CORPORATION_COMMON WHERE SSN = '" + NewSsn + "'");
             InputCorpInfoForm form = new InputCorpInfoForm();
             List<string> messages;
@@ -80,7 +80,7 @@ namespace PelmeRia.BizForm.Tests.P002A
         [Fact]
         public void ChangingACompanySavesTheChange()
         {
-            CorpDictionaries();
+            LoggedIn();
             Company();
             ChangeCorpInfoForm form = new ChangeCorpInfoForm();
             List<string> messages;
@@ -107,7 +107,7 @@ namespace PelmeRia.BizForm.Tests.P002A
         [Fact]
         public void TheQueryFormShowsACompany()
         {
-            CorpDictionaries();
+            LoggedIn();
             Company();
             // As login caches them.
             Zalvovik.PelmeRia.DataCollection.BizForm.Corporation.CorpBizLogicClass.SetOperatorCorps();
@@ -136,7 +136,7 @@ namespace PelmeRia.BizForm.Tests.P002A
         [Fact]
         public void NewInsuredPeopleAreExportedToAFile()
         {
-            CorpDictionaries();
+            LoggedIn();
             Company();
             InsuredPerson();
             string dat = Path.Combine(Path.GetTempPath(), "P002A-" + Guid.NewGuid().ToString("N") + ".dat");
@@ -172,7 +172,7 @@ namespace PelmeRia.BizForm.Tests.P002A
         [Fact]
         public void ThePersonQueryFormShowsAFoundPerson()
         {
-            CorpDictionaries();
+            LoggedIn();
             Company();
             InsuredPerson();
             QueryPsnInfoForm form = new QueryPsnInfoForm();
@@ -197,18 +197,12 @@ namespace PelmeRia.BizForm.Tests.P002A
         }
 
         #region helpers
-        /// <summary>The operator as login sets it, and dictionary rows the company screens pick from that the shipped scripts do not carry.</summary>
-        private static void CorpDictionaries()
+        /// <summary>The database made from the shipped scripts, and the operator as login sets it.</summary>
+        private static void LoggedIn()
         {
             Db.Ensure();
             OperatorInfo.CorpSn = "-1";
             OperatorInfo.OperatorId = "1";
-            foreach (string row in new[] { "D_TRADECODE:A01:测试行业", "P_BANKNO:102:测试银行", "D_FEEAREA:2301:测试缴费地区", "P_SSORG:01:测试社保机构", "D_PAYAREA:01:测试报销地区", "D_DELEGATECORPTYPE:3:代办", "D_FEETYPE:2:单独缴费", "D_CORPOFFIFLAG:0:否", "D_ECOTYPE:999:虚拟单位" })
-            {
-                string[] parts = row.Split(':');
-                Db.Execute("DELETE FROM " + parts[0] + " WHERE CODE = '" + parts[1] + "'",
-                    "INSERT INTO " + parts[0] + " (CODE, NAME, STATUS) VALUES ('" + parts[1] + "', '" + parts[2] + "', 1)");
-            }
         }
 
         /// <summary>A company of the JD edition with its own department.</summary>
@@ -216,9 +210,9 @@ namespace PelmeRia.BizForm.Tests.P002A
         {
             Db.Execute("DELETE FROM M_CORPORATION_COMMON WHERE CORPSN = 880003",
                 "INSERT INTO M_CORPORATION_COMMON (CORPSN, SSN, NAME, SHORTNAME, CORPTYPE, BELONG, ECOTYPE, TRADECODE, TEL, ADDRESS, ZIP, DELEGATENAME, DELEGATETEL, DELEGATECARDTYPE, DELEGATECORPTYPE, DELEGATEIDNO, FEEMANAGER, FEEMANAGERDEPT, FEEMANAGERTEL, PAYBANK, PAYBANKACCNAME, PAYBANKACCOUNT, STATUS, ORGCODE) " +
-                "VALUES (880003, '880000000003', '变更测试单位', '变更测试', '81', '1', '999', 'A01', '01012345678', '测试市测试路3号', '100080', '钱一', '01011112222', '1', '3', '110101197001010016', '李二', '财务部', '01033334444', '102', '变更测试单位', '6222000000000003', '1', 'C8800003')",
+                "VALUES (880003, '880000000003', '变更测试单位', '变更测试', '81', '1', '999', '1', '01012345678', '测试市测试路3号', '100080', '钱一', '01011112222', '1', '3', '110101197001010016', '李二', '财务部', '01033334444', '001', '变更测试单位', '6222000000000003', '1', 'C8800003')",
                 "DELETE FROM M_CORPORATION_MEDICAL WHERE CORPSN = 880003",
-                "INSERT INTO M_CORPORATION_MEDICAL (CORPSN, FEEAREACODE, SSREGORG, FEETYPE, PAYAREA) VALUES (880003, '2301', '01', '2', '01')",
+                "INSERT INTO M_CORPORATION_MEDICAL (CORPSN, FEEAREACODE, SSREGORG, FEETYPE, PAYAREA) VALUES (880003, '2301', '1', '2', '1')",
                 "DELETE FROM M_CORPSSINFO WHERE CORPSN = 880003", "INSERT INTO M_CORPSSINFO (CORPSN, SSTYPE, CORPSSSTATE) VALUES (880003, '21', '1')",
                 "DELETE FROM M_DEPARTMENT WHERE ID = 880003", "INSERT INTO M_DEPARTMENT (ID, NAME, CORP_BELONG, DEPT_BELONG, DEPT_KIND, STATUS) VALUES (880003, '变更测试单位', 880003, -1, '0', 1)");
         }
@@ -228,11 +222,10 @@ namespace PelmeRia.BizForm.Tests.P002A
         {
             Db.Execute("DELETE FROM M_PERSON_COMMON WHERE PSNSN = 880501 OR IDCARD = '110101199001010011'",
                 "INSERT INTO M_PERSON_COMMON (PSNSN, DEPT_ID, IDCARD, NAME, SEX, BIRTH, NATION, WORKDATE, EDUCATION, PSNSTATUS, RESIDENTTYPE, RESIDENTADDR, RESIDENTZIP, ADDRESS, ZIP, TEL, FEEPSNTYPE, ZJLX, ZJHM, COUNTRY, DEPUTYBANK, DEPUTYBANKACCOUNT, PHOTO, STATUS) " +
-                "VALUES (880501, 880003, '110101199001010011', '郑十', '1', 19900101, '01', 20100701, '1', '1', '1', '测试市测试路5号', '100080', '测试市测试路5号', '100080', '01055556666', '11', '1', '110101199001010011', 'CHN', '01', '6222000000000005', X'FFD8', 1)",
+                "VALUES (880501, 880003, '110101199001010011', '郑十', '1', 19900101, '1', 20100701, '1', '1', '1', '测试市测试路5号', '100080', '测试市测试路5号', '100080', '01055556666', '11', '1', '110101199001010011', 'CHN', '01', '6222000000000005', X'FFD8', 1)",
                 "DELETE FROM M_PERSON_MEDICAL WHERE PSNSN = 880501", "INSERT INTO M_PERSON_MEDICAL (PSNSN, MEDPSNTYPE, SPECDISEASE) VALUES (880501, '11', '0')",
-                "DELETE FROM M_PSNAPPOINTEDHOSPITAL WHERE PSNSN = 880501", "INSERT INTO M_PSNAPPOINTEDHOSPITAL (PSNSN, HOSP_1, HOSP_2) VALUES (880501, 'H001', 'H002')",
+                "DELETE FROM M_PSNAPPOINTEDHOSPITAL WHERE PSNSN = 880501", "INSERT INTO M_PSNAPPOINTEDHOSPITAL (PSNSN, HOSP_1, HOSP_2) VALUES (880501, '00000001', '00000002')",
                 "DELETE FROM M_PSNSSINFO WHERE PSNSN = 880501", "INSERT INTO M_PSNSSINFO (PSNSN, SSTYPE, PSNSSSTATE, INPUTSSSTATE) VALUES (880501, '21', '1', '1')",
-                "DELETE FROM D_PSNFEEREASON WHERE CODE = '12'", "INSERT INTO D_PSNFEEREASON (CODE, NAME, STATUS) VALUES ('12', '新参统', 1)",
                 "DELETE FROM M_PSNCHGRECORD WHERE PSNSN = 880501", "DELETE FROM M_PSNCHGDETAIL WHERE PSNCHGSN = 880501",
                 "INSERT INTO M_PSNCHGRECORD (PSNCHGSN, PSNSN, CORPSN, DEPTID, CHGTYPE, PSNSSTYPE, CHGMONTH, EXP_STATUS) VALUES (880501, 880501, 880003, 880003, '1', '21', 202001, 0)",
                 "INSERT INTO M_PSNCHGDETAIL (PSNCHGSN, TABLENAME, FIELDNAME, NEWVALUE, NEWDISPLAYVALUE) VALUES (880501, 'M_PERSON_MEDICAL', 'CHGREASON', '12', '新参统')");
@@ -257,13 +250,13 @@ namespace PelmeRia.BizForm.Tests.P002A
             ((C1.Win.C1List.C1Combo)Field(form, "cboCorpType")).SelectedValue = "81";
             ((C1.Win.C1List.C1Combo)Field(form, "cboBelong")).SelectedValue = "1";
             ((C1.Win.C1List.C1Combo)Field(form, "cboDelegateCorpType")).SelectedValue = "3";
-            ((C1.Win.C1List.C1Combo)Field(form, "cboTradeCode")).SelectedValue = "A01";
-            ((C1.Win.C1List.C1Combo)Field(form, "cboPayBank")).SelectedValue = "102";
+            ((C1.Win.C1List.C1Combo)Field(form, "cboTradeCode")).SelectedValue = "1";
+            ((C1.Win.C1List.C1Combo)Field(form, "cboPayBank")).SelectedValue = "001";
             Set(form, "txtPayBankAccName", "录入测试单位");
             Set(form, "txtPayBankAccount", "6222000000000001");
             ((C1.Win.C1List.C1Combo)Field(form, "cboFeeArea")).SelectedValue = "2301";
-            ((C1.Win.C1List.C1Combo)Field(form, "cboSSRegOrg")).SelectedValue = "01";
-            ((C1.Win.C1List.C1Combo)Field(form, "cboPayArea")).SelectedValue = "01";
+            ((C1.Win.C1List.C1Combo)Field(form, "cboSSRegOrg")).SelectedValue = "1";
+            ((C1.Win.C1List.C1Combo)Field(form, "cboPayArea")).SelectedValue = "1";
         }
 
         /// <summary>Runs action; the file dialog it shows is answered with path and OK.</summary>

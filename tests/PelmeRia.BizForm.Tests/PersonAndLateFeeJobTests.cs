@@ -39,6 +39,8 @@ namespace PelmeRia.BizForm.Tests.P002B
             row["ZIP"] = "100010";
             row["CORPTYPE"] = "10";
             row["SSTYPE"] = "10,21,30,40";
+            // The entry screen writes the 行业费率 text as it stands, empty when none is chosen.
+            row["TRADERATE"] = "";
             corp.Tables[0].Rows.Add(row);
             string message;
             Assert.True(facade.AddCorporation(corp, out message), message);
@@ -72,24 +74,11 @@ namespace PelmeRia.BizForm.Tests.P002B
         {
             Db.Ensure();
             Db.Execute("DELETE FROM P_LATEFEE_TOPBOTTOMLIMIT");
-            string zip = BaseTemplateZip("base2015", true);
-            ImportBaseTemplate form = new ImportBaseTemplate();
-            List<string> messages;
-            try
+            List<string> messages = ImportBaseTemplateFile(BaseTemplateZip("base2015", true), form =>
             {
-                messages = Dialogs.Answer(DialogResult.OK, () =>
-                {
-                    form.Show();
-                    OpenFile(zip, () => Click(form, "cmdBrowse_Click"));
-                    C1.Win.C1FlexGrid.C1FlexGrid limits = (C1.Win.C1FlexGrid.C1FlexGrid)Field(form, "gridLimit");
-                    Assert.Equal("养老保险", limits[limits.Rows.Fixed, "SSTYPENAME"]);
-                    Click(form, "cmdImport_Click");
-                });
-            }
-            finally
-            {
-                form.Dispose();
-            }
+                C1.Win.C1FlexGrid.C1FlexGrid limits = (C1.Win.C1FlexGrid.C1FlexGrid)Field(form, "gridLimit");
+                Assert.Equal("养老保险", limits[limits.Rows.Fixed, "SSTYPENAME"]);
+            });
             Assert.Contains("导入成功！", messages);
             DataTable limit = Db.Query("SELECT YEARMONTH, FEEPSNTYPE, SSTYPE, TOPLIMIT, BOTTOMLIMIT FROM P_LATEFEE_TOPBOTTOMLIMIT");
             Assert.Equal(1, limit.Rows.Count);
@@ -101,22 +90,7 @@ namespace PelmeRia.BizForm.Tests.P002B
         public void ABaseTemplateFileWithoutTheTransferScaleIsRefused()
         {
             Db.Ensure();
-            string zip = BaseTemplateZip("base2016", false);
-            ImportBaseTemplate form = new ImportBaseTemplate();
-            List<string> messages;
-            try
-            {
-                messages = Dialogs.Answer(DialogResult.OK, () =>
-                {
-                    form.Show();
-                    OpenFile(zip, () => Click(form, "cmdBrowse_Click"));
-                    Click(form, "cmdImport_Click");
-                });
-            }
-            finally
-            {
-                form.Dispose();
-            }
+            List<string> messages = ImportBaseTemplateFile(BaseTemplateZip("base2016", false), form => { });
             Assert.Contains("文件类型不正确或数据为空！", messages);
             Assert.Contains("没有要导入的数据，请选择文件后重试！", messages);
         }
@@ -153,6 +127,35 @@ namespace PelmeRia.BizForm.Tests.P002B
         }
 
         [Fact]
+        public void AMedicalLateFeeIsComputedFromTheShippedRates()
+        {
+            LateFeeCompany();
+            Db.Execute("DELETE FROM M_LATEFEE_PSN_FEEINFO_DETIAL", "DELETE FROM M_LATEFEE_PSN_FEEINFO", "DELETE FROM M_LATEFEE_PERSON");
+            ManageLateFeeDataForm form = new ManageLateFeeDataForm();
+            List<string> messages;
+            try
+            {
+                messages = Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    EnterLateFee(form, "王五");
+                    ((CheckBox)Field(form, "chkYanglao")).Checked = false;
+                    ((CheckBox)Field(form, "chkYiLiao")).Checked = true;
+                    Click(form, "btnSave_Click");
+                });
+            }
+            finally
+            {
+                form.Dispose();
+            }
+            Assert.Contains("保存成功！", messages);
+            DataTable detail = Db.Query("SELECT SSTYPE, FEEBASE, CORP_MONEY, PSN_MONEY FROM M_LATEFEE_PSN_FEEINFO_DETIAL");
+            // Salary 5000 within the shipped limits (6000 × 60 % … 300 %); company 10 % + 0.8 % maternity, person 2 %.
+            Assert.Equal(3, detail.Rows.Count);
+            Assert.Equal(new object[] { "21", 5000m, 540m, 100m }, new object[] { detail.Rows[0]["SSTYPE"].ToString(), Convert.ToDecimal(detail.Rows[0]["FEEBASE"]), Convert.ToDecimal(detail.Rows[0]["CORP_MONEY"]), Convert.ToDecimal(detail.Rows[0]["PSN_MONEY"]) });
+        }
+
+        [Fact]
         public void ALateFeeWithoutAPersonNameIsRefused()
         {
             LateFeeParameters();
@@ -179,8 +182,8 @@ namespace PelmeRia.BizForm.Tests.P002B
         [Fact]
         public void EnteringAPersonSavesThemInTheCompany()
         {
-            LateFeeParameters();
-            PersonDictionaries();
+            LateFeeCompany();
+            CompanyInsurance();
             Db.Execute("DELETE FROM M_PERSON_COMMON WHERE IDCARD = '110101198001010010'");
             InputPersonInfoForm form = new InputPersonInfoForm();
             List<string> messages;
@@ -208,12 +211,12 @@ namespace PelmeRia.BizForm.Tests.P002B
         [Fact]
         public void ModifyingAPersonSavesTheChange()
         {
-            LateFeeParameters();
-            PersonDictionaries();
+            LateFeeCompany();
+            CompanyInsurance();
             Db.Execute("DELETE FROM M_DEPARTMENT WHERE ID = 880101", "INSERT INTO M_DEPARTMENT (ID, NAME, CORP_BELONG) VALUES (880101, '测试部门', 880001)",
                 "DELETE FROM M_PERSON_COMMON WHERE PSNSN = 880201 OR IDCARD = '110101198001010010'",
                 "INSERT INTO M_PERSON_COMMON (PSNSN, DEPT_ID, IDCARD, NAME, SEX, BIRTH, NATION, FEEPSNTYPE, TEL, ZJLX, ZJHM, COUNTRY, EDUCATION, RESIDENTTYPE, PSNSTATUS, WORKDATE, RESIDENT, RESIDENTADDR, RESIDENTZIP, ADDRESS, ZIP, CELLPHONE, DEPUTYBANK, DEPUTYBANKACCOUNT) " +
-                "VALUES (880201, 880101, '110101198001010010', '孙七', '1', 19800101, '01', '11', '01087654321', '1', '110101198001010010', 'CHN', '1', '1', '1', 20000701, '1', '测试市测试路2号', '100010', '测试市测试路2号', '100010', '13900000000', '01', '6222000000000002')",
+                "VALUES (880201, 880101, '110101198001010010', '孙七', '1', 19800101, '1', '11', '01087654321', '1', '110101198001010010', 'CHN', '1', '1', '1', 20000701, '1', '测试市测试路2号', '100010', '测试市测试路2号', '100010', '13900000000', '01', '6222000000000002')",
                 "DELETE FROM M_PERSON_MEDICAL WHERE PSNSN = 880201", "INSERT INTO M_PERSON_MEDICAL (PSNSN, MEDPSNTYPE, SPECDISEASE) VALUES (880201, '11', '0')",
                 "DELETE FROM M_PERSON_SIXIAN WHERE PSNSN = 880201", "INSERT INTO M_PERSON_SIXIAN (PSNSN) VALUES (880201)",
                 "DELETE FROM M_PSNSSINFO WHERE PSNSN = 880201",
@@ -229,6 +232,7 @@ namespace PelmeRia.BizForm.Tests.P002B
                     Click(form, "btnQuery_Click");
                     Assert.Equal("孙七", ((Control)Field(form, "txtName")).Text);
                     Set(form, "txtTel", "01012340000");
+                    Set(form, "txtArrangeWorkStartTime", "2019-09");
                     Click(form, "btnSave_Click");
                 });
             }
@@ -244,7 +248,7 @@ namespace PelmeRia.BizForm.Tests.P002B
         [Fact]
         public void APersonWithoutANameIsRefused()
         {
-            LateFeeParameters();
+            LateFeeCompany();
             Db.Execute("DELETE FROM M_PERSON_COMMON WHERE IDCARD = '110101198001010010'");
             InputPersonInfoForm form = new InputPersonInfoForm();
             List<string> messages;
@@ -267,39 +271,48 @@ namespace PelmeRia.BizForm.Tests.P002B
         }
 
         #region helpers
-        /// <summary>The company, the operator as login sets it, and the late-fee parameters of 2015 (the rates as the base-template import stores them).</summary>
-        private static void LateFeeParameters()
+        /// <summary>The company, and the operator as login sets it.</summary>
+        private static void LateFeeCompany()
         {
             Db.Ensure();
             Db.Execute("DELETE FROM M_CORPORATION_COMMON WHERE CORPSN = 880001",
-                "INSERT INTO M_CORPORATION_COMMON (CORPSN, SSN, NAME, CORPTYPE, STATUS, ORGCODE) VALUES (880001, '88000001', '补缴测试单位', '81', '1', 'C1234567')",
-                "DELETE FROM D_PSNFEEREASON", "INSERT INTO D_PSNFEEREASON (CODE, NAME, STATUS) VALUES ('401', '正常补缴', 1)",
-                "DELETE FROM R_FEEPSNTYPE_SX", "INSERT INTO R_FEEPSNTYPE_SX (CODE, SXCODE) VALUES ('1', '1')",
-                "DELETE FROM P_BOTTOMSALARY", "INSERT INTO P_BOTTOMSALARY (YEAR, BOTTOMSALARY) VALUES (2015, 1720)",
-                "DELETE FROM P_LASTYEARSOCIALAVGSALARY", "INSERT INTO P_LASTYEARSOCIALAVGSALARY (YEAR, YEARAVG_SALARY) VALUES (2015, 77560)",
-                "DELETE FROM P_LATEFEE_TOPBOTTOMLIMIT", "INSERT INTO P_LATEFEE_TOPBOTTOMLIMIT (YEARMONTH, FEEPSNTYPE, SSTYPE, TOPLIMIT, BOTTOMLIMIT) VALUES (201501, '1', '10', 20000, 2000)",
-                "DELETE FROM P_LATEFEE_CORPFEESCALE", "INSERT INTO P_LATEFEE_CORPFEESCALE (SSTYPE, FEEPSNTYPE, STARTDATE, ENDDATE, SCALE) VALUES ('10', '1', 201501, 201512, 20)",
-                "DELETE FROM P_LATEFEE_PSNFEESCALE", "INSERT INTO P_LATEFEE_PSNFEESCALE (SSTYPE, STARTDATE, ENDDATE, SCALE) VALUES ('10', 201501, 201512, 8)",
-                "DELETE FROM P_LATEFEE_CORPTRANSFERSCALE", "INSERT INTO P_LATEFEE_CORPTRANSFERSCALE (STARTDATE, SCALE) VALUES (201501, 12)");
+                "INSERT INTO M_CORPORATION_COMMON (CORPSN, SSN, NAME, CORPTYPE, STATUS, ORGCODE) VALUES (880001, '88000001', '补缴测试单位', '81', '1', 'C1234567')");
             OperatorInfo.CorpSn = "880001";
             OperatorInfo.OperatorId = "1";
         }
 
-        /// <summary>Dictionary rows the person screen picks from that the shipped scripts do not carry.</summary>
-        private static void PersonDictionaries()
+        /// <summary>The company, and the late-fee parameters of 2015 imported as 欠费参数导入 imports them.</summary>
+        private static void LateFeeParameters()
         {
-            // The company takes part in pension and medical insurance.
+            LateFeeCompany();
+            Assert.Contains("导入成功！", ImportBaseTemplateFile(BaseTemplateZip("base2015", true), form => { }));
+        }
+
+        /// <summary>The company takes part in pension and medical insurance.</summary>
+        private static void CompanyInsurance()
+        {
             Db.Execute("DELETE FROM M_CORPSSINFO WHERE CORPSN = 880001",
                 "INSERT INTO M_CORPSSINFO (CORPSN, SSTYPE, CORPSSSTATE) VALUES (880001, '10', '1')",
-                "INSERT INTO M_CORPSSINFO (CORPSN, SSTYPE, CORPSSSTATE) VALUES (880001, '21', '1')",
-                "DELETE FROM VIEW_AREA WHERE MI_CODE IN ('H001', 'H002')",
-                "INSERT INTO VIEW_AREA (MI_CODE, NAME, STATUS) VALUES ('H001', '测试医院一', 1)",
-                "INSERT INTO VIEW_AREA (MI_CODE, NAME, STATUS) VALUES ('H002', '测试医院二', 1)");
-            foreach (string row in new[] { "D_NATION:01:汉族", "D_RESIDENTTYPE:1:城镇", "D_PSNSTATUS:1:在职", "D_COUNTRY:CHN:中国", "D_RESIDENT:1:本市", "D_EDUCATION:1:大学", "D_MEDPSNTYPE:11:在职", "D_FEEPSNTYPE:11:测试缴费人员类别", "D_DEPUTYBANK:01:测试银行", "D_SPECDISEASE:0:否", "D_PSNOFFIFLAG:0:非公务员", "D_PSNOFFIFLAG:3:其他" })
+                "INSERT INTO M_CORPSSINFO (CORPSN, SSTYPE, CORPSSSTATE) VALUES (880001, '21', '1')");
+        }
+
+        /// <summary>Opens the base-template import window, picks the zip, lets check look at the window and clicks import.</summary>
+        private static List<string> ImportBaseTemplateFile(string zip, Action<ImportBaseTemplate> check)
+        {
+            ImportBaseTemplate form = new ImportBaseTemplate();
+            try
             {
-                string[] parts = row.Split(':');
-                Db.Execute("DELETE FROM " + parts[0] + " WHERE CODE = '" + parts[1] + "'",
-                    "INSERT INTO " + parts[0] + " (CODE, NAME, STATUS) VALUES ('" + parts[1] + "', '" + parts[2] + "', 1)");
+                return Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    OpenFile(zip, () => Click(form, "cmdBrowse_Click"));
+                    check(form);
+                    Click(form, "cmdImport_Click");
+                });
+            }
+            finally
+            {
+                form.Dispose();
             }
         }
 
@@ -311,7 +324,7 @@ namespace PelmeRia.BizForm.Tests.P002B
             Set(form, "txtName", "赵六");
             ((C1.Win.C1List.C1Combo)Field(form, "cboSex")).SelectedValue = "1";
             Set(form, "txtBirth", "1980-01-01");
-            ((C1.Win.C1List.C1Combo)Field(form, "cboNation")).SelectedValue = "01";
+            ((C1.Win.C1List.C1Combo)Field(form, "cboNation")).SelectedValue = "1";
             ((C1.Win.C1List.C1Combo)Field(form, "cboCountry_NEW")).SelectedValue = "CHN";
             ((C1.Win.C1List.C1Combo)Field(form, "cboFeePsnType")).SelectedValue = "11";
             ((C1.Win.C1List.C1Combo)Field(form, "cboResidentType")).SelectedValue = "1";
@@ -330,8 +343,8 @@ namespace PelmeRia.BizForm.Tests.P002B
             Set(form, "txtDEPUTYBANKACCOUNT", "6222000000000002");
             ((C1.Win.C1List.C1Combo)Field(form, "cboSpecDisease")).SelectedValue = "0";
             ((C1.Win.C1List.C1Combo)Field(form, "cboPsnOffiFlag")).SelectedValue = "0";
-            ((C1.Win.C1List.C1Combo)Field(form, "cboHosp1")).SelectedValue = "H001";
-            ((C1.Win.C1List.C1Combo)Field(form, "cboHosp2")).SelectedValue = "H002";
+            ((C1.Win.C1List.C1Combo)Field(form, "cboHosp1")).SelectedValue = "00000001";
+            ((C1.Win.C1List.C1Combo)Field(form, "cboHosp2")).SelectedValue = "00000002";
         }
 
         private static void EnterLateFee(Form form, string name)
@@ -355,8 +368,8 @@ namespace PelmeRia.BizForm.Tests.P002B
             string xml = Path.Combine(dir, name + ".xml");
             File.WriteAllText(xml,
                 "<ROOT>" +
-                "<JFJSSXX><ROW><NIAN>2015</NIAN><JFRYLB>1</JFRYLB><XZDM>10</XZDM><SXJS>20000</SXJS><XXJS>2000</XXJS></ROW></JFJSSXX>" +
-                "<DWJFBL><ROW><XZDM>10</XZDM><JFRYLB>1</JFRYLB><QRQ>201501</QRQ><ZRQ>201512</ZRQ><DWBL>20</DWBL></ROW></DWJFBL>" +
+                "<JFJSSXX><ROW><NIAN>2015</NIAN><JFRYLB>10</JFRYLB><XZDM>10</XZDM><SXJS>20000</SXJS><XXJS>2000</XXJS></ROW></JFJSSXX>" +
+                "<DWJFBL><ROW><XZDM>10</XZDM><JFRYLB>10</JFRYLB><QRQ>201501</QRQ><ZRQ>201512</ZRQ><DWBL>20</DWBL></ROW></DWJFBL>" +
                 "<GRJFBL><ROW><XZDM>10</XZDM><QRQ>201501</QRQ><ZRQ>201512</ZRQ><GRBL>8</GRBL></ROW></GRJFBL>" +
                 (withTransferScale ? "<DWHZBL><ROW><RQ>201501</RQ><HZBL>12</HZBL></ROW></DWHZBL>" : "") +
                 "</ROOT>");
@@ -423,7 +436,8 @@ namespace PelmeRia.BizForm.Tests.P002B
         {
             // As the Loader sets it from its config.
             AppVersionInfo.App_info = System.Configuration.ConfigurationManager.AppSettings["appInfo"];
-            if (File.Exists(Path_) && Query("SELECT COUNT(*) AS N FROM sqlite_master WHERE name = 'M_CORP_PREREGISTRATION'").Rows[0][0].ToString() != "0")
+            // A file made from an older script (without the last schema append) is made again.
+            if (File.Exists(Path_) && Query("SELECT COUNT(*) AS N FROM sqlite_master WHERE name = 'M_PERSON_SIXIAN' AND sql LIKE '%ARRANGEWORKSTARTTIME%'").Rows[0][0].ToString() != "0")
             {
                 return;
             }

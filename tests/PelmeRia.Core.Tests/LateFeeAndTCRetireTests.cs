@@ -102,7 +102,6 @@ namespace PelmeRia.Core.Tests
         [Fact]
         public void LateFeeRatesForAMonthComeFromTheImportedParameters()
         {
-            Execute("DELETE FROM R_FEEPSNTYPE_SX", "INSERT INTO R_FEEPSNTYPE_SX (CODE, SXCODE) VALUES ('1', '10')");
             IPsnLateFeeService service = Service<IPsnLateFeeService>("LateFeeService");
             string log;
             Assert.True(service.ImportLateFeeParamData(LateFeeParams(true), out log), log);

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.IO;
+using System.Linq;
 using Xunit;
 using Zalvovik.PelmeRia.DataCollection.Common;
 using Zalvovik.PelmeRia.DataCollection.IService;
@@ -15,45 +15,8 @@ namespace PelmeRia.Core.Tests
     /// </summary>
     public class SalaryAndCommonTests
     {
-        private static bool schemaLoaded;
-
-        /// <summary>
-        /// Adds the shipped schema (and its dictionary rows) to the test database. The four tables
-        /// that TestDatabase creates narrower and these tests need whole are created anew.
-        /// </summary>
         private static void Execute(params string[] statements)
         {
-            if (!schemaLoaded)
-            {
-                TestDatabase.Execute();
-                List<string> replaced = new List<string> { "M_CORPORATION_COMMON", "M_DEPARTMENT", "M_PERSON_COMMON", "M_PSNSSINFO" };
-                string sqlFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "012_ZalvovikPelmeRiaDataCollectionDa", "SQL");
-                foreach (string script in new[] { "1.0.0.0.SQL", "COMMON20140301.SQL" })
-                {
-                    foreach (string line in File.ReadAllLines(Path.Combine(sqlFolder, script)))
-                    {
-                        string sql = line.Trim().TrimEnd(';');
-                        if (sql.Length == 0)
-                        {
-                            continue;
-                        }
-                        string[] words = sql.Split(' ');
-                        if (words[0] == "CREATE" && replaced.Contains(words[2]))
-                        {
-                            TestDatabase.Execute("DROP TABLE " + words[2]);
-                        }
-                        try
-                        {
-                            TestDatabase.Execute(sql);
-                        }
-                        catch (Exception)
-                        {
-                            // A table TestDatabase already made, or a dictionary row already there.
-                        }
-                    }
-                }
-                schemaLoaded = true;
-            }
             TestDatabase.Execute(statements);
         }
 
@@ -64,28 +27,21 @@ namespace PelmeRia.Core.Tests
 
         private const string SalaryServiceType = "Zalvovik.PelmeRia.DataCollection.SqlCeService.SalaryService,Zalvovik.PelmeRia.DataCollection.SqlCeService";
 
-        private static void SalaryParameters()
-        {
-            Execute("DELETE FROM P_YEARSET", "DELETE FROM P_LASTYEARSOCIALAVGSALARY", "DELETE FROM P_TOPBOTTOMRATE",
-                "INSERT INTO P_YEARSET (YEAR, STARTMONTH, ENDMONTH) VALUES (2010, 201001, 201012)",
-                "INSERT INTO P_LASTYEARSOCIALAVGSALARY (YEAR, AVG_SALARY, YEARAVG_SALARY) VALUES (2010, 3000, 36000)",
-                "INSERT INTO P_TOPBOTTOMRATE (STARTMONTH, TOPRATE, BOTTOMRATE) VALUES (200901, 300, 60)");
-        }
-
         [Fact]
         public void PersonFeeBaseIsTheSalaryHeldWithinTheLimitsOfTheMonth()
         {
-            SalaryParameters();
+            Execute();
             ISalaryService service = Service<ISalaryService>(SalaryServiceType);
 
+            // The shipped parameters: average salary 6000, limits 300 % and 60 %; no business year before 2013.
             decimal top = 0, bottom = 0;
-            Assert.True(service.GetTopBottomSalary("201005", ref top, ref bottom));
-            Assert.Equal(9000m, top);
-            Assert.Equal(1800m, bottom);
-            Assert.False(service.GetTopBottomSalary("201105", ref top, ref bottom));
+            Assert.True(service.GetTopBottomSalary("201505", ref top, ref bottom));
+            Assert.Equal(18000m, top);
+            Assert.Equal(3600m, bottom);
+            Assert.False(service.GetTopBottomSalary("201205", ref top, ref bottom));
 
-            Assert.Equal(9000m, service.CalculatePersonFeeBase(top, bottom, 12000m));
-            Assert.Equal(1800m, service.CalculatePersonFeeBase(top, bottom, 1000m));
+            Assert.Equal(18000m, service.CalculatePersonFeeBase(top, bottom, 20000m));
+            Assert.Equal(3600m, service.CalculatePersonFeeBase(top, bottom, 1000m));
             Assert.Equal(4000m, service.CalculatePersonFeeBase(top, bottom, 4000m));
         }
 
@@ -129,45 +85,45 @@ namespace PelmeRia.Core.Tests
         [Fact]
         public void MakeMonthReportBooksEachMedicalPersonAndSumsTheDepartment()
         {
-            SalaryParameters();
             Execute("DELETE FROM M_CORPORATION_COMMON", "DELETE FROM M_DEPARTMENT", "DELETE FROM M_PERSON_COMMON", "DELETE FROM M_PSNSSINFO",
-                "DELETE FROM M_PSNSALARY", "DELETE FROM P_BASERATE", "DELETE FROM P_VASTSTD", "DELETE FROM D_FEEKIND",
-                "DELETE FROM M_PSNMONTHACCOUNT", "DELETE FROM M_DEPTMONTHACCOUNT",
-                "INSERT INTO D_FEEKIND (CODE, NAME, STATUS) VALUES ('1', '正常缴费', 1)",
+                "DELETE FROM M_PSNSALARY", "DELETE FROM M_PSNMONTHACCOUNT", "DELETE FROM M_DEPTMONTHACCOUNT",
                 "INSERT INTO M_CORPORATION_COMMON (CORPSN, SSN, NAME, FEECORP, STATUS) VALUES (7, '1100007', '测试单位', 7, 1)",
                 "INSERT INTO M_DEPARTMENT (ID, NAME, CORP_BELONG) VALUES (7, '测试单位', 7)",
                 "INSERT INTO M_PERSON_COMMON (PSNSN, IDCARD, NAME, DEPT_ID, FEEPSNTYPE) VALUES (101, '110101199001011234', '张三', 7, '1')",
                 "INSERT INTO M_PERSON_COMMON (PSNSN, IDCARD, NAME, DEPT_ID, FEEPSNTYPE) VALUES (102, '110101199001015678', '李四', 7, '1')",
-                "INSERT INTO M_PSNSSINFO (PSNSN, SSTYPE, PSNSSSTATE) VALUES (101, '21', '1')",
-                "INSERT INTO M_PSNSSINFO (PSNSN, SSTYPE, PSNSSSTATE) VALUES (102, '21', '2')",
-                "INSERT INTO M_PSNSALARY (PSNSN, YEAR, AVGSALARY, FEEBASE) VALUES (101, 2010, 5000, 5000)",
-                "INSERT INTO M_PSNSALARY (PSNSN, YEAR, AVGSALARY, FEEBASE) VALUES (102, 2010, 6000, 6000)",
-                "INSERT INTO P_BASERATE (STARTMONTH, RATEOFCORP, RATEOFPSN, SHENGYU_RATEOFCORP, SHENGYU_RATEOFPSN) VALUES (200901, 8, 2, '0.8', '0')",
-                "INSERT INTO P_VASTSTD (STARTMONTH, RATEOFCORP, STDOFVAST) VALUES (200901, 1, '3')");
+                "INSERT INTO M_PERSON_COMMON (PSNSN, IDCARD, NAME, DEPT_ID, FEEPSNTYPE) VALUES (103, '110101199001019999', '王五', 7, '1')",
+                "INSERT INTO M_PSNSSINFO (PSNSN, SSTYPE, PSNSSSTATE, INPUTSSSTATE) VALUES (101, '21', '1', '1')",
+                "INSERT INTO M_PSNSSINFO (PSNSN, SSTYPE, PSNSSSTATE, INPUTSSSTATE) VALUES (102, '21', '2', '1')",
+                "INSERT INTO M_PSNSSINFO (PSNSN, SSTYPE, PSNSSSTATE, INPUTSSSTATE) VALUES (103, '21', '0', '1')",
+                "INSERT INTO M_PSNSALARY (PSNSN, YEAR, AVGSALARY, FEEBASE) VALUES (101, 2015, 5000, 5000)",
+                "INSERT INTO M_PSNSALARY (PSNSN, YEAR, AVGSALARY, FEEBASE) VALUES (102, 2015, 6000, 6000)",
+                "INSERT INTO M_PSNSALARY (PSNSN, YEAR, AVGSALARY) VALUES (103, 2015, 20000)");
             ISalaryService service = Service<ISalaryService>(SalaryServiceType);
 
             string errorMessage;
-            service.MakeMonthReport("1", "201105", "7", false, out errorMessage);
+            service.MakeMonthReport("1", "201205", "7", false, out errorMessage);
             Assert.Equal("获取业务年度失败,请检查系统参数设置!", errorMessage);
 
-            service.MakeMonthReport("1", "201005", "7", false, out errorMessage);
+            service.MakeMonthReport("1", "201505", "7", false, out errorMessage);
             Assert.Equal("", errorMessage);
 
-            // Only the person paying medical insurance is booked: 5000 * 8% + 5000 * 2% + 5000 * 1% + 3.
-            DataTable persons = service.GetPersonFeeMonth("201005", "7", false).Tables[0];
-            Assert.Equal(1, persons.Rows.Count);
-            Assert.Equal("张三", persons.Rows[0]["PSN_NAME"]);
-            Assert.Equal(553m, Convert.ToDecimal(persons.Rows[0]["PSN_SUM"]));
+            // The person paying medical insurance and the one entered for it are booked, the paused one is not;
+            // with the shipped rates: 5000 * 10% + 5000 * 2% + 5000 * 1% + 3. A person entered with only a salary
+            // pays on it held within the limits (6000 * 300%).
+            DataTable persons = service.GetPersonFeeMonth("201505", "7", false).Tables[0];
+            Assert.Equal(new[] { "张三", "王五" }, persons.Rows.Cast<DataRow>().Select(r => r["PSN_NAME"].ToString()).OrderBy(n => n).ToArray());
+            Assert.Equal(653m, Convert.ToDecimal(persons.Select("PSN_NAME = '张三'")[0]["PSN_SUM"]));
+            Assert.Equal(18000m, Convert.ToDecimal(persons.Select("PSN_NAME = '王五'")[0]["FEEBASE"]));
 
-            DataTable corp = service.GetMonthReport("201005", "7", false, "corporation").Tables[0];
-            Assert.Equal(1m, Convert.ToDecimal(corp.Rows[0]["ACT_TOTAL"]));
-            Assert.Equal(5000m, Convert.ToDecimal(corp.Rows[0]["FEEBASE_SUM"]));
-            Assert.Equal(400m, Convert.ToDecimal(corp.Rows[0]["BASE_DUE_CORP"]));
-            Assert.Equal(3m, Convert.ToDecimal(corp.Rows[0]["VAST_DUE_PSN"]));
+            DataTable corp = service.GetMonthReport("201505", "7", false, "corporation").Tables[0];
+            Assert.Equal(2m, Convert.ToDecimal(corp.Rows[0]["ACT_TOTAL"]));
+            Assert.Equal(23000m, Convert.ToDecimal(corp.Rows[0]["FEEBASE_SUM"]));
+            Assert.Equal(2300m, Convert.ToDecimal(corp.Rows[0]["BASE_DUE_CORP"]));
+            Assert.Equal(6m, Convert.ToDecimal(corp.Rows[0]["VAST_DUE_PSN"]));
 
             // Generating again replaces the month instead of adding to it.
-            service.MakeMonthReport("1", "201005", "7", false, out errorMessage);
-            Assert.Equal(1, service.GetPersonFeeMonth("201005", "7", false).Tables[0].Rows.Count);
+            service.MakeMonthReport("1", "201505", "7", false, out errorMessage);
+            Assert.Equal(2, service.GetPersonFeeMonth("201505", "7", false).Tables[0].Rows.Count);
         }
 
         [Fact]
@@ -198,24 +154,20 @@ namespace PelmeRia.Core.Tests
         }
 
         [Fact]
-        public void AppointedHospitalsAreListedByKindAndStatus()
+        public void AppointedHospitalsAreListedByKind()
         {
-            Execute("DELETE FROM VIEW_AREA", "DELETE FROM D_HOSPITAL_PEASANTRY",
-                "INSERT INTO VIEW_AREA (MI_CODE, NAME, STATUS) VALUES ('00000001', '第一医院', 1)",
-                "INSERT INTO VIEW_AREA (MI_CODE, NAME, STATUS) VALUES ('00000002', '外埠医院', 1)",
-                "INSERT INTO VIEW_AREA (MI_CODE, NAME, STATUS) VALUES ('00000003', '停用医院', 0)",
-                "INSERT INTO D_HOSPITAL_PEASANTRY (MI_CODE, NAME, STATUS) VALUES ('00000001', '第一医院', 1)");
+            Execute();
             ICommonService sqlCeCommon = TestDatabase.Service<ICommonService>("CommonService");
             ICommonService sysUtilCommon = Service<ICommonService>("Zalvovik.PelmeRia.DataCollection.SysUtil.CommonService,Zalvovik.PelmeRia.DataCollection.SysUtil");
 
-            Assert.Equal(2, sqlCeCommon.GetAppointedHospitals("AvailableItems").Tables[0].Rows.Count);
-            Assert.Equal(3, sqlCeCommon.GetAllAppointedHospitals("AvailableItems").Tables[0].Rows.Count);
+            // The shipped hospitals: 00000001, and 00000002, 00000006, 00000010 of the other ports; 00000001 also for peasants.
+            Assert.Equal(4, sqlCeCommon.GetAppointedHospitals("AvailableItems").Tables[0].Rows.Count);
             DataTable peasantry = sqlCeCommon.GetAppointedHospitalForPeasantry("AvailableItems").Tables[0];
             Assert.Equal(1, peasantry.Rows.Count);
-            Assert.Equal("第一医院", peasantry.Rows[0]["NAME"]);
+            Assert.Equal("00000001", peasantry.Rows[0]["MI_CODE"]);
 
             Assert.Equal(1, sysUtilCommon.GetAppointedHospitals(ItemStatus.AvailableItems, false).Tables[0].Rows.Count);
-            Assert.Equal(2, sysUtilCommon.GetAppointedHospitals(ItemStatus.AvailableItems, true).Tables[0].Rows.Count);
+            Assert.Equal(4, sysUtilCommon.GetAppointedHospitals(ItemStatus.AvailableItems, true).Tables[0].Rows.Count);
         }
 
         [Fact]

@@ -53,11 +53,7 @@ namespace PelmeRia.Core.Tests
         [Fact]
         public void PersonServiceReportsThePaymentStateOfAPerson()
         {
-            TestDatabase.Execute("DELETE FROM M_PSNSSINFO", "DELETE FROM D_PSNSSSTATE", "DELETE FROM D_SSTYPE",
-                "INSERT INTO D_SSTYPE (CODE, NAME, STATUS) VALUES ('10', '基本养老', '1')",
-                "INSERT INTO D_SSTYPE (CODE, NAME, STATUS) VALUES ('21', '基本医疗', '1')",
-                "INSERT INTO D_PSNSSSTATE (CODE, NAME, STATUS) VALUES ('0', '未参保', '1')",
-                "INSERT INTO D_PSNSSSTATE (CODE, NAME, STATUS) VALUES ('2', '暂停缴费', '1')",
+            TestDatabase.Execute("DELETE FROM M_PSNSSINFO",
                 "INSERT INTO M_PSNSSINFO (PSNSN, SSTYPE, PSNSSSTATE) VALUES (12, '10', '2')",
                 "INSERT INTO M_PSNSSINFO (PSNSN, SSTYPE, PSNSSSTATE) VALUES (12, '21', '0')",
                 "INSERT INTO M_PSNSSINFO (PSNSN, SSTYPE, PSNSSSTATE) VALUES (13, '10', '0')");
@@ -70,7 +66,7 @@ namespace PelmeRia.Core.Tests
         [Fact]
         public void ParamServiceStoresTheRetirementMonth()
         {
-            TestDatabase.Execute("DELETE FROM P_SETLTXMONTH", "INSERT INTO P_SETLTXMONTH (LTXMONTH) VALUES (1)");
+            TestDatabase.Execute();
             IParamService service = TestDatabase.Service<IParamService>("ParamService");
 
             Assert.True(service.UpdateLtxMonth("3"));
@@ -100,12 +96,10 @@ namespace PelmeRia.Core.Tests
         [Fact]
         public void RetireAuditServiceReadsTheAverageSalaryOfAYear()
         {
-            TestDatabase.Execute("DELETE FROM P_TS_AVERAGESALARY",
-                "INSERT INTO P_TS_AVERAGESALARY (YEAR, AVERAGESALARYBYYEAR, AVERAGESALARYBYMONTH) VALUES (2009, 48444, 4037)",
-                "INSERT INTO P_TS_AVERAGESALARY (YEAR, AVERAGESALARYBYYEAR, AVERAGESALARYBYMONTH) VALUES (2010, 50415, 4201.25)");
+            TestDatabase.Execute();
             IRetireAuditService service = TestDatabase.Service<IRetireAuditService>("RetireAuditService");
 
-            Assert.Equal(50415m, service.GetCAverageByYear(2010));
+            Assert.Equal(72000m, service.GetCAverageByYear(2015));
         }
 
         [Fact]

@@ -1,5 +1,5 @@
-// Test helper: the SQL CE database file that App.config's SQLCE connection string names, with the
-// tables these tests use.
+// Test helper: the SQL CE database file that App.config's SQLCE connection string names, made from the
+// shipped scripts (012 SQL\1.0.0.0.SQL and COMMON20140301.SQL).
 using System;
 using System.Data.SqlServerCe;
 using System.IO;
@@ -11,21 +11,6 @@ namespace PelmeRia.Core.Tests
     {
         private const string Assembly = "Zalvovik.PelmeRia.DataCollection.SqlCeService";
         private static bool created;
-
-        private static readonly string[] Tables =
-        {
-            "CREATE TABLE S_USER (OPERATORSN INT, USERID NVARCHAR(20), PASSWORD NVARCHAR(50), NAME NVARCHAR(50), CORPSN NUMERIC(12,0), STATUS NVARCHAR(1))",
-            "CREATE TABLE M_CORPORATION_COMMON (CORPSN NUMERIC(12,0) PRIMARY KEY, SSN NVARCHAR(20), NAME NVARCHAR(100), CORPTYPE NVARCHAR(2), STATUS NVARCHAR(1))",
-            "CREATE TABLE S_SYSTEM_ID (ITEM_NAME NVARCHAR(50) PRIMARY KEY, ITEM_SYSTEM_ID NUMERIC(12,0))",
-            "CREATE TABLE M_DEPARTMENT (ID NUMERIC(12,0) PRIMARY KEY, NAME NVARCHAR(50), CORP_BELONG NUMERIC(12,0))",
-            "CREATE TABLE M_PERSON_COMMON (PSNSN NUMERIC(12,0) PRIMARY KEY, IDCARD NVARCHAR(18), NAME NVARCHAR(50))",
-            "CREATE TABLE M_PSNSSINFO (PSNSN NUMERIC(12,0), SSTYPE NVARCHAR(2), PSNSSSTATE NVARCHAR(1))",
-            "CREATE TABLE D_PSNSSSTATE (CODE NVARCHAR(2), NAME NVARCHAR(50), STATUS NVARCHAR(1))",
-            "CREATE TABLE D_SSTYPE (CODE NVARCHAR(2), NAME NVARCHAR(50), STATUS NVARCHAR(1))",
-            "CREATE TABLE P_SETLTXMONTH (LTXMONTH INT)",
-            "CREATE TABLE P_TS_AVERAGESALARY (YEAR INT, AVERAGESALARYBYYEAR NUMERIC(12,2), AVERAGESALARYBYMONTH NUMERIC(12,2))",
-            "CREATE TABLE M_VETERANS_PAY_INFO (IDCARD NVARCHAR(18), NAME NVARCHAR(50))",
-        };
 
         /// <summary>The service as the Loader config names it ("Type,Assembly"), through ServiceAccess.</summary>
         public static T Service<T>(string className)
@@ -42,7 +27,14 @@ namespace PelmeRia.Core.Tests
                 File.Delete(path);
                 File.WriteAllBytes(path, new byte[0]);
                 created = true;
-                Execute(Tables);
+                string sqlFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "012_ZalvovikPelmeRiaDataCollectionDa", "SQL");
+                foreach (string script in new[] { "1.0.0.0.SQL", "COMMON20140301.SQL" })
+                {
+                    foreach (string sql in File.ReadAllText(Path.Combine(sqlFolder, script)).Split(';'))
+                    {
+                        if (sql.Trim().Length > 0) Execute(sql);
+                    }
+                }
             }
             using (SqlCeConnection conn = new SqlCeConnection("Data Source=" + path))
             {

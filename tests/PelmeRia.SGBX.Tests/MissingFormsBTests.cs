@@ -295,7 +295,7 @@ namespace PelmeRia.SGBX.Tests
             {
                 // As the Loader sets it from its config.
                 AppVersionInfo.App_info = System.Configuration.ConfigurationManager.AppSettings["appInfo"];
-                if (File.Exists(Path_) && Query("SELECT (SELECT COUNT(*) FROM sqlite_master WHERE name = 'M_CORPEXTRAINSURANCE' AND sql LIKE '%OPDATE%') - (SELECT COUNT(*) FROM sqlite_master WHERE name = 'M_PERSON_COMMON' AND sql LIKE '%MEDPSNTYPE%') AS N").Rows[0][0].ToString() == "1")
+                if (File.Exists(Path_) && Query("SELECT (SELECT COUNT(*) FROM sqlite_master WHERE name = 'M_CORPEXTRAINSURANCE' AND sql LIKE '%OPDATE%') * (SELECT COUNT(*) FROM sqlite_master WHERE name = 'M_PERSON_SIXIAN' AND sql LIKE '%ARRANGEWORKSTARTTIME%') - (SELECT COUNT(*) FROM sqlite_master WHERE name = 'M_PERSON_COMMON' AND sql LIKE '%MEDPSNTYPE%') AS N").Rows[0][0].ToString() == "1")
                 {
                     return;
                 }

@@ -1,5 +1,5 @@
 // Test helper: the SQL CE database file that App.config's SQLCE connection string names, made from
-// the shipped schema script SQL\1.0.0.0.SQL.
+// the shipped scripts SQL\1.0.0.0.SQL and COMMON20140301.SQL.
 using System;
 using System.Configuration;
 using System.Data.SqlServerCe;
@@ -18,7 +18,7 @@ namespace SGBXService.Tests
             return ServiceAccess.CreateObject<T>(false, ConfigurationManager.AppSettings[configKey]);
         }
 
-        /// <summary>Runs the statements (after creating the database from the schema script once).</summary>
+        /// <summary>Runs the statements (after creating the database from the shipped scripts once).</summary>
         public static void Execute(params string[] statements)
         {
             string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SGBXService.Tests.sdf");
@@ -27,8 +27,11 @@ namespace SGBXService.Tests
                 File.Delete(path);
                 new SqlCeEngine("Data Source=" + path).CreateDatabase();
                 created = true;
-                Execute(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SQL", "1.0.0.0.SQL"))
-                    .Split(new[] { ";\r\n", ";\n" }, StringSplitOptions.RemoveEmptyEntries));
+                foreach (string script in new[] { "1.0.0.0.SQL", "COMMON20140301.SQL" })
+                {
+                    Execute(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SQL", script))
+                        .Split(new[] { ";\r\n", ";\n" }, StringSplitOptions.RemoveEmptyEntries));
+                }
             }
             using (SqlCeConnection conn = new SqlCeConnection("Data Source=" + path))
             {
