@@ -199,8 +199,8 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBXService
             DbCommand updateSN = Util.CreateUpdateSerialNoCommand("CORPEXTRAINSURANCE_SN");
 
             sql.Append(string.Format(@"
-                          INSERT INTO M_CORPEXTRAINSURANCE(SN,DECLARE_CORP,PSNSN,YEAR,MONEY_AMNT,NOTE,OPERATOR) 
-                            VALUES(@SN,@DECLARE_CORP,@PSNSN,@YEAR,@MONEY_AMNT,@NOTE,@OPERATOR)
+                          INSERT INTO M_CORPEXTRAINSURANCE(SN,DECLARE_CORP,PSNSN,YEAR,MONEY_AMNT,NOTE,OPERATOR,OPDATE) 
+                            VALUES(@SN,@DECLARE_CORP,@PSNSN,@YEAR,@MONEY_AMNT,@NOTE,@OPERATOR,@OPDATE)
                         "));
             DbCommand command = db.CreateCommand(CommandType.Text, sql.ToString());
             // Parameters are declared first and given values only after the counter has been read
@@ -212,6 +212,8 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBXService
             db.AddParameter(command, "MONEY_AMNT", DbType.String);
             db.AddParameter(command, "NOTE", DbType.String);
             db.AddParameter(command, "OPERATOR", DbType.String);
+            db.AddParameter(command, "OPDATE", DbType.String);
+            string opDate = Util.GetSysDate();
             using (DbConnection conn = db.CreateConnection())
             {
                 conn.Open();
@@ -244,6 +246,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBXService
                         db.SetParameterValue(command, "MONEY_AMNT", fee);
                         db.SetParameterValue(command, "NOTE", note);
                         db.SetParameterValue(command, "OPERATOR", operateor);
+                        db.SetParameterValue(command, "OPDATE", opDate);
                         command.ExecuteNonQuery();
 
                         trans.Commit();

@@ -1003,15 +1003,16 @@ WHERE M_PSN_NOTINSTREET.IDCARD = @IDCARD", db.CreateParameter("IDCARD", DbType.S
         }
 
         /// <summary>
-        /// 把交易的收费单据号（逗号分隔）写入审批表行FEE_CODE，非定点医院名称写入OutHosp_Names
+        /// 把交易的收费单据号（逗号分隔）写入审批表行FEE_CODE，非定点医院名称写入OutHosp_Names，工伤证号写入GS_ID
         /// </summary>
         private void GetExchangeChargeNo(string personSN, string corpSN, string medicalType, string areaFlag, string otherCityType, string isGS, DataRow drApprove, string appTabNo)
         {
             List<DbParameter> parameters = new List<DbParameter>();
             string where = VALLENORExchangeFilter(parameters, appTabNo, personSN, corpSN, medicalType, areaFlag, otherCityType, isGS);
-            DataTable dt = db.ExecuteDataTable("SELECT CHARGE_NO, NOMEDI_ORG FROM M_VALLENOR_EXCHANGE_RECORD" + where + " ORDER BY SN", parameters.ToArray());
+            DataTable dt = db.ExecuteDataTable("SELECT CHARGE_NO, NOMEDI_ORG, GS_CARD FROM M_VALLENOR_EXCHANGE_RECORD" + where + " ORDER BY SN", parameters.ToArray());
             List<string> chargeNos = new List<string>();
             List<string> outHosps = new List<string>();
+            List<string> gsCards = new List<string>();
             foreach (DataRow dr in dt.Rows)
             {
                 if (!string.IsNullOrEmpty(dr["CHARGE_NO"].ToString()))
@@ -1022,6 +1023,14 @@ WHERE M_PSN_NOTINSTREET.IDCARD = @IDCARD", db.CreateParameter("IDCARD", DbType.S
                 {
                     outHosps.Add(dr["NOMEDI_ORG"].ToString());
                 }
+                if (!string.IsNullOrEmpty(dr["GS_CARD"].ToString()))
+                {
+                    gsCards.Add(dr["GS_CARD"].ToString());
+                }
+            }
+            if (drApprove.Table.Columns.Contains("GS_ID") && gsCards.Count > 0)
+            {
+                drApprove["GS_ID"] = string.Join(",", gsCards.ToArray());
             }
             drApprove["FEE_CODE"] = string.Join(",", chargeNos.ToArray());
             if (drApprove.Table.Columns.Contains("OutHosp_Names") && outHosps.Count > 0)
@@ -1032,7 +1041,7 @@ WHERE M_PSN_NOTINSTREET.IDCARD = @IDCARD", db.CreateParameter("IDCARD", DbType.S
         }
 
         /// <summary>
-        /// 把审批表下交易的收费单据号（逗号分隔）写入上报行FEE_CODE
+        /// 把审批表下交易的收费单据号（逗号分隔）写入上报行FEE_CODE（工伤证号写入GS_ID）
         /// </summary>
         private void GetExportExchangeChargeNo(string isGS, DataRow drExport, string sn)
         {

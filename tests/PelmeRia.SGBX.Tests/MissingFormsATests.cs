@@ -264,7 +264,7 @@ namespace PelmeRia.SGBX.Tests
         }
 
         /// <summary>Makes the form as SgbxMainForm does (public parameterless constructor, then the string property).</summary>
-        private static T Open<T>(string property, string value) where T : Form
+        internal static T Open<T>(string property, string value) where T : Form
         {
             T form = (T)AppDomain.CurrentDomain.CreateInstanceAndUnwrap(typeof(T).Assembly.FullName, typeof(T).FullName);
             if (property != null)
@@ -275,7 +275,7 @@ namespace PelmeRia.SGBX.Tests
         }
 
         /// <summary>Runs action; the save dialog it shows is answered with its proposed file name in dir.</summary>
-        private static void SaveFile(string dir, Action<string> saved, Action action)
+        internal static void SaveFile(string dir, Action<string> saved, Action action)
         {
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -297,7 +297,7 @@ namespace PelmeRia.SGBX.Tests
             finally { timer.Stop(); timer.Dispose(); }
         }
 
-        private static object Field(object form, string name)
+        internal static object Field(object form, string name)
         {
             FieldInfo field = null;
             for (Type t = form.GetType(); field == null && t != null; t = t.BaseType)
@@ -307,7 +307,7 @@ namespace PelmeRia.SGBX.Tests
             return field.GetValue(form);
         }
 
-        private static void Set(object form, string control, string text)
+        internal static void Set(object form, string control, string text)
         {
             ((Control)Field(form, control)).Text = text;
         }
@@ -318,7 +318,7 @@ namespace PelmeRia.SGBX.Tests
         }
 
         /// <summary>Calls a private handler as a click does.</summary>
-        private static void Click(object form, string handler)
+        internal static void Click(object form, string handler)
         {
             MethodInfo method = null;
             for (Type t = form.GetType(); method == null && t != null; t = t.BaseType)
@@ -336,7 +336,7 @@ namespace PelmeRia.SGBX.Tests
         }
 
         /// <summary>The test database that App.config's SQLCE string names, made from the shipped scripts once.</summary>
-        private static class Db
+        internal static class Db
         {
             private static readonly string Path_ = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PelmeRia.SGBX.Tests.sdf");
 

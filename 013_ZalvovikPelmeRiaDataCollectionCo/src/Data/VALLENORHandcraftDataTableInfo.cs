@@ -342,6 +342,11 @@ namespace Zalvovik.PelmeRia.DataCollection.Common.Data
             dc.DataType = System.Type.GetType("System.String");
             mydt.Columns.Add(dc);
 
+            dc = new DataColumn();//电子发票（代码+号码）
+            dc.ColumnName = "ELECTRONICINVOICE";
+            dc.DataType = System.Type.GetType("System.String");
+            mydt.Columns.Add(dc);
+
             dc = new DataColumn();//医院级别
             dc.ColumnName = "HOS_LEVEL_NAME";
             dc.DataType = System.Type.GetType("System.String");

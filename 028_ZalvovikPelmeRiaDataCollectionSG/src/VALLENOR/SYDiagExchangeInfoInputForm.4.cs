@@ -357,7 +357,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
             // The loop starts at Rows.Fixed so that header rows are never read as data.
             for (int i = this.grdYiShi.Rows.Fixed; i < this.grdYiShi.Rows.Count; i++)
             {
-                if (!string.IsNullOrEmpty(this.grdYiShi.Rows[i]["medi_org"].ToString()))
+                if (!string.IsNullOrEmpty(Convert.ToString(this.grdYiShi.Rows[i]["medi_org"])))
                 {
                     DataRow dataRow = dataTable.NewRow();
                     dataRow["SN"] = i;

@@ -287,6 +287,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR {
                             btnSave.Enabled = true;
                             btnExit.Enabled = true;
                             btnNew.Enabled = false;
+                            opStatus = enumOpStatus.opAddNew;
 
                             ControlCommon.ClearC1FlexGrid(grdExchangeInfo);
                             // Uses the same empty filter as a person with no hospitals.
