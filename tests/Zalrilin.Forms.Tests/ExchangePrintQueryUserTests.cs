@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using C1.C1Zip;
@@ -12,13 +14,14 @@ using Xunit;
 using Zalrilin.Core.Tests;
 using Zalrilin.UI.Tests;
 using Zalvovik.Zalrilin.DataCollection.BizForm;
+using Zalvovik.Zalrilin.DataCollection.BizForm.DataExchange;
 using Zalvovik.Zalrilin.DataCollection.ClientCommon.Common;
 using Zalvovik.Zalrilin.DataCollection.DBHelper;
 
 namespace Zalrilin.Forms.Tests
 {
     /// <summary>
-    /// 单位内数据导出、个人新参统信息报盘、单位基本信息查询、用户管理、用户路径查询 (street version, operator Admin)
+    /// 单位内数据导出、基础数据导入、个人新参统信息报盘、单位基本信息查询、用户管理、用户路径查询 (street version, operator Admin)
     /// through the forms' own handlers. 张三 (101) is insured in 潞源街道 (70).
     /// </summary>
     public class ExchangePrintQueryUserTests
@@ -67,6 +70,70 @@ namespace Zalrilin.Forms.Tests
             Assert.Equal("张三", ds.Tables["M_Person"].Rows[0]["NAME"]);
             Assert.Equal("01001", ds.Tables["M_PsnAppointedHospital"].Rows[0]["HOSP_1"]);
             Assert.Equal(1, ds.Tables["m_department"].Rows.Count);
+        }
+
+        /// <summary>A 基础数据 file as the insurance agency hands it out (zipped DataSet): the corporation and persons of the database,
+        /// each person with its corporation's SSN and department name.</summary>
+        private static string MakeBasicDataFile()
+        {
+            DataSet ds = new DataSet();
+            foreach (KeyValuePair<string, string> table in new Dictionary<string, string> {
+                { "M_Corporation", "SELECT * FROM M_CORPORATION" },
+                { "M_Person", "SELECT M_PERSON.*, '110112000070' AS SSN, '办公室' AS DEPT, 20240101 AS FIRSTJIONDATE FROM M_PERSON" },
+                { "M_PsnAppointedHospital", "SELECT * FROM M_PSNAPPOINTEDHOSPITAL" } })
+            {
+                DataTable dt = Query(table.Value).Copy();
+                dt.TableName = table.Key;
+                ds.Tables.Add(dt);
+            }
+            ds.Tables.Add("VER").Columns.Add("VER");
+            ds.Tables["VER"].Rows.Add(CommandInfo.VerString);
+            string file = Path.Combine(Path.GetTempPath(), "Zalrilin.Forms.Tests.basic.dat");
+            using (FileStream stream = new FileStream(file, FileMode.Create))
+            using (C1ZStreamWriter zip = new C1ZStreamWriter(stream))
+            {
+                new BinaryFormatter().Serialize(zip, ds);
+            }
+            return file;
+        }
+
+        [Fact]
+        public void DataImportImportsTheCorporationAndPersonOfTheBrowsedFile()
+        {
+            string file = MakeBasicDataFile();
+            TestDatabase.Execute("DELETE FROM M_PERSON", "DELETE FROM M_PSNAPPOINTEDHOSPITAL", "DELETE FROM M_CORPORATION", "DELETE FROM M_DEPARTMENT");
+            DataImportForm form = FormJob.Open(new DataImportForm());
+            Assert.Empty(Dialogs.Answer(DialogResult.OK, () => OpenFile(file, () => FormJob.Click(form, "cmdBrowse_Click"))));
+
+            List<string> messages = Dialogs.Answer(DialogResult.OK, () => FormJob.Click(form, "cmdImport_Click"));
+            form.Close();
+
+            Assert.Equal(new[] { "基础数据导入成功！" }, messages);
+            Assert.Equal("潞源街道", Query("SELECT NAME FROM M_CORPORATION WHERE SSN = '110112000070'").Rows[0][0]);
+            DataRow person = Query("SELECT M_PERSON.NAME, M_DEPARTMENT.NAME AS DEPT FROM M_PERSON, M_DEPARTMENT WHERE M_PERSON.DEPT_ID = M_DEPARTMENT.ID").Rows[0];
+            Assert.Equal(new object[] { "张三", "办公室" }, person.ItemArray);
+            Assert.Equal("01001", Query("SELECT HOSP_1 FROM M_PSNAPPOINTEDHOSPITAL").Rows[0][0]);
+        }
+
+        /// <summary>Runs action; the open-file dialog it shows is answered with path and OK.</summary>
+        private static void OpenFile(string path, Action action)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    FieldInfo owner = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
+                    FileDialog dialog = owner == null ? null : owner.GetValue(f) as FileDialog;
+                    if (dialog == null) continue;
+                    timer.Stop();
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = path;
+                    typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
         }
 
         [Fact]

@@ -26,7 +26,7 @@ using Zalvovik.Zalrilin.DataCollection.DBHelper;
 namespace Zalrilin.Forms.Tests
 {
     /// <summary>
-    /// 单位资料录入/删除、部门管理、个人资料删除、个人照片修改、减员、内部调动、定点医疗机构变更/导入/打印
+    /// 单位资料录入/删除、部门管理、个人资料删除、个人照片修改、增员、减员、内部调动、定点医疗机构变更/导入/打印
     /// (street version, operator Admin of all corporations) through the forms' own handlers.
     /// 张三 (101) is insured (status 1) in 潞源街道 (70), 李四 (102) is not (status 0) and sits in 办公室 (80).
     /// </summary>
@@ -299,9 +299,7 @@ namespace Zalrilin.Forms.Tests
         public void PsnMoveInsideMovesTheCheckedPersonToTheChosenDepartment()
         {
             PSNMoveInsideForm form = QueryMoveInside();
-            C1DropDownControl newDept = FormJob.Get<C1DropDownControl>(form, "cboNewDept");
-            newDept.Value = "80";
-            newDept.Text = "办公室";
+            FormJob.PickDepartment(FormJob.Get<C1DropDownControl>(form, "cboNewDept"), "办公室");
 
             List<string> messages = Dialogs.Answer(DialogResult.OK, () => FormJob.Click(form, "cmdSave_Click"));
             form.Close();
@@ -324,6 +322,30 @@ namespace Zalrilin.Forms.Tests
 
             Assert.Equal(new[] { "请选择调入部门！" }, messages);
             Assert.Equal("70", Query("SELECT DEPT_ID FROM M_PERSON WHERE PSNSN = 101").Rows[0][0].ToString());
+        }
+
+        // ---------------- 增员 ----------------
+
+        [Fact]
+        public void PsnIncreaseShowsTheSetReasonAndSavesTheIncrease()
+        {
+            PSNIncreaseForm form = FormJob.Open(new PSNIncreaseForm());
+            FormJob.Get<C1Combo>(form, "cboCorp").SelectedValue = "70";
+            FormJob.Click(form, "cmdQuery_Click");
+            FormJob.Click(form, "btnSelAllR_Click");
+            C1FlexGrid selected = FormJob.Get<C1FlexGrid>(form, "selectedGrid");
+            FormJob.Get<C1Combo>(form, "cboIncreaseReason").SelectedValue = "12";
+
+            Assert.Empty(Dialogs.Answer(DialogResult.OK, () => FormJob.Click(form, "cmdSet_Click")));
+            object reasonName = selected[selected.Rows.Fixed, "FeeReasonName"];
+            List<string> messages = Dialogs.Answer(DialogResult.OK, () => FormJob.Click(form, "cmdSave_Click"));
+            form.Close();
+
+            Assert.Equal("新参保", reasonName);
+            Assert.Equal(new[] { "增员信息保存成功！" }, messages);
+            DataTable change = Query("SELECT CHGTYPE, CHGREASON FROM M_PSNCHGRECORD WHERE PSNSN = 102");
+            Assert.Equal("1", change.Rows[0]["CHGTYPE"]);
+            Assert.Equal("12", change.Rows[0]["CHGREASON"]);
         }
 
         // ---------------- 个人照片修改 ----------------

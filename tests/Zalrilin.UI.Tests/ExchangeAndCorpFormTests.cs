@@ -63,17 +63,29 @@ namespace Zalrilin.UI.Tests
         /// <summary>Finds 张三 in the opened entry form and starts a new bill of 西药 amount at 潞河医院 on 2024-01-05.</summary>
         private static T NewBill<T>(T form, string chargeNo, decimal amount) where T : Form
         {
+            StartBill(form);
+            FillBill(form, chargeNo, amount);
+            return form;
+        }
+
+        /// <summary>Opens the entry form, finds 张三 and presses 新增.</summary>
+        private static void StartBill(Form form)
+        {
             FormJob.Open(form);
             FormJob.Get<TextBox>(form, "txtIDCard").Text = IdCard;
             Assert.Empty(Dialogs.Answer(DialogResult.OK, () => FormJob.Click(form, "cmdQuery_Click")));
             Assert.Equal("张三", FormJob.Get<TextBox>(form, "txtName").Text);
             FormJob.Click(form, "cmdNew_Click");
+        }
+
+        /// <summary>Fills the started bill: 西药 amount at 潞河医院 on 2024-01-05.</summary>
+        private static void FillBill(Form form, string chargeNo, decimal amount)
+        {
             FormJob.Get<C1Combo>(form, "cboHospital").SelectedValue = "01001";
             FormJob.Get<C1TextBox>(form, "txtDanJuHao").Text = chargeNo;
             FormJob.Get<C1DateEdit>(form, "txtOccurDate").Value = new DateTime(2024, 1, 5);
             FormJob.Get<C1NumericEdit>(form, "txtItemSum").Value = amount;
             FormJob.Get<C1NumericEdit>(form, "txtSummary").Value = amount;
-            return form;
         }
 
         [Fact]
@@ -93,6 +105,27 @@ namespace Zalrilin.UI.Tests
             Assert.Equal(120.5, Convert.ToDouble(bill["FEE_AMNT"]));
             Assert.Equal("0100", Query("SELECT ITEM FROM M_EXCHANGE_DETAIL WHERE SN = '" + bill["SN"] + "'").Rows[0][0]);
             Assert.Equal(2, rows);
+        }
+
+        [Fact]
+        public void FamilyBedFeeOfAPersonWithoutDesignatedHospitalIsSavedAtAHospitalOfTheFullList()
+        {
+            TestDatabase.Execute("DELETE FROM M_PSNAPPOINTEDHOSPITAL");
+            InputQiRiExchangeInfoForm form = new InputQiRiExchangeInfoForm("31");
+            form.Text = "医疗费用录入——家庭病床费用录入";
+            StartBill(form);
+            // 新增 lists the person's own hospitals, none here; the user ticks 显示全部医疗机构
+            int ownHospitals = FormJob.Get<C1Combo>(form, "cboHospital").ListCount;
+            FormJob.Get<CheckBox>(form, "chkShowAllHosp").Checked = true;
+            FillBill(form, "20240105000001", 50m);
+
+            List<string> messages = Dialogs.Answer(DialogResult.OK, () => FormJob.Click(form, "cmdSave_Click"));
+            form.Close();
+
+            Assert.Equal(0, ownHospitals);
+            Assert.Equal(new[] { "数据保存成功！" }, messages);
+            DataRow bill = Assert.Single(Query("SELECT MEDICAL_TYPE, MEDI_ORG FROM M_EXCHANGE_RECORD").Rows.Cast<DataRow>());
+            Assert.Equal(new object[] { "31", "01001" }, bill.ItemArray);
         }
 
         [Fact]

@@ -1,8 +1,12 @@
 // Test helper: opens a 001 form as the main windows do (Show, so Load runs) and calls its own handlers by name.
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using C1.Win.C1Input;
 using Xunit;
+using Zalvovik.Zalrilin.DataCollection.TreeViewComboBox;
 
 namespace Zalrilin.UI.Tests
 {
@@ -30,6 +34,21 @@ namespace Zalrilin.UI.Tests
             {
                 throw e.InnerException;
             }
+        }
+
+        /// <summary>Opens the department box's drop-down with its button and picks the named department with Enter, as a user does.</summary>
+        public static void PickDepartment(C1DropDownControl box, string name)
+        {
+            box.Controls.OfType<Button>().Single().PerformClick();
+            DropDownTreeViewForm tree = (DropDownTreeViewForm)box.DropDownForm;
+            Assert.True(tree.Visible, "the drop-down opens");
+            tree.DropDownTreeView.SelectedNode = All(tree.DropDownTreeView.Nodes).First(n => n.Text == name);
+            tree.GetType().GetMethod("dropDownTreeView_KeyDown", Members).Invoke(tree, new object[] { tree.DropDownTreeView, new KeyEventArgs(Keys.Enter) });
+        }
+
+        private static IEnumerable<TreeNode> All(TreeNodeCollection nodes)
+        {
+            return nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(All(n.Nodes)));
         }
 
         /// <summary>A control or other field of the form.</summary>

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
+using C1.Win.C1Input;
 using C1.Win.C1List;
 using DataCollection.Tests;
 using Xunit;
@@ -91,6 +92,20 @@ namespace Zalrilin.UI.Tests
             string psnSN = person.Rows[0]["PSNSN"].ToString();
             Assert.Equal("01001", OleDbHelper.GetDataSet("SELECT HOSP_1 FROM M_PSNAPPOINTEDHOSPITAL WHERE PSNSN = " + psnSN).Tables[0].Rows[0][0]);
             Assert.Equal(1, OleDbHelper.GetDataSet("SELECT * FROM M_PSNCHGRECORD WHERE PSNSN = " + psnSN).Tables[0].Rows.Count);
+        }
+
+        [Fact]
+        public void InputPersonSavesTheDepartmentChosenInItsDropDown()
+        {
+            TestDatabase.Execute("INSERT INTO M_DEPARTMENT (ID, CORP_BELONG, DEPT_BELONG, NAME, STATUS) VALUES (8, 7, 7, '第一社区', 1)");
+            InputPersonInfoForm form = FillNewPerson();
+            FormJob.PickDepartment(FormJob.Get<C1DropDownControl>(form, "cboDept"), "第一社区");
+
+            List<string> messages = Dialogs.Answer(DialogResult.No, () => FormJob.Click(form, "cmdSave_Click"));
+            form.Close();
+
+            Assert.Equal(new[] { "个人资料保存成功！是否打印《个人参加城乡居民基本医疗保险信息登记表》？" }, messages);
+            Assert.Equal("8", OleDbHelper.GetDataSet("SELECT DEPT_ID FROM M_PERSON WHERE IDCARD = '" + IdCard + "'").Tables[0].Rows[0][0].ToString());
         }
 
         [Fact]

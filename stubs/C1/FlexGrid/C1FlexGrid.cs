@@ -155,6 +155,8 @@ namespace C1.Win.C1FlexGrid
             try
             {
                 if (value is string && ((string)value).Length == 0 && type != typeof(string)) return null;
+                decimal n;
+                if (type == typeof(bool) && decimal.TryParse(value as string, NumberStyles.Any, CultureInfo.InvariantCulture, out n)) return n != 0; // "1"/"0" in a check column
                 return Convert.ChangeType(value, Nullable.GetUnderlyingType(type) ?? type, CultureInfo.CurrentCulture);
             }
             catch (Exception) { return value; }
@@ -414,7 +416,7 @@ namespace C1.Win.C1FlexGrid
                 if (e.Cancel) return;
             }
             _row = row; _col = col; _rowSel = rowSel; _colSel = colSel;
-            if (_selectionMode == SelectionModeEnum.ListBox && row != rowSel)
+            if (_selectionMode == SelectionModeEnum.ListBox && (row != rowSel || col != colSel))
                 foreach (Row r in _rows.List)
                     r.Selected = r._index >= _rows.Fixed && r._index >= newRange.TopRow && r._index <= newRange.BottomRow;
             ShowCell(rowSel, colSel);

@@ -5,7 +5,8 @@
 // parsed back (CustomFormat first for dates, EmptyAsNull/empty text gives DBNull) when Value is read
 // or the control is left. A value outside PostValidation.Intervals is refused. ValueChanged fires
 // when Value changes. TextDetached keeps Text and Value apart. VisibleButtons gives an up/down key
-// step (UpDown) and a drop-down button that opens the calendar (C1DateEdit) or the DropDownForm.
+// step (UpDown) and a drop-down button (shown unless VisibleButtons says otherwise) that opens the
+// calendar (C1DateEdit) or the DropDownForm.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -182,7 +183,7 @@ namespace C1.Win.C1Input
             _button.Dock = DockStyle.Right;
             _button.Cursor = Cursors.Default;
             _button.TabStop = false;
-            _button.Visible = false;
+            VisibleButtons = DropDownControlButtonFlags.DropDown;
             _button.Click += delegate { if (Enabled && !ReadOnly) OpenDropDown(); };
             Controls.Add(_button);
         }
@@ -262,7 +263,6 @@ namespace C1.Win.C1Input
             DataType = typeof(DateTime);
             FormatType = FormatTypeEnum.ShortDate;
             Calendar = new DateEditMonthCalendar();
-            VisibleButtons = DropDownControlButtonFlags.DropDown;
         }
 
         public DateEditMonthCalendar Calendar { get; private set; }

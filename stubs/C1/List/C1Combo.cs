@@ -131,7 +131,8 @@ namespace C1.Win.C1List
             }
         }
 
-        public string SelectedText { get { return _editor.SelectedText; } }
+        /// <summary>The shown text of the selected item, empty when none is selected.</summary>
+        public string SelectedText { get { return _binding.Text(_selectedIndex, DisplayMember); } }
         public void Select(int start, int length) { _editor.Select(start, length); }
         public void SelectAll() { _editor.SelectAll(); }
 

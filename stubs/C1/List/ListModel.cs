@@ -157,6 +157,7 @@ namespace C1.Win.C1List
             if (View != null) View.ListChanged -= View_ListChanged;
             DataView view = source as DataView;
             if (view == null && source is DataTable) view = ((DataTable)source).DefaultView;
+            if (view != null && view.Table == null) view = null; // a view without a table lists nothing
             View = view;
             Columns.List.Clear();
             Splits[0].DisplayColumns.List.Clear();
