@@ -473,13 +473,12 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                 string sFileName = dlgOpenFile.FileName;
                 // The package is unpacked into its own folder, which is why the XML is expected
                 // next to the .dat file.
-                int index = sFileName.LastIndexOf("\\");
-                string path = sFileName.Substring(0, index);
-                // Derives the unpacked XML path by swapping the last three characters of the
-                // package name, so "D:\in\pkg.dat" becomes "D:\in\pkg.xml". Import and person
+                string path = Path.GetDirectoryName(sFileName);
+                // Derives the unpacked XML path by swapping the package's extension, so
+                // "D:\in\pkg.dat" becomes "D:\in\pkg.xml". Import and person
                 // saving reload this same path later, so it must keep matching the name inside the
                 // package.
-                sPath = sFileName.Substring(0, sFileName.Length - 3) + "xml";
+                sPath = Path.ChangeExtension(sFileName, "xml");
                 // Any XML left from an earlier unpack is deleted first, so the document loaded
                 // below can only come from this package. If the unzip does not produce it, the
                 // load fails and the catch shows the error.

@@ -277,7 +277,9 @@ WHERE M_PERSON_COMMON.IDCARD=@IDCARD AND M_DEPARTMENT.CORP_BELONG=@CORPSN",
                     Dictionary<string, object> values = MatchColumns(row, "ZFZT", "ZCQX", "ZYQX", "JDDM", "BZ", "STNX", "JFNX", "YLJE");
                     if (row.Table.Columns.Contains("SHYY"))
                     {
-                        values["SHHREASON"] = row["SHYY"];
+                        // 文件中的社会化原因为名称，存D_SHH_REASON的代码
+                        values["SHHREASON"] = db.ExecuteScalar(trans, CommandType.Text, "SELECT CODE FROM D_SHH_REASON WHERE NAME=@NAME",
+                            db.CreateParameter("NAME", DbType.String, row["SHYY"].ToString())) ?? DBNull.Value;
                     }
                     values["OPERATOR"] = ToNumber(operatorId);
                     values["OPDATE"] = opDate;
@@ -289,6 +291,11 @@ WHERE M_PERSON_COMMON.IDCARD=@IDCARD AND M_DEPARTMENT.CORP_BELONG=@CORPSN",
                         values["EXP_STATUS"] = 0;
                     }
                     Save(trans, "M_PERSON_SHHYJ_NEW", "PSNSN", psnSN.ToString(), values);
+                    // 电脑序号取自文件，存人员三险表（移交社会化人员管理按此查询）
+                    if (row.Table.Columns.Contains("BXH") && row["BXH"].ToString().Length > 0)
+                    {
+                        Save(trans, "M_PERSON_SIXIAN", "PSNSN", psnSN.ToString(), MatchColumns(row, "BXH"));
+                    }
                     count++;
                 }
                 db.CommitTransaction(trans);

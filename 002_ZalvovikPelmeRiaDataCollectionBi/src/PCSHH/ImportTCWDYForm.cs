@@ -404,6 +404,9 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.PCSHH
                     // message appears first in the saved log.
                     tcRetireFacade.ImportSHHPersonInfo(dsImportInfo, "DWXX", "GRYLXX", OperatorInfo.OperatorId, out sMsg);
                     ShowMessage(sMsg);
+                    // 同一文件的单位和人员记入统筹退休单位、人员（供养人数据管理按此维护）
+                    tcRetireFacade.ImportRetirePersonInfo(dsImportInfo, "DWXX", "GRYLXX", OperatorInfo.OperatorId, out sMsg);
+                    ShowMessage(sMsg);
 
                     this.Cursor = Cursors.Default;
                     waitWindow.Hide();

@@ -1,0 +1,309 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DataCollection.Tests;
+using PelmeRia.BizForm.Tests.P002B;
+using Xunit;
+using Zalvovik.PelmeRia.DataCollection.BizForm;
+using Zalvovik.PelmeRia.DataCollection.BizForm.Corporation;
+using Zalvovik.PelmeRia.DataCollection.BizForm.DataExchange;
+using Zalvovik.PelmeRia.DataCollection.BizForm.PCSHH;
+using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
+
+namespace PelmeRia.BizForm.Tests.P002E
+{
+    /// <summary>
+    /// The PTDW imports and the labor-contract Excel export of 002 (三险基础数据导入, 社会化移交人员导入 with 移交社会化人员管理
+    /// and 供养人数据管理, 劳动合同备案Excel数据文件导出), through the forms' own handlers (called as a click calls them)
+    /// and their facades → ServiceAccess → services, on the database made from the shipped scripts.
+    /// </summary>
+    [Collection("PelmeRia.BizForm database")]
+    public class PtdwImportTests
+    {
+        private const string SxSsn = "880000000041";
+        private const string ShhSsn = "880000000042";
+
+        [Fact]
+        public void AThreeInsuranceBaseDataPackageCreatesItsCompanyAndPersons()
+        {
+            Ptdw();
+            Db.Execute("DELETE FROM M_CORPORATION_SIXIAN WHERE CORPSN IN (SELECT CORPSN FROM M_CORPORATION_COMMON WHERE SSN = '" + SxSsn + "')",
+                "DELETE FROM M_CORPORATION_COMMON WHERE SSN = '" + SxSsn + "'",
+                "DELETE FROM M_PERSON_SIXIAN WHERE PSNSN IN (SELECT PSNSN FROM M_PERSON_COMMON WHERE IDCARD = '110101199001010023')",
+                "DELETE FROM M_PSNSALARY WHERE PSNSN IN (SELECT PSNSN FROM M_PERSON_COMMON WHERE IDCARD = '110101199001010023')",
+                "DELETE FROM M_PERSON_COMMON WHERE IDCARD = '110101199001010023'");
+            string dat = SxPackage(SxSsn);
+            SXDataImportForm form = new SXDataImportForm();
+            List<string> messages;
+            try
+            {
+                messages = WithTemplate("BASE_SX_IMPORT.xsd", () => Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    OpenFile(dat, () => Click(form, "cmdBrowse_Click"));
+                    Click(form, "cmdImport_Click");
+                }));
+            }
+            finally
+            {
+                form.Dispose();
+            }
+            // Browsing checks the package against Template\BASE_SX_IMPORT.xsd before it lists it.
+            Assert.DoesNotContain(messages, m => m.Contains("BASE_SX_IMPORT") || m.StartsWith("数据不符合接口规范"));
+            Assert.Contains(messages, m => m.StartsWith("三险保险基础数据导入可能造成"));
+            DataTable corp = Db.Query("SELECT CORPSN, NAME FROM M_CORPORATION_COMMON WHERE SSN = '" + SxSsn + "'");
+            Assert.Equal("三险导入单位", corp.Rows[0]["NAME"]);
+            DataTable person = Db.Query("SELECT M_PERSON_COMMON.NAME, M_PERSON_COMMON.DEPT_ID, M_PERSON_SIXIAN.BXH, M_PSNSALARY.AVGSALARY FROM M_PERSON_COMMON " +
+                "LEFT JOIN M_PERSON_SIXIAN ON M_PERSON_SIXIAN.PSNSN = M_PERSON_COMMON.PSNSN LEFT JOIN M_PSNSALARY ON M_PSNSALARY.PSNSN = M_PERSON_COMMON.PSNSN " +
+                "WHERE M_PERSON_COMMON.IDCARD = '110101199001010023'");
+            Assert.Equal("三险甲", person.Rows[0]["NAME"]);
+            Assert.Equal(corp.Rows[0]["CORPSN"].ToString(), person.Rows[0]["DEPT_ID"].ToString());
+            Assert.Equal("BX8841", person.Rows[0]["BXH"]);
+            Assert.Equal(5000m, Convert.ToDecimal(person.Rows[0]["AVGSALARY"]));
+        }
+
+        [Fact]
+        public void APackageWhoseCompanyHasNoSsnIsRefused()
+        {
+            Ptdw();
+            string dat = SxPackage("");
+            SXDataImportForm form = new SXDataImportForm();
+            List<string> messages;
+            try
+            {
+                messages = WithTemplate("BASE_SX_IMPORT.xsd", () => Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    OpenFile(dat, () => Click(form, "cmdBrowse_Click"));
+                }));
+            }
+            finally
+            {
+                form.Dispose();
+            }
+            Assert.Equal(new[] { "数据不符合接口规范，必填项存在空数据，请核对后重新操作！" }, messages.ToArray());
+        }
+
+        [Fact]
+        public void AnImportedHandedOverPersonIsShownWithTheReasonByTheManagementForm()
+        {
+            ImportHandedOverPerson();
+            ManageTCWDYForm form = new ManageTCWDYForm();
+            List<string> messages;
+            try
+            {
+                messages = Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    ((Control)Field(form, "txtQueryIdCard")).Text = "110101195501010013";
+                    Click(form, "btnQuery_Click");
+                });
+                Assert.Empty(messages);
+                Assert.Equal("钱移交", ((Control)Field(form, "txtName")).Text);
+                Assert.Equal("1", ((C1.Win.C1List.C1Combo)Field(form, "cboShhReason")).SelectedValue);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+            Assert.Equal("1", Db.Query("SELECT SHHREASON FROM M_PERSON_SHHYJ_NEW WHERE PSNSN = 880342").Rows[0][0]);
+            Assert.Equal("BX8842", Db.Query("SELECT BXH FROM M_PERSON_SIXIAN WHERE PSNSN = 880342").Rows[0][0]);
+        }
+
+        [Fact]
+        public void TheCompanyOfAnImportedHandedOverFileIsListedForItsDependants()
+        {
+            ImportHandedOverPerson();
+            ManagePCPersonForm form = new ManagePCPersonForm();
+            try
+            {
+                Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    C1.Win.C1List.C1Combo corps = (C1.Win.C1List.C1Combo)Field(form, "cboCorp");
+                    corps.SelectedValue = ShhSsn;
+                    Assert.Equal("移交测试单位", corps.Text);
+                    Click(form, "btnQuery_Click");
+                });
+                C1.Win.C1FlexGrid.C1FlexGrid grid = (C1.Win.C1FlexGrid.C1FlexGrid)Field(form, "c1FlexGridPsn");
+                Assert.Equal(grid.Rows.Fixed + 1, grid.Rows.Count);
+                Assert.Equal("钱移交", grid[grid.Rows.Fixed, "XM"].ToString());
+                Assert.Equal("BX8842", grid[grid.Rows.Fixed, "BXH"].ToString());
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void TheLaborContractsOfACompanyAreExportedIntoTheWorkbookTemplate()
+        {
+            Ptdw();
+            Db.Execute("DELETE FROM M_CORPORATION_COMMON WHERE CORPSN = 880043",
+                "INSERT INTO M_CORPORATION_COMMON (CORPSN, SSN, NAME, CORPTYPE, STATUS, ORGCODE) VALUES (880043, '880000000043', '合同测试单位', '10', '1', 'C8800043')",
+                "DELETE FROM M_DEPARTMENT WHERE ID = 880043", "INSERT INTO M_DEPARTMENT (ID, NAME, CORP_BELONG, DEPT_BELONG, DEPT_KIND, STATUS) VALUES (880043, '合同测试单位', 880043, -1, '0', 1)",
+                "DELETE FROM M_PERSON_COMMON WHERE PSNSN = 880343 OR IDCARD = '110101199101010039'",
+                "INSERT INTO M_PERSON_COMMON (PSNSN, DEPT_ID, IDCARD, NAME, SEX, BIRTH, FEEPSNTYPE, STATUS) VALUES (880343, 880043, '110101199101010039', '孙合同', '1', 19910101, '11', 1)",
+                "DELETE FROM M_PSNCONTRACTINFO WHERE PSNSN = 880343");
+            CorpBizLogicClass.SetOperatorCorps();
+            string xlsx = Path.Combine(Path.GetTempPath(), "P002E-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            LaborContractExportForm form = new LaborContractExportForm();
+            List<string> messages;
+            try
+            {
+                messages = WithTemplate("劳动合同批量导入采集表.xlsx", () => Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    ((C1.Win.C1List.C1Combo)Field(form, "cboCorp")).SelectedValue = "880043";
+                    OpenFile(xlsx, () => Click(form, "btnExport_Click"));
+                }));
+            }
+            finally
+            {
+                form.Dispose();
+            }
+            Assert.Equal(new[] { "导出完成" }, messages.ToArray());
+            using (FileStream stream = File.OpenRead(xlsx))
+            {
+                NPOI.SS.UserModel.ISheet sheet = new NPOI.XSSF.UserModel.XSSFWorkbook(stream).GetSheet("劳动合同批量导入采集表");
+                Assert.Equal("公民身份号码", sheet.GetRow(2).GetCell(2).StringCellValue);
+                NPOI.SS.UserModel.IRow row = sheet.GetRow(3);
+                Assert.Equal(new[] { "880000000043", "合同测试单位", "110101199101010039", "孙合同" }, Enumerable.Range(0, 4).Select(i => row.GetCell(i).StringCellValue).ToArray());
+            }
+        }
+
+        #region helpers
+        /// <summary>The PTDW edition, as the Loader sets it from its config.</summary>
+        private static void Ptdw()
+        {
+            Db.Ensure();
+            AppVersionInfo.App_info = "ptdw";
+            OperatorInfo.CorpSn = "-1";
+            OperatorInfo.OperatorId = "1";
+        }
+
+        /// <summary>A 三险 base-data package: one company of the given SSN and one person of company SxSsn, in the format BASE_SX_IMPORT.xsd sets.</summary>
+        private static string SxPackage(string corpSsn)
+        {
+            return Package("SXBASE",
+                "<ROOT><CORPINFODATASET><CORPINFO><SSN>" + corpSsn + "</SSN><NAME>三险导入单位</NAME><CORPTYPE>10</CORPTYPE><ORGCODE>C8800041</ORGCODE>" +
+                "<TRADECODE>7210</TRADECODE><FEEBELONGDEPT>1010</FEEBELONGDEPT><DISTRICTCODE>110101</DISTRICTCODE><FEECORP_SSN></FEECORP_SSN>" +
+                "<INSURANCE>10,30,40</INSURANCE><ADDRESS>测试市测试路41号</ADDRESS></CORPINFO></CORPINFODATASET>" +
+                "<PERSONINFODATASET><PSNINFO><IDCARD>110101199001010023</IDCARD><NAME>三险甲</NAME><SSN>" + SxSsn + "</SSN><NATIONALITY>CHN</NATIONALITY>" +
+                "<LISTADDR>1</LISTADDR><SALARY>5000</SALARY><SEX>1</SEX><BIRTH>19900101</BIRTH><BXH>BX8841</BXH></PSNINFO></PERSONINFODATASET></ROOT>");
+        }
+
+        /// <summary>
+        /// A company with one person, entered as a user does, then the 社会化移交 file of that company (one person, with
+        /// 保险号, 支付状态 and 转出去向) imported through 数据交换>社会化移交人员导入.
+        /// </summary>
+        private static void ImportHandedOverPerson()
+        {
+            Ptdw();
+            Db.Execute("DELETE FROM M_CORPORATION_COMMON WHERE CORPSN = 880042",
+                "INSERT INTO M_CORPORATION_COMMON (CORPSN, SSN, NAME, CORPTYPE, STATUS, ORGCODE) VALUES (880042, '" + ShhSsn + "', '移交测试单位', '10', '1', 'C8800042')",
+                "DELETE FROM M_DEPARTMENT WHERE ID = 880042", "INSERT INTO M_DEPARTMENT (ID, NAME, CORP_BELONG, DEPT_BELONG, DEPT_KIND, STATUS) VALUES (880042, '移交测试单位', 880042, -1, '0', 1)",
+                "DELETE FROM M_PERSON_COMMON WHERE PSNSN = 880342 OR IDCARD = '110101195501010013'",
+                "INSERT INTO M_PERSON_COMMON (PSNSN, DEPT_ID, IDCARD, NAME, SEX, BIRTH, FEEPSNTYPE, STATUS) VALUES (880342, 880042, '110101195501010013', '钱移交', '1', 19550101, '11', 1)",
+                "DELETE FROM M_PERSON_SIXIAN WHERE PSNSN = 880342", "DELETE FROM M_PERSON_SHHYJ_NEW WHERE PSNSN = 880342",
+                "DELETE FROM M_TC_RETIRECORP WHERE DJZH = '" + ShhSsn + "'", "DELETE FROM M_TC_RETIREPERSON WHERE BZHM = '110101195501010013'");
+            string dat = Package("SHHYJ_SB_" + ShhSsn + "_20240101",
+                "<ROOT><DWXX><DJZH>" + ShhSsn + "</DJZH><DWMC>移交测试单位</DWMC><BBRQ>20240101</BBRQ></DWXX>" +
+                "<GRYLXX><BZHM>110101195501010013</BZHM><XM>钱移交</XM><BXH>BX8842</BXH><ZFZT>1</ZFZT><ZCQX>1</ZCQX></GRYLXX></ROOT>");
+            ImportTCWDYForm form = new ImportTCWDYForm();
+            List<string> messages;
+            try
+            {
+                messages = Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    OpenFile(dat, () => Click(form, "cmdBrowse_Click"));
+                    Assert.Equal("1", ((Control)Field(form, "txtPsnCount")).Text);
+                    Click(form, "cmdImport_Click");
+                });
+            }
+            finally
+            {
+                form.Dispose();
+            }
+            Assert.Equal(new[] { "数据导入成功！" }, messages.ToArray());
+        }
+
+        /// <summary>The package the import forms read: one XML file of the package's name, zipped with the program's own ZipClass.</summary>
+        private static string Package(string name, string xml)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "P002E-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string file = Path.Combine(dir, name + ".xml");
+            File.WriteAllText(file, xml);
+            string dat = Path.Combine(dir, name + ".dat");
+            Assert.True(new ZipClass().ZipFile(new[] { file }, dat));
+            File.Delete(file);
+            return dat;
+        }
+
+        /// <summary>
+        /// The forms read Template\ beside the program (Application.StartupPath); under the test runner that is the
+        /// runner's folder, so the built template is put there for the run.
+        /// </summary>
+        private static T WithTemplate<T>(string name, Func<T> action)
+        {
+            string folder = Path.Combine(Application.StartupPath, "Template");
+            string template = Path.Combine(folder, name);
+            bool madeFolder = !Directory.Exists(folder), copied = !File.Exists(template);
+            Directory.CreateDirectory(folder);
+            if (copied) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Template", name), template);
+            try { return action(); }
+            finally
+            {
+                if (copied) File.Delete(template);
+                if (madeFolder) Directory.Delete(folder);
+            }
+        }
+
+        /// <summary>Runs action; the file dialog it shows is answered with path and OK.</summary>
+        private static void OpenFile(string path, Action action)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    FieldInfo owner = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
+                    FileDialog dialog = owner == null ? null : owner.GetValue(f) as FileDialog;
+                    if (dialog == null) continue;
+                    timer.Stop();
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = path;
+                    typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        private static object Field(object form, string name)
+        {
+            return form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        /// <summary>Calls a private handler as a click does.</summary>
+        private static void Click(object form, string handler)
+        {
+            try
+            {
+                form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, new object[] { null, EventArgs.Empty });
+            }
+            catch (TargetInvocationException ex)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+            }
+        }
+        #endregion
+    }
+}
