@@ -18,15 +18,12 @@ namespace Zalrilin.Core.Tests
         private static void GivenAPersonOfCorporation7()
         {
             TestDatabase.Execute("DELETE FROM M_EXCHANGE_DETAIL", "DELETE FROM M_EXCHANGE_RECORD", "DELETE FROM M_APPROVE_TABLE_RECORD",
-                "DELETE FROM M_PSNNOTINSTREET", "DELETE FROM M_YLYX_SJQK", "DELETE FROM M_NEXTYEAR_STUDENT", "DELETE FROM P_YLYX_JFBZ",
-                "DELETE FROM M_PSNAPPOINTEDHOSPITAL", "DELETE FROM M_PERSON", "DELETE FROM M_CORPORATION", "DELETE FROM VIEW_AREA",
+                "DELETE FROM M_PSNNOTINSTREET", "DELETE FROM M_YLYX_SJQK", "DELETE FROM M_NEXTYEAR_STUDENT",
+                "DELETE FROM M_PSNAPPOINTEDHOSPITAL", "DELETE FROM M_PERSON", "DELETE FROM M_CORPORATION",
                 "INSERT INTO M_CORPORATION (CORPSN, SSN, NAME, FEECORP, STATUS) VALUES (7, '1100007', '某街道', 7, 1)",
                 "INSERT INTO M_PERSON (PSNSN, IDCARD, NAME, SEX, MEDPSNTYPE, FEEPSNTYPE, MEDICALSUBSIDY, FEEMETHOD, CORPSN, STATUS) " +
                 "VALUES (1, '" + IdCard + "', '王五', '1', '15', '24', '000', '1', 7, 1)",
-                "INSERT INTO M_PSNAPPOINTEDHOSPITAL (PSNSN, HOSP_1) VALUES (1, 'H001')",
-                "INSERT INTO VIEW_AREA (MI_CODE, NAME, STATUS) VALUES ('H001', '某医院', 1)",
-                "INSERT INTO P_YLYX_JFBZ (BIZYEAR, FEEPSNTYPE, FEESTD, AVGSUBSIDY) VALUES (2023, '24', 300, 200)",
-                "INSERT INTO P_YLYX_JFBZ (BIZYEAR, FEEPSNTYPE, FEESTD, AVGSUBSIDY) VALUES (2024, '24', 325, 225)");
+                "INSERT INTO M_PSNAPPOINTEDHOSPITAL (PSNSN, HOSP_1) VALUES (1, '01001')");
         }
 
         /// <summary>One outpatient bill of the person as the 61 entry form sends it (SN empty: new).</summary>
@@ -39,7 +36,7 @@ namespace Zalrilin.Core.Tests
             exchange.setPSNSN("1");
             exchange.setMEDICAL_TYPE("61");
             exchange.setAREA_FLAG("1");
-            exchange.setMEDI_ORG("H001");
+            exchange.setMEDI_ORG("01001");
             exchange.setCHARGE_NO(chargeNo);
             exchange.setFEE_DATE("20240105");
             exchange.setBILL_COUNT("1");
@@ -70,7 +67,7 @@ namespace Zalrilin.Core.Tests
 
             DataRow person = Assert.Single(facade.GetPersonByIdCard(IdCard).Tables[0].Rows.Cast());
             Assert.Equal("王五", person["PSN_NAME"]);
-            Assert.Equal("某医院", facade.GetSpecialHospital("(Mi_Code = '" + person["HOSP_1"] + "')").Tables[0].Rows[0]["NAME"]);
+            Assert.Equal("定点医疗机构01001", facade.GetSpecialHospital("(Mi_Code = '" + person["HOSP_1"] + "')").Tables[0].Rows[0]["NAME"]);
 
             string errMsg;
             facade.AddOrUpdateDiagInfo(Bill("", "D-1", 12.5m, 7.5m), out errMsg);
@@ -78,8 +75,8 @@ namespace Zalrilin.Core.Tests
 
             DataRow bill = Assert.Single(facade.GetExchangeInfo("1", "61", "0").Tables[0].Rows.Cast());
             string sn = bill["SN"].ToString();
-            Assert.Equal("某医院", bill["Medi_Org"]);
-            Assert.Equal("H001", bill["Medi_Org_Code"]);
+            Assert.Equal("定点医疗机构01001", bill["Medi_Org"]);
+            Assert.Equal("01001", bill["Medi_Org_Code"]);
             Assert.Equal(20m, System.Convert.ToDecimal(bill["Fee_Amnt"]));
             Assert.Equal(20m, System.Convert.ToDecimal(Assert.Single(facade.GetDetailItem(sn).Tables[0].Rows.Cast())["Summary"]));
             Assert.True(facade.IsDanJuHaoExists("D-1", ""));
@@ -123,7 +120,7 @@ namespace Zalrilin.Core.Tests
             DataTable dtApprove = new HandcraftApproveInfo().MakeDataTable();
             DataTable bills = facade.MakeNoApproveInfo("street", "admin", "1", "7", "61", ref dtApprove, "0").Tables[0];
             Assert.Equal(2, bills.Rows.Count);
-            Assert.Equal("某医院", bills.Rows[0]["Medi_Org_Name"]);
+            Assert.Equal("定点医疗机构01001", bills.Rows[0]["Medi_Org_Name"]);
             DataRow approve = dtApprove.NewRow();
             approve["SN"] = bills.Rows[1]["SN"];
             approve["ALLExchangeSN"] = string.Join(",", bills.Rows.Cast().Select(r => r["SN"].ToString()));
@@ -138,7 +135,7 @@ namespace Zalrilin.Core.Tests
             approve["DataSource"] = "0";
             approve["WAIGOUFLAG"] = "0";
             dtApprove.Rows.Add(approve);
-            DataRow dates = facade.GetMZGDBLStartEndDate("1", "61", "1", "0", "H001").Tables[0].Rows[0];
+            DataRow dates = facade.GetMZGDBLStartEndDate("1", "61", "1", "0", "01001").Tables[0].Rows[0];
             Assert.Equal("20240105", dates["Diag_FEE_Date"].ToString());
 
             facade.AddInHospitalApprove("1", dtApprove);
@@ -175,26 +172,26 @@ namespace Zalrilin.Core.Tests
         {
             GivenAPersonOfCorporation7();
             FundFacade facade = new FundFacade();
-            Assert.Equal("2024", facade.GetMaxYearFromJFBZ());
+            Assert.Equal("2027", facade.GetMaxYearFromJFBZ());
 
-            DataSet confirm = facade.GetFeeConfirmInfo("2024", "7", "", "");
+            DataSet confirm = facade.GetFeeConfirmInfo("2027", "7", "", "");
             DataRow person = Assert.Single(confirm.Tables[0].Rows.Cast());
             Assert.Equal(0, System.Convert.ToInt32(person["CHKSEL"]));
             Assert.Equal(100d, System.Convert.ToDouble(person["FEE"]));
             person["CHKSEL"] = 1;
-            Assert.Equal("", facade.SaveFeeConfirmInfo("2024", "7", confirm, "1"));
-            Assert.Single(facade.GetActFeeConfirmInfo("2024", "7", "", "24").Tables[0].Rows.Cast());
+            Assert.Equal("", facade.SaveFeeConfirmInfo("2027", "7", confirm, "1"));
+            Assert.Single(facade.GetActFeeConfirmInfo("2027", "7", "", "24").Tables[0].Rows.Cast());
 
-            DataRow fee = Assert.Single(facade.QueryExportFeeInfo("2024", "7", "", true, false, "", "", "").Tables[0].Rows.Cast());
-            Assert.Equal("", facade.UpdateExportStatus("7", new List<string> { fee["PSNSN"] + ",2024" }, "88"));
-            Assert.Equal(0, facade.QueryExportFeeInfo("2024", "7", "", true, false, "", "", "").Tables[0].Rows.Count);
-            Assert.Equal(new[] { "88" }, facade.GetExpNoListByDate("7", "24", "2024", "", "").ToArray());
-            Assert.Single(facade.GetActFeeConfirmInfoForReport("2024", "7", "", "", "88").Tables[0].Rows.Cast());
+            DataRow fee = Assert.Single(facade.QueryExportFeeInfo("2027", "7", "", true, false, "", "", "").Tables[0].Rows.Cast());
+            Assert.Equal("", facade.UpdateExportStatus("7", new List<string> { fee["PSNSN"] + ",2027" }, "88"));
+            Assert.Equal(0, facade.QueryExportFeeInfo("2027", "7", "", true, false, "", "", "").Tables[0].Rows.Count);
+            Assert.Equal(new[] { "88" }, facade.GetExpNoListByDate("7", "24", "2027", "", "").ToArray());
+            Assert.Single(facade.GetActFeeConfirmInfoForReport("2027", "7", "", "", "88").Tables[0].Rows.Cast());
 
             // An exported fee stays when the person is unticked.
             person["CHKSEL"] = 0;
-            Assert.Equal("", facade.SaveFeeConfirmInfo("2024", "7", confirm, "1"));
-            Assert.Single(facade.GetActFeeConfirmInfo("2024", "7", "", "").Tables[0].Rows.Cast());
+            Assert.Equal("", facade.SaveFeeConfirmInfo("2027", "7", confirm, "1"));
+            Assert.Single(facade.GetActFeeConfirmInfo("2027", "7", "", "").Tables[0].Rows.Cast());
         }
 
         [Fact]
@@ -206,11 +203,11 @@ namespace Zalrilin.Core.Tests
             string errMsg;
             DataRow lastYear = Assert.Single(facade.GetFeeLastYearInfo("7", IdCard, "", "street", out errMsg).Tables[0].Rows.Cast());
             Assert.Equal("", errMsg);
-            Assert.Equal("2023", lastYear["BIZYEAR"].ToString());
+            Assert.Equal("2026", lastYear["BIZYEAR"].ToString());
             Assert.True(facade.SaveFeeLastYearInfo(new[] { lastYear }, new DataRow[0], "1"));
             Assert.True(facade.SaveFeeLastYearInfo(new[] { lastYear }, new DataRow[0], "1"));
             Assert.Equal(1, System.Convert.ToInt32(facade.GetFeeLastYearInfo("7", IdCard, "", "street", out errMsg).Tables[0].Rows[0]["ALREADY"]));
-            DataRow owed = Assert.Single(facade.QueryExportFeeInfo("2023", "7", "", false, false, "", "", "").Tables[0].Rows.Cast());
+            DataRow owed = Assert.Single(facade.QueryExportFeeInfo("2026", "7", "", false, false, "", "", "").Tables[0].Rows.Cast());
             Assert.Equal("1", owed["FORCEFEEFLAG"]);
 
             DataSet sameYear = facade.GetFeeSameYearInfo(IdCard, "王五", out errMsg);

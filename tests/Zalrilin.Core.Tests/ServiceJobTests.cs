@@ -44,14 +44,23 @@ namespace Zalrilin.Core.Tests
         [Fact]
         public void CommonServiceReadsOnlyAvailableDictionaryItems()
         {
-            TestDatabase.Execute("DELETE FROM D_SEX WHERE CODE = '9'", "INSERT INTO D_SEX (CODE, NAME, STATUS) VALUES ('9', '未说明', 0)");
+            // The shipped 女 (2) is taken out of use for the test.
+            TestDatabase.Execute("UPDATE D_SEX SET STATUS = 0 WHERE CODE = '2'");
             ICommonService service = TestDatabase.Service<ICommonService>("CommonService");
 
-            DataTable available = service.GetDictionaries(new[] { "D_SEX" }, DictionaryItemStatus.Available).Tables["D_SEX"];
-            DataTable all = service.GetDictionaries(new[] { "D_SEX" }, DictionaryItemStatus.All).Tables["D_SEX"];
+            DataTable available, all;
+            try
+            {
+                available = service.GetDictionaries(new[] { "D_SEX" }, DictionaryItemStatus.Available).Tables["D_SEX"];
+                all = service.GetDictionaries(new[] { "D_SEX" }, DictionaryItemStatus.All).Tables["D_SEX"];
+            }
+            finally
+            {
+                TestDatabase.Execute("UPDATE D_SEX SET STATUS = 1 WHERE CODE = '2'");
+            }
 
-            Assert.Equal(new[] { "男", "女" }, new[] { available.Rows[0]["NAME"], available.Rows[1]["NAME"] });
-            Assert.Equal(3, all.Rows.Count);
+            Assert.Equal("男", Assert.Single(available.Rows.Cast())["NAME"]);
+            Assert.Equal(2, all.Rows.Count);
         }
 
         [Fact]
@@ -96,23 +105,27 @@ namespace Zalrilin.Core.Tests
         [Fact]
         public void PsnChgServiceOffersTheIncreaseReasonsInUse()
         {
-            TestDatabase.Execute("DELETE FROM D_PSNFEEREASON",
-                "INSERT INTO D_PSNFEEREASON (CODE, NAME, STATUS) VALUES ('02', '转入', 1)",
-                "INSERT INTO D_PSNFEEREASON (CODE, NAME, STATUS) VALUES ('01', '新参保', 1)",
-                "INSERT INTO D_PSNFEEREASON (CODE, NAME, STATUS) VALUES ('03', '停用', 0)");
+            // The shipped 续保 (22) is taken out of use for the test.
+            TestDatabase.Execute("UPDATE D_PSNFEEREASON SET STATUS = 0 WHERE CODE = '22'");
             IPsnChgService service = TestDatabase.Service<IPsnChgService>("PsnChgService");
 
-            DataTable reasons = service.GetIncreaseReason().Tables[0];
+            DataTable reasons;
+            try
+            {
+                reasons = service.GetIncreaseReason().Tables[0];
+            }
+            finally
+            {
+                TestDatabase.Execute("UPDATE D_PSNFEEREASON SET STATUS = 1 WHERE CODE = '22'");
+            }
 
-            Assert.Equal(new object[] { "新参保", "转入" }, new[] { reasons.Rows[0]["NAME"], reasons.Rows[1]["NAME"] });
-            Assert.Equal(2, reasons.Rows.Count);
+            Assert.Equal("新参保", Assert.Single(reasons.Rows.Cast())["NAME"]);
         }
 
         [Fact]
         public void QueryServiceShowsTheChangedFieldsOfACorporationChange()
         {
-            TestDatabase.Execute("DELETE FROM M_CORPCHGDETAIL", "DELETE FROM M_FIELDCANBECHANGED",
-                "INSERT INTO M_FIELDCANBECHANGED (TABLENAME, FIELDNAME, FIELDDISPLAYNAME) VALUES ('M_CORPORATION', 'NAME', '单位名称')",
+            TestDatabase.Execute("DELETE FROM M_CORPCHGDETAIL",
                 "INSERT INTO M_CORPCHGDETAIL (CORPCHGSN, TABLENAME, FIELDNAME, OLDDISPLAYVALUE, NEWVALUE) VALUES (4, 'm_corporation', 'name', '旧名', '新名')");
             IQueryService service = TestDatabase.Service<IQueryService>("QueryService");
 

@@ -20,6 +20,7 @@ using Zalvovik.Zalrilin.DataCollection.BizForm;
 using Zalvovik.Zalrilin.DataCollection.BizForm.Person;
 using Zalvovik.Zalrilin.DataCollection.ClientCommon.Common;
 using Zalvovik.Zalrilin.DataCollection.DBHelper;
+using Zalvovik.Zalrilin.DataCollection.Facade;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -39,9 +40,7 @@ namespace Zalrilin.Forms.Tests
             OperatorInfo.OperatorId = "1";
             OperatorInfo.UserName = "Admin";
             List<string> sql = new List<string>();
-            foreach (string table in new[] { "M_PERSON", "M_PSNAPPOINTEDHOSPITAL", "M_PSNCHGRECORD", "M_PSNCHGDETAIL", "M_CORPORATION", "M_DEPARTMENT",
-                "VIEW_AREA", "D_PSNSSSTATE", "D_PSNSTOPFEEREASON", "D_FEEAREA", "D_INCOLICENSETYPE", "D_BELONG", "D_ECOTYPE", "D_DELEGATECORPTYPE",
-                "P_SSORG", "D_TRADEPROPERTY", "D_TRADECODE", "D_DISTRICT", "D_SCHOOLTYPE", "D_SCHOOLCREATOR", "P_BANKNO" })
+            foreach (string table in new[] { "M_PERSON", "M_PSNAPPOINTEDHOSPITAL", "M_PSNCHGRECORD", "M_PSNCHGDETAIL", "M_CORPORATION", "M_DEPARTMENT" })
             {
                 sql.Add("DELETE FROM " + table);
             }
@@ -52,18 +51,7 @@ namespace Zalrilin.Forms.Tests
                 "INSERT INTO M_PERSON (PSNSN, IDCARD, NAME, SEX, CORPSN, DEPT_ID, FEEPSNTYPE, MEDPSNTYPE, STATUS, EXP_STATUS) VALUES (101, '110101199001011237', '张三', '1', 70, 70, '24', '15', '1', 0)",
                 "INSERT INTO M_PERSON (PSNSN, IDCARD, NAME, SEX, CORPSN, DEPT_ID, FEEPSNTYPE, MEDPSNTYPE, STATUS, EXP_STATUS) VALUES (102, '110101199202022345', '李四', '2', 70, 80, '24', '15', '0', 0)",
                 "INSERT INTO M_PSNAPPOINTEDHOSPITAL (PSNSN, HOSP_1) VALUES (101, '01001')",
-                "INSERT INTO M_PSNAPPOINTEDHOSPITAL (PSNSN, HOSP_1) VALUES (102, '01001')",
-                "INSERT INTO VIEW_AREA (MI_CODE, NAME, SHORT_NAME, HOS_CLASS, STATUS) VALUES ('01001', '潞河医院', '潞河', '1', 1)",
-                "INSERT INTO VIEW_AREA (MI_CODE, NAME, SHORT_NAME, HOS_CLASS, STATUS) VALUES ('01002', '友谊医院', '友谊', '1', 1)",
-                "INSERT INTO D_PSNSSSTATE (CODE, NAME, STATUS) VALUES ('0', '未参保', 1)",
-                "INSERT INTO D_PSNSSSTATE (CODE, NAME, STATUS) VALUES ('1', '参保缴费', 1)",
-                "INSERT INTO D_PSNSTOPFEEREASON (CODE, NAME, STATUS) VALUES ('011', '死亡', 1)",
-                "INSERT INTO D_PSNSTOPFEEREASON (CODE, NAME, STATUS) VALUES ('022', '转出', 1)" });
-            foreach (string table in new[] { "D_FEEAREA", "D_INCOLICENSETYPE", "D_BELONG", "D_ECOTYPE", "D_DELEGATECORPTYPE", "P_SSORG",
-                "D_TRADEPROPERTY", "D_TRADECODE", "D_DISTRICT", "D_SCHOOLTYPE", "D_SCHOOLCREATOR", "P_BANKNO" })
-            {
-                sql.Add("INSERT INTO " + table + " (CODE, NAME, STATUS) VALUES ('3', '" + table + "三', 1)");
-            }
+                "INSERT INTO M_PSNAPPOINTEDHOSPITAL (PSNSN, HOSP_1) VALUES (102, '01001')" });
             TestDatabase.Execute(sql.ToArray());
         }
 
@@ -89,10 +77,11 @@ namespace Zalrilin.Forms.Tests
             {
                 FormJob.Get<TextBox>(form, text.Key).Text = text.Value;
             }
-            FormJob.Get<C1Combo>(form, "cboCorpType").SelectedValue = "80";
-            foreach (string combo in new[] { "cboBelong", "cboDelegateCorpType", "cboFEEBANK", "cboSSRegOrg", "cboTradeProperty", "cboTradeCode", "cboDistrict", "cboFeeArea" })
+            foreach (KeyValuePair<string, string> code in new Dictionary<string, string> {
+                { "cboCorpType", "80" }, { "cboBelong", "41" }, { "cboDelegateCorpType", "3" }, { "cboFEEBANK", "102" }, { "cboSSRegOrg", "1010" },
+                { "cboTradeProperty", "9" }, { "cboTradeCode", "9" }, { "cboDistrict", "110101" }, { "cboFeeArea", "1010" } })
             {
-                FormJob.Get<C1Combo>(form, combo).SelectedValue = "3";
+                FormJob.Get<C1Combo>(form, code.Key).SelectedValue = code.Value;
             }
             FormJob.Get<C1DateEdit>(form, "txtLicenceDate").Value = new DateTime(2020, 5, 13);
             return form;
@@ -422,7 +411,7 @@ namespace Zalrilin.Forms.Tests
             DataTable detail = Query("SELECT FIELDNAME, NEWVALUE, NEWDISPLAYVALUE FROM M_PSNCHGDETAIL");
             Assert.Equal(1, detail.Rows.Count);
             Assert.Equal("HOSP_2", detail.Rows[0]["FIELDNAME"]);
-            Assert.Equal("友谊医院", detail.Rows[0]["NEWDISPLAYVALUE"]);
+            Assert.Equal("定点医疗机构01002", detail.Rows[0]["NEWDISPLAYVALUE"]);
         }
 
         [Fact]
@@ -462,14 +451,18 @@ namespace Zalrilin.Forms.Tests
         [Fact]
         public void AppointedHospitalImportReplacesTheHospitalList()
         {
+            DataTable shipped = Query("SELECT * FROM VIEW_AREA");
             AppointedHospitalImportForm form = FormJob.Open(new AppointedHospitalImportForm());
             FormJob.Get<TextBox>(form, "txtFile").Text = MakeHospitalFile(true);
 
             List<string> messages = Dialogs.Answer(DialogResult.Yes, () => FormJob.Click(form, "cmdImport_Click"));
             form.Close();
+            DataTable hospitals = Query("SELECT MI_CODE, NAME, STATUS FROM VIEW_AREA ORDER BY MI_CODE");
+            // The other tests use the shipped hospitals: they are imported back.
+            string errMsg;
+            Assert.True(new DataExchangeFacade().ImportAppointedHospital(shipped, out errMsg));
 
             Assert.Equal(new[] { "导入将替换现有的全部定点医疗机构信息，是否继续？", "定点医疗机构信息导入成功！共导入2条。" }, messages);
-            DataTable hospitals = Query("SELECT MI_CODE, NAME, STATUS FROM VIEW_AREA ORDER BY MI_CODE");
             Assert.Equal(new[] { "02001", "02002" }, hospitals.Rows.Cast<DataRow>().Select(r => (string)r["MI_CODE"]).ToArray());
             Assert.Equal("1", hospitals.Rows[0]["STATUS"].ToString());
         }
@@ -491,10 +484,10 @@ namespace Zalrilin.Forms.Tests
 
         private static PrintAppointedHospitalForm QueryPrint()
         {
-            // 张三's last change: 定点医疗机构1 友谊医院 → 潞河医院
+            // 张三's last change: 定点医疗机构1 01002 → 01001
             TestDatabase.Execute(
                 "INSERT INTO M_PSNCHGRECORD (PSNCHGSN, PSNSN, CHGTYPE, CORPSN, DEPTID, NEWCORPSN, NEWDEPTID, APPROVEFLAG) VALUES (900, 101, 'D', 70, 70, 70, 70, 1)",
-                "INSERT INTO M_PSNCHGDETAIL (PSNCHGSN, TABLENAME, FIELDNAME, OLDVALUE, OLDDISPLAYVALUE, NEWVALUE, NEWDISPLAYVALUE) VALUES (900, 'M_PSNAPPOINTEDHOSPITAL', 'HOSP_1', '01002', '友谊医院', '01001', '潞河医院')");
+                "INSERT INTO M_PSNCHGDETAIL (PSNCHGSN, TABLENAME, FIELDNAME, OLDVALUE, OLDDISPLAYVALUE, NEWVALUE, NEWDISPLAYVALUE) VALUES (900, 'M_PSNAPPOINTEDHOSPITAL', 'HOSP_1', '01002', '定点医疗机构01002', '01001', '定点医疗机构01001')");
             PrintAppointedHospitalForm form = FormJob.Open(new PrintAppointedHospitalForm());
             FormJob.Get<C1Combo>(form, "cboCorp").SelectedValue = "70";
             FormJob.Click(form, "cmdQuery_Click");
@@ -519,7 +512,7 @@ namespace Zalrilin.Forms.Tests
             Assert.Equal("PSN_HOSP_CHANGE", preview.Report.ReportName);
             Assert.Equal(1, printed.Rows.Count);
             Assert.Equal("张三", printed.Rows[0]["Psn_Name"]);
-            Assert.Equal("友谊医院", printed.Rows[0]["Hosp_1_Name_Old"]);
+            Assert.Equal("定点医疗机构01002", printed.Rows[0]["Hosp_1_Name_Old"]);
             Assert.Equal("01001(*)", printed.Rows[0]["Hosp_1_Code_New"]);
         }
 

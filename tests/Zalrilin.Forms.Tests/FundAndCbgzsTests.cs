@@ -25,7 +25,7 @@ namespace Zalrilin.Forms.Tests
     /// 基金收缴（school version: 确认、报盘、补缴、下年度学生名单、应缴/补助/实收报表）and 参保告知书管理/导入 (street version),
     /// operator Admin of all corporations, through the forms' own handlers.
     /// 赵一 (201) pays cash and 钱二 (202) has a medical subsidy, both students of 育才学校 (60); 孙三 (301) lives in 潞源街道 (70).
-    /// Fee standard of students: 2023 300/200, 2024 325/225 (FEESTD/AVGSUBSIDY).
+    /// The shipped fee standard of students (FEESTD/AVGSUBSIDY 300/200) runs to 2027.
     /// </summary>
     public class FundAndCbgzsTests
     {
@@ -39,17 +39,15 @@ namespace Zalrilin.Forms.Tests
             OperatorInfo.CorpSn = "-1";
             OperatorInfo.OperatorId = "1";
             OperatorInfo.UserName = "Admin";
-            TestDatabase.Execute("DELETE FROM M_YLYX_SJQK", "DELETE FROM M_NEXTYEAR_STUDENT", "DELETE FROM P_YLYX_JFBZ", "DELETE FROM M_CBGZSINFO",
+            TestDatabase.Execute("DELETE FROM M_YLYX_SJQK", "DELETE FROM M_NEXTYEAR_STUDENT", "DELETE FROM M_CBGZSINFO",
                 "DELETE FROM M_PERSON", "DELETE FROM M_CORPORATION", "DELETE FROM M_DEPARTMENT",
                 "INSERT INTO M_CORPORATION (CORPSN, SSN, NAME, CORPTYPE, FEECORP, STATUS) VALUES (60, '110112000060', '育才学校', '10', 60, '1')",
                 "INSERT INTO M_DEPARTMENT (ID, CORP_BELONG, DEPT_BELONG, NAME, STATUS) VALUES (60, 60, -1, '育才学校', 1)",
                 "INSERT INTO M_CORPORATION (CORPSN, SSN, NAME, CORPTYPE, FEECORP, STATUS) VALUES (70, '110112000070', '潞源街道', '80', 70, '1')",
                 "INSERT INTO M_DEPARTMENT (ID, CORP_BELONG, DEPT_BELONG, NAME, STATUS) VALUES (70, 70, -1, '潞源街道', 1)",
                 "INSERT INTO M_PERSON (PSNSN, IDCARD, NAME, SEX, CORPSN, DEPT_ID, FEEPSNTYPE, MEDPSNTYPE, MEDICALSUBSIDY, FEEMETHOD, STATUS) VALUES (201, '" + IdCard1 + "', '赵一', '1', 60, 60, '24', '15', '000', '1', '1')",
-                "INSERT INTO M_PERSON (PSNSN, IDCARD, NAME, SEX, CORPSN, DEPT_ID, FEEPSNTYPE, MEDPSNTYPE, MEDICALSUBSIDY, FEEMETHOD, STATUS) VALUES (202, '110101200802022345', '钱二', '2', 60, 60, '24', '15', '001', '1', '1')",
-                "INSERT INTO M_PERSON (PSNSN, IDCARD, NAME, SEX, CORPSN, DEPT_ID, FEEPSNTYPE, MEDPSNTYPE, MEDICALSUBSIDY, FEEMETHOD, STATUS) VALUES (301, '" + IdCard3 + "', '孙三', '1', 70, 70, '26', '15', '000', '1', '1')",
-                "INSERT INTO P_YLYX_JFBZ (BIZYEAR, FEEPSNTYPE, FEESTD, AVGSUBSIDY) VALUES (2023, '24', 300, 200)",
-                "INSERT INTO P_YLYX_JFBZ (BIZYEAR, FEEPSNTYPE, FEESTD, AVGSUBSIDY) VALUES (2024, '24', 325, 225)");
+                "INSERT INTO M_PERSON (PSNSN, IDCARD, NAME, SEX, CORPSN, DEPT_ID, FEEPSNTYPE, MEDPSNTYPE, MEDICALSUBSIDY, FEEMETHOD, STATUS) VALUES (202, '110101200802022345', '钱二', '2', 60, 60, '24', '15', '880', '1', '1')",
+                "INSERT INTO M_PERSON (PSNSN, IDCARD, NAME, SEX, CORPSN, DEPT_ID, FEEPSNTYPE, MEDPSNTYPE, MEDICALSUBSIDY, FEEMETHOD, STATUS) VALUES (301, '" + IdCard3 + "', '孙三', '1', 70, 70, '26', '15', '000', '1', '1')");
         }
 
         private static DataTable Query(string sql)
@@ -88,12 +86,12 @@ namespace Zalrilin.Forms.Tests
             throw new MissingFieldException(form.GetType().Name, field);
         }
 
-        private static void ConfirmedCashFeeOf2024()
+        private static void ConfirmedCashFeeOf2027()
         {
             TestDatabase.Execute("INSERT INTO M_YLYX_SJQK (BIZYEAR, PSNSN, CORPSN, OPERATOR, OPDATE, FEEYEAR, FEEPSNTYPE, MEDPSNTYPE, MEDICALSUBSIDY, FEEMETHOD, FEE, EXP_STATUS) " +
-                "VALUES (2024, 201, 60, 1, 20240110090000, 2024, '24', '15', '000', '1', 100, 0)",
+                "VALUES (2027, 201, 60, 1, 20261210090000, 2027, '24', '15', '000', '1', 100, 0)",
                 "INSERT INTO M_YLYX_SJQK (BIZYEAR, PSNSN, CORPSN, OPERATOR, OPDATE, FEEYEAR, FEEPSNTYPE, MEDPSNTYPE, MEDICALSUBSIDY, FEEMETHOD, FEE, EXP_STATUS) " +
-                "VALUES (2024, 202, 60, 1, 20240110090000, 2024, '24', '15', '001', '1', 225, 0)");
+                "VALUES (2027, 202, 60, 1, 20261210090000, 2027, '24', '15', '880', '1', 200, 0)");
         }
 
         // ---------------- 现金缴费确认 / 享受医疗财政补助确认 ----------------
@@ -103,7 +101,7 @@ namespace Zalrilin.Forms.Tests
         {
             FeeConfirmForm form = FormJob.Open(new FeeConfirmForm());
             Get<C1Combo>(form, "cboCorp").SelectedValue = "60";
-            Assert.Equal("2024", Get<TextBox>(form, "txtYear").Text);
+            Assert.Equal("2027", Get<TextBox>(form, "txtYear").Text);
             Click(form, "cmdQuery_Click");
             C1FlexGrid grid = Get<C1FlexGrid>(form, "grdFee");
             Assert.Equal(grid.Rows.Fixed + 1, grid.Rows.Count);
@@ -113,7 +111,7 @@ namespace Zalrilin.Forms.Tests
             form.Close();
 
             Assert.Equal(new[] { "确认信息保存成功！" }, messages);
-            DataTable fee = Query("SELECT PSNSN, FEE, MEDICALSUBSIDY FROM M_YLYX_SJQK WHERE BIZYEAR = 2024");
+            DataTable fee = Query("SELECT PSNSN, FEE, MEDICALSUBSIDY FROM M_YLYX_SJQK WHERE BIZYEAR = 2027");
             Assert.Equal("201", Assert.Single(fee.Rows.Cast<DataRow>())["PSNSN"].ToString());
             Assert.Equal(100d, Convert.ToDouble(fee.Rows[0]["FEE"]));
         }
@@ -144,9 +142,9 @@ namespace Zalrilin.Forms.Tests
             form.Close();
 
             Assert.Equal(new[] { "确认信息保存成功！" }, messages);
-            DataTable fee = Query("SELECT PSNSN, FEE, MEDICALSUBSIDY FROM M_YLYX_SJQK WHERE BIZYEAR = 2024");
+            DataTable fee = Query("SELECT PSNSN, FEE, MEDICALSUBSIDY FROM M_YLYX_SJQK WHERE BIZYEAR = 2027");
             Assert.Equal("202", Assert.Single(fee.Rows.Cast<DataRow>())["PSNSN"].ToString());
-            Assert.Equal(225d, Convert.ToDouble(fee.Rows[0]["FEE"]));
+            Assert.Equal(200d, Convert.ToDouble(fee.Rows[0]["FEE"]));
         }
 
         // ---------------- 缴费报盘 ----------------
@@ -154,7 +152,7 @@ namespace Zalrilin.Forms.Tests
         [Fact]
         public void CashFeeExportWritesTheFileAndMarksTheCashFeeExported()
         {
-            ConfirmedCashFeeOf2024();
+            ConfirmedCashFeeOf2027();
             string dir = Path.Combine(Path.GetTempPath(), "fee_export_" + Guid.NewGuid().ToString("N"));
             FeeExportForm form = new FeeExportForm();
             form.OpenType = "0";
@@ -211,7 +209,7 @@ namespace Zalrilin.Forms.Tests
             Assert.Equal(new[] { "补缴信息保存成功！" }, messages);
             Assert.True(tickedAfterSave);
             DataRow fee = Assert.Single(Query("SELECT BIZYEAR, PSNSN, FORCEFEEFLAG, FEE FROM M_YLYX_SJQK").Rows.Cast<DataRow>());
-            Assert.Equal("2023", fee["BIZYEAR"].ToString());
+            Assert.Equal("2026", fee["BIZYEAR"].ToString());
             Assert.Equal("1", fee["FORCEFEEFLAG"]);
             Assert.Equal(100d, Convert.ToDouble(fee["FEE"]));
         }
@@ -230,7 +228,7 @@ namespace Zalrilin.Forms.Tests
             Assert.Equal(new[] { "补缴信息保存成功！" }, messages);
             Assert.Equal(new[] { "该人员当年已缴费！" }, again);
             DataRow fee = Assert.Single(Query("SELECT BIZYEAR, PSNSN, FORCEFEEFLAG FROM M_YLYX_SJQK").Rows.Cast<DataRow>());
-            Assert.Equal("2024", fee["BIZYEAR"].ToString());
+            Assert.Equal("2027", fee["BIZYEAR"].ToString());
             Assert.Equal("1", fee["FORCEFEEFLAG"]);
         }
 
@@ -316,13 +314,13 @@ namespace Zalrilin.Forms.Tests
 
             DataRow row = Assert.Single(printed.Rows.Cast<DataRow>());
             Assert.Equal("钱二", row["PSN_NAME"]);
-            Assert.Equal(225d, Convert.ToDouble(row["FEE"]));
+            Assert.Equal(200d, Convert.ToDouble(row["FEE"]));
         }
 
         [Fact]
         public void ActFeeListPrintsTheCashFeesOfTheChosenExportBatch()
         {
-            ConfirmedCashFeeOf2024();
+            ConfirmedCashFeeOf2027();
             TestDatabase.Execute("UPDATE M_YLYX_SJQK SET EXP_STATUS = 1, EXP_BATCH_NO = 77, EXP_DATE = " + DateTime.Now.ToString("yyyyMMdd") + "120000 WHERE PSNSN = 201");
             PrintActFeeConfirmInfoForm form = FormJob.Open(new PrintActFeeConfirmInfoForm());
             Get<C1Combo>(form, "cboCorp").SelectedValue = "60";

@@ -17,7 +17,7 @@ namespace Zalrilin.Forms.Tests
 {
     /// <summary>
     /// 免缴人员个人资料录入/修改（MJCJMainForm, mj version, operator Admin）through the forms' own handlers.
-    /// 李四 (5) is an exempt person of 朝阳区 (110105) entered before.
+    /// 李四 (5) is an exempt person of the shipped bureau 10 entered before.
     /// </summary>
     public class MjPersonTests
     {
@@ -29,10 +29,8 @@ namespace Zalrilin.Forms.Tests
             OperatorInfo.UserName = "Admin";
             TestDatabase.Execute(
                 "DELETE FROM M_PERSON_MJ",
-                "DELETE FROM D_BUREAUS",
-                "INSERT INTO D_BUREAUS (CODE, NAME, STATUS) VALUES ('110105', '朝阳区', 1)",
                 "INSERT INTO M_PERSON_MJ (MJPSNSN, BUREAUS, IDCARD, NAME, SEX, BIRTH, MEDICALSUBSIDY, STATUS, EXP_STATUS, OPERATOR) " +
-                "VALUES (5, '110105', '110101195001010017', '李四', '1', 19500101, '000', '1', 0, 1)");
+                "VALUES (5, '10', '110101195001010017', '李四', '1', 19500101, '000', '1', 0, 1)");
         }
 
         private static DataTable Query(string sql)
@@ -43,7 +41,7 @@ namespace Zalrilin.Forms.Tests
         private static InputmMJPersonInfoForm FillNewPerson(string idCard)
         {
             InputmMJPersonInfoForm form = FormJob.Open(new InputmMJPersonInfoForm());
-            FormJob.Get<C1Combo>(form, "cboBUREAUS").SelectedValue = "110105";
+            FormJob.Get<C1Combo>(form, "cboBUREAUS").SelectedValue = "10";
             FormJob.Get<C1Combo>(form, "cboMedicalSubsidy").SelectedValue = "000";
             FormJob.Get<TextBox>(form, "txtIdCard").Text = idCard;
             FormJob.Get<TextBox>(form, "txtName").Text = "王五";
@@ -65,7 +63,7 @@ namespace Zalrilin.Forms.Tests
 
             Assert.Equal(new[] { "免缴人员个人资料保存成功！" }, messages);
             DataTable person = Query("SELECT BUREAUS, MEDICALSUBSIDY, NAME, SEX, BIRTH, TREATMENT_START, ADDRESS, STATUS, EXP_STATUS, OPERATOR FROM M_PERSON_MJ WHERE IDCARD = '110101199001011202'");
-            Assert.Equal(new[] { "110105", "000", "王五", "2", "19900101", "20240101", "朝阳路1号", "1", "0", "1" },
+            Assert.Equal(new[] { "10", "000", "王五", "2", "19900101", "20240101", "朝阳路1号", "1", "0", "1" },
                 Array.ConvertAll(person.Rows[0].ItemArray, Convert.ToString));
             Assert.Equal("", idCardAfter);
         }
@@ -100,7 +98,7 @@ namespace Zalrilin.Forms.Tests
 
             Assert.Equal(new[] { "免缴人员个人资料修改保存成功,将重新查询数据。" }, messages);
             DataTable person = Query("SELECT IDCARD, NAME, SEX, BIRTH, BUREAUS, MEDICALSUBSIDY, TREATMENT_END FROM M_PERSON_MJ WHERE MJPSNSN = 5");
-            Assert.Equal(new[] { "110101195001010017", "李四平", "1", "19500101", "110105", "000", "20251231" },
+            Assert.Equal(new[] { "110101195001010017", "李四平", "1", "19500101", "10", "000", "20251231" },
                 Array.ConvertAll(person.Rows[0].ItemArray, Convert.ToString));
             Assert.Equal("李四平", nameShown);
         }

@@ -19,7 +19,7 @@ namespace Zalrilin.Forms.Tests
 {
     /// <summary>
     /// 手工报销（SgbxMainForm）的上传费用录入、门诊诊疗费用录入、报盘、审核表查询，through the forms' own handlers.
-    /// 张三 (101) is insured in 潞源街道 (70) with designated hospital 潞河医院 (01001); 外埠医院 (W001) is out of town.
+    /// 张三 (101) is insured in 潞源街道 (70) with designated hospital 01001; the shipped hospitals are 01001, 01002 and, out of town, W001.
     /// </summary>
     public class SgbxAndMjTests
     {
@@ -32,7 +32,7 @@ namespace Zalrilin.Forms.Tests
             OperatorInfo.OperatorId = "1";
             OperatorInfo.UserName = "Admin";
             List<string> sql = new List<string>();
-            foreach (string table in new[] { "M_PERSON", "M_PSNNOTINSTREET", "M_PSNAPPOINTEDHOSPITAL", "M_CORPORATION", "VIEW_AREA", "D_OUT_HOSPITAL",
+            foreach (string table in new[] { "M_PERSON", "M_PSNNOTINSTREET", "M_PSNAPPOINTEDHOSPITAL", "M_CORPORATION",
                 "M_EXCHANGE_RECORD", "M_EXCHANGE_DETAIL", "M_APPROVE_TABLE_RECORD" })
             {
                 sql.Add("DELETE FROM " + table);
@@ -40,10 +40,7 @@ namespace Zalrilin.Forms.Tests
             sql.AddRange(new[] {
                 "INSERT INTO M_CORPORATION (CORPSN, SSN, NAME, CORPTYPE, FEECORP, STATUS) VALUES (70, '110112000070', '潞源街道', '80', 70, '1')",
                 "INSERT INTO M_PERSON (PSNSN, IDCARD, NAME, SEX, CORPSN, DEPT_ID, FEEPSNTYPE, MEDPSNTYPE, STATUS, EXP_STATUS) VALUES (101, '" + IdCard + "', '张三', '1', 70, 70, '24', '15', '1', 0)",
-                "INSERT INTO M_PSNAPPOINTEDHOSPITAL (PSNSN, HOSP_1) VALUES (101, '01001')",
-                "INSERT INTO VIEW_AREA (MI_CODE, NAME, SHORT_NAME, HOS_CLASS, STATUS) VALUES ('01001', '潞河医院', '潞河', '1', 1)",
-                "INSERT INTO VIEW_AREA (MI_CODE, NAME, SHORT_NAME, HOS_CLASS, STATUS) VALUES ('01002', '友谊医院', '友谊', '1', 1)",
-                "INSERT INTO D_OUT_HOSPITAL (MI_CODE, NAME, SHORT_NAME, STATUS) VALUES ('W001', '外埠医院', '外埠', 1)" });
+                "INSERT INTO M_PSNAPPOINTEDHOSPITAL (PSNSN, HOSP_1) VALUES (101, '01001')" });
             TestDatabase.Execute(sql.ToArray());
         }
 

@@ -21,7 +21,7 @@ namespace Zalrilin.UI.Tests
 {
     /// <summary>
     /// 医疗费用录入 (SgbxMainForm), 单位资料修改 and 参保告知书报盘 (SjcjMainForm, street edition) through the forms' own handlers.
-    /// 张三 (101) is insured in 潞源街道 (70) with designated hospital 潞河医院 (01001).
+    /// 张三 (101) is insured in 潞源街道 (70) with the shipped designated hospital 01001.
     /// </summary>
     public class ExchangeAndCorpFormTests
     {
@@ -35,7 +35,7 @@ namespace Zalrilin.UI.Tests
             OperatorInfo.UserName = "Admin";
             TestDatabase.Execute(
                 "DELETE FROM M_PERSON", "DELETE FROM M_PSNNOTINSTREET", "DELETE FROM M_PSNAPPOINTEDHOSPITAL", "DELETE FROM M_CORPORATION",
-                "DELETE FROM M_DEPARTMENT", "DELETE FROM VIEW_AREA", "DELETE FROM M_EXCHANGE_RECORD", "DELETE FROM M_EXCHANGE_DETAIL",
+                "DELETE FROM M_DEPARTMENT", "DELETE FROM M_EXCHANGE_RECORD", "DELETE FROM M_EXCHANGE_DETAIL",
                 "DELETE FROM M_APPROVE_TABLE_RECORD", "DELETE FROM M_CORPCHGRECORD", "DELETE FROM M_CORPCHGDETAIL",
                 "INSERT INTO M_CORPORATION (CORPSN, SSN, NAME, SHORTNAME, TEL, ADDRESS, ZIP, CORPTYPE, BELONG, SUPERIOR, FEEMANAGER, FEEMANAGERTEL, DELEGATECORPTYPE, " +
                 "FEEBANK, FEEBANKACCNAME, FEEBANKACCOUNT, SSREGORG, LICENSEDDATE, TRADEPROPERTY, TRADECODE, DISTRICTCODE, FEEAREACODE, FEECORP, STATUS) " +
@@ -43,8 +43,7 @@ namespace Zalrilin.UI.Tests
                 "'102', '潞源街道', '0200000000', '1010', 20200513, '9', '9', '110101', '1010', 70, '1')",
                 "INSERT INTO M_DEPARTMENT (ID, CORP_BELONG, DEPT_BELONG, NAME, STATUS) VALUES (70, 70, -1, '潞源街道', 1)",
                 "INSERT INTO M_PERSON (PSNSN, IDCARD, NAME, SEX, CORPSN, DEPT_ID, FEEPSNTYPE, MEDPSNTYPE, STATUS, EXP_STATUS) VALUES (101, '" + IdCard + "', '张三', '1', 70, 70, '24', '15', '1', 0)",
-                "INSERT INTO M_PSNAPPOINTEDHOSPITAL (PSNSN, HOSP_1) VALUES (101, '01001')",
-                "INSERT INTO VIEW_AREA (MI_CODE, NAME, SHORT_NAME, HOS_CLASS, STATUS) VALUES ('01001', '潞河医院', '潞河', '1', 1)");
+                "INSERT INTO M_PSNAPPOINTEDHOSPITAL (PSNSN, HOSP_1) VALUES (101, '01001')");
         }
 
         private static DataTable Query(string sql)
@@ -60,7 +59,7 @@ namespace Zalrilin.UI.Tests
             return NewBill(form, chargeNo, amount);
         }
 
-        /// <summary>Finds 张三 in the opened entry form and starts a new bill of 西药 amount at 潞河医院 on 2024-01-05.</summary>
+        /// <summary>Finds 张三 in the opened entry form and starts a new bill of 西药 amount at hospital 01001 on 2024-01-05.</summary>
         private static T NewBill<T>(T form, string chargeNo, decimal amount) where T : Form
         {
             FormJob.Open(form);

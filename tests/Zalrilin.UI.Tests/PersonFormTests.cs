@@ -29,21 +29,9 @@ namespace Zalrilin.UI.Tests
             OperatorInfo.UserName = "Admin";
             TestDatabase.Execute(
                 "DELETE FROM M_PERSON", "DELETE FROM M_PSNAPPOINTEDHOSPITAL", "DELETE FROM M_PSNCHGRECORD", "DELETE FROM M_PSNCHGDETAIL",
-                "DELETE FROM M_CORPORATION", "DELETE FROM M_DEPARTMENT", "DELETE FROM VIEW_AREA",
-                "DELETE FROM D_NATION", "DELETE FROM D_RESIDENTTYPE", "DELETE FROM D_RESIDENTDISTRICT", "DELETE FROM D_RESIDENTPROVINCE",
-                "DELETE FROM D_FEEMAN", "DELETE FROM D_YLYX_JFFS", "DELETE FROM D_PAYMODE", "DELETE FROM D_PSNFEEREASON",
+                "DELETE FROM M_CORPORATION", "DELETE FROM M_DEPARTMENT",
                 "INSERT INTO M_CORPORATION (CORPSN, SSN, NAME, CORPTYPE, FEECORP, STATUS) VALUES (7, '110112000007', '潞源街道', '80', 7, '1')",
-                "INSERT INTO M_DEPARTMENT (ID, CORP_BELONG, DEPT_BELONG, NAME, STATUS) VALUES (7, 7, -1, '潞源街道', 1)",
-                "INSERT INTO VIEW_AREA (MI_CODE, NAME, HOS_CLASS, STATUS) VALUES ('01001', '潞河医院', '1', 1)",
-                "INSERT INTO D_NATION (CODE, NAME, STATUS) VALUES ('01', '汉族', 1)",
-                "INSERT INTO D_RESIDENTTYPE (CODE, NAME, STATUS) VALUES ('1', '非农业', 1)",
-                "INSERT INTO D_RESIDENTDISTRICT (CODE, NAME, STATUS) VALUES ('12', '通州区', 1)",
-                "INSERT INTO D_RESIDENTPROVINCE (CODE, NAME, STATUS) VALUES ('110000', '北京市', 1)",
-                "INSERT INTO D_FEEMAN (CODE, NAME, STATUS) VALUES ('1', '本人', 1)",
-                "INSERT INTO D_YLYX_JFFS (CODE, NAME, STATUS) VALUES ('2', '银行代扣', 1)",
-                "INSERT INTO D_PAYMODE (CODE, NAME, STATUS) VALUES ('01', '工商银行', 1)",
-                "INSERT INTO D_PSNFEEREASON (CODE, NAME, STATUS) VALUES ('01', '新参统', 1)",
-                "INSERT INTO D_PSNFEEREASON (CODE, NAME, STATUS) VALUES ('22', '单位转入', 1)");
+                "INSERT INTO M_DEPARTMENT (ID, CORP_BELONG, DEPT_BELONG, NAME, STATUS) VALUES (7, 7, -1, '潞源街道', 1)");
         }
 
         private static InputPersonInfoForm FillNewPerson()
@@ -60,7 +48,7 @@ namespace Zalrilin.UI.Tests
             FormJob.Get<C1Combo>(form, "cboFeePsnType").SelectedValue = "30";
             FormJob.Get<C1Combo>(form, "cboMedPsnType").SelectedValue = "70";
             FormJob.Get<C1Combo>(form, "cboLSBS").SelectedValue = "2";
-            FormJob.Get<C1Combo>(form, "cboResidentDistrict").SelectedValue = "12";
+            FormJob.Get<C1Combo>(form, "cboResidentDistrict").SelectedValue = "2230";
             FormJob.Get<C1Combo>(form, "cboResident").SelectedValue = "12214";
             FormJob.Get<TextBox>(form, "txtResidentAddr").Text = "潞源街道1号";
             FormJob.Get<TextBox>(form, "txtAddress").Text = "潞源街道1号";
@@ -68,7 +56,7 @@ namespace Zalrilin.UI.Tests
             FormJob.Get<TextBox>(form, "txtKINFOLKSMOBILE").Text = "13800000000";
             FormJob.Get<C1Combo>(form, "cboDEPUTYBANK").SelectedValue = "01";
             FormJob.Get<TextBox>(form, "txtDEPUTYBANKACCOUNT").Text = "6222000000000000";
-            FormJob.Get<C1Combo>(form, "cboIncreaseReason").SelectedValue = "01";
+            FormJob.Get<C1Combo>(form, "cboIncreaseReason").SelectedValue = "12";
             FormJob.Get<C1Combo>(form, "cboHosp_1").SelectedValue = "01001";
             FormJob.Get<C1Combo>(form, "cboHosp_2").SelectedIndex = -1;
             FormJob.Get<C1Combo>(form, "cboHosp_3").SelectedIndex = -1;
@@ -98,7 +86,7 @@ namespace Zalrilin.UI.Tests
         {
             TestDatabase.Execute(
                 "INSERT INTO M_PERSON (PSNSN, NAME, IDCARD, ZJLX, ZJHM, COUNTRY, SEX, BIRTH, NATION, HOMEPLACE, RESIDENTTYPE, RESIDENTPROVINCE, RESIDENTDISTRICT, RESIDENT, RESIDENTADDR, ADDRESS, FEEPSNTYPE, MEDPSNTYPE, LSCBRYBS, MEDICALSUBSIDY, FEEMAN, FEEMETHOD, KINFOLKSMOBILE, DEPUTYBANK, DEPUTYBANKACCOUNT, CORPSN, DEPT_ID, STATUS, EXP_STATUS) " +
-                "VALUES (5, '张三', '" + IdCard + "', '1', '" + IdCard + "', 'CHN', '1', 19900101, '01', '北京', '1', '110000', '12', '12214', '潞源街道1号', '潞源街道1号', '30', '70', '2', '000', '1', '2', '13800000000', '01', '6222000000000000', 7, 7, '0', 0)",
+                "VALUES (5, '张三', '" + IdCard + "', '1', '" + IdCard + "', 'CHN', '1', 19900101, '01', '北京', '1', '110000', '2230', '12214', '潞源街道1号', '潞源街道1号', '30', '70', '2', '000', '1', '2', '13800000000', '01', '6222000000000000', 7, 7, '0', 0)",
                 "INSERT INTO M_PSNAPPOINTEDHOSPITAL (PSNSN, HOSP_1) VALUES (5, '01001')");
             ModiPsnInfoForm form = FormJob.Open(new ModiPsnInfoForm());
             FormJob.Get<C1Combo>(form, "cboCorp").SelectedValue = "7";
