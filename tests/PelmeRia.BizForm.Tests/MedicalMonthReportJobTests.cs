@@ -28,10 +28,10 @@ namespace PelmeRia.BizForm.Tests.P002E
             AppVersionInfo.App_info = "ptdw";
             OperatorInfo.CorpSn = "-1";
             OperatorInfo.OperatorId = "1";
-            Db.Execute("DELETE FROM M_CORPORATION_COMMON WHERE SSN IN ('880000000041', '880000000042')",
+            Db.Execute("DELETE FROM M_CORPORATION_COMMON WHERE SSN IN ('880000000051', '880000000052')",
                 "DELETE FROM M_PERSON_COMMON WHERE IDCARD IN ('110101198005050036', '110101198506060048')");
-            string first = EnterCompany("880000000041", "月报测试单位一");
-            EnterCompany("880000000042", "月报测试单位二");
+            string first = EnterCompany("880000000051", "月报测试单位一");
+            EnterCompany("880000000052", "月报测试单位二");
             EnterPerson(first, "110101198005050036", "周一");
             EnterPerson(first, "110101198506060048", "吴二");
 
