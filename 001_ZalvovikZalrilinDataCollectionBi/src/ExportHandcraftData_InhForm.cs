@@ -264,7 +264,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
         }
 
         /// <summary>
-        /// 按字段表写报盘文件；审核表没有的字段写空值
+        /// 按字段表写报盘文件；审核表、费用项目都没有的字段写空值
         /// </summary>
         private string WriteExportFile(string fileName, string fieldList, DataRow[] rows, string exportDate)
         {
@@ -274,17 +274,18 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
             foreach (DataRow row in rows)
             {
                 DataRow dates = exchangeFacade.GetInhDateByAppNo(Convert.ToString(row["SN"])).Tables[0].Rows[0];
+                DataRow[] items = exchangeFacade.GetSumDetail(Convert.ToString(row["SN"])).Tables[0].Select();
                 text.Append("\r\n");
                 foreach (string field in fields)
                 {
-                    text.Append(FieldValue(field, row, dates, exportDate)).Append("|");
+                    text.Append(FieldValue(field, row, dates, items, exportDate)).Append("|");
                 }
             }
             File.WriteAllText(fileName, text.ToString(), Encoding.GetEncoding("GB2312"));
             return fileName;
         }
 
-        private static string FieldValue(string field, DataRow row, DataRow dates, string exportDate)
+        private static string FieldValue(string field, DataRow row, DataRow dates, DataRow[] items, string exportDate)
         {
             switch (field.ToUpper())
             {
@@ -331,8 +332,64 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
                 case "OUTBUY_FLAG":
                     return Convert.ToString(row["WAIGOUFLAG"]);
                 default:
-                    return string.Empty;
+                    return ItemValue(field.ToUpper(), items);
             }
+        }
+
+        /// <summary>
+        /// 费用分类合计列（分类同审核表的合计，未列出的费用项目计入其它费）
+        /// </summary>
+        private static readonly Dictionary<string, string[]> ItemGroups = new Dictionary<string, string[]>
+        {
+            { "WEST_FEE_AMNT", new[] { "0100" } }, { "CHINESE_FEE_AMNT", new[] { "0200", "0300" } },
+            { "CHECK_FEE_AMNT", new[] { "0710", "0724", "0725", "0720", "0731", "0700" } },
+            { "CURE_FEE_AMNT", new[] { "0816", "0815", "0900", "0800", "9991", "0930" } },
+            { "TEST_FEE_AMNT", new[] { "1000" } }, { "MATERIAL_FEE_AMNT", new[] { "9990" } }
+        };
+
+        /// <summary>
+        /// 单项费用列的费用项目：*_FEE为金额，同名的*_AMNT为次数
+        /// </summary>
+        private static readonly Dictionary<string, string> ItemFields = new Dictionary<string, string>
+        {
+            { "WEST_FEE", "0100" }, { "CHINESE_ZHCH_FEE", "0200" }, { "CHINESE_ZHC_FEE", "0300" }, { "CHECK_CHG_FEE", "0710" }, { "CHECK_CT_FEE", "0724" },
+            { "CHECK_HC_FEE", "0725" }, { "CHECK_FSH_FEE", "0720" }, { "CHECK_BCH_FEE", "0731" }, { "CURE_SHY_FEE", "0816" }, { "CURE_SHX_FEE", "0815" },
+            { "CURE_SHSH_FEE", "0900" }, { "CURE_ZHL_FEE", "0800" }, { "TEST_FEE", "1000" }, { "OTHER_GCH_FEE", "0600" }, { "OTHER_CHW_FEE", "0500" },
+            { "OTHER_HL_FEE", "1100" }, { "OTHER_JCH_FEE", "0509" }, { "MATERIAL_FEE", "9990" }, { "OTHER_FEE", "9900" }, { "OTHER_OUTDIAG_FEE", "9911" },
+            { "OUTDIAG_FEE", "9912" }, { "MEDSERV_FEE", "9913" }, { "EMERGEN_MEDSERV_FEE", "9914" }, { "COUNTY_MEDSERV_FEE", "9915" },
+            { "COUNTY_EMERGEN_MEDSERV_FEE", "9916" }, { "ONELEVEL_MEDSERV_FEE", "9917" }, { "ONELEVEL_EMERGEN_MEDSERV_FEE", "9918" },
+            { "ONELEVEL_EXPERT_MEDSERV_FEE", "9919" }, { "COUNTY_EXPERT_MEDSERV_FEE", "9920" }, { "ONELEVEL_TCM_FEE", "9921" }, { "SECONDARY_TCM_FEE", "9922" },
+            { "TERTIARY_TCM_FEE", "9923" }, { "ONELEVEL_EXPERT_TCM_FEE", "9924" }, { "SECONDARY_EXPERT_TCM_FEE", "9925" }, { "ONELEVEL_EMERGEN_TCM_FEE", "9927" },
+            { "SECONDARY_EMERGEN_TCM_FEE", "9928" }, { "TERTIARY_EMERGEN_TCM_FEE", "9929" }, { "TERTIARY_HLWFZ_FEE", "9930" }, { "SECONDARY_HLWFZ_FEE", "9931" },
+            { "ONELEVEL_HLWFZ_FEE", "9932" }
+        };
+
+        /// <summary>
+        /// 费用项目列的值（审核表按费用项目汇总的金额、次数）；不是费用项目列的为空值
+        /// </summary>
+        private static string ItemValue(string field, DataRow[] items)
+        {
+            string[] codes;
+            if (field == "OTHER_FEE_AMNT")
+            {
+                return Sum(items.Where(r => !ItemGroups.Values.Any(g => g.Contains(Convert.ToString(r["ITEM"])))), "SUMMARY", "0.00");
+            }
+            if (ItemGroups.TryGetValue(field, out codes))
+            {
+                return Sum(items.Where(r => codes.Contains(Convert.ToString(r["ITEM"]))), "SUMMARY", "0.00");
+            }
+            bool count = field.EndsWith("_AMNT");
+            string code;
+            if (!ItemFields.TryGetValue(count ? field.Substring(0, field.Length - 4) + "FEE" : field, out code))
+            {
+                return string.Empty;
+            }
+            return Sum(items.Where(r => Convert.ToString(r["ITEM"]) == code), count ? "FEECOUNT" : "SUMMARY", count ? "0" : "0.00");
+        }
+
+        private static string Sum(IEnumerable<DataRow> items, string column, string format)
+        {
+            return items.Sum(r => r[column] == DBNull.Value ? 0 : Convert.ToDecimal(r[column])).ToString(format, CultureInfo.InvariantCulture);
         }
 
         private void cmdExit_Click(object sender, EventArgs e)

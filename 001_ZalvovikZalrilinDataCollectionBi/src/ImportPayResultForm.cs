@@ -21,6 +21,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
     public class ImportPayResultForm : Form
     {
         private ExchangeFacade exchangeFacade = new ExchangeFacade();
+        private CorpFacade corpFacade = new CorpFacade();
         private WaitWindowClass waitWindow = new WaitWindowClass();
         private DataTable dtPay, dtRefuse;
 
@@ -226,6 +227,12 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
                 waitWindow.Hide();
                 if (result)
                 {
+                    //回盘单位已报盘的批次记为已回盘
+                    string corpSN = Convert.ToString(corpFacade.GetCorpInfoBySsn(zfSSN != "" ? zfSSN : jfSSN).Tables[0].Rows[0]["CORPSN"]);
+                    foreach (DataRow batch in exchangeFacade.QueryHandcraft_InhExportHistory(new[] { corpSN }).Tables[0].Select("EXP_STATUS = 1"))
+                    {
+                        exchangeFacade.UpdateExportBack_InhStatus(Convert.ToString(batch["EXP_BATCH_NO"]));
+                    }
                     MessageBox.Show(this, "医保回盘信息导入成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     txtLog.Text += "\r\n从文件" + txtPayFile.Text + "中导入" + dtPay.Rows.Count + "条支付信息记录";
                     txtLog.Text += "\r\n从文件" + txtRefuseFile.Text + "中导入" + dtRefuse.Rows.Count + "条拒付信息记录";

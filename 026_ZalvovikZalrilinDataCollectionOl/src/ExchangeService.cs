@@ -694,11 +694,11 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
         }
 
         /// <summary>
-        /// 根据批复号查询按费用项目汇总的明细
+        /// 根据批复号查询按费用项目汇总的明细（金额、次数）
         /// </summary>
         public DataSet GetSumDetail(string appTabNo)
         {
-            return Query("SELECT D.ITEM, SUM(D.AMNT) AS SUMMARY FROM M_EXCHANGE_DETAIL D INNER JOIN M_EXCHANGE_RECORD R ON D.SN = R.SN " +
+            return Query("SELECT D.ITEM, SUM(D.AMNT) AS SUMMARY, SUM(D.FEECOUNT) AS FEECOUNT FROM M_EXCHANGE_DETAIL D INNER JOIN M_EXCHANGE_RECORD R ON D.SN = R.SN " +
                          "WHERE R.APPROVE_TAB_NO = ? GROUP BY D.ITEM ORDER BY D.ITEM", Number(appTabNo));
         }
 
