@@ -191,17 +191,17 @@ namespace Zalvovik.PelmeRia.DataCollection.Common
         /// </summary>
         ZhengShiJi=4,
         /// <summary>
-        /// 离退休人员（按医疗人员类别，定点医院1家）
+        /// 离退休人员（按医疗人员类别；值同离休LiXiu）
         /// </summary>
-        RETIREE=1,
+        RETIREE=3,
         /// <summary>
         /// 集体账户人员
         /// </summary>
         COL=2,
         /// <summary>
-        /// 在职人员（定点医院4家）
+        /// 在职人员（值同在职ZaiZhi）
         /// </summary>
-        STAFF=3
+        STAFF=1
     }
 
     /// <summary>

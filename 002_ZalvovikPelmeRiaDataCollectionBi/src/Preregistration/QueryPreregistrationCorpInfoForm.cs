@@ -90,6 +90,8 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Preregistration
             //取数据字典
             dsDict = preregistrationFacade.GetDictionaryExtension("D_INCOLICENSETYPE,D_CORPTYPE,D_BELONG,D_ECOTYPE,D_TRADE,D_DELEGATECORPTYPE,D_TRADEPROPERTY,D_TRADECODE,D_DISTRICT,D_BANK_PREREGISTRATION,D_JOINWAY,D_HANGYEFEILV,D_PAYPERIOD,D_CORPSPECIAL,D_FEETYPE,D_FEEAREA,D_PAYAREA,D_TRANSPEASANTS,D_SSORG_SIXIAN,D_TC_ZJLX");
             BindDropDownList();
+            // 查询前列表无数据（设计器的默认行数不是数据）
+            this.gridCorpList.Rows.Count = this.gridCorpList.Rows.Fixed;
             ComputeGridRowsCount();
             this.cboCorp.Focus();
             // The text from AppVersionInfo.SyNote is appended to the medical box label every time

@@ -133,8 +133,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.SGBX.Query
 			{
 				this.txtFile.Text = this.dlgOpenFile.FileName;
 				string fileName = this.dlgOpenFile.FileName;
-				int num = fileName.LastIndexOf("\\");
-				string text = fileName.Substring(0, num);
+				string text = Path.GetDirectoryName(fileName);
 				string text2 = Path.GetFileName(fileName.Trim());
 				// The extracted XML path is derived by name replacement, so only files named with
 				// "YZSGBX.dat" map to an existing XML; for others text3 equals the .dat path
