@@ -163,13 +163,12 @@ namespace Zalrilin.Forms.Tests
         public void MjExportListsBothPersonsSavedThroughTheInputForm()
         {
             AppVersionInfo.App_info = "mj";
-            // 行政区为安装脚本装入的（MjPersonTests 换掉了它们）
-            TestDatabase.Execute(File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SQL", "COMMON.SQL"))
-                .Where(line => line.Contains(" D_BUREAUS") && !line.StartsWith("--")).ToArray());
             InputmMJPersonInfoForm input = FormJob.Open(new InputmMJPersonInfoForm());
             foreach (string[] person in new[] { new[] { "110101199001011202", "王五", "2" }, new[] { "110101199001011210", "赵六", "1" } })
             {
                 FormJob.Get<C1Combo>(input, "cboBUREAUS").SelectedValue = "70";
+                // 只列该行政区可报盘的补助类别
+                Assert.Equal(new[] { "150" }, ((DataView)FormJob.Get<C1Combo>(input, "cboMedicalSubsidy").DataSource).Cast<DataRowView>().Select(r => r["CODE"].ToString()).ToArray());
                 FormJob.Get<C1Combo>(input, "cboMedicalSubsidy").SelectedValue = "150";
                 FormJob.Get<TextBox>(input, "txtIdCard").Text = person[0];
                 FormJob.Get<TextBox>(input, "txtName").Text = person[1];

@@ -30,7 +30,7 @@ namespace Zalrilin.Forms.Tests
             TestDatabase.Execute(
                 "DELETE FROM M_PERSON_MJ",
                 "INSERT INTO M_PERSON_MJ (MJPSNSN, BUREAUS, IDCARD, NAME, SEX, BIRTH, MEDICALSUBSIDY, STATUS, EXP_STATUS, OPERATOR) " +
-                "VALUES (5, '10', '110101195001010017', '李四', '1', 19500101, '000', '1', 0, 1)");
+                "VALUES (5, '10', '110101195001010017', '李四', '1', 19500101, '880', '1', 0, 1)");
         }
 
         private static DataTable Query(string sql)
@@ -42,7 +42,7 @@ namespace Zalrilin.Forms.Tests
         {
             InputmMJPersonInfoForm form = FormJob.Open(new InputmMJPersonInfoForm());
             FormJob.Get<C1Combo>(form, "cboBUREAUS").SelectedValue = "10";
-            FormJob.Get<C1Combo>(form, "cboMedicalSubsidy").SelectedValue = "000";
+            FormJob.Get<C1Combo>(form, "cboMedicalSubsidy").SelectedValue = "880";
             FormJob.Get<TextBox>(form, "txtIdCard").Text = idCard;
             FormJob.Get<TextBox>(form, "txtName").Text = "王五";
             FormJob.Get<C1Combo>(form, "cboSex").SelectedValue = "2";
@@ -63,7 +63,7 @@ namespace Zalrilin.Forms.Tests
 
             Assert.Equal(new[] { "免缴人员个人资料保存成功！" }, messages);
             DataTable person = Query("SELECT BUREAUS, MEDICALSUBSIDY, NAME, SEX, BIRTH, TREATMENT_START, ADDRESS, STATUS, EXP_STATUS, OPERATOR FROM M_PERSON_MJ WHERE IDCARD = '110101199001011202'");
-            Assert.Equal(new[] { "10", "000", "王五", "2", "19900101", "20240101", "朝阳路1号", "1", "0", "1" },
+            Assert.Equal(new[] { "10", "880", "王五", "2", "19900101", "20240101", "朝阳路1号", "1", "0", "1" },
                 Array.ConvertAll(person.Rows[0].ItemArray, Convert.ToString));
             Assert.Equal("", idCardAfter);
         }
@@ -98,7 +98,7 @@ namespace Zalrilin.Forms.Tests
 
             Assert.Equal(new[] { "免缴人员个人资料修改保存成功,将重新查询数据。" }, messages);
             DataTable person = Query("SELECT IDCARD, NAME, SEX, BIRTH, BUREAUS, MEDICALSUBSIDY, TREATMENT_END FROM M_PERSON_MJ WHERE MJPSNSN = 5");
-            Assert.Equal(new[] { "110101195001010017", "李四平", "1", "19500101", "10", "000", "20251231" },
+            Assert.Equal(new[] { "110101195001010017", "李四平", "1", "19500101", "10", "880", "20251231" },
                 Array.ConvertAll(person.Rows[0].ItemArray, Convert.ToString));
             Assert.Equal("李四平", nameShown);
         }

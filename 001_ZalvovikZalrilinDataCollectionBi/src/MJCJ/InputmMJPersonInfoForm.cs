@@ -111,6 +111,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.MJCJ
             this.btnPhoto.Click += new EventHandler(this.btnPhoto_Click);
             this.cmdSave.Click += new EventHandler(this.cmdSave_Click);
             this.cmdExit.Click += new EventHandler(this.cmdExit_Click);
+            this.cboBUREAUS.SelectedValueChanged += new EventHandler(this.cboBUREAUS_SelectedValueChanged);
 
             // 
             // InputmMJPersonInfoForm
@@ -161,6 +162,15 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.MJCJ
         /// <summary>
         /// 清空录入项，民族、户口性质取默认值
         /// </summary>
+        /// <summary>
+        /// 医疗财政补助类别只列所选行政区可报盘的类别（同免缴人员个人信息报盘）
+        /// </summary>
+        private void cboBUREAUS_SelectedValueChanged(object sender, EventArgs e)
+        {
+            string[] subsidies = cboBUREAUS.SelectedIndex < 0 ? null : BureausMedicalSubsidy.getMeidicalSubsidyByBUREAUS(cboBUREAUS.SelectedValue.ToString());
+            ((DataView)cboMedicalSubsidy.DataSource).RowFilter = subsidies == null ? "CODE IS NULL" : "CODE IN ('" + string.Join("','", subsidies) + "')";
+        }
+
         protected void ClearDisplayData()
         {
             ControlCommon.ClearForm(groupBox2);
