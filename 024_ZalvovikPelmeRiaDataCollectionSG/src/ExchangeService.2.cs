@@ -194,7 +194,7 @@ AND M_APPROVE_TABLE_RECORD.EXP_STATUS = 1
                 string appTabNo = Convert.ToString(row["SN"]);
                 DataRow dr = dtExportDetail.NewRow();
 
-                if (row["MEDICAL_TYPE"].ToString() == Convert.ToInt32(HandCraftTypeEnum.Special).ToString())
+                if (row["MEDICAL_TYPE"].ToString() == Convert.ToInt32(HandCraftTypeEnum.Normal).ToString())
                 {
                     dr["DIAG_HAND_ID"] = appTabNo.PadLeft(20, '0');
                 }
@@ -229,7 +229,7 @@ AND M_APPROVE_TABLE_RECORD.EXP_STATUS = 1
                 }
 
                 //困难残疾门诊
-                if (row["MEDICAL_TYPE"].ToString() == Convert.ToInt32(HandCraftTypeEnum.Special).ToString())
+                if (row["MEDICAL_TYPE"].ToString() == Convert.ToInt32(HandCraftTypeEnum.Normal).ToString())
                 {
                     SetExportFeeCountAndDate(appTabNo, dr);
                 }
@@ -246,7 +246,7 @@ AND M_APPROVE_TABLE_RECORD.EXP_STATUS = 1
                 #region 费用明细
 
                 //困难残疾门诊
-                if (row["MEDICAL_TYPE"].ToString() == Convert.ToInt32(HandCraftTypeEnum.Special).ToString())
+                if (row["MEDICAL_TYPE"].ToString() == Convert.ToInt32(HandCraftTypeEnum.Normal).ToString())
                 {
                     //将明细信息固定放入对应的列中
                     FillItemSummary(dr, dsItem);

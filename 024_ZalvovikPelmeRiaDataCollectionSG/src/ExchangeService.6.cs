@@ -89,8 +89,8 @@ INSERT INTO M_APPROVE_TABLE_RECORD (
                 #endregion
                 //采集的数据，批准时需要被批准
                 strSql.Remove(0, strSql.Length);
-                if (dr["Medical_Type"].ToString() == Convert.ToInt32(HandCraftTypeEnum.InHospital).ToString() ||
-                    dr["Medical_Type"].ToString() == Convert.ToInt32(HandCraftTypeEnum.FamilyBed).ToString())
+                if (dr["Medical_Type"].ToString() == Convert.ToInt32(HandCraftTypeEnum.Normal).ToString() ||
+                    dr["Medical_Type"].ToString() == Convert.ToInt32(HandCraftTypeEnum.SevenDays).ToString())
                 {
                     strSql.Append(@"Update M_Exchange_Record Set Approve_Tab_No = ").Append(sTemp);
                     strSql.Append(@" Where PsnSN = '").Append(EscapeSql(dr["PsnSn"])).Append("' ");
@@ -113,7 +113,7 @@ INSERT INTO M_APPROVE_TABLE_RECORD (
                     if (!string.IsNullOrEmpty(dataSource) )
                     {
                         strSql.AppendFormat(@" And M_Exchange_Record.DataSource = '{0}' ", EscapeSql(dataSource)).AppendLine();
-                        if (dataSource == Convert.ToInt32(HandCraftDataSource.Treat).ToString() && dr["ZHENLIAOFEIYONGCODE"]!=null)
+                        if (dataSource == Convert.ToInt32(HandCraftDataSource.Import).ToString() && dr["ZHENLIAOFEIYONGCODE"]!=null)
                         {
                             strSql.AppendFormat(@" And M_Exchange_Record.CHARGE_NO = '{0}' ", EscapeSql(dr["ZHENLIAOFEIYONGCODE"].ToString())).AppendLine();
                         }
@@ -147,7 +147,7 @@ INSERT INTO M_APPROVE_TABLE_RECORD (
                 else
                 {
                     strSql.AppendLine(@" Update M_Exchange_Record Set Approve_Tab_No = ").Append(sTemp);
-                    strSql.AppendLine(@" Where sn = '").Append(EscapeSql(dr["sn"])).Append("' ");
+                    strSql.Append(@" Where sn = '").Append(EscapeSql(dr["sn"])).Append("' ");
                     strSql.AppendLine(@" And Approve_Tab_No Is Null ");
                 }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.Common;
 using System.Text;
 using Zalvovik.PelmeRia.DataCollection.Common;
 using Zalvovik.PelmeRia.DataCollection.ISGBXService;
@@ -35,6 +36,8 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBXService
                 // entry may be null. Otherwise ToString or the index throws, and the catch reports
                 // the error.
                 strWhere.Append("WHERE M_CHARGE_PAY_INFO.SSN='").Append(QueryCondition[0].ToString().Replace("'", "''")).Append("' ");
+                // 工伤、生育回盘导入时ISGS记为1、0，医保回盘不记：工伤、生育查询以第10项传入其标识，医保查询只查未记标识的
+                strWhere.Append(QueryCondition.Length > 9 ? "AND M_CHARGE_PAY_INFO.ISGS = @ISGS " : "AND M_CHARGE_PAY_INFO.ISGS IS NULL ");
 
                 if (!String.IsNullOrEmpty(QueryCondition[1].ToString()))
                 {
@@ -284,11 +287,11 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBXService
                 // Both queries run before anything is returned. If either one fails, the caller
                 // gets null and a message, never half of a DataSet. The table names Pay_Detail and
                 // Pay_Summary are what callers use to find the two results.
-                DataTable dtSetr = db.ExecuteDataTable(strSql.ToString());
+                DataTable dtSetr = db.ExecuteDataTable(strSql.ToString(), IsGSParameter(QueryCondition));
                 dtSetr.TableName = "Pay_Detail";
                 retSet.Tables.Add(dtSetr);
 
-                dtSetr = db.ExecuteDataTable(strSqlSum.ToString());
+                dtSetr = db.ExecuteDataTable(strSqlSum.ToString(), IsGSParameter(QueryCondition));
                 dtSetr.TableName = "Pay_Summary";
                 retSet.Tables.Add(dtSetr);
 
@@ -303,6 +306,14 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBXService
             }
 
             return retSet;
+        }
+
+        /// <summary>
+        /// 工伤、生育支付信息查询的ISGS参数（查询条件第10项；医保查询无此项，不带参数）
+        /// </summary>
+        private DbParameter[] IsGSParameter(string[] QueryCondition)
+        {
+            return QueryCondition.Length > 9 ? new DbParameter[] { db.CreateParameter("ISGS", DbType.String, QueryCondition[9]) } : new DbParameter[0];
         }
 
         /// <summary>

@@ -656,7 +656,7 @@ WHERE  1=1
         /// </summary>
         public void AddOrUpdateExchangeInfo(List<ExchangeInfo> exchangeInfoList, DataTable PerPay)
         {
-            string[] columns = { "DECLARE_CORP", "PSNSN", "MEDICAL_TYPE", "AREA_FLAG", "OTHER_CITY_TYPE", "MEDI_ORG", "OUTHOSP_NAME", "DIAG_INH_NO", "CHARGE_NO",
+            string[] columns = { "DECLARE_CORP", "PSNSN", "MEDICAL_TYPE", "AREA_FLAG", "OTHER_CITY_TYPE", "MEDI_ORG", "OUTHOSP_NAME", "DIAG_INH_NO", "CHARGE_NO", "CHARGE_NO2",
                                  "INH_TYPE", "INH_MODE", "START_DATE", "END_DATE", "FEE_DATE", "BILL_COUNT", "FEE_AMNT", "APPROVE_TAB_NO", "OPDATE", "DATASOURCE",
                                  "WAIGOUFLAG", "ELECTRONICINVOICE_CODE", "ELECTRONICINVOICE_NO", "ELECTRONICINVOICE_FEE", "ELECTRONICINVOICE_CHECK", "ELECTRONICINVOICE_DATE" };
             string sqlInsert = "INSERT INTO M_EXCHANGE_RECORD (SN, " + string.Join(", ", columns) + ") VALUES (@SN, @" + string.Join(", @", columns) + ")";
@@ -678,14 +678,14 @@ WHERE  1=1
                                 info.SN = Util.GetSerialNo("EXCHANGE_SN", trans);
                             }
                             object[] values = { info.DeclareCorp, info.PsnSN, info.MedicalType, info.AreaFlag, info.OtherCityType, info.MediOrg, info.Outhosp_name,
-                                                info.DiagInhNo, info.ChargNo, info.InhType, info.InhMode, info.StartDate, info.EndDate, info.FeeDate, info.BillCount,
+                                                info.DiagInhNo, info.ChargNo, info.ChargNo2, info.InhType, info.InhMode, info.StartDate, info.EndDate, info.FeeDate, info.BillCount,
                                                 info.FeeAmnt, info.ApproveTabNo, nowSysDate, info.DataSource, info.WaigouFlag, info.ELECTRONICINVOICE_CODE,
                                                 info.ELECTRONICINVOICE_NO, info.ELECTRONICINVOICE_FEE, info.ELECTRONICINVOICE_CHECK, info.ELECTRONICINVOICE_DATE };
                             List<DbParameter> parameters = new List<DbParameter> { db.CreateParameter("SN", DbType.String, info.SN) };
                             for (int i = 0; i < columns.Length; i++)
                             {
-                                // 空串按NULL保存（日期、金额、审批表号等数值列）
-                                parameters.Add(db.CreateParameter(columns[i], DbType.String, string.IsNullOrEmpty(values[i] as string) ? (object)DBNull.Value : values[i]));
+                                // 空串按NULL保存（日期、金额、审批表号等数值列）；外购标识存空串，与生成审核表时按WAIGOUFLAG=''关联一致
+                                parameters.Add(db.CreateParameter(columns[i], DbType.String, columns[i] == "WAIGOUFLAG" ? values[i] ?? string.Empty : string.IsNullOrEmpty(values[i] as string) ? (object)DBNull.Value : values[i]));
                             }
                             db.ExecuteNonQuery(trans, CommandType.Text, isNew ? sqlInsert : sqlUpdate, parameters.ToArray());
 
@@ -798,6 +798,7 @@ SELECT
     M_EXCHANGE_RECORD.OUTHOSP_NAME,
     M_EXCHANGE_RECORD.DIAG_INH_NO, 
     M_EXCHANGE_RECORD.CHARGE_NO, 
+    M_EXCHANGE_RECORD.CHARGE_NO2, 
     M_EXCHANGE_RECORD.START_DATE,
     M_EXCHANGE_RECORD.END_DATE,
     M_EXCHANGE_RECORD.FEE_DATE,
@@ -1058,6 +1059,18 @@ WHERE M_PSNSSINFO.PSNSN = @PSNSN", db.CreateParameter("PSNSN", DbType.String, ps
                     FillItemSummary(newRow, dsItem);
                 }
                 FillItemSummaryAmnt(newRow, dsItem, !Convert.ToString(row["Medical_Type"]).Equals(Convert.ToInt32(HandCraftTypeEnum.InHospital).ToString()));
+                // 同报盘历史明细：手工录入的每条结算取其单据号、张数和金额；无费用明细的审批表取其结算金额合计
+                if (row.Table.Columns.Contains("EXCHANGESN"))
+                {
+                    DataRow fee = db.ExecuteDataTable("SELECT CHARGE_NO, BILL_COUNT, FEE_AMNT FROM M_EXCHANGE_RECORD WHERE SN = @SN", db.CreateParameter("SN", DbType.String, Convert.ToString(row["EXCHANGESN"]))).Rows[0];
+                    newRow["FEE_CODE"] = fee["CHARGE_NO"];
+                    newRow["FEE_COUNT"] = fee["BILL_COUNT"];
+                    newRow["FEE_AMNT"] = fee["FEE_AMNT"];
+                }
+                if (Convert.ToDecimal(newRow["FEE_AMNT"]) == 0)
+                {
+                    newRow["FEE_AMNT"] = GetExchangeFeeAmnt(approveNo);
+                }
                 newRow["ELEC_BILL_INFO"] = GetExchangeELECTRONICINVOICE(approveNo);
                 if (perPay)
                 {
@@ -1170,6 +1183,10 @@ WHERE M_APPROVE_TABLE_RECORD.STATUS = 1
                         row["Link_Tel"] = dsLinkInfo.Tables[0].Rows[0]["LinkTel"];
                     }
                     FillItemSummaryAmnt(row, GetItemSummaryRecordByAppTabNo(sn), !Convert.ToString(dr["MEDICAL_TYPE"]).Equals(Convert.ToInt32(HandCraftTypeEnum.InHospital).ToString()));
+                    if (Convert.ToDecimal(row["FEE_AMNT"]) == 0)
+                    {
+                        row["FEE_AMNT"] = GetExchangeFeeAmnt(sn);
+                    }
                     dtApprove.Rows.Add(row);
                 }
             }
@@ -1236,6 +1253,14 @@ WHERE M_APPROVE_TABLE_RECORD.STATUS = 1
 FROM M_EXCHANGE_RECORD INNER JOIN M_EXCHANGE_DETAIL ON M_EXCHANGE_RECORD.SN = M_EXCHANGE_DETAIL.SN
 WHERE M_EXCHANGE_RECORD.APPROVE_TAB_NO = @APPROVE_TAB_NO
 GROUP BY M_EXCHANGE_DETAIL.ITEM", db.CreateParameter("APPROVE_TAB_NO", DbType.String, sAppTabNo));
+        }
+
+        /// <summary>
+        /// 审批表下各结算的金额合计（无费用明细的外埠诊疗、已上传费用取此金额，同生成审核表及报盘历史明细）
+        /// </summary>
+        private object GetExchangeFeeAmnt(string sAppTabNo)
+        {
+            return db.ExecuteScalar("SELECT SUM(FEE_AMNT) FROM M_EXCHANGE_RECORD WHERE APPROVE_TAB_NO = @APPROVE_TAB_NO", db.CreateParameter("APPROVE_TAB_NO", DbType.String, sAppTabNo));
         }
 
         /// <summary>

@@ -368,7 +368,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
             // type reaches the confirm dialog with the empty table from
             // CreateHandcraftApproveDataTable.
             if (medicalType.Equals(Convert.ToInt32(HandCraftTypeEnum.Normal).ToString()) ||
-                medicalType.Equals(Convert.ToInt32(HandCraftTypeEnum.InHospital).ToString()) ||
+                medicalType.Equals(Convert.ToInt32(HandCraftTypeEnum.SevenDays).ToString()) ||
                 medicalType.Equals(Convert.ToInt32(HandCraftTypeEnum.InHospital).ToString()) ||
                 medicalType.Equals(Convert.ToInt32(HandCraftTypeEnum.FamilyBed).ToString()))
             //如果是普通门诊,住院,生育住院，生育门诊

@@ -345,7 +345,7 @@ namespace PelmeRia.SGBX.Tests
                 // As the Loader sets it from its config.
                 AppVersionInfo.App_info = System.Configuration.ConfigurationManager.AppSettings["appInfo"];
                 // A file made from an older script (without the last schema append) is made again.
-                if (File.Exists(Path_) && Query("SELECT COUNT(*) AS N FROM sqlite_master WHERE (name = 'M_CORPEXTRAINSURANCE' AND sql LIKE '%OPDATE%') OR (name = 'M_PERSON_SIXIAN' AND sql LIKE '%ARRANGEWORKSTARTTIME%')").Rows[0][0].ToString() == "2")
+                if (File.Exists(Path_) && Query("SELECT COUNT(*) AS N FROM sqlite_master WHERE (name = 'M_CORPEXTRAINSURANCE' AND sql LIKE '%OPDATE%') OR (name = 'M_PERSON_SIXIAN' AND sql LIKE '%ARRANGEWORKSTARTTIME%') OR (name = 'M_EXCHANGE_RECORD' AND sql LIKE '%CHARGE_NO2%')").Rows[0][0].ToString() == "3")
                 {
                     return;
                 }

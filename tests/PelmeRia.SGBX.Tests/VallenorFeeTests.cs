@@ -236,7 +236,7 @@ namespace PelmeRia.SGBX.Tests
         /// Runs action; message boxes are answered Yes (No when they offer printing) and the 审核表确认 dialog with OK.
         /// Returns the texts of the message boxes.
         /// </summary>
-        private static List<string> Answer(Action action)
+        internal static List<string> Answer(Action action)
         {
             List<string> texts = new List<string>();
             Timer timer = new Timer { Interval = 50 };

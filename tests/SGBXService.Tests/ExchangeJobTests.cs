@@ -87,7 +87,8 @@ namespace SGBXService.Tests
             string message;
             Assert.True(service.ImportVALLENORHuipanInfo(import, "1100007", VALLENORTypeEnum.GS, out message), message);
 
-            DataSet detail = service.QueryPay_Detail(new[] { "1100007", "", "", "", "", "", "", "", "" }, "ptdw", out message);
+            // 工伤支付信息查询：第10项为工伤标识
+            DataSet detail = service.QueryPay_Detail(new[] { "1100007", "", "", "", "", "", "", "", "", "1" }, "ptdw", out message);
             Assert.Equal(string.Empty, message);
             DataRow payRow = detail.Tables["Pay_Detail"].Rows[0];
             Assert.Equal("JS001", payRow["MC_CHARGE_NO"].ToString());

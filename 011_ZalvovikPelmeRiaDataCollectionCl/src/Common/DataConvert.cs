@@ -157,7 +157,7 @@ namespace Zalvovik.PelmeRia.DataCollection.ClientCommon.Common
         }
 
         /// <summary>
-        /// 计算两个日期（yyyyMMdd）之间的天数，住院天数 = 出院日期 - 入院日期
+        /// 计算两个日期（yyyyMMdd）之间的天数，住院天数 = 出院日期 - 入院日期；未录入的日期（存为0或空）天数为0
         /// </summary>
         /// <param name="startDate">开始日期</param>
         /// <param name="endDate">结束日期</param>
@@ -166,6 +166,10 @@ namespace Zalvovik.PelmeRia.DataCollection.ClientCommon.Common
         {
             string dateStr1 = startDate.ToString().Trim();
             string dateStr2 = endDate.ToString().Trim();
+            if (dateStr1.Length != 8 || dateStr2.Length != 8)
+            {
+                return 0;
+            }
             DateTime date1 = new DateTime(Convert.ToInt32(dateStr1.Substring(0, 4)), Convert.ToInt32(dateStr1.Substring(4, 2)), Convert.ToInt32(dateStr1.Substring(6, 2)));
             DateTime date2 = new DateTime(Convert.ToInt32(dateStr2.Substring(0, 4)), Convert.ToInt32(dateStr2.Substring(4, 2)), Convert.ToInt32(dateStr2.Substring(6, 2)));
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -75,7 +76,8 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
 
         protected override DataSet QueryPay_Detail(string[] queryCondition, out string outMessage)
         {
-            return vallenor_exchangeFacade.QueryPay_Detail(queryCondition, AppVersionInfo.App_info, out outMessage);
+            // 第10项为工伤或生育标识（回盘导入时记入ISGS）
+            return vallenor_exchangeFacade.QueryPay_Detail(new List<string>(queryCondition) { _VALLENORType }.ToArray(), AppVersionInfo.App_info, out outMessage);
         }
 
         protected override DataSet QueryPay_Refuse(string mcChargeNo, out string outMessage)
