@@ -260,6 +260,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
                 drCorp["FEECORP"] = corpSN;
                 drCorp["STATUS"] = "1";
                 drCorp["OPERATOR"] = OperatorInfo.OperatorId;
+                drCorp["EXP_STATUS"] = 0;
                 dsCorp.Tables["m_corporation"].Rows.Add(drCorp);
 
                 string errorMessage;

@@ -159,6 +159,7 @@ namespace Zalrilin.Forms.Tests
             File.Delete(file);
             Assert.Equal(IdCards, ds.Tables["M_PERSON"].Rows.Cast<DataRow>().Select(r => r["IDCARD"]).OrderBy(id => id).ToArray());
             Assert.All(Query("SELECT EXP_STATUS FROM M_PSNCHGRECORD").Rows.Cast<DataRow>(), r => Assert.Equal("1", r[0].ToString()));
+            Assert.Equal("1", Query("SELECT EXP_STATUS FROM M_CORPORATION WHERE CORPSN = " + corpSN).Rows[0][0].ToString());
         }
 
         [Fact]
