@@ -1853,7 +1853,7 @@ FROM M_PSNCHGDETAIL
                 //表：M_PSNAPPOINTEDHOSPITAL
                 if (drHospital != null)
                 {
-                    string hospSql = db.GetOneValue("SELECT PSNSN FROM M_PSNAPPOINTEDHOSPITAL WHERE PSNSN=" + psnsn) == null
+                    string hospSql = db.ExecuteScalar(trans, CommandType.Text, "SELECT PSNSN FROM M_PSNAPPOINTEDHOSPITAL WHERE PSNSN=@PSNSN", db.CreateParameter("@PSNSN", DbType.Decimal, drPerson["PSNSN"])) == null
                         ? "INSERT INTO M_PSNAPPOINTEDHOSPITAL (PSNSN,HOSP_1,HOSP_2,HOSP_3,HOSP_4,HOSP_5,OPERATOR,OPDATE,INPUT_OPERATOR,INPUT_OPDATE) VALUES (@PSNSN,@HOSP_1,@HOSP_2,@HOSP_3,@HOSP_4,@HOSP_5,@OPERATOR,@OPDATE,@OPERATOR,@OPDATE)"
                         : "UPDATE M_PSNAPPOINTEDHOSPITAL SET HOSP_1=@HOSP_1,HOSP_2=@HOSP_2,HOSP_3=@HOSP_3,HOSP_4=@HOSP_4,HOSP_5=@HOSP_5,OPERATOR=@OPERATOR,OPDATE=@OPDATE WHERE PSNSN=@PSNSN";
                     db.ExecuteNonQuery(trans, CommandType.Text, hospSql,
