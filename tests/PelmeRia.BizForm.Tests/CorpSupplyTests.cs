@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DataCollection.Tests;
 using PelmeRia.BizForm.Tests.P002B;
@@ -11,6 +10,7 @@ using Xunit;
 using Zalvovik.PelmeRia.DataCollection.BizForm;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon;
+using static DataCollection.Tests.FormDriver;
 
 namespace PelmeRia.BizForm.Tests.P002C
 {
@@ -99,24 +99,6 @@ namespace PelmeRia.BizForm.Tests.P002C
         private static C1.Win.C1Input.C1NumericEdit Number(object form, string name)
         {
             return (C1.Win.C1Input.C1NumericEdit)Field(form, name);
-        }
-
-        private static object Field(object form, string name)
-        {
-            return form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-        }
-
-        /// <summary>Calls a private handler as a click does.</summary>
-        private static void Click(object form, string handler)
-        {
-            try
-            {
-                form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, new object[] { null, EventArgs.Empty });
-            }
-            catch (TargetInvocationException ex)
-            {
-                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
-            }
         }
     }
 }

@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Reflection;
 using System.Windows.Forms;
 using DataCollection.Tests;
 using Xunit;
 using Zalvovik.PelmeRia.DataCollection.BizForm.PCSHH;
 using Zalvovik.PelmeRia.DataCollection.BizForm.Person;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
+using static DataCollection.Tests.FormDriver;
 
 namespace PelmeRia.BizForm.Tests.P002B
 {
@@ -117,29 +117,6 @@ namespace PelmeRia.BizForm.Tests.P002B
                 "DELETE FROM M_PERSON_MEDICAL WHERE PSNSN = 880301", "INSERT INTO M_PERSON_MEDICAL (PSNSN, MEDPSNTYPE) VALUES (880301, '11')");
             OperatorInfo.CorpSn = "880002";
             OperatorInfo.OperatorId = "1";
-        }
-
-        private static object Field(object form, string name)
-        {
-            return form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-        }
-
-        private static void Set(object form, string control, string text)
-        {
-            ((Control)Field(form, control)).Text = text;
-        }
-
-        /// <summary>Calls a private handler as a click does.</summary>
-        private static void Click(object form, string handler)
-        {
-            try
-            {
-                form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, new object[] { null, EventArgs.Empty });
-            }
-            catch (TargetInvocationException ex)
-            {
-                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
-            }
         }
         #endregion
     }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DataCollection.Tests;
 using PelmeRia.BizForm.Tests.P002B;
@@ -12,6 +11,8 @@ using Zalvovik.PelmeRia.DataCollection.BizForm;
 using Zalvovik.PelmeRia.DataCollection.BizForm.DataExchange;
 using Zalvovik.PelmeRia.DataCollection.BizForm.Query;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
+using static DataCollection.Tests.Dialogs;
+using static DataCollection.Tests.FormDriver;
 
 namespace PelmeRia.BizForm.Tests.P002A
 {
@@ -258,50 +259,6 @@ namespace PelmeRia.BizForm.Tests.P002A
             ((C1.Win.C1List.C1Combo)Field(form, "cboFeeArea")).SelectedValue = "2301";
             ((C1.Win.C1List.C1Combo)Field(form, "cboSSRegOrg")).SelectedValue = "1";
             ((C1.Win.C1List.C1Combo)Field(form, "cboPayArea")).SelectedValue = "1";
-        }
-
-        /// <summary>Runs action; the file dialog it shows is answered with path and OK.</summary>
-        private static void FileDialogAnswer(string path, Action action)
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                {
-                    FieldInfo owner = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
-                    FileDialog dialog = owner == null ? null : owner.GetValue(f) as FileDialog;
-                    if (dialog == null) continue;
-                    timer.Stop();
-                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = path;
-                    typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
-                }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-        }
-
-        private static object Field(object form, string name)
-        {
-            return form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-        }
-
-        private static void Set(object form, string control, string text)
-        {
-            ((Control)Field(form, control)).Text = text;
-        }
-
-        /// <summary>Calls a private handler as a click does.</summary>
-        private static void Click(object form, string handler)
-        {
-            try
-            {
-                form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, new object[] { null, EventArgs.Empty });
-            }
-            catch (TargetInvocationException ex)
-            {
-                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
-            }
         }
         #endregion
     }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DataCollection.Tests;
 using PelmeRia.BizForm.Tests.P002B;
@@ -10,6 +9,8 @@ using Xunit;
 using Zalvovik.PelmeRia.DataCollection.BizForm.Corporation;
 using Zalvovik.PelmeRia.DataCollection.BizForm.DataExchange;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
+using static DataCollection.Tests.Dialogs;
+using static DataCollection.Tests.FormDriver;
 
 namespace PelmeRia.BizForm.Tests.P002C
 {
@@ -73,44 +74,6 @@ namespace PelmeRia.BizForm.Tests.P002C
         }
 
         #region helpers
-        /// <summary>Runs action; the file dialog it shows is answered with path and OK.</summary>
-        private static void FileDialogAnswer(string path, Action action)
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                {
-                    FieldInfo owner = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
-                    FileDialog dialog = owner == null ? null : owner.GetValue(f) as FileDialog;
-                    if (dialog == null) continue;
-                    timer.Stop();
-                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = path;
-                    typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
-                }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-        }
-
-        private static object Field(object form, string name)
-        {
-            return form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-        }
-
-        /// <summary>Calls a private handler as a click does.</summary>
-        private static void Click(object form, string handler)
-        {
-            try
-            {
-                form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, new object[] { null, EventArgs.Empty });
-            }
-            catch (TargetInvocationException ex)
-            {
-                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
-            }
-        }
         #endregion
     }
 }

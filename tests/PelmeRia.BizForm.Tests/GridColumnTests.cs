@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
-using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using DataCollection.Tests;
@@ -18,6 +16,8 @@ using Zalvovik.PelmeRia.DataCollection.BizForm.Veterans;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
 using Zalvovik.PelmeRia.DataCollection.Common.Data;
 using Zalvovik.PelmeRia.DataCollection.Facade;
+using static DataCollection.Tests.Dialogs;
+using static DataCollection.Tests.FormDriver;
 
 namespace PelmeRia.BizForm.Tests.P002D
 {
@@ -412,53 +412,9 @@ namespace PelmeRia.BizForm.Tests.P002D
             return psnSN;
         }
 
-        /// <summary>Runs action; the file dialog it shows is answered with path and OK.</summary>
-        private static void FileDialogAnswer(string path, Action action)
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                {
-                    FieldInfo owner = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
-                    FileDialog dialog = owner == null ? null : owner.GetValue(f) as FileDialog;
-                    if (dialog == null) continue;
-                    timer.Stop();
-                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = path;
-                    typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
-                }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-        }
-
         private static C1FlexGrid Grid(object form, string name)
         {
             return (C1FlexGrid)Field(form, name);
-        }
-
-        private static object Field(object form, string name)
-        {
-            return form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-        }
-
-        private static void Set(object form, string control, string text)
-        {
-            ((Control)Field(form, control)).Text = text;
-        }
-
-        /// <summary>Calls a private handler as a click does.</summary>
-        private static void Click(object form, string handler)
-        {
-            try
-            {
-                form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, new object[] { null, EventArgs.Empty });
-            }
-            catch (TargetInvocationException ex)
-            {
-                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
-            }
         }
         #endregion
     }

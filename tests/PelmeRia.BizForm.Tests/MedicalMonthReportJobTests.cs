@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using C1.Win.C1List;
 using DataCollection.Tests;
@@ -11,6 +10,7 @@ using Xunit;
 using Zalvovik.PelmeRia.DataCollection.BizForm;
 using Zalvovik.PelmeRia.DataCollection.BizForm.Person;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
+using static DataCollection.Tests.FormDriver;
 
 namespace PelmeRia.BizForm.Tests.P002E
 {
@@ -154,32 +154,9 @@ namespace PelmeRia.BizForm.Tests.P002E
             Assert.Equal(new[] { "保存成功！" }, messages.ToArray());
         }
 
-        private static object Field(object form, string name)
-        {
-            return form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-        }
-
-        private static void Set(object form, string control, string text)
-        {
-            ((Control)Field(form, control)).Text = text;
-        }
-
         private static void Select(object form, string combo, string value)
         {
             ((C1Combo)Field(form, combo)).SelectedValue = value;
-        }
-
-        /// <summary>Calls a private handler as a click does.</summary>
-        private static void Click(object form, string handler)
-        {
-            try
-            {
-                form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, new object[] { null, EventArgs.Empty });
-            }
-            catch (TargetInvocationException ex)
-            {
-                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
-            }
         }
     }
 }

@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlServerCe;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DataCollection.Tests;
 using Xunit;
@@ -14,6 +13,8 @@ using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
 using Zalvovik.PelmeRia.DataCollection.Facade;
 using Zalvovik.PelmeRia.DataCollection.LateFeeBizForm;
 using Zalvovik.PelmeRia.DataCollection.LateFeeBizForm.Import;
+using static DataCollection.Tests.Dialogs;
+using static DataCollection.Tests.FormDriver;
 
 namespace PelmeRia.BizForm.Tests.P002B
 {
@@ -305,7 +306,7 @@ namespace PelmeRia.BizForm.Tests.P002B
                 return Dialogs.Answer(DialogResult.OK, () =>
                 {
                     form.Show();
-                    OpenFile(zip, () => Click(form, "cmdBrowse_Click"));
+                    FileDialogAnswer(zip, () => Click(form, "cmdBrowse_Click"));
                     check(form);
                     Click(form, "cmdImport_Click");
                 });
@@ -376,50 +377,6 @@ namespace PelmeRia.BizForm.Tests.P002B
             string zip = Path.Combine(dir, name + ".zip");
             Assert.True(new ZipClass().ZipFile(new[] { xml }, zip));
             return zip;
-        }
-
-        /// <summary>Runs action; the open-file dialog it shows is answered with path and OK.</summary>
-        private static void OpenFile(string path, Action action)
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                {
-                    FieldInfo owner = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
-                    FileDialog dialog = owner == null ? null : owner.GetValue(f) as FileDialog;
-                    if (dialog == null) continue;
-                    timer.Stop();
-                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = path;
-                    typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
-                }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-        }
-
-        private static object Field(object form, string name)
-        {
-            return form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-        }
-
-        private static void Set(object form, string control, string text)
-        {
-            ((Control)Field(form, control)).Text = text;
-        }
-
-        /// <summary>Calls a private handler as a click does.</summary>
-        private static void Click(object form, string handler)
-        {
-            try
-            {
-                form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, new object[] { null, EventArgs.Empty });
-            }
-            catch (TargetInvocationException ex)
-            {
-                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
-            }
         }
         #endregion
     }

@@ -2,13 +2,13 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DataCollection.Tests;
 using Xunit;
 using Zalvovik.PelmeRia.DataCollection.BizForm.Person;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon;
+using static DataCollection.Tests.FormDriver;
 
 namespace PelmeRia.BizForm.Tests.P002B
 {
@@ -71,24 +71,6 @@ namespace PelmeRia.BizForm.Tests.P002B
                 form.Dispose();
                 if (copied) File.Delete(definition);
                 if (madeFolder) Directory.Delete(folder);
-            }
-        }
-
-        private static object Field(object form, string name)
-        {
-            return form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-        }
-
-        /// <summary>Calls a private handler as a click does.</summary>
-        private static void Click(object form, string handler)
-        {
-            try
-            {
-                form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, new object[] { null, EventArgs.Empty });
-            }
-            catch (TargetInvocationException ex)
-            {
-                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
             }
         }
     }

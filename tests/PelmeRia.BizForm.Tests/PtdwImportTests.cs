@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DataCollection.Tests;
 using PelmeRia.BizForm.Tests.P002B;
@@ -13,6 +12,8 @@ using Zalvovik.PelmeRia.DataCollection.BizForm.Corporation;
 using Zalvovik.PelmeRia.DataCollection.BizForm.DataExchange;
 using Zalvovik.PelmeRia.DataCollection.BizForm.PCSHH;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
+using static DataCollection.Tests.Dialogs;
+using static DataCollection.Tests.FormDriver;
 
 namespace PelmeRia.BizForm.Tests.P002E
 {
@@ -44,7 +45,7 @@ namespace PelmeRia.BizForm.Tests.P002E
                 messages = WithTemplate("BASE_SX_IMPORT.xsd", () => Dialogs.Answer(DialogResult.OK, () =>
                 {
                     form.Show();
-                    OpenFile(dat, () => Click(form, "cmdBrowse_Click"));
+                    FileDialogAnswer(dat, () => Click(form, "cmdBrowse_Click"));
                     Click(form, "cmdImport_Click");
                 }));
             }
@@ -78,7 +79,7 @@ namespace PelmeRia.BizForm.Tests.P002E
                 messages = WithTemplate("BASE_SX_IMPORT.xsd", () => Dialogs.Answer(DialogResult.OK, () =>
                 {
                     form.Show();
-                    OpenFile(dat, () => Click(form, "cmdBrowse_Click"));
+                    FileDialogAnswer(dat, () => Click(form, "cmdBrowse_Click"));
                 }));
             }
             finally
@@ -160,7 +161,7 @@ namespace PelmeRia.BizForm.Tests.P002E
                 {
                     form.Show();
                     ((C1.Win.C1List.C1Combo)Field(form, "cboCorp")).SelectedValue = "880043";
-                    OpenFile(xlsx, () => Click(form, "btnExport_Click"));
+                    FileDialogAnswer(xlsx, () => Click(form, "btnExport_Click"));
                 }));
             }
             finally
@@ -222,7 +223,7 @@ namespace PelmeRia.BizForm.Tests.P002E
                 messages = Dialogs.Answer(DialogResult.OK, () =>
                 {
                     form.Show();
-                    OpenFile(dat, () => Click(form, "cmdBrowse_Click"));
+                    FileDialogAnswer(dat, () => Click(form, "cmdBrowse_Click"));
                     Assert.Equal("1", ((Control)Field(form, "txtPsnCount")).Text);
                     Click(form, "cmdImport_Click");
                 });
@@ -263,45 +264,6 @@ namespace PelmeRia.BizForm.Tests.P002E
             {
                 if (copied) File.Delete(template);
                 if (madeFolder) Directory.Delete(folder);
-            }
-        }
-
-        /// <summary>Runs action; the file dialog it shows is answered with path and OK.</summary>
-        private static void OpenFile(string path, Action action)
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                {
-                    FieldInfo owner = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
-                    FileDialog dialog = owner == null ? null : owner.GetValue(f) as FileDialog;
-                    if (dialog == null) continue;
-                    timer.Stop();
-                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = path;
-                    typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
-                }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-        }
-
-        private static object Field(object form, string name)
-        {
-            return form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-        }
-
-        /// <summary>Calls a private handler as a click does.</summary>
-        private static void Click(object form, string handler)
-        {
-            try
-            {
-                form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, new object[] { null, EventArgs.Empty });
-            }
-            catch (TargetInvocationException ex)
-            {
-                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
             }
         }
         #endregion

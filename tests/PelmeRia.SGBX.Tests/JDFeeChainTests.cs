@@ -13,6 +13,8 @@ using Zalvovik.PelmeRia.DataCollection.SGBX.Query;
 using Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR;
 using static PelmeRia.SGBX.Tests.MissingFormsATests;
 using static PelmeRia.SGBX.Tests.VallenorFeeTests;
+using static DataCollection.Tests.Dialogs;
+using static DataCollection.Tests.FormDriver;
 
 namespace PelmeRia.SGBX.Tests
 {

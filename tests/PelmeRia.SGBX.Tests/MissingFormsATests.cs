@@ -11,6 +11,8 @@ using DataCollection.Tests;
 using Xunit;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
 using Zalvovik.PelmeRia.DataCollection.SGBX;
+using static DataCollection.Tests.Dialogs;
+using static DataCollection.Tests.FormDriver;
 
 namespace PelmeRia.SGBX.Tests
 {
@@ -274,67 +276,6 @@ namespace PelmeRia.SGBX.Tests
             return form;
         }
 
-        /// <summary>Runs action; the save dialog it shows is answered with its proposed file name in dir.</summary>
-        internal static void SaveFile(string dir, Action<string> saved, Action action)
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                {
-                    FieldInfo owner = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
-                    FileDialog dialog = owner == null ? null : owner.GetValue(f) as FileDialog;
-                    if (dialog == null) continue;
-                    timer.Stop();
-                    string path = Path.Combine(dir, Path.GetFileName(dialog.FileName));
-                    saved(path);
-                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = path;
-                    typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
-                }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-        }
-
-        internal static object Field(object form, string name)
-        {
-            FieldInfo field = null;
-            for (Type t = form.GetType(); field == null && t != null; t = t.BaseType)
-            {
-                field = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-            }
-            return field.GetValue(form);
-        }
-
-        internal static void Set(object form, string control, string text)
-        {
-            ((Control)Field(form, control)).Text = text;
-        }
-
-        private static string Text(object form, string control)
-        {
-            return ((Control)Field(form, control)).Text;
-        }
-
-        /// <summary>Calls a private handler as a click does.</summary>
-        internal static void Click(object form, string handler)
-        {
-            MethodInfo method = null;
-            for (Type t = form.GetType(); method == null && t != null; t = t.BaseType)
-            {
-                method = t.GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-            }
-            try
-            {
-                method.Invoke(form, new object[] { null, EventArgs.Empty });
-            }
-            catch (TargetInvocationException e)
-            {
-                throw e.InnerException;
-            }
-        }
-
         /// <summary>The test database that App.config's SQLCE string names, made from the shipped scripts once.</summary>
         internal static class Db
         {
@@ -345,7 +286,7 @@ namespace PelmeRia.SGBX.Tests
                 // As the Loader sets it from its config.
                 AppVersionInfo.App_info = System.Configuration.ConfigurationManager.AppSettings["appInfo"];
                 // A file made from an older script (without the last schema append) is made again.
-                if (File.Exists(Path_) && Query("SELECT COUNT(*) AS N FROM sqlite_master WHERE (name = 'M_CORPEXTRAINSURANCE' AND sql LIKE '%OPDATE%') OR (name = 'M_PERSON_SIXIAN' AND sql LIKE '%ARRANGEWORKSTARTTIME%') OR (name = 'M_EXCHANGE_RECORD' AND sql LIKE '%CHARGE_NO2%')").Rows[0][0].ToString() == "3")
+                if (File.Exists(Path_) && Query("SELECT (SELECT COUNT(*) FROM sqlite_master WHERE (name = 'M_CORPEXTRAINSURANCE' AND sql LIKE '%OPDATE%') OR (name = 'M_PERSON_SIXIAN' AND sql LIKE '%ARRANGEWORKSTARTTIME%') OR (name = 'M_EXCHANGE_RECORD' AND sql LIKE '%CHARGE_NO2%')) - (SELECT COUNT(*) FROM sqlite_master WHERE name = 'M_PERSON_COMMON' AND sql LIKE '%MEDPSNTYPE%') AS N").Rows[0][0].ToString() == "3")
                 {
                     return;
                 }

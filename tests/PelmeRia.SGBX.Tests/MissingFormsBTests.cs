@@ -1,9 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
-using System.Data.SqlServerCe;
-using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using DataCollection.Tests;
@@ -11,6 +7,8 @@ using Xunit;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
 using Zalvovik.PelmeRia.DataCollection.SGBX.Query;
 using Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR;
+using static DataCollection.Tests.FormDriver;
+using static PelmeRia.SGBX.Tests.MissingFormsATests;
 
 namespace PelmeRia.SGBX.Tests
 {
@@ -247,95 +245,10 @@ namespace PelmeRia.SGBX.Tests
                 "VALUES ('6001', 5001, 801, 901, '" + medicalType + "', '1', '01', 2, 120.5, 20240105, 20240101, 20240105, '" + dataSource + "', 20240106)");
         }
 
-        /// <summary>Makes the form as SgbxMainForm does (public parameterless constructor, then the string property).</summary>
-        private static T Open<T>(string property, string value) where T : Form
-        {
-            T form = (T)AppDomain.CurrentDomain.CreateInstanceAndUnwrap(typeof(T).Assembly.FullName, typeof(T).FullName);
-            if (property != null)
-            {
-                typeof(T).InvokeMember(property, BindingFlags.SetProperty, null, form, new object[] { value });
-            }
-            return form;
-        }
-
-        private static object Field(object form, string name)
-        {
-            return form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-        }
-
-        private static void Set(object form, string control, string text)
-        {
-            ((Control)Field(form, control)).Text = text;
-        }
-
-        private static string Text(object form, string control)
-        {
-            return ((Control)Field(form, control)).Text;
-        }
-
-        /// <summary>Calls a private handler as a click does (the button as sender).</summary>
+        /// <summary>Calls a private handler as a click does (the form as sender).</summary>
         private static void Click(object form, string handler)
         {
-            try
-            {
-                form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
-            }
-            catch (TargetInvocationException e)
-            {
-                throw e.InnerException;
-            }
-        }
-
-        /// <summary>The test database that App.config's SQLCE string names, made from the shipped scripts once.</summary>
-        private static class Db
-        {
-            private static readonly string Path_ = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PelmeRia.SGBX.Tests.sdf");
-
-            public static void Ensure()
-            {
-                // As the Loader sets it from its config.
-                AppVersionInfo.App_info = System.Configuration.ConfigurationManager.AppSettings["appInfo"];
-                if (File.Exists(Path_) && Query("SELECT (SELECT COUNT(*) FROM sqlite_master WHERE name = 'M_CORPEXTRAINSURANCE' AND sql LIKE '%OPDATE%') * (SELECT COUNT(*) FROM sqlite_master WHERE name = 'M_PERSON_SIXIAN' AND sql LIKE '%ARRANGEWORKSTARTTIME%') - (SELECT COUNT(*) FROM sqlite_master WHERE name = 'M_PERSON_COMMON' AND sql LIKE '%MEDPSNTYPE%') AS N").Rows[0][0].ToString() == "1")
-                {
-                    return;
-                }
-                File.WriteAllBytes(Path_, new byte[0]);
-                foreach (string script in new[] { "1.0.0.0.SQL", "COMMON20140301.SQL" })
-                {
-                    foreach (string statement in File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SQL", script)).Split(';'))
-                    {
-                        if (statement.Trim().Length > 0) Execute(statement);
-                    }
-                }
-            }
-
-            public static void Execute(params string[] statements)
-            {
-                using (SqlCeConnection conn = new SqlCeConnection("Data Source=" + Path_))
-                {
-                    conn.Open();
-                    foreach (string sql in statements)
-                    {
-                        using (SqlCeCommand cmd = conn.CreateCommand())
-                        {
-                            cmd.CommandText = sql;
-                            cmd.ExecuteNonQuery();
-                        }
-                    }
-                }
-            }
-
-            public static DataTable Query(string sql)
-            {
-                using (SqlCeConnection conn = new SqlCeConnection("Data Source=" + Path_))
-                {
-                    DataTable table = new DataTable();
-                    SqlCeCommand cmd = conn.CreateCommand();
-                    cmd.CommandText = sql;
-                    new SqlCeDataAdapter(cmd).Fill(table);
-                    return table;
-                }
-            }
+            FormDriver.Click(form, handler, form);
         }
     }
 }

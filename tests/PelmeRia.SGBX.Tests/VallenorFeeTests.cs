@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1Input;
@@ -13,6 +11,8 @@ using Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon;
 using Zalvovik.PelmeRia.DataCollection.SGBX;
 using Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR;
 using static PelmeRia.SGBX.Tests.MissingFormsATests;
+using static DataCollection.Tests.Dialogs;
+using static DataCollection.Tests.FormDriver;
 
 namespace PelmeRia.SGBX.Tests
 {
@@ -238,30 +238,7 @@ namespace PelmeRia.SGBX.Tests
         /// </summary>
         internal static List<string> Answer(Action action)
         {
-            List<string> texts = new List<string>();
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                {
-                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                    if (text != null)
-                    {
-                        string message = (string)text.GetValue(f);
-                        texts.Add(message);
-                        f.DialogResult = message.Contains("打印") ? DialogResult.No : DialogResult.Yes;
-                        f.Close();
-                    }
-                    else if (f is ConfirmApproveTableForm)
-                    {
-                        f.DialogResult = DialogResult.OK;
-                    }
-                }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            return texts;
+            return AnswerWithConfirm<ConfirmApproveTableForm>(action);
         }
     }
 }

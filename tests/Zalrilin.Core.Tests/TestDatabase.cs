@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
+using System.Data;
 using System.IO;
 using System.Linq;
 using Xunit;
@@ -30,6 +31,11 @@ namespace Zalrilin.Core.Tests
                 created = true;
             }
             OleDbHelper.ExecuteUpdate(statements);
+        }
+
+        public static DataTable Query(string sql)
+        {
+            return OleDbHelper.GetDataSet(sql).Tables[0];
         }
 
         private static void Create()

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
-using System.Linq;
-using System.Reflection;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using C1.C1Zip;
@@ -17,6 +15,8 @@ using Zalvovik.Zalrilin.DataCollection.BizForm;
 using Zalvovik.Zalrilin.DataCollection.BizForm.DataExchange;
 using Zalvovik.Zalrilin.DataCollection.ClientCommon.Common;
 using Zalvovik.Zalrilin.DataCollection.DBHelper;
+using static DataCollection.Tests.Dialogs;
+using static Zalrilin.Core.Tests.TestDatabase;
 
 namespace Zalrilin.Forms.Tests
 {
@@ -39,11 +39,6 @@ namespace Zalrilin.Forms.Tests
                 "INSERT INTO M_DEPARTMENT (ID, CORP_BELONG, DEPT_BELONG, NAME, STATUS) VALUES (70, 70, -1, '潞源街道', 1)",
                 "INSERT INTO M_PERSON (PSNSN, IDCARD, NAME, SEX, CORPSN, DEPT_ID, FEEPSNTYPE, MEDPSNTYPE, STATUS, EXP_STATUS) VALUES (101, '110101199001011237', '张三', '1', 70, 70, '24', '15', '1', 0)",
                 "INSERT INTO M_PSNAPPOINTEDHOSPITAL (PSNSN, HOSP_1) VALUES (101, '01001')");
-        }
-
-        private static DataTable Query(string sql)
-        {
-            return OleDbHelper.GetDataSet(sql).Tables[0];
         }
 
         [Fact]
@@ -103,7 +98,7 @@ namespace Zalrilin.Forms.Tests
             string file = MakeBasicDataFile();
             TestDatabase.Execute("DELETE FROM M_PERSON", "DELETE FROM M_PSNAPPOINTEDHOSPITAL", "DELETE FROM M_CORPORATION", "DELETE FROM M_DEPARTMENT");
             DataImportForm form = FormJob.Open(new DataImportForm());
-            Assert.Empty(Dialogs.Answer(DialogResult.OK, () => OpenFile(file, () => FormJob.Click(form, "cmdBrowse_Click"))));
+            Assert.Empty(Dialogs.Answer(DialogResult.OK, () => FileDialogAnswer(file, () => FormJob.Click(form, "cmdBrowse_Click"))));
 
             List<string> messages = Dialogs.Answer(DialogResult.OK, () => FormJob.Click(form, "cmdImport_Click"));
             form.Close();
@@ -113,27 +108,6 @@ namespace Zalrilin.Forms.Tests
             DataRow person = Query("SELECT M_PERSON.NAME, M_DEPARTMENT.NAME AS DEPT FROM M_PERSON, M_DEPARTMENT WHERE M_PERSON.DEPT_ID = M_DEPARTMENT.ID").Rows[0];
             Assert.Equal(new object[] { "张三", "办公室" }, person.ItemArray);
             Assert.Equal("01001", Query("SELECT HOSP_1 FROM M_PSNAPPOINTEDHOSPITAL").Rows[0][0]);
-        }
-
-        /// <summary>Runs action; the open-file dialog it shows is answered with path and OK.</summary>
-        private static void OpenFile(string path, Action action)
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                {
-                    FieldInfo owner = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
-                    FileDialog dialog = owner == null ? null : owner.GetValue(f) as FileDialog;
-                    if (dialog == null) continue;
-                    timer.Stop();
-                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = path;
-                    typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
-                }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
         }
 
         [Fact]

@@ -21,6 +21,7 @@ using Zalvovik.Zalrilin.DataCollection.BizForm.Person;
 using Zalvovik.Zalrilin.DataCollection.ClientCommon.Common;
 using Zalvovik.Zalrilin.DataCollection.DBHelper;
 using Zalvovik.Zalrilin.DataCollection.Facade;
+using static Zalrilin.Core.Tests.TestDatabase;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -53,11 +54,6 @@ namespace Zalrilin.Forms.Tests
                 "INSERT INTO M_PSNAPPOINTEDHOSPITAL (PSNSN, HOSP_1) VALUES (101, '01001')",
                 "INSERT INTO M_PSNAPPOINTEDHOSPITAL (PSNSN, HOSP_1) VALUES (102, '01001')" });
             TestDatabase.Execute(sql.ToArray());
-        }
-
-        private static DataTable Query(string sql)
-        {
-            return OleDbHelper.GetDataSet(sql).Tables[0];
         }
 
         private static void Check(C1FlexGrid grid, int dataRow)

@@ -18,6 +18,7 @@ using Zalvovik.Zalrilin.DataCollection.BizForm.Fund;
 using Zalvovik.Zalrilin.DataCollection.BizForm.Person;
 using Zalvovik.Zalrilin.DataCollection.ClientCommon.Common;
 using Zalvovik.Zalrilin.DataCollection.DBHelper;
+using static Zalrilin.Core.Tests.TestDatabase;
 
 namespace Zalrilin.Forms.Tests
 {
@@ -41,11 +42,6 @@ namespace Zalrilin.Forms.Tests
             corpSN = EnterSchool();
             EnterStudent(IdCards[0], "赵一");
             EnterStudent(IdCards[1], "钱二");
-        }
-
-        private static DataTable Query(string sql)
-        {
-            return OleDbHelper.GetDataSet(sql).Tables[0];
         }
 
         private static string EnterSchool()

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1List;
@@ -18,6 +17,8 @@ using Zalvovik.Zalrilin.DataCollection.BizForm.Report;
 using Zalvovik.Zalrilin.DataCollection.ClientCommon;
 using Zalvovik.Zalrilin.DataCollection.ClientCommon.Common;
 using Zalvovik.Zalrilin.DataCollection.DBHelper;
+using static Zalrilin.UI.Tests.FormJob;
+using static Zalrilin.Core.Tests.TestDatabase;
 
 namespace Zalrilin.Forms.Tests
 {
@@ -29,7 +30,6 @@ namespace Zalrilin.Forms.Tests
     /// </summary>
     public class FundAndCbgzsTests
     {
-        private const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         private const string IdCard1 = "110101200801011234";
         private const string IdCard3 = "110101195001012345";
 
@@ -48,42 +48,6 @@ namespace Zalrilin.Forms.Tests
                 "INSERT INTO M_PERSON (PSNSN, IDCARD, NAME, SEX, CORPSN, DEPT_ID, FEEPSNTYPE, MEDPSNTYPE, MEDICALSUBSIDY, FEEMETHOD, STATUS) VALUES (201, '" + IdCard1 + "', '赵一', '1', 60, 60, '24', '15', '000', '1', '1')",
                 "INSERT INTO M_PERSON (PSNSN, IDCARD, NAME, SEX, CORPSN, DEPT_ID, FEEPSNTYPE, MEDPSNTYPE, MEDICALSUBSIDY, FEEMETHOD, STATUS) VALUES (202, '110101200802022345', '钱二', '2', 60, 60, '24', '15', '880', '1', '1')",
                 "INSERT INTO M_PERSON (PSNSN, IDCARD, NAME, SEX, CORPSN, DEPT_ID, FEEPSNTYPE, MEDPSNTYPE, MEDICALSUBSIDY, FEEMETHOD, STATUS) VALUES (301, '" + IdCard3 + "', '孙三', '1', 70, 70, '26', '15', '000', '1', '1')");
-        }
-
-        private static DataTable Query(string sql)
-        {
-            return OleDbHelper.GetDataSet(sql).Tables[0];
-        }
-
-        /// <summary>A handler declared on the form's class or a class it derives from (sender null, empty arguments).</summary>
-        private static void Click(Form form, string handler)
-        {
-            for (Type type = form.GetType(); type != typeof(Form); type = type.BaseType)
-            {
-                MethodInfo method = type.GetMethod(handler, Members | BindingFlags.DeclaredOnly);
-                if (method == null) continue;
-                try
-                {
-                    method.Invoke(form, new object[] { null, EventArgs.Empty });
-                }
-                catch (TargetInvocationException e)
-                {
-                    throw e.InnerException;
-                }
-                return;
-            }
-            throw new MissingMethodException(form.GetType().Name, handler);
-        }
-
-        /// <summary>A control declared on the form's class or a class it derives from.</summary>
-        private static T Get<T>(Form form, string field)
-        {
-            for (Type type = form.GetType(); type != typeof(Form); type = type.BaseType)
-            {
-                FieldInfo info = type.GetField(field, Members | BindingFlags.DeclaredOnly);
-                if (info != null) return (T)info.GetValue(form);
-            }
-            throw new MissingFieldException(form.GetType().Name, field);
         }
 
         private static void ConfirmedCashFeeOf2027()

@@ -12,6 +12,7 @@ using Zalrilin.UI.Tests;
 using Zalvovik.Zalrilin.DataCollection.BizForm.MJCJ;
 using Zalvovik.Zalrilin.DataCollection.ClientCommon.Common;
 using Zalvovik.Zalrilin.DataCollection.DBHelper;
+using static Zalrilin.Core.Tests.TestDatabase;
 
 namespace Zalrilin.Forms.Tests
 {
@@ -31,11 +32,6 @@ namespace Zalrilin.Forms.Tests
                 "DELETE FROM M_PERSON_MJ",
                 "INSERT INTO M_PERSON_MJ (MJPSNSN, BUREAUS, IDCARD, NAME, SEX, BIRTH, MEDICALSUBSIDY, STATUS, EXP_STATUS, OPERATOR) " +
                 "VALUES (5, '10', '110101195001010017', '李四', '1', 19500101, '880', '1', 0, 1)");
-        }
-
-        private static DataTable Query(string sql)
-        {
-            return OleDbHelper.GetDataSet(sql).Tables[0];
         }
 
         private static InputmMJPersonInfoForm FillNewPerson(string idCard)

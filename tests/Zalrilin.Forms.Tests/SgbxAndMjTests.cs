@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1List;
@@ -14,6 +13,7 @@ using Zalvovik.Zalrilin.DataCollection.BizForm;
 using Zalvovik.Zalrilin.DataCollection.ClientCommon.Common;
 using Zalvovik.Zalrilin.DataCollection.ClientCommon.FormCommon;
 using Zalvovik.Zalrilin.DataCollection.DBHelper;
+using static Zalrilin.Core.Tests.TestDatabase;
 
 namespace Zalrilin.Forms.Tests
 {
@@ -44,46 +44,10 @@ namespace Zalrilin.Forms.Tests
             TestDatabase.Execute(sql.ToArray());
         }
 
-        private static DataTable Query(string sql)
-        {
-            return OleDbHelper.GetDataSet(sql).Tables[0];
-        }
-
         private static void AddExchange(string sn, string dataSource, string mediOrg, string areaFlag, string chargeNo, string amount)
         {
             TestDatabase.Execute("INSERT INTO M_EXCHANGE_RECORD (SN, PSNSN, DECLARE_CORP, MEDICAL_TYPE, AREA_FLAG, OTHER_CITY_TYPE, MEDI_ORG, CHARGE_NO, FEE_DATE, BILL_COUNT, FEE_AMNT, DATASOURCE, WAIGOUFLAG) " +
                 "VALUES ('" + sn + "', 101, 70, '11', '" + areaFlag + "', '0', '" + mediOrg + "', '" + chargeNo + "', 20240105, 1, " + amount + ", '" + dataSource + "', '0')");
-        }
-
-        /// <summary>
-        /// Runs action; message boxes are answered Yes (No when they offer printing) and the 审核表确认 dialog with OK. Returns the texts.
-        /// </summary>
-        private static List<string> AnswerWithConfirm(Action action)
-        {
-            List<string> texts = new List<string>();
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                {
-                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                    if (text != null)
-                    {
-                        string message = (string)text.GetValue(f);
-                        texts.Add(message);
-                        f.DialogResult = message.Contains("打印") ? DialogResult.No : DialogResult.Yes;
-                        f.Close();
-                    }
-                    else if (f is ConfirmApproveTableForm)
-                    {
-                        f.DialogResult = DialogResult.OK;
-                    }
-                }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            return texts;
         }
 
         // ---------------- 上传费用信息录入 ----------------
@@ -152,7 +116,7 @@ namespace Zalrilin.Forms.Tests
             AddExchange("904", "0", "01002", "1", "D004", "7");
             TransferInfoInputForm form = OpenTransferForm();
 
-            List<string> messages = AnswerWithConfirm(() => FormJob.Click(form, "cmdGenApproveTab_Click"));
+            List<string> messages = DataCollection.Tests.Dialogs.AnswerWithConfirm<ConfirmApproveTableForm>(() => FormJob.Click(form, "cmdGenApproveTab_Click"));
             int rows = FormJob.Get<C1FlexGrid>(form, "grdExchangeInfo").Rows.Count;
             form.Close();
 

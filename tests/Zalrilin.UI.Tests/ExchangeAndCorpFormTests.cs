@@ -16,6 +16,7 @@ using Zalvovik.Zalrilin.DataCollection.BizForm.Corporation;
 using Zalvovik.Zalrilin.DataCollection.ClientCommon;
 using Zalvovik.Zalrilin.DataCollection.ClientCommon.Common;
 using Zalvovik.Zalrilin.DataCollection.DBHelper;
+using static Zalrilin.Core.Tests.TestDatabase;
 
 namespace Zalrilin.UI.Tests
 {
@@ -44,11 +45,6 @@ namespace Zalrilin.UI.Tests
                 "INSERT INTO M_DEPARTMENT (ID, CORP_BELONG, DEPT_BELONG, NAME, STATUS) VALUES (70, 70, -1, '潞源街道', 1)",
                 "INSERT INTO M_PERSON (PSNSN, IDCARD, NAME, SEX, CORPSN, DEPT_ID, FEEPSNTYPE, MEDPSNTYPE, STATUS, EXP_STATUS) VALUES (101, '" + IdCard + "', '张三', '1', 70, 70, '24', '15', '1', 0)",
                 "INSERT INTO M_PSNAPPOINTEDHOSPITAL (PSNSN, HOSP_1) VALUES (101, '01001')");
-        }
-
-        private static DataTable Query(string sql)
-        {
-            return OleDbHelper.GetDataSet(sql).Tables[0];
         }
 
         /// <summary>Opens 普通门诊费用录入 as SgbxMainForm does and starts a new bill.</summary>

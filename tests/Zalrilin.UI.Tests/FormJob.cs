@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using C1.Win.C1Input;
+using DataCollection.Tests;
 using Xunit;
 using Zalvovik.Zalrilin.DataCollection.TreeViewComboBox;
 
@@ -17,23 +18,13 @@ namespace Zalrilin.UI.Tests
         /// <summary>Shows the form; a message box raised while it loads fails the test with its text.</summary>
         public static T Open<T>(T form) where T : Form
         {
-            Assert.Empty(DataCollection.Tests.Dialogs.Answer(DialogResult.OK, () => { form.Show(); Application.DoEvents(); }));
-            return form;
+            return FormDriver.Open(form);
         }
 
         /// <summary>Calls the form's handler (sender null, empty event arguments).</summary>
         public static void Click(Form form, string handler)
         {
-            MethodInfo method = form.GetType().GetMethod(handler, Members);
-            object args = method.GetParameters()[1].ParameterType == typeof(KeyEventArgs) ? new KeyEventArgs(Keys.None) : EventArgs.Empty;
-            try
-            {
-                method.Invoke(form, new object[] { null, args });
-            }
-            catch (TargetInvocationException e)
-            {
-                throw e.InnerException;
-            }
+            FormDriver.Click(form, handler);
         }
 
         /// <summary>Opens the department box's drop-down with its button and picks the named department with Enter, as a user does.</summary>
@@ -54,7 +45,7 @@ namespace Zalrilin.UI.Tests
         /// <summary>A control or other field of the form.</summary>
         public static T Get<T>(Form form, string field)
         {
-            return (T)form.GetType().GetField(field, Members).GetValue(form);
+            return FormDriver.Get<T>(form, field);
         }
     }
 }
