@@ -70,6 +70,22 @@ namespace Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon
         }
 
         /// <summary>
+        /// 按“列名|标题”设置列表的列
+        /// </summary>
+        public static void SetGridColumns(C1FlexGrid grid, string[] columns)
+        {
+            grid.Rows.Count = grid.Rows.Fixed;
+            grid.Cols.Count = grid.Cols.Fixed;
+            foreach (string column in columns)
+            {
+                string[] nameAndCaption = column.Split('|');
+                Column col = grid.Cols.Add();
+                col.Name = nameAndCaption[0];
+                col.Caption = nameAndCaption[1];
+            }
+        }
+
+        /// <summary>
         /// 用DataTable中的数据填充C1FlexGrid
         /// </summary>
         /// <param name="grid">C1FlexGrid</param>

@@ -266,12 +266,12 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.Query
             this.grdPerson.Dock = DockStyle.Fill;
             this.grdPerson.AllowEditing = false;
             this.grdPerson.SelectionMode = SelectionModeEnum.Row;
-            SetGridColumns(this.grdPerson, PersonColumns);
+            ControlCommon.SetGridColumns(this.grdPerson, PersonColumns);
             this.grdPerson.Cols["PSNSN"].Visible = false;
             this.grdPerson.AfterSelChange += new RangeEventHandler(this.grdPerson_AfterSelChange);
             this.grdDetail.Dock = DockStyle.Fill;
             this.grdDetail.AllowEditing = false;
-            SetGridColumns(this.grdDetail, new string[] { "SN|编号", "MEDICAL_TYPE|医疗类别", "AREA_FLAG|本地/外埠", "OTHER_CITY_TYPE|外埠类别", "MEDI_ORG|医疗机构",
+            ControlCommon.SetGridColumns(this.grdDetail, new string[] { "SN|编号", "MEDICAL_TYPE|医疗类别", "AREA_FLAG|本地/外埠", "OTHER_CITY_TYPE|外埠类别", "MEDI_ORG|医疗机构",
                 "INH_TYPE|住院类别", "INH_MODE|住院方式", "FEE_DATE|费用日期", "BILL_COUNT|单据张数", "FEE_AMNT|费用金额", DetailExtraColumn });
             this.splitContainer1.Dock = DockStyle.Fill;
             this.splitContainer1.Orientation = Orientation.Horizontal;
@@ -306,22 +306,6 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.Query
             this.Name = GetType().Name;
             this.Load += new EventHandler(this.ChargeInputQueryForm_Load);
             this.ResumeLayout(false);
-        }
-
-        /// <summary>
-        /// 按“列名|标题”设置列表的列
-        /// </summary>
-        protected static void SetGridColumns(C1FlexGrid grid, string[] columns)
-        {
-            grid.Rows.Count = grid.Rows.Fixed;
-            grid.Cols.Count = grid.Cols.Fixed;
-            foreach (string column in columns)
-            {
-                string[] nameAndCaption = column.Split('|');
-                Column col = grid.Cols.Add();
-                col.Name = nameAndCaption[0];
-                col.Caption = nameAndCaption[1];
-            }
         }
 
         #endregion

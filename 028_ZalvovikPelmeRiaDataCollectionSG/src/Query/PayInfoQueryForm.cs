@@ -271,11 +271,11 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.Query
             this.grdPayDetail.Dock = DockStyle.Fill;
             this.grdPayDetail.AllowEditing = false;
             this.grdPayDetail.SelectionMode = SelectionModeEnum.Row;
-            SetGridColumns(this.grdPayDetail, PayDetailColumns);
+            ControlCommon.SetGridColumns(this.grdPayDetail, PayDetailColumns);
             this.grdPayDetail.AfterSelChange += new RangeEventHandler(this.grdPayDetail_AfterSelChange);
             this.grdRefuse.Dock = DockStyle.Fill;
             this.grdRefuse.AllowEditing = false;
-            SetGridColumns(this.grdRefuse, new string[] { "MC_CHARGE_NO|结算单号", "REFUSE_ITEM|拒付项目", "REFUSE_SUM|拒付金额", "REFUSE_REASON|拒付原因" });
+            ControlCommon.SetGridColumns(this.grdRefuse, new string[] { "MC_CHARGE_NO|结算单号", "REFUSE_ITEM|拒付项目", "REFUSE_SUM|拒付金额", "REFUSE_REASON|拒付原因" });
             this.splitContainer1.Dock = DockStyle.Fill;
             this.splitContainer1.Orientation = Orientation.Horizontal;
             this.splitContainer1.Panel1.Controls.Add(this.grdPayDetail);
@@ -284,7 +284,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.Query
             this.tabDetail.Controls.Add(this.splitContainer1);
             this.grdPaySummary.Dock = DockStyle.Fill;
             this.grdPaySummary.AllowEditing = false;
-            SetGridColumns(this.grdPaySummary, PaySummaryColumns);
+            ControlCommon.SetGridColumns(this.grdPaySummary, PaySummaryColumns);
             this.tabSummary.Text = "人员汇总";
             this.tabSummary.Controls.Add(this.grdPaySummary);
             this.tabPay.Dock = DockStyle.Fill;
@@ -319,22 +319,6 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.Query
             this.Name = GetType().Name;
             this.Load += new EventHandler(this.PayInfoQueryForm_Load);
             this.ResumeLayout(false);
-        }
-
-        /// <summary>
-        /// 按“列名|标题”设置列表的列
-        /// </summary>
-        protected static void SetGridColumns(C1FlexGrid grid, string[] columns)
-        {
-            grid.Rows.Count = grid.Rows.Fixed;
-            grid.Cols.Count = grid.Cols.Fixed;
-            foreach (string column in columns)
-            {
-                string[] nameAndCaption = column.Split('|');
-                Column col = grid.Cols.Add();
-                col.Name = nameAndCaption[0];
-                col.Caption = nameAndCaption[1];
-            }
         }
 
         #endregion

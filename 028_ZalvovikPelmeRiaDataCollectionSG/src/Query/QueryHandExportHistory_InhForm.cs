@@ -321,7 +321,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.Query
 
             this.grdExpRecord.Dock = DockStyle.Fill;
             this.grdExpRecord.SelectionMode = SelectionModeEnum.Row;
-            SetGridColumns(this.grdExpRecord, new string[] { "SelectedColumn|选择", "EXP_BATCH_NO|报盘批号", "EXP_DATE|生成日期", "SSN|单位编号", "CORP_NAME|单位名称" });
+            ControlCommon.SetGridColumns(this.grdExpRecord, new string[] { "SelectedColumn|选择", "EXP_BATCH_NO|报盘批号", "EXP_DATE|生成日期", "SSN|单位编号", "CORP_NAME|单位名称" });
             foreach (Column col in this.grdExpRecord.Cols)
             {
                 col.AllowEditing = col.Name == "SelectedColumn";
@@ -331,7 +331,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.Query
             this.grdExpRecord.CellChanged += new RowColEventHandler(this.grdExpRecord_CellChanged);
             this.grdExpDetail.Dock = DockStyle.Fill;
             this.grdExpDetail.AllowEditing = false;
-            SetGridColumns(this.grdExpDetail, new string[] { "INH_ID|审批表编号", "PER_NAME|姓名", "ID_CARD|身份证号", "M_CLASS_NAME|医疗类别", "UNIT_CODE|单位编号",
+            ControlCommon.SetGridColumns(this.grdExpDetail, new string[] { "INH_ID|审批表编号", "PER_NAME|姓名", "ID_CARD|身份证号", "M_CLASS_NAME|医疗类别", "UNIT_CODE|单位编号",
                 "UNIT_NAME|单位名称", "FEE_COUNT|单据张数", "INH_IN_DATE|入院日期", "INH_OUT_DATE|出院日期", "HOS_CODE|医院编码", "FEE_AMNT|费用金额", "REPORT_DATE|上报日期", "BARCODE|条形码" });
             this.splitContainer1.Dock = DockStyle.Fill;
             this.splitContainer1.SplitterDistance = 300;
@@ -383,22 +383,6 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.Query
             this.Text = "综合查询——住院、门诊特殊病报盘历史查询";
             this.Load += new EventHandler(this.QueryHandExportHistory_InhForm_Load);
             this.ResumeLayout(false);
-        }
-
-        /// <summary>
-        /// 按“列名|标题”设置列表的列
-        /// </summary>
-        private static void SetGridColumns(C1FlexGrid grid, string[] columns)
-        {
-            grid.Rows.Count = grid.Rows.Fixed;
-            grid.Cols.Count = grid.Cols.Fixed;
-            foreach (string column in columns)
-            {
-                string[] nameAndCaption = column.Split('|');
-                Column col = grid.Cols.Add();
-                col.Name = nameAndCaption[0];
-                col.Caption = nameAndCaption[1];
-            }
         }
 
         #endregion
