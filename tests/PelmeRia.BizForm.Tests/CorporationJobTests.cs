@@ -78,6 +78,54 @@ namespace PelmeRia.BizForm.Tests.P002A
             Assert.Equal(0, Db.Query("SELECT * FROM M_CORPORATION_COMMON WHERE SSN = '" + NewSsn + "'").Rows.Count);
         }
 
+        /// <summary>
+        /// 预登记单位信息录入 of a 机关 with 医疗: the three-insurance office picked sets the same code as 缴费地区 and
+        /// 报销地区, which the shipped lists hold.
+        /// </summary>
+        [Fact]
+        public void APreregisteredCompanyWithMedicalInsuranceIsSaved()
+        {
+            LoggedIn();
+            Db.Execute("DELETE FROM M_CORP_PREREGISTRATION WHERE ORGCODE = 'C8800032'");
+            Zalvovik.PelmeRia.DataCollection.BizForm.Preregistration.ManagePreregistrationCorpInfoForm form =
+                new Zalvovik.PelmeRia.DataCollection.BizForm.Preregistration.ManagePreregistrationCorpInfoForm();
+            List<string> messages;
+            try
+            {
+                messages = Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    Set(form, "txtQueryOrgCode", "C8800032");
+                    Click(form, "btnQuery_Click");
+                    foreach (string[] field in new[] { new[] { "txtCorpName", "预登记测试单位" }, new[] { "txtShortName", "预登记测试" },
+                        new[] { "txtCorpTel", "01012345678" }, new[] { "txtAddress", "测试市测试路1号" }, new[] { "txtZip", "100080" },
+                        new[] { "txtDelegateName", "钱一" }, new[] { "txtDelegateTel", "01011112222" }, new[] { "txtDelegateCellphone", "13800000000" },
+                        new[] { "txtFeeManager", "李二" }, new[] { "txtFeeManagerDept", "财务部" }, new[] { "txtFeeManagerTel", "01033334444" },
+                        new[] { "txtFeeManagerCellphone", "13900000000" }, new[] { "txtPayManager", "赵三" }, new[] { "txtPayManagerDept", "财务部" },
+                        new[] { "txtPayManagerTel", "01055556666" }, new[] { "txtFeeBankAccName", "预登记测试单位" }, new[] { "txtFeeBankAccount", "6222000000000002" },
+                        new[] { "txtPayBankAccName", "预登记测试单位" }, new[] { "txtPayBankAccount", "6222000000000001" } })
+                    {
+                        Set(form, field[0], field[1]);
+                    }
+                    foreach (string[] combo in new[] { new[] { "cboDelegateZJLX", "1" }, new[] { "cboCorpType", "30" }, new[] { "cboBelong", "4" },
+                        new[] { "cboEcoType", "999" }, new[] { "cboDelegateCorpType", "1" }, new[] { "cboTradeCode", "7210" }, new[] { "cboFeeBank", "001" }, new[] { "cboPayBank", "001" },
+                        new[] { "cboBalanceCyc", "1" }, new[] { "cboFeeType", "2" }, new[] { "cboFeeBelongDept", "1070" } })
+                    {
+                        ((C1.Win.C1List.C1Combo)Field(form, combo[0])).SelectedValue = combo[1];
+                    }
+                    Assert.True(((CheckBox)Field(form, "chboMedical")).Checked);
+                    Click(form, "btnSave_Click");
+                });
+            }
+            finally
+            {
+                form.Dispose();
+            }
+            Assert.Contains("保存成功！", messages);
+            DataTable corp = Db.Query("SELECT FEEAREACODE, PAYAREA, FEEBELONGDEPT FROM M_CORP_PREREGISTRATION WHERE ORGCODE = 'C8800032'");
+            Assert.Equal(new object[] { "1070", "1070", "1070" }, corp.Rows[0].ItemArray);
+        }
+
         [Fact]
         public void ChangingACompanySavesTheChange()
         {
@@ -258,7 +306,6 @@ namespace PelmeRia.BizForm.Tests.P002A
             Set(form, "txtPayBankAccount", "6222000000000001");
             ((C1.Win.C1List.C1Combo)Field(form, "cboFeeArea")).SelectedValue = "2301";
             ((C1.Win.C1List.C1Combo)Field(form, "cboSSRegOrg")).SelectedValue = "1";
-            ((C1.Win.C1List.C1Combo)Field(form, "cboPayArea")).SelectedValue = "1";
         }
         #endregion
     }

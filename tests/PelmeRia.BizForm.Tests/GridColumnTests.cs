@@ -118,9 +118,7 @@ namespace PelmeRia.BizForm.Tests.P002D
         public void TheInnerExportWritesAListedCompanyWithItsPersonAndTheInnerImportTakesThemIn()
         {
             string corpSN = Company("880000000243", "单位内导出测试单位", "4", "C8800243", "");
-            string psnSN = Person(corpSN, "110101198501010244", "郑导出", "H001");
-            // Only insured people (STATUS 1, as the base-data import stores them) are exported; the person window's save leaves STATUS empty.
-            Db.Execute("UPDATE M_PERSON_COMMON SET STATUS = 1 WHERE PSNSN = " + psnSN);
+            Person(corpSN, "110101198501010244", "郑导出", "H001");
             string file = Path.Combine(Path.GetTempPath(), "P002D-" + Guid.NewGuid().ToString("N") + ".sz");
             InnerDataExportForm export = new InnerDataExportForm();
             List<string> messages;
@@ -257,6 +255,7 @@ namespace PelmeRia.BizForm.Tests.P002D
                 C1FlexGrid grid = Grid(form, "grdPsnList");
                 Assert.Equal(grid.Rows.Fixed + 1, grid.Rows.Count);
                 Assert.Equal("陈农转", grid[grid.Rows.Fixed, "PSNNAME"]);
+                Assert.Equal("未报盘", grid[grid.Rows.Fixed, "EXP_STATUS"]);
             }
             finally
             {

@@ -94,7 +94,6 @@ namespace PelmeRia.BizForm.Tests.P002E
                     ((CheckBox)Field(form, "chboMedical")).Checked = true;
                     Select(form, "cboFeeArea", "2301");
                     Select(form, "cboSSRegOrg", "1");
-                    Select(form, "cboPayArea", "1");
                     Click(form, "btnSave_Click");
                 });
             }

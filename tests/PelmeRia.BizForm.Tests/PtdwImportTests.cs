@@ -90,7 +90,7 @@ namespace PelmeRia.BizForm.Tests.P002E
         }
 
         [Fact]
-        public void AnImportedHandedOverPersonIsShownWithTheReasonByTheManagementForm()
+        public void AnImportedHandedOverPersonIsShownWithTheReasonAndSavedByTheManagementForm()
         {
             ImportHandedOverPerson();
             ManageTCWDYForm form = new ManageTCWDYForm();
@@ -102,17 +102,72 @@ namespace PelmeRia.BizForm.Tests.P002E
                     form.Show();
                     ((Control)Field(form, "txtQueryIdCard")).Text = "110101195501010013";
                     Click(form, "btnQuery_Click");
+                    Assert.Equal("钱移交", ((Control)Field(form, "txtName")).Text);
+                    Assert.Equal("1", ((C1.Win.C1List.C1Combo)Field(form, "cboShhReason")).SelectedValue);
+                    // 转入区县 and 转入街道 are picked from the shipped lists, the street among those of the district.
+                    ((C1.Win.C1List.C1Combo)Field(form, "cboZYQX")).SelectedIndex = 0;
+                    ((C1.Win.C1List.C1Combo)Field(form, "cboJDDM")).SelectedIndex = 0;
+                    Click(form, "btnSave_Click");
                 });
-                Assert.Empty(messages);
-                Assert.Equal("钱移交", ((Control)Field(form, "txtName")).Text);
-                Assert.Equal("1", ((C1.Win.C1List.C1Combo)Field(form, "cboShhReason")).SelectedValue);
             }
             finally
             {
                 form.Dispose();
             }
-            Assert.Equal("1", Db.Query("SELECT SHHREASON FROM M_PERSON_SHHYJ_NEW WHERE PSNSN = 880342").Rows[0][0]);
+            Assert.Equal(new[] { "保存成功！" }, messages.ToArray());
+            DataTable saved = Db.Query("SELECT SHHREASON, ZYQX, JDDM FROM M_PERSON_SHHYJ_NEW WHERE PSNSN = 880342");
+            Assert.Equal(new object[] { "1", "01", "0101" }, saved.Rows[0].ItemArray);
             Assert.Equal("BX8842", Db.Query("SELECT BXH FROM M_PERSON_SIXIAN WHERE PSNSN = 880342").Rows[0][0]);
+        }
+
+        /// <summary>
+        /// 支付失败回盘 of a company's person (reason and fee codes of the shipped lists), then 支付失败信息查询 of that
+        /// company, which shows the names.
+        /// </summary>
+        [Fact]
+        public void APaymentFailureReturnIsImportedAndQueriedWithItsReasons()
+        {
+            ImportHandedOverPerson();
+            Db.Execute("DELETE FROM M_PERSON_ZF WHERE PSNSN = 880342");
+            string dat = Package("ZFSB_" + ShhSsn + "_20240101120000",
+                "<ROOT><DWXX><DJZH>" + ShhSsn + "</DJZH><DWMC>移交测试单位</DWMC><BBRQ>2024.01</BBRQ></DWXX>" +
+                "<GRXX><BZHM>110101195501010013</BZHM><XM>钱移交</XM><ZJLX>1</ZJLX><ZSHM>110101195501010013</ZSHM><FFDD>01</FFDD><KHYH>01</KHYH>" +
+                "<KZLX>01</KZLX><KHZH>6222000000000042</KHZH><YJFS>01</YJFS><YCZH></YCZH><RZBZ>01</RZBZ><FY>01</FY><YJDZ>测试路42号</YJDZ>" +
+                "<YZBM>100080</YZBM><ZFJE>100</ZFJE></GRXX></ROOT>");
+            ImportLossPeeForm import = new ImportLossPeeForm { FLAG = "0" };
+            List<string> messages;
+            try
+            {
+                messages = Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    import.Show();
+                    FileDialogAnswer(dat, () => Click(import, "cmdBrowse_Click"));
+                    Assert.Equal("支付失败原因01", ((C1.Win.C1FlexGrid.C1FlexGrid)Field(import, "c1FlexGridPsn"))[1, "RZBZ"]);
+                    Click(import, "cmdImport_Click");
+                });
+            }
+            finally
+            {
+                import.Dispose();
+            }
+            Assert.Equal(new[] { "数据导入成功！" }, messages.ToArray());
+            QueryLossFeeForm query = new QueryLossFeeForm { FLAG = "0" };
+            try
+            {
+                Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    query.Show();
+                    ((C1.Win.C1List.C1Combo)Field(query, "cboCorp")).SelectedValue = "880042";
+                    Click(query, "cmdQuery_Click");
+                });
+                C1.Win.C1FlexGrid.C1FlexGrid grid = (C1.Win.C1FlexGrid.C1FlexGrid)Field(query, "c1FlexGridPsn");
+                Assert.Equal(new object[] { "支付失败原因01", "费用01", "发放方式01", "邮寄方式01" },
+                    new[] { "RZBZNAME", "FY", "FFDD", "YJFS" }.Select(c => grid[grid.Rows.Fixed, c]).ToArray());
+            }
+            finally
+            {
+                query.Dispose();
+            }
         }
 
         [Fact]

@@ -92,6 +92,17 @@ namespace PelmeRia.Setup.Tests
             Assert.Equal("1.0.0.0", Scalar(dbFile, "SELECT VER FROM S_DB_VERSION"));
             Assert.Equal("20140301", Scalar(dbFile, "SELECT DATAVER FROM S_DB_VERSION"));
 
+            // With DATAVER lowered, the Loader's update step runs the shipped data package again over its own rows.
+            Scalar(dbFile, "UPDATE S_DB_VERSION SET DATAVER = '20130101'");
+            AppDomain.CurrentDomain.SetData("DataDirectory", dir);
+            Environment.CurrentDirectory = dir;
+            DatabaseUpdate update = new DatabaseUpdate();
+            Assert.True(update.isNeedUpdateDataPackage());
+            string message;
+            update.UpdateDataPackage(out message);
+            Assert.Equal("20140301", Scalar(dbFile, "SELECT DATAVER FROM S_DB_VERSION"));
+            Assert.Equal(5L, Convert.ToInt64(Scalar(dbFile, "SELECT COUNT(*) FROM D_SSTYPE")));
+
             XmlDocument doc = new XmlDocument();
             doc.Load(config);
             Assert.Equal("jd", doc.SelectSingleNode("configuration/appSettings/add[@key='appInfo']/@value").Value);
