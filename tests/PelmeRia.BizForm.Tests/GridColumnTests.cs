@@ -105,11 +105,11 @@ namespace PelmeRia.BizForm.Tests.P002D
             }
             Assert.Contains(messages, m => m.StartsWith("个人资料修改保存成功"));
             DataTable saved = Db.Query("SELECT M_PERSON_COMMON.TEL, M_PSNAPPOINTEDHOSPITAL.HOSP_1, M_PSNAPPOINTEDHOSPITAL.OPERATOR, M_PSNCHGRECORD.CHGTYPE FROM M_PERSON_COMMON " +
-                "INNER JOIN M_PSNAPPOINTEDHOSPITAL ON M_PSNAPPOINTEDHOSPITAL.PSNSN = M_PERSON_COMMON.PSNSN INNER JOIN M_PSNCHGRECORD ON M_PSNCHGRECORD.PSNSN = M_PERSON_COMMON.PSNSN " +
+                "INNER JOIN M_PSNAPPOINTEDHOSPITAL ON M_PSNAPPOINTEDHOSPITAL.PSNSN = M_PERSON_COMMON.PSNSN LEFT JOIN M_PSNCHGRECORD ON M_PSNCHGRECORD.PSNSN = M_PERSON_COMMON.PSNSN " +
                 "WHERE M_PERSON_COMMON.IDCARD = '110101198001010248'");
             Assert.Equal("01012340242", saved.Rows[0]["TEL"]);
-            // The person is not yet insured, so the change is recorded; the hospitals are stored as the window holds them, by the operator who saved.
-            Assert.Equal("C", saved.Rows[0]["CHGTYPE"]);
+            // An entered person is insured (STATUS 1), so the change carries no change record; the hospitals are stored as the window holds them, by the operator who saved.
+            Assert.Equal(DBNull.Value, saved.Rows[0]["CHGTYPE"]);
             Assert.Equal(hospitalShown, saved.Rows[0]["HOSP_1"].ToString());
             Assert.Equal("1", saved.Rows[0]["OPERATOR"].ToString());
         }

@@ -388,17 +388,19 @@ namespace PelmeRia.BizForm.Tests.P002B
     internal static class Db
     {
         private static readonly string Path_ = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PelmeRia.BizForm.Tests.sdf");
+        private static bool made;
 
         public static void Ensure()
         {
             // As the Loader sets it from its config.
             AppVersionInfo.App_info = System.Configuration.ConfigurationManager.AppSettings["appInfo"];
-            // A file made from an older script (without the last schema append) is made again.
-            if (File.Exists(Path_) && Query("SELECT COUNT(*) AS N FROM sqlite_master WHERE name = 'M_PERSON_SIXIAN' AND sql LIKE '%ARRANGEWORKSTARTTIME%'").Rows[0][0].ToString() != "0")
+            // Made anew once a run, from the scripts as they stand now.
+            if (made)
             {
                 return;
             }
             File.WriteAllBytes(Path_, new byte[0]);
+            made = true;
             string sqlFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "012_ZalvovikPelmeRiaDataCollectionDa", "SQL");
             foreach (string script in new[] { "1.0.0.0.SQL", "COMMON20140301.SQL" })
             {

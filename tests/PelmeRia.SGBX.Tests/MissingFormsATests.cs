@@ -280,17 +280,19 @@ namespace PelmeRia.SGBX.Tests
         internal static class Db
         {
             private static readonly string Path_ = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PelmeRia.SGBX.Tests.sdf");
+            private static bool made;
 
             public static void Ensure()
             {
                 // As the Loader sets it from its config.
                 AppVersionInfo.App_info = System.Configuration.ConfigurationManager.AppSettings["appInfo"];
-                // A file made from an older script (without the last schema append) is made again.
-                if (File.Exists(Path_) && Query("SELECT (SELECT COUNT(*) FROM sqlite_master WHERE (name = 'M_CORPEXTRAINSURANCE' AND sql LIKE '%OPDATE%') OR (name = 'M_PERSON_SIXIAN' AND sql LIKE '%ARRANGEWORKSTARTTIME%') OR (name = 'M_EXCHANGE_RECORD' AND sql LIKE '%CHARGE_NO2%')) - (SELECT COUNT(*) FROM sqlite_master WHERE name = 'M_PERSON_COMMON' AND sql LIKE '%MEDPSNTYPE%') AS N").Rows[0][0].ToString() == "3")
+                // Made anew once a run, from the scripts as they stand now.
+                if (made)
                 {
                     return;
                 }
                 File.WriteAllBytes(Path_, new byte[0]);
+                made = true;
                 foreach (string script in new[] { "1.0.0.0.SQL", "COMMON20140301.SQL" })
                 {
                     foreach (string statement in File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SQL", script)).Split(';'))
