@@ -351,6 +351,8 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
                 #region "生成在院信息"
                 DataRow drApprove = dtApprove.NewRow();
                 drApprove["SN"] = sn;
+                drApprove["ALLExchangeSN"] = sn;
+                drApprove["DataSource"] = "0";//数据来源 0--手工采集
                 drApprove["Link_Man"] = userName;
                 #region "所属地"
                 drApprove["Area_Flag"] = areaFlag;

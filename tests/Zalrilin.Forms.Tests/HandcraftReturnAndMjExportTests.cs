@@ -16,6 +16,7 @@ using Zalrilin.UI.Tests;
 using Zalvovik.Zalrilin.DataCollection.BizForm;
 using Zalvovik.Zalrilin.DataCollection.BizForm.MJCJ;
 using Zalvovik.Zalrilin.DataCollection.ClientCommon.Common;
+using Zalvovik.Zalrilin.DataCollection.ClientCommon.FormCommon;
 using Zalvovik.Zalrilin.DataCollection.Common.Data;
 using Zalvovik.Zalrilin.DataCollection.DBHelper;
 using Zalvovik.Zalrilin.DataCollection.Facade;
@@ -46,7 +47,7 @@ namespace Zalrilin.Forms.Tests
         }
 
         /// <summary>
-        /// The inpatient bill with its items as InhExchangeInfoInputForm saves it, and its approve table as the input forms make it; returns the approve table's SN.
+        /// The inpatient bill with its items as InhExchangeInfoInputForm saves it, and its approve table made by that form's 生成审核表; returns the approve table's SN.
         /// </summary>
         private string InpatientApproveTable()
         {
@@ -84,22 +85,12 @@ namespace Zalrilin.Forms.Tests
             facade.AddOrUpdateExchangeInfo(ds, out errMsg);
             Assert.Equal("", errMsg);
 
-            DataTable dtApprove = new HandcraftApproveInfo().MakeDataTable();
-            DataRow bill = facade.MakeNoApproveInfo("street", "Admin", "101", "70", "21", ref dtApprove, "0").Tables[0].Rows[0];
-            DataRow approve = dtApprove.NewRow();
-            approve["SN"] = approve["ALLExchangeSN"] = bill["SN"];
-            approve["PsnSN"] = 101;
-            approve["IDCard"] = IdCard;
-            approve["CorpSN"] = "70";
-            approve["Medical_Type_Code"] = "21";
-            approve["Area_Flag"] = "1";
-            approve["Medi_Org"] = "01001";
-            approve["Bill_Count"] = 1;
-            approve["Summary"] = 220;
-            approve["DataSource"] = "0";
-            approve["WAIGOUFLAG"] = "0";
-            dtApprove.Rows.Add(approve);
-            facade.AddInHospitalApprove("1", dtApprove);
+            // 生成审核表 in 住院费用录入, as SgbxMainForm opens it
+            InhExchangeInfoInputForm form = FormJob.Open(new InhExchangeInfoInputForm { MedicalType = "21" });
+            FormJob.Get<TextBox>(form, "txtIDCard").Text = IdCard;
+            Assert.Empty(Dialogs.Answer(DialogResult.OK, () => FormJob.Click(form, "btnQuery_Click")));
+            Dialogs.AnswerWithConfirm<ConfirmApproveTableForm>(() => FormJob.Click(form, "btnGenAppTab_Click"));
+            form.Close();
             return OleDbHelper.GetDataSet("SELECT SN FROM M_APPROVE_TABLE_RECORD").Tables[0].Rows[0][0].ToString();
         }
 
@@ -113,7 +104,7 @@ namespace Zalrilin.Forms.Tests
             FormJob.Open(form);
             FormJob.Get<C1Combo>(form, "cboCorp").SelectedValue = "70";
             FormJob.Get<TextBox>(form, "txtPath").Text = path;
-            FormJob.Click(form, "cmdQuery_Click");
+            Assert.Empty(Dialogs.Answer(DialogResult.OK, () => FormJob.Click(form, "cmdQuery_Click")));
             List<string> messages = Dialogs.Answer(DialogResult.OK, () => FormJob.Click(form, "cmdExport_Click"));
             form.Close();
 
