@@ -41,6 +41,8 @@ namespace Zalvovik.Zalrilin.DataCollection.TreeViewComboBox
         public void LoadDeptList(string corpSN)
         {
             this.dropDownTreeView.Nodes.Clear();
+            // 清空后不留上一单位的选中部门（Mono的TreeView在Clear后仍保留SelectedNode）
+            this.dropDownTreeView.SelectedNode = null;
 
             DataSet ds = new CorpFacade().GetCorpAndDept(corpSN);
             DataTable dtDept = ds.Tables["m_department"];

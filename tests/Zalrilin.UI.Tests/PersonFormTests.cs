@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
@@ -10,6 +11,7 @@ using Zalvovik.Zalrilin.DataCollection.BizForm;
 using Zalvovik.Zalrilin.DataCollection.BizForm.Person;
 using Zalvovik.Zalrilin.DataCollection.ClientCommon.Common;
 using Zalvovik.Zalrilin.DataCollection.DBHelper;
+using Zalvovik.Zalrilin.DataCollection.TreeViewComboBox;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -35,10 +37,12 @@ namespace Zalrilin.UI.Tests
                 "INSERT INTO M_DEPARTMENT (ID, CORP_BELONG, DEPT_BELONG, NAME, STATUS) VALUES (7, 7, -1, '潞源街道', 1)");
         }
 
-        private static InputPersonInfoForm FillNewPerson()
+        /// <summary>Opens 个人资料录入, runs first (what the user did before), chooses corporation corpSN and fills a new person.</summary>
+        private static InputPersonInfoForm FillNewPerson(string corpSN = "7", Action<InputPersonInfoForm> first = null)
         {
             InputPersonInfoForm form = FormJob.Open(new InputPersonInfoForm());
-            FormJob.Get<C1Combo>(form, "cboCorp").SelectedValue = "7";
+            first?.Invoke(form);
+            FormJob.Get<C1Combo>(form, "cboCorp").SelectedValue = corpSN;
             FormJob.Get<C1Combo>(form, "cboZJLX").SelectedValue = "1";
             FormJob.Get<C1Combo>(form, "cboCountry").SelectedValue = "CHN";
             FormJob.Get<TextBox>(form, "txtZJHM").Text = IdCard;
@@ -97,11 +101,36 @@ namespace Zalrilin.UI.Tests
         }
 
         [Fact]
+        public void InputPersonAfterACorporationSwitchGetsNoDepartmentOfTheFirstCorporation()
+        {
+            TestDatabase.Execute("INSERT INTO M_DEPARTMENT (ID, CORP_BELONG, DEPT_BELONG, NAME, STATUS) VALUES (8, 7, 7, '第一社区', 1)",
+                "INSERT INTO M_CORPORATION (CORPSN, SSN, NAME, CORPTYPE, FEECORP, STATUS) VALUES (9, '110112000009', '玉桥街道', '80', 9, '1')",
+                "INSERT INTO M_DEPARTMENT (ID, CORP_BELONG, DEPT_BELONG, NAME, STATUS) VALUES (9, 9, -1, '玉桥街道', 1)");
+            C1DropDownControl dept = null;
+            InputPersonInfoForm form = FillNewPerson("9", f =>
+            {
+                FormJob.Get<C1Combo>(f, "cboCorp").SelectedValue = "7";
+                dept = FormJob.Get<C1DropDownControl>(f, "cboDept");
+                FormJob.PickDepartment(dept, "第一社区");
+            });
+
+            List<string> messages = Dialogs.Answer(DialogResult.No, () => FormJob.Click(form, "cmdSave_Click"));
+            form.Close();
+
+            Assert.Null(((DropDownTreeViewForm)dept.DropDownForm).DropDownTreeView.SelectedNode);
+            Assert.Equal(new[] { "个人资料保存成功！是否打印《个人参加城乡居民基本医疗保险信息登记表》？" }, messages);
+            // no department chosen in 玉桥街道: the person goes to the corporation itself
+            DataRow person = OleDbHelper.GetDataSet("SELECT CORPSN, DEPT_ID FROM M_PERSON").Tables[0].Rows[0];
+            Assert.Equal(new[] { "9", "9" }, Array.ConvertAll(person.ItemArray, Convert.ToString));
+        }
+
+        [Fact]
         public void ModifyPersonSavesTheChangedAddressAsAChangeRecord()
         {
+            // a 新参统 person of 东城区: the street list offers the streets shipped for that district
             TestDatabase.Execute(
                 "INSERT INTO M_PERSON (PSNSN, NAME, IDCARD, ZJLX, ZJHM, COUNTRY, SEX, BIRTH, NATION, HOMEPLACE, RESIDENTTYPE, RESIDENTPROVINCE, RESIDENTDISTRICT, RESIDENT, RESIDENTADDR, ADDRESS, FEEPSNTYPE, MEDPSNTYPE, LSCBRYBS, MEDICALSUBSIDY, FEEMAN, FEEMETHOD, KINFOLKSMOBILE, DEPUTYBANK, DEPUTYBANKACCOUNT, CORPSN, DEPT_ID, STATUS, EXP_STATUS) " +
-                "VALUES (5, '张三', '" + IdCard + "', '1', '" + IdCard + "', 'CHN', '1', 19900101, '01', '北京', '1', '110000', '2230', '12214', '潞源街道1号', '潞源街道1号', '30', '70', '2', '000', '1', '2', '13800000000', '01', '6222000000000000', 7, 7, '0', 0)",
+                "VALUES (5, '张三', '" + IdCard + "', '1', '" + IdCard + "', 'CHN', '1', 19900101, '01', '北京', '1', '110000', '1010', '01001', '潞源街道1号', '潞源街道1号', '30', '70', '2', '000', '1', '2', '13800000000', '01', '6222000000000000', 7, 7, '0', 0)",
                 "INSERT INTO M_PSNAPPOINTEDHOSPITAL (PSNSN, HOSP_1) VALUES (5, '01001')");
             ModiPsnInfoForm form = FormJob.Open(new ModiPsnInfoForm());
             FormJob.Get<C1Combo>(form, "cboCorp").SelectedValue = "7";

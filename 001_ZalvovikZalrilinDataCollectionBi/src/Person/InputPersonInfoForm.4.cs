@@ -27,6 +27,8 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.Person
                 return;
             }
             this.corpInfo = CorpCommon.setCorpInfo(dsCorp);
+            cboDept.Value = null;
+            cboDept.Text = string.Empty;
             treeViewForm.LoadDeptList(corpSN);
 
             //取得增员原因
