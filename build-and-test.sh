@@ -6,6 +6,8 @@ dotnet build DataCollection.sln -nologo -v:q
 packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
 runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 export MONO_IOMAP=all
+# Mono keeps the file dialog's last folder under $HOME/.mono: the tests start from none, as on a fresh machine.
+export HOME="$(mktemp -d)"
 # The test assemblies of the test projects in the solution.
 mapfile -t assemblies < <(grep -o '"tests\\[^"]*\.csproj"' DataCollection.sln | sed 's/.*\\\(.*\)\.csproj"/\1.dll/' \
   | while read -r dll; do find bin -maxdepth 2 -name "$dll"; done | sort)

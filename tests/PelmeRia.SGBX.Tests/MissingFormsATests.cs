@@ -286,8 +286,8 @@ namespace PelmeRia.SGBX.Tests
             {
                 // As the Loader sets it from its config.
                 AppVersionInfo.App_info = System.Configuration.ConfigurationManager.AppSettings["appInfo"];
-                // Made anew once a run, from the scripts as they stand now.
-                if (made)
+                // Made anew once a run (and again where a test removed it), from the scripts as they stand now.
+                if (made && File.Exists(Path_))
                 {
                     return;
                 }
