@@ -84,9 +84,9 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
                 return;
             }
             DataRow psn = dsPsn.Tables[0].Rows[0];
-            if (psn.Table.Columns.Contains("NAME"))
+            if (psn.Table.Columns.Contains("PSNNAME"))
             {
-                txtName.Value = psn["NAME"].ToString();
+                txtName.Value = psn["PSNNAME"].ToString();
             }
             if (psn.Table.Columns.Contains("WORKDATE") && psn["WORKDATE"] != DBNull.Value && psn["WORKDATE"].ToString() != string.Empty)
             {

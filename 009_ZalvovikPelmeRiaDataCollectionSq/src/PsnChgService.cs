@@ -1573,11 +1573,13 @@ FROM M_PSNCHGDETAIL
                     db.ExecuteNonQuery(trans, CommandType.Text, sql.ToString());
                     sql.Remove(0, sql.Length);
 
+                    //待安排工作开始时间（年月），修改界面没有录入时保持原值
+                    string arrangeWorkStartTime = string.IsNullOrEmpty(drPerson["ARRANGEWORKSTARTTIME"].ToString()) ? "null" : SqlNumber(drPerson["ARRANGEWORKSTARTTIME"]);
                     if (db.GetOneValue("SELECT PSNSN FROM M_PERSON_SIXIAN WHERE PSNSN=" + psnsn) == null)
                     {
                         sql.Append(
                         "INSERT INTO M_PERSON_SIXIAN (PSNSN,LISTADDR_CODE,HANGDICAPCERTCODE,SIDELINE,RESIDENTCODE,RESIDENTENDTIME," +
-                        "PSNSPECIALID,REGARDTIME,OPERATOR,OPDATE,INPUT_OPERATOR,INPUT_OPDATE,DYBS,GETBILLMETHOD,EMAIL,HM_FLAG,HM_STARTDATE,HM_ENDDATE,POSTPRO,POSTDIS,POSTADDR,LISTZIP) " +
+                        "PSNSPECIALID,REGARDTIME,OPERATOR,OPDATE,INPUT_OPERATOR,INPUT_OPDATE,DYBS,GETBILLMETHOD,EMAIL,HM_FLAG,HM_STARTDATE,HM_ENDDATE,POSTPRO,POSTDIS,POSTADDR,LISTZIP,ARRANGEWORKSTARTTIME) " +
                         "VALUES (");
                         sql.Append(psnsn).Append(",'");
                         sql.Append(SqlText(drPerson["LISTADDR"])).Append("','");
@@ -1615,7 +1617,8 @@ FROM M_PSNCHGDETAIL
                         sql.Append(SqlText(SysUtil.Util.GetSqlParamValueToString(drPerson["POSTPRO"]))).Append("','");
                         sql.Append(SqlText(SysUtil.Util.GetSqlParamValueToString(drPerson["POSTDIS"]))).Append("','");
                         sql.Append(SqlText(SysUtil.Util.GetSqlParamValueToString(drPerson["POSTADDR"]))).Append("','");
-                        sql.Append(SqlText(SysUtil.Util.GetSqlParamValueToString(drPerson["LISTZIP"]))).Append("' ");
+                        sql.Append(SqlText(SysUtil.Util.GetSqlParamValueToString(drPerson["LISTZIP"]))).Append("', ");
+                        sql.Append(arrangeWorkStartTime);
                         sql.Append(") ");
                         db.ExecuteNonQuery(trans, CommandType.Text, sql.ToString().Replace("'null'", "null"));
                         sql.Remove(0, sql.Length);
@@ -1655,7 +1658,8 @@ FROM M_PSNCHGDETAIL
                         sql.Append("POSTPRO='").Append(SqlText(SysUtil.Util.GetSqlParamValueToString(drPerson["POSTPRO"]))).Append("',");
                         sql.Append("POSTDIS='").Append(SqlText(SysUtil.Util.GetSqlParamValueToString(drPerson["POSTDIS"]))).Append("',");
                         sql.Append("POSTADDR='").Append(SqlText(SysUtil.Util.GetSqlParamValueToString(drPerson["POSTADDR"]))).Append("', ");
-                        sql.Append("LISTZIP='").Append(SqlText(SysUtil.Util.GetSqlParamValueToString(drPerson["LISTZIP"]))).Append("' ");
+                        sql.Append("LISTZIP='").Append(SqlText(SysUtil.Util.GetSqlParamValueToString(drPerson["LISTZIP"]))).Append("', ");
+                        sql.Append("ARRANGEWORKSTARTTIME = ").Append(arrangeWorkStartTime);
                         sql.Append(" WHERE PSNSN=").Append(psnsn);
                         db.ExecuteNonQuery(trans, CommandType.Text, sql.ToString().Replace("'null'", "null"));
                         sql.Remove(0, sql.Length);

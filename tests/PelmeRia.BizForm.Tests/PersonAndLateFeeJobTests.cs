@@ -212,16 +212,7 @@ namespace PelmeRia.BizForm.Tests.P002B
         [Fact]
         public void ModifyingAPersonSavesTheChange()
         {
-            LateFeeCompany();
-            CompanyInsurance();
-            Db.Execute("DELETE FROM M_DEPARTMENT WHERE ID = 880101", "INSERT INTO M_DEPARTMENT (ID, NAME, CORP_BELONG) VALUES (880101, '测试部门', 880001)",
-                "DELETE FROM M_PERSON_COMMON WHERE PSNSN = 880201 OR IDCARD = '110101198001010010'",
-                "INSERT INTO M_PERSON_COMMON (PSNSN, DEPT_ID, IDCARD, NAME, SEX, BIRTH, NATION, FEEPSNTYPE, TEL, ZJLX, ZJHM, COUNTRY, EDUCATION, RESIDENTTYPE, PSNSTATUS, WORKDATE, RESIDENT, RESIDENTADDR, RESIDENTZIP, ADDRESS, ZIP, CELLPHONE, DEPUTYBANK, DEPUTYBANKACCOUNT) " +
-                "VALUES (880201, 880101, '110101198001010010', '孙七', '1', 19800101, '1', '11', '01087654321', '1', '110101198001010010', 'CHN', '1', '1', '1', 20000701, '1', '测试市测试路2号', '100010', '测试市测试路2号', '100010', '13900000000', '01', '6222000000000002')",
-                "DELETE FROM M_PERSON_MEDICAL WHERE PSNSN = 880201", "INSERT INTO M_PERSON_MEDICAL (PSNSN, MEDPSNTYPE, SPECDISEASE) VALUES (880201, '11', '0')",
-                "DELETE FROM M_PERSON_SIXIAN WHERE PSNSN = 880201", "INSERT INTO M_PERSON_SIXIAN (PSNSN) VALUES (880201)",
-                "DELETE FROM M_PSNSSINFO WHERE PSNSN = 880201",
-                "INSERT INTO M_PSNSSINFO (PSNSN, SSTYPE, PSNSSSTATE, INPUTSSSTATE) VALUES (880201, '21', '1', '1')");
+            PersonInTheCompany();
             ModifyPsnInfo form = new ModifyPsnInfo();
             List<string> messages;
             try
@@ -235,6 +226,8 @@ namespace PelmeRia.BizForm.Tests.P002B
                     Set(form, "txtTel", "01012340000");
                     Set(form, "txtArrangeWorkStartTime", "2019-09");
                     Click(form, "btnSave_Click");
+                    // The person, queried again after the save, shows the date that was entered.
+                    Assert.Equal("2019-09", Text(form, "txtArrangeWorkStartTime"));
                 });
             }
             finally
@@ -244,6 +237,29 @@ namespace PelmeRia.BizForm.Tests.P002B
             // A changed field is listed on the change sheet, so the success message also offers to print it.
             Assert.Contains(messages, m => m.StartsWith("个人资料修改保存成功,将重新查询数据。"));
             Assert.Equal("01012340000", Db.Query("SELECT TEL FROM M_PERSON_COMMON WHERE PSNSN = 880201").Rows[0][0]);
+            Assert.Equal("201909", Db.Query("SELECT ARRANGEWORKSTARTTIME FROM M_PERSON_SIXIAN WHERE PSNSN = 880201").Rows[0][0].ToString());
+        }
+
+        [Fact]
+        public void EnteringTheIdCardOfAPersonOfTheCompanyFillsTheLateFeeName()
+        {
+            PersonInTheCompany();
+            ManageLateFeeDataForm form = new ManageLateFeeDataForm();
+            try
+            {
+                Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    ((C1.Win.C1List.C1Combo)Field(form, "cboCorp")).SelectedValue = "880001";
+                    Set(form, "txtIDCard", "110101198001010010");
+                    Click(form, "txtIDCard_Leave");
+                });
+                Assert.Equal("孙七", Text(form, "txtName"));
+            }
+            finally
+            {
+                form.Dispose();
+            }
         }
 
         [Fact]
@@ -287,6 +303,21 @@ namespace PelmeRia.BizForm.Tests.P002B
         {
             LateFeeCompany();
             Assert.Contains("导入成功！", ImportBaseTemplateFile(BaseTemplateZip("base2015", true), form => { }));
+        }
+
+        /// <summary>The company, insured in pension and medical insurance, with a department and one medically insured person in it.</summary>
+        private static void PersonInTheCompany()
+        {
+            LateFeeCompany();
+            CompanyInsurance();
+            Db.Execute("DELETE FROM M_DEPARTMENT WHERE ID = 880101", "INSERT INTO M_DEPARTMENT (ID, NAME, CORP_BELONG) VALUES (880101, '测试部门', 880001)",
+                "DELETE FROM M_PERSON_COMMON WHERE PSNSN = 880201 OR IDCARD = '110101198001010010'",
+                "INSERT INTO M_PERSON_COMMON (PSNSN, DEPT_ID, IDCARD, NAME, SEX, BIRTH, NATION, FEEPSNTYPE, TEL, ZJLX, ZJHM, COUNTRY, EDUCATION, RESIDENTTYPE, PSNSTATUS, WORKDATE, RESIDENT, RESIDENTADDR, RESIDENTZIP, ADDRESS, ZIP, CELLPHONE, DEPUTYBANK, DEPUTYBANKACCOUNT) " +
+                "VALUES (880201, 880101, '110101198001010010', '孙七', '1', 19800101, '1', '11', '01087654321', '1', '110101198001010010', 'CHN', '1', '1', '1', 20000701, '1', '测试市测试路2号', '100010', '测试市测试路2号', '100010', '13900000000', '01', '6222000000000002')",
+                "DELETE FROM M_PERSON_MEDICAL WHERE PSNSN = 880201", "INSERT INTO M_PERSON_MEDICAL (PSNSN, MEDPSNTYPE, SPECDISEASE) VALUES (880201, '11', '0')",
+                "DELETE FROM M_PERSON_SIXIAN WHERE PSNSN = 880201", "INSERT INTO M_PERSON_SIXIAN (PSNSN) VALUES (880201)",
+                "DELETE FROM M_PSNSSINFO WHERE PSNSN = 880201",
+                "INSERT INTO M_PSNSSINFO (PSNSN, SSTYPE, PSNSSSTATE, INPUTSSSTATE) VALUES (880201, '21', '1', '1')");
         }
 
         /// <summary>The company takes part in pension and medical insurance.</summary>

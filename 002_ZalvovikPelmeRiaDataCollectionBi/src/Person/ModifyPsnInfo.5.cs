@@ -234,6 +234,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                 txtUnemployEndDate.Value = DataConvert.GetDisplayDatetimeEx(dr["PREVIOUSIDENTITYENDDATE"].ToString());
                 cboBillMethod.SelectedValue = dr["GETBILLMETHOD"].ToString();
                 txtEmail.Text = dr["EMAIL"].ToString();
+                txtArrangeWorkStartTime.Value = DataConvert.GetDisplayDatetimeEx(dr["ARRANGEWORKSTARTTIME"].ToString());
                 chkOutPostFlag.Checked = dr["OUT_POSTPAY"].ToString() == "1";
                 chkHMFlag.Checked = dr["HM_FLAG"].ToString() == "1";
 
