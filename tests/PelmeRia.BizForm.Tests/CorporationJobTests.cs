@@ -191,6 +191,9 @@ namespace PelmeRia.BizForm.Tests.P002A
                 Assert.Equal("郑十", ((Control)Field(form, "txtPersonName")).Text);
                 Assert.Equal("1990-01", ((Control)Field(form, "txtBirth")).Text);
                 Assert.Equal("2010-07", ((Control)Field(form, "txtWorkDate")).Text);
+                // The person's appointed hospitals, by the names the hospital list gives them.
+                Assert.Equal("医疗机构00000001", ((Control)Field(form, "txtHosp_1")).Text);
+                Assert.Equal("医疗机构00000002", ((Control)Field(form, "txtHosp_2")).Text);
             }
             finally
             {

@@ -99,6 +99,12 @@ namespace Zalvovik.PelmeRia.DataCollection.BizLogic
                 // 窗体截取 yyyy-MM-dd 的年月显示；出生日期取自按身份证号查询的人员信息
                 dr["BIRTH"] = DataConvert.GetDisplayDatetimeEx(personFacade.GetPersonByIdCard(Convert.ToString(drList["IDCARD"]), Convert.ToString(drList["CORPSN"]), AppVersionInfo.App_info).Tables[0].Rows[0]["BIRTH"]);
                 dr["WORK_DATE"] = DataConvert.GetDisplayDatetimeEx(drList["WORKDATE"]);
+                // 定点医院取自人员医院变更查询（当前的定点医院名称）
+                DataTable dtHosp = personFacade.GetPsnHospChangeInfo(Convert.ToString(drList["CORPSN"]), new[] { Convert.ToString(drList["PSNSN"]) }).Tables[0];
+                for (int i = 1; dtHosp.Rows.Count > 0 && i <= 5; i++)
+                {
+                    dr[i == 1 ? "HOSP_NAME" : "HOSP_" + i + "_NAME"] = Convert.ToString(dtHosp.Rows[0]["Hosp_" + i + "_Name_New"]);
+                }
                 dtDetail.Rows.Add(dr);
             }
             ds.Tables.Add(dtDetail);
