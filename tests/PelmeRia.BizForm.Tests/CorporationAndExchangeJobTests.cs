@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using DataCollection.Tests;
 using Xunit;
@@ -80,28 +81,61 @@ namespace PelmeRia.BizForm.Tests.P002B
         }
 
         [Fact]
-        public void ManagePCPersonFormListsTheRetireesOfACompany()
+        public void ManagePCPersonFormSavesTheBaseInfoAndADependantOfARetiree()
         {
             Db.Ensure();
             Db.Execute("DELETE FROM M_TC_RETIRECORP WHERE DJZH = 'TC8801'", "INSERT INTO M_TC_RETIRECORP (DJZH, DWDM, DWMC) VALUES ('TC8801', 'D8801', '统筹测试单位')",
-                "DELETE FROM M_TC_RETIREPERSON WHERE PSNSN = 880401", "INSERT INTO M_TC_RETIREPERSON (PSNSN, DJZH, BZHM, XM, BXH) VALUES (880401, 'TC8801', '110101195001010012', '吴九', 'B8801')");
+                "DELETE FROM M_TC_RETIREPERSON WHERE PSNSN = 880401", "INSERT INTO M_TC_RETIREPERSON (PSNSN, DJZH, BZHM, XM, BXH) VALUES (880401, 'TC8801', '110101195001010012', '吴九', 'B8801')",
+                "DELETE FROM M_TC_RETIREPERSON_GYR WHERE PSNSN = 880401");
             ManagePCPersonForm form = new ManagePCPersonForm();
+            List<string> messages;
             try
             {
-                Dialogs.Answer(DialogResult.OK, () =>
+                messages = Dialogs.Answer(DialogResult.OK, () =>
                 {
                     form.Show();
                     ((C1.Win.C1List.C1Combo)Field(form, "cboCorp")).SelectedValue = "TC8801";
                     Click(form, "btnQuery_Click");
+                    C1.Win.C1FlexGrid.C1FlexGrid grid = (C1.Win.C1FlexGrid.C1FlexGrid)Field(form, "c1FlexGridPsn");
+                    Assert.Equal(grid.Rows.Fixed + 1, grid.Rows.Count);
+                    Assert.Equal("吴九", grid[grid.Rows.Fixed, "XM"].ToString());
+                    Assert.Equal("姓名", grid.Cols["XM"].Caption);
+                    grid.Select(grid.Rows.Fixed, 1);
+                    // 基本信息: the district and street the shipped dictionaries offer, one dependant.
+                    ((C1.Win.C1List.C1Combo)Field(form, "cboZYQX")).SelectedValue = "1";
+                    ((C1.Win.C1List.C1Combo)Field(form, "cboJDDM")).SelectedValue = "1";
+                    ((C1.Win.C1Input.C1NumericEdit)Field(form, "numGYRS")).Value = 1;
+                    Click(form, "btnSet_Click");
+                    TabControl tabs = (TabControl)Field(form, "tabPsnInfo");
+                    tabs.SelectedIndex = 1;
+                    Click(form, "btnInsert_Click");
+                    Set(form, "txtGYRBZHM", "110101198001010029");
+                    Click(form, "txtGYRBZHM_Leave");
+                    Set(form, "txtGYRXM", "吴小");
+                    ((C1.Win.C1List.C1Combo)Field(form, "cboNation")).SelectedValue = "1";
+                    ((C1.Win.C1List.C1Combo)Field(form, "cboGYGX")).SelectedValue = "1";
+                    Set(form, "txtLXDH", "13900000001");
+                    Set(form, "txtHKDZ", "测试市户口路1号");
+                    Set(form, "txtHKYB", "100001");
+                    Set(form, "txtJZDDZ", "测试市居住路2号");
+                    Set(form, "txtJZDYB", "100002");
+                    Click(form, "btnSetGYR_Click");
+                    tabs.SelectedIndex = 2;
+                    Set(form, "txtHJDZ", "测试市户籍路3号");
+                    Set(form, "txtJZDZ", "测试市居住路4号");
+                    Set(form, "txtYZBM", "100003");
+                    Click(form, "btnSetSingle_Click");
+                    grid[grid.Rows.Fixed, "SelectedColumn"] = true;
+                    Click(form, "btnSave_Click");
                 });
-                C1.Win.C1FlexGrid.C1FlexGrid grid = (C1.Win.C1FlexGrid.C1FlexGrid)Field(form, "c1FlexGridPsn");
-                Assert.Equal(grid.Rows.Fixed + 1, grid.Rows.Count);
-                Assert.Equal("吴九", grid[grid.Rows.Fixed, "XM"].ToString());
             }
             finally
             {
                 form.Dispose();
             }
+            Assert.Contains("保存成功！", messages);
+            Assert.Equal(new object[] { "1", "1", "1", "测试市户籍路3号" }, Db.Query("SELECT ZYQX, JDDM, GYRS, HJDZ FROM M_TC_RETIREPERSON WHERE PSNSN = 880401").Rows[0].ItemArray.Select(v => (object)v.ToString()).ToArray());
+            Assert.Equal("吴小", Db.Query("SELECT GYRXM FROM M_TC_RETIREPERSON_GYR WHERE PSNSN = 880401").Rows[0][0]);
         }
 
         #region helpers

@@ -332,8 +332,8 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.PCSHH
             {
                 DataRow corp = dsImportInfo.Tables["DWXX"].Rows[0];
                 this.txtCorpName.Value = corp["DWMC"].ToString();
-                this.txtOrgCode.Value = corp["DJZH"].ToString();
-                this.txtSSN.Value = corp["DWDM"].ToString();
+                this.txtSSN.Value = corp["DJZH"].ToString();
+                this.txtOrgCode.Value = corp["DWDM"].ToString();
             }
         }
 
