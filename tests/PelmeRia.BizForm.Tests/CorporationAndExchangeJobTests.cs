@@ -102,8 +102,8 @@ namespace PelmeRia.BizForm.Tests.P002B
                     Assert.Equal("姓名", grid.Cols["XM"].Caption);
                     grid.Select(grid.Rows.Fixed, 1);
                     // 基本信息: the district and street the shipped dictionaries offer, one dependant.
-                    ((C1.Win.C1List.C1Combo)Field(form, "cboZYQX")).SelectedValue = "1";
-                    ((C1.Win.C1List.C1Combo)Field(form, "cboJDDM")).SelectedValue = "1";
+                    ((C1.Win.C1List.C1Combo)Field(form, "cboZYQX")).SelectedValue = "01";
+                    ((C1.Win.C1List.C1Combo)Field(form, "cboJDDM")).SelectedValue = "0101";
                     ((C1.Win.C1Input.C1NumericEdit)Field(form, "numGYRS")).Value = 1;
                     Click(form, "btnSet_Click");
                     TabControl tabs = (TabControl)Field(form, "tabPsnInfo");
@@ -134,7 +134,7 @@ namespace PelmeRia.BizForm.Tests.P002B
                 form.Dispose();
             }
             Assert.Contains("保存成功！", messages);
-            Assert.Equal(new object[] { "1", "1", "1", "测试市户籍路3号" }, Db.Query("SELECT ZYQX, JDDM, GYRS, HJDZ FROM M_TC_RETIREPERSON WHERE PSNSN = 880401").Rows[0].ItemArray.Select(v => (object)v.ToString()).ToArray());
+            Assert.Equal(new object[] { "01", "0101", "1", "测试市户籍路3号" }, Db.Query("SELECT ZYQX, JDDM, GYRS, HJDZ FROM M_TC_RETIREPERSON WHERE PSNSN = 880401").Rows[0].ItemArray.Select(v => (object)v.ToString()).ToArray());
             Assert.Equal("吴小", Db.Query("SELECT GYRXM FROM M_TC_RETIREPERSON_GYR WHERE PSNSN = 880401").Rows[0][0]);
         }
 
