@@ -364,9 +364,8 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
             HandcraftDataTableInfo handCrafCommon = new HandcraftDataTableInfo();
             DataTable dtApprove = handCrafCommon.CreateHandcraftApproveDataTable();
 
-            // Only these four medical types have the server build grouped approval rows. Any other
-            // type reaches the confirm dialog with the empty table from
-            // CreateHandcraftApproveDataTable.
+            // These four medical types have the server build grouped approval rows; any other type
+            // (门诊特殊病, 门诊按固定比例支付药品) gets one row a bill from MakeApproveNoGroup.
             if (medicalType.Equals(Convert.ToInt32(HandCraftTypeEnum.Normal).ToString()) ||
                 medicalType.Equals(Convert.ToInt32(HandCraftTypeEnum.SevenDays).ToString()) ||
                 medicalType.Equals(Convert.ToInt32(HandCraftTypeEnum.InHospital).ToString()) ||
@@ -414,6 +413,16 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
                             }
                         }
                     }
+                }
+            }
+            else
+            {
+                exchangeFacade.MakeApproveNoGroup(AppVersionInfo.App_info, OperatorInfo.CorpSn, sPsnSN, sCorpSN, medicalType, Convert.ToInt32(HandCraftDataSource.Input).ToString(), ref dtApprove, out resultMessage);
+
+                if (!string.IsNullOrEmpty(resultMessage))
+                {
+                    MessageBox.Show(this, resultMessage, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    return;
                 }
             }
 

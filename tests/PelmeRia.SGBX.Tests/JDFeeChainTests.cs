@@ -182,6 +182,32 @@ namespace PelmeRia.SGBX.Tests
         }
 
         [Fact]
+        public void SpecialOutpatientAndFixedRateDrugFeesGetApprovalTablesAndReachTheirExportFiles()
+        {
+            // 门诊特殊病费用录入 (12) → 生成住院、门诊特殊病报盘文件; 门诊按固定比例支付药品费用录入 (61) → its own 报盘 window
+            foreach (string[] kind in new[] { new[] { "12", "TB0501", "21" }, new[] { "61", "GD0601", "61" } })
+            {
+                DiagExchangeInfoInputForm diag = Open<DiagExchangeInfoInputForm>("MedicalType", kind[0]);
+                List<string> messages = Answer(() =>
+                {
+                    diag.Show();
+                    diag.PersonCardId = IdCard;
+                    Click(diag, "cmdNew_Click");
+                    ((C1Combo)Field(diag, "cboHospital")).SelectedValue = Hospital;
+                    ((C1DateEdit)Field(diag, "txtOccurDate")).Value = DateTime.Today.AddDays(-3);
+                    Set(diag, "txtDanJuHao", kind[1]);
+                    ((C1NumericEdit)Field(diag, "txtItemSum")).Value = 150m;
+                    ((C1NumericEdit)Field(diag, "txtSummary")).Value = 150m;
+                    Click(diag, "cmdSave_Click");
+                    Click(diag, "cmdGenApproveTab_Click");
+                });
+                diag.Dispose();
+                Assert.Equal("手工报销审核表生成完毕! 共生成了1张审核表，是否打印？", messages.Last());
+                Assert.Equal(new[] { "150" }, Records(Export(Open<ExportHandcraftData_InhForm>("MedicalType", kind[2])), "FEE_AMNT"));
+            }
+        }
+
+        [Fact]
         public void EachPayQueryShowsOnlyItsOwnKindOfSettlement()
         {
             // as the 回盘 imports write them: 医保 without ISGS, 工伤 with 1, 生育 with 0
