@@ -49,7 +49,17 @@ namespace System.Data.SqlServerCe
         public override object GetValue(int ordinal) { return inner.GetValue(ordinal); }
         public override int GetValues(object[] values) { return inner.GetValues(values); }
         public override bool IsDBNull(int ordinal) { return inner.IsDBNull(ordinal); }
-        public override DataTable GetSchemaTable() { return inner.GetSchemaTable(); }
+
+        public override DataTable GetSchemaTable()
+        {
+            // SQLite keeps text of any length in a column declared nvarchar(50), so text columns report
+            // no size; DataTable.Load then sets no MaxLength (Mono cannot binary-serialize a column with one).
+            DataTable schema = inner.GetSchemaTable();
+            foreach (DataRow row in schema.Rows)
+                if (row[SchemaTableColumn.DataType] as Type == typeof(string))
+                    row[SchemaTableColumn.ColumnSize] = -1;
+            return schema;
+        }
 
         public override bool NextResult()
         {

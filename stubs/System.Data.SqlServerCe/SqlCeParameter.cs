@@ -130,6 +130,12 @@ namespace System.Data.SqlServerCe
                 case DbType.Decimal:
                 case DbType.Currency:
                 case DbType.VarNumeric:
+                    // A whole number binds as an integer: it then equals the same number kept as text
+                    // ('1'), as SQL CE converts that text to compare it; a real compares as '1.0'.
+                    decimal d = Convert.ToDecimal(v, CultureInfo.InvariantCulture);
+                    if (d == decimal.Truncate(d) && Math.Abs(d) <= long.MaxValue)
+                        return (long)d;
+                    return (double)d;
                 case DbType.Double:
                 case DbType.Single:
                     return Convert.ToDouble(v, CultureInfo.InvariantCulture);

@@ -1,13 +1,16 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using DataCollection.Tests;
 using PelmeRia.BizForm.Tests.P002B;
 using Xunit;
 using Zalvovik.PelmeRia.DataCollection.BizForm.Corporation;
 using Zalvovik.PelmeRia.DataCollection.BizForm.DataExchange;
+using Zalvovik.PelmeRia.DataCollection.BizForm.RetireAudit;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
 using static DataCollection.Tests.Dialogs;
 using static DataCollection.Tests.FormDriver;
@@ -73,7 +76,53 @@ namespace PelmeRia.BizForm.Tests.P002C
             Assert.Equal("1", Db.Query("SELECT EXP_STATUS FROM M_PSNCHGRECORD WHERE PSNCHGSN = 880601").Rows[0][0].ToString());
         }
 
-        #region helpers
-        #endregion
+        [Fact]
+        public void ARetireesHospitalChangeIsExportedToItsBatchFile()
+        {
+            Db.Ensure();
+            AppVersionInfo.App_info = "ptdw";
+            OperatorInfo.CorpSn = "-1";
+            OperatorInfo.OperatorId = "1";
+            Db.Execute("DELETE FROM M_CORPORATION_COMMON WHERE CORPSN = 880005",
+                "INSERT INTO M_CORPORATION_COMMON (CORPSN, SSN, NAME, SHORTNAME, CORPTYPE, STATUS) VALUES (880005, '880000000005', '定点变更单位', '定点变更', '11', '1')",
+                "DELETE FROM M_RETIREPSNAPPOINTEDHOSPITAL WHERE CORPSN = 880005",
+                "INSERT INTO M_RETIREPSNAPPOINTEDHOSPITAL (SN, CORPSN, NAME, IDCARD, HOSP_1, HOSP_2, STATUS, EXP_STATUS) VALUES ('880701', 880005, '李退休', '110101195505050015', '00000001', '00000002', 0, 0)");
+            CorpBizLogicClass.SetOperatorCorps();
+            string dir = Path.Combine(Path.GetTempPath(), "P002C-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            CommandInfo.EXPORT_PATH = dir;   // where the folder dialog starts; it is answered OK
+            RetireHospChgExportForm form = new RetireHospChgExportForm();
+            Timer folderDialog = new Timer { Interval = 50 };
+            folderDialog.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f != form && f.GetType().Name != "MessageBoxForm").ToArray())
+                    f.DialogResult = DialogResult.OK;
+            };
+            List<string> messages;
+            try
+            {
+                folderDialog.Start();
+                messages = Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    ((C1.Win.C1List.C1Combo)Field(form, "cboCorp")).SelectedValue = "880005";
+                    Click(form, "btnSearch_Click");
+                    Click(form, "btnExport_Click");
+                });
+            }
+            finally
+            {
+                folderDialog.Stop();
+                form.Dispose();
+            }
+            string file = Assert.Single(Directory.GetFiles(dir));
+            Assert.Equal("报盘成功，文件保存位置：" + dir + "\\" + Path.GetFileName(file), messages.First());
+            DataSet read;
+            using (FileStream stream = File.OpenRead(file))
+                read = (DataSet)new BinaryFormatter().Deserialize(new C1.C1Zip.C1ZStreamReader(stream));
+            Assert.Equal(new object[] { "李退休", "110101195505050015", "00000001", "00000002", DBNull.Value, DBNull.Value, DBNull.Value }, read.Tables["M_RetireHos"].Rows[0].ItemArray);
+            Assert.Equal(Path.GetFileNameWithoutExtension(file), read.Tables["M_Corporation"].Rows[0]["BATCHNO"]);
+            Assert.Equal("1", Db.Query("SELECT EXP_STATUS FROM M_RETIREPSNAPPOINTEDHOSPITAL WHERE SN = '880701'").Rows[0][0].ToString());
+        }
     }
 }
