@@ -142,6 +142,18 @@ namespace PelmeRia.Start.Tests
             return facade.GetExchangeInfo("11", "7", "11", input).Tables[0];
         }
 
+        /// <summary>JD 生成审核单 for the person's saved outpatient fees: the approval table made and saved.</summary>
+        public DataTable MakeOutpatientApproval()
+        {
+            ExchangeFacade facade = new ExchangeFacade();
+            string input = ((int)HandCraftDataSource.Input).ToString();
+            DataTable approve = new HandcraftDataTableInfo().CreateHandcraftApproveDataTable();
+            string message;
+            facade.MakeApproveHasGroup("jd", "-1", "11", "7", "11", input, ref approve, out message);
+            facade.AddApprove("1", approve, input);
+            return approve;
+        }
+
         /// <summary>工伤 门急诊费用录入(本埠) 保存, then the person's list of fees.</summary>
         public DataTable SaveWorkInjuryFee()
         {
@@ -232,11 +244,12 @@ namespace PelmeRia.Start.Tests
         }
 
         [Fact]
-        public void FeesWithTheirDetailsAreSavedAndListedOverRemoting()
+        public void FeesWithTheirDetailsAreSavedListedAndApprovedOverRemoting()
         {
             DataTable outpatient = host.Jobs.SaveOutpatientFee();
             Assert.Equal("MZ0001", ((DataRow)Assert.Single(outpatient.Rows))["CHARGE_NO"]);
             Assert.Equal(120m, Convert.ToDecimal(outpatient.Rows[0]["FEE_AMNT"]));
+            Assert.Equal(120m, Convert.ToDecimal(((DataRow)Assert.Single(host.Jobs.MakeOutpatientApproval().Rows))["FEE_AMNT"]));
 
             DataTable workInjury = host.Jobs.SaveWorkInjuryFee();
             Assert.Equal("GS0001", ((DataRow)Assert.Single(workInjury.Rows))["GS_CARD"]);

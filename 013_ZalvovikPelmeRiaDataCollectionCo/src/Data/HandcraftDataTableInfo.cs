@@ -262,8 +262,8 @@ namespace Zalvovik.PelmeRia.DataCollection.Common.Data
 			///检查费
             column = new DataColumn();
             column.ColumnName = "CHECK_FEE_AMNT";
-            column.DefaultValue = 0;
             column.DataType = System.Type.GetType("System.Decimal");
+            column.DefaultValue = 0;
             dtbl.Columns.Add(column);
 
 			///治疗费

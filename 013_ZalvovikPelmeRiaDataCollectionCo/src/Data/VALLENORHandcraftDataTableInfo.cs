@@ -249,8 +249,8 @@ namespace Zalvovik.PelmeRia.DataCollection.Common.Data
 
             dc = new DataColumn();
             dc.ColumnName = "CHECK_FEE_AMNT";
-            dc.DefaultValue = 0;
             dc.DataType = System.Type.GetType("System.Decimal");
+            dc.DefaultValue = 0;
             mydt.Columns.Add(dc);
 
 
@@ -531,8 +531,8 @@ namespace Zalvovik.PelmeRia.DataCollection.Common.Data
 
             dc = new DataColumn();
             dc.ColumnName = "FEE_COUNT";
-            dc.DefaultValue = 1;
             dc.DataType = System.Type.GetType("System.Decimal");
+            dc.DefaultValue = 1;
             mydt.Columns.Add(dc);
 
             dc = new DataColumn();
@@ -755,8 +755,8 @@ namespace Zalvovik.PelmeRia.DataCollection.Common.Data
 
             dc = new DataColumn();
             dc.ColumnName = "FEE_COUNT";
-            dc.DefaultValue = 1;
             dc.DataType = System.Type.GetType("System.Decimal");
+            dc.DefaultValue = 1;
             mydt.Columns.Add(dc);
 
             dc = new DataColumn();
@@ -1028,8 +1028,8 @@ namespace Zalvovik.PelmeRia.DataCollection.Common.Data
 
             dc = new DataColumn();
             dc.ColumnName = "FEE_COUNT";
-            dc.DefaultValue = 1;
             dc.DataType = System.Type.GetType("System.Decimal");
+            dc.DefaultValue = 1;
             mydt.Columns.Add(dc);
 
             dc = new DataColumn();
@@ -1365,8 +1365,8 @@ namespace Zalvovik.PelmeRia.DataCollection.Common.Data
 
             dc = new DataColumn();
             dc.ColumnName = "FEE_COUNT";
-            dc.DefaultValue = 1;
             dc.DataType = System.Type.GetType("System.Decimal");
+            dc.DefaultValue = 1;
             mydt.Columns.Add(dc);
 
             dc = new DataColumn();
@@ -1632,10 +1632,8 @@ namespace Zalvovik.PelmeRia.DataCollection.Common.Data
 
             dc = new DataColumn();
             dc.ColumnName = "SECOND_EMERGEN_MEDSERV_AMNT";
-                // DefaultValue is set before DataType. It still gives the same decimal 0 as the
-                // other columns.
-                dc.DefaultValue = 0;
             dc.DataType = System.Type.GetType("System.Decimal");
+            dc.DefaultValue = 0;
             mydt.Columns.Add(dc);
 
             dc = new DataColumn();
