@@ -83,10 +83,10 @@ namespace PelmeRia.BizForm.Tests.P002C
             AppVersionInfo.App_info = "ptdw";
             OperatorInfo.CorpSn = "-1";
             OperatorInfo.OperatorId = "1";
-            Db.Execute("DELETE FROM M_CORPORATION_COMMON WHERE CORPSN = 880005",
-                "INSERT INTO M_CORPORATION_COMMON (CORPSN, SSN, NAME, SHORTNAME, CORPTYPE, STATUS) VALUES (880005, '880000000005', '定点变更单位', '定点变更', '11', '1')",
-                "DELETE FROM M_RETIREPSNAPPOINTEDHOSPITAL WHERE CORPSN = 880005",
-                "INSERT INTO M_RETIREPSNAPPOINTEDHOSPITAL (SN, CORPSN, NAME, IDCARD, HOSP_1, HOSP_2, STATUS, EXP_STATUS) VALUES ('880701', 880005, '李退休', '110101195505050015', '00000001', '00000002', 0, 0)");
+            Db.Execute("DELETE FROM M_CORPORATION_COMMON WHERE CORPSN = 880006",
+                "INSERT INTO M_CORPORATION_COMMON (CORPSN, SSN, NAME, SHORTNAME, CORPTYPE, STATUS) VALUES (880006, '880000000006', '定点变更单位', '定点变更', '11', '1')",
+                "DELETE FROM M_RETIREPSNAPPOINTEDHOSPITAL WHERE CORPSN = 880006",
+                "INSERT INTO M_RETIREPSNAPPOINTEDHOSPITAL (SN, CORPSN, NAME, IDCARD, HOSP_1, HOSP_2, STATUS, EXP_STATUS) VALUES ('880701', 880006, '李退休', '110101195505050015', '00000001', '00000002', 0, 0)");
             CorpBizLogicClass.SetOperatorCorps();
             string dir = Path.Combine(Path.GetTempPath(), "P002C-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
@@ -105,7 +105,7 @@ namespace PelmeRia.BizForm.Tests.P002C
                 messages = Dialogs.Answer(DialogResult.OK, () =>
                 {
                     form.Show();
-                    ((C1.Win.C1List.C1Combo)Field(form, "cboCorp")).SelectedValue = "880005";
+                    ((C1.Win.C1List.C1Combo)Field(form, "cboCorp")).SelectedValue = "880006";
                     Click(form, "btnSearch_Click");
                     Click(form, "btnExport_Click");
                 });
