@@ -92,27 +92,19 @@ namespace PelmeRia.BizForm.Tests.P002C
             Directory.CreateDirectory(dir);
             CommandInfo.EXPORT_PATH = dir;   // where the folder dialog starts; it is answered OK
             RetireHospChgExportForm form = new RetireHospChgExportForm();
-            Timer folderDialog = new Timer { Interval = 50 };
-            folderDialog.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f != form && f.GetType().Name != "MessageBoxForm").ToArray())
-                    f.DialogResult = DialogResult.OK;
-            };
-            List<string> messages;
+            List<string> messages = null;
             try
             {
-                folderDialog.Start();
-                messages = Dialogs.Answer(DialogResult.OK, () =>
+                FolderDialogAnswer(form, () => messages = Dialogs.Answer(DialogResult.OK, () =>
                 {
                     form.Show();
                     ((C1.Win.C1List.C1Combo)Field(form, "cboCorp")).SelectedValue = "880006";
                     Click(form, "btnSearch_Click");
                     Click(form, "btnExport_Click");
-                });
+                }));
             }
             finally
             {
-                folderDialog.Stop();
                 form.Dispose();
             }
             string file = Assert.Single(Directory.GetFiles(dir));

@@ -70,6 +70,22 @@ namespace DataCollection.Tests
             }, action);
         }
 
+        /// <summary>Runs action; each modal window it shows other than owner and the message boxes (the folder dialog) is answered OK.</summary>
+        public static void FolderDialogAnswer(Form owner, Action action)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f != owner && f.GetType().Name != "MessageBoxForm").ToArray())
+                {
+                    f.DialogResult = DialogResult.OK;
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+
         private static void FileDialogAnswer(Func<FileDialog, string> pathOf, Action action)
         {
             Timer timer = new Timer { Interval = 50 };

@@ -227,18 +227,8 @@ namespace Zalrilin.UI.Tests
             FormJob.Get<C1Combo>(form, "cboCorp").SelectedValue = "70";
             Assert.Empty(Dialogs.Answer(DialogResult.OK, () => FormJob.Click(form, "btnQuery_Click")));
 
-            List<string> messages = new List<string>();
-            Timer folderDialog = new Timer { Interval = 50 };
-            folderDialog.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f != form && f.GetType().Name != "MessageBoxForm").ToArray())
-                {
-                    f.DialogResult = DialogResult.OK;
-                }
-            };
-            folderDialog.Start();
-            try { messages = Dialogs.Answer(DialogResult.OK, () => FormJob.Click(form, "btnExport_Click")); }
-            finally { folderDialog.Stop(); }
+            List<string> messages = null;
+            Dialogs.FolderDialogAnswer(form, () => messages = Dialogs.Answer(DialogResult.OK, () => FormJob.Click(form, "btnExport_Click")));
             form.Close();
 
             string file = Assert.Single(Directory.GetFiles(dir));
