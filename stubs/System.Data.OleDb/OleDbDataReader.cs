@@ -1,7 +1,9 @@
 // Stand-in for System.Data.OleDb.OleDbDataReader (Jet 4.0 provider): reads SQLite rows and gives integer values
 // the type Jet gives them: Long (Int32) for INTEGER/LONG/COUNTER columns and for COUNT(*) and other computed integers.
+// A computed column's type (SQLite gives that of its first row's value) is Long for COUNT, else Currency (decimal).
 using System.Collections;
 using System.Data.Common;
+using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
@@ -46,7 +48,16 @@ namespace System.Data.OleDb
         public override Type GetFieldType(int ordinal)
         {
             Type type = inner.GetFieldType(ordinal);
+            if ((type == typeof(long) || type == typeof(double)) && inner.GetDataTypeName(ordinal).Length == 0)
+                return IsCount(ordinal) ? typeof(int) : typeof(decimal);
             return type == typeof(long) && IsJetLong(ordinal) ? typeof(int) : type;
+        }
+
+        private bool IsCount(int ordinal)
+        {
+            string name = inner.GetName(ordinal);
+            return name.StartsWith("COUNT(", StringComparison.OrdinalIgnoreCase)
+                || Regex.IsMatch(command.CommandText, @"\bCOUNT\s*\([^()]*\)\s*(AS\s+)?\[?" + Regex.Escape(name) + @"\]?(?!\w)", RegexOptions.IgnoreCase);
         }
 
         public override int GetValues(object[] values)
@@ -67,7 +78,13 @@ namespace System.Data.OleDb
 
         public override bool Read() { return inner.Read(); }
         public override bool NextResult() { return inner.NextResult(); }
-        public override DataTable GetSchemaTable() { return inner.GetSchemaTable(); }
+        public override DataTable GetSchemaTable()
+        {
+            DataTable schema = inner.GetSchemaTable();
+            foreach (DataRow row in schema.Rows)
+                row[SchemaTableColumn.DataType] = GetFieldType((int)row[SchemaTableColumn.ColumnOrdinal]);
+            return schema;
+        }
         public override string GetName(int ordinal) { return inner.GetName(ordinal); }
         public override int GetOrdinal(string name) { return inner.GetOrdinal(name); }
         public override string GetDataTypeName(int ordinal) { return inner.GetDataTypeName(ordinal); }

@@ -2,6 +2,7 @@
 // the SQLite statement; closing it closes the connection when the command asked for that.
 using System.Collections;
 using System.Data.Common;
+using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
 
 namespace System.Data.SqlServerCe
@@ -37,7 +38,23 @@ namespace System.Data.SqlServerCe
         public override decimal GetDecimal(int ordinal) { return inner.GetDecimal(ordinal); }
         public override double GetDouble(int ordinal) { return inner.GetDouble(ordinal); }
         public override IEnumerator GetEnumerator() { return new DbEnumerator(this); }
-        public override Type GetFieldType(int ordinal) { return inner.GetFieldType(ordinal); }
+        public override Type GetFieldType(int ordinal)
+        {
+            // A computed column (SUM(x) AS S, a + b …) has no declared type; SQLite then gives the type of the first
+            // row's value, so 250 then 50.5 would make an Int64 column holding 50. SQL CE types such a number
+            // numeric, and COUNT int.
+            Type type = inner.GetFieldType(ordinal);
+            if ((type != typeof(long) && type != typeof(double)) || inner.GetDataTypeName(ordinal).Length > 0)
+                return type;
+            return IsCount(ordinal) ? typeof(int) : typeof(decimal);
+        }
+
+        private bool IsCount(int ordinal)
+        {
+            string name = inner.GetName(ordinal);
+            return name.StartsWith("COUNT(", StringComparison.OrdinalIgnoreCase)
+                || Regex.IsMatch(command.CommandText, @"\bCOUNT\s*\([^()]*\)\s*(AS\s+)?\[?" + Regex.Escape(name) + @"\]?(?!\w)", RegexOptions.IgnoreCase);
+        }
         public override float GetFloat(int ordinal) { return inner.GetFloat(ordinal); }
         public override Guid GetGuid(int ordinal) { return inner.GetGuid(ordinal); }
         public override short GetInt16(int ordinal) { return inner.GetInt16(ordinal); }
@@ -56,8 +73,11 @@ namespace System.Data.SqlServerCe
             // no size; DataTable.Load then sets no MaxLength (Mono cannot binary-serialize a column with one).
             DataTable schema = inner.GetSchemaTable();
             foreach (DataRow row in schema.Rows)
+            {
                 if (row[SchemaTableColumn.DataType] as Type == typeof(string))
                     row[SchemaTableColumn.ColumnSize] = -1;
+                row[SchemaTableColumn.DataType] = GetFieldType((int)row[SchemaTableColumn.ColumnOrdinal]);
+            }
             return schema;
         }
 

@@ -196,14 +196,16 @@ namespace PelmeRia.SGBX.Tests
                     ((C1Combo)Field(diag, "cboHospital")).SelectedValue = Hospital;
                     ((C1DateEdit)Field(diag, "txtOccurDate")).Value = DateTime.Today.AddDays(-3);
                     Set(diag, "txtDanJuHao", kind[1]);
-                    ((C1NumericEdit)Field(diag, "txtItemSum")).Value = 150m;
-                    ((C1NumericEdit)Field(diag, "txtSummary")).Value = 150m;
+                    ((C1NumericEdit)Field(diag, "txtItemSum")).Value = 250m;
+                    ((C1NumericEdit)Field(diag, "txtItemSum2")).Value = 50.5m;
+                    ((C1NumericEdit)Field(diag, "txtSummary")).Value = 300.5m;
                     Click(diag, "cmdSave_Click");
                     Click(diag, "cmdGenApproveTab_Click");
                 });
                 diag.Dispose();
                 Assert.Equal("手工报销审核表生成完毕! 共生成了1张审核表，是否打印？", messages.Last());
-                Assert.Equal(new[] { "150" }, Records(Export(Open<ExportHandcraftData_InhForm>("MedicalType", kind[2])), "FEE_AMNT"));
+                // the item split keeps its cents though the first item is whole
+                Assert.Equal(new[] { "300.5|250|50.5" }, Records(Export(Open<ExportHandcraftData_InhForm>("MedicalType", kind[2])), "FEE_AMNT", "WEST_FEE_AMNT", "CHINESE_FEE_AMNT"));
             }
         }
 
