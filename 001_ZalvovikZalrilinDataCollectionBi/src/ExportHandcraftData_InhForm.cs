@@ -318,6 +318,9 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
                     return Convert.ToString(dates["INH_START_DATE"]);
                 case "INH_OUT_DATE":
                     return Convert.ToString(dates["INH_END_DATE"]);
+                case "INH_TYPE":
+                case "INH_MODE":
+                    return Convert.ToString(dates[field.ToUpper()]);
                 case "AREA_FLAG":
                     return Convert.ToString(row["AREA_FLAG"]);
                 case "HOS_CODE":

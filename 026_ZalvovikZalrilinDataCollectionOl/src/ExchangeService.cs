@@ -605,12 +605,12 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
         }
 
         /// <summary>
-        /// 通过批复号查询入院、出院日期
+        /// 通过批复号查询入院、出院日期及入院类型、入院方式
         /// </summary>
         public DataSet GetInhDateByAppNo(string appTabNo)
         {
-            return Query("SELECT MIN(START_DATE) AS INH_START_DATE, MAX(END_DATE) AS INH_END_DATE, MAX(FEE_DATE) AS INH_FEE_DATE FROM M_EXCHANGE_RECORD WHERE APPROVE_TAB_NO = ?",
-                Number(appTabNo));
+            return Query("SELECT MIN(START_DATE) AS INH_START_DATE, MAX(END_DATE) AS INH_END_DATE, MAX(FEE_DATE) AS INH_FEE_DATE, MAX(INH_TYPE) AS INH_TYPE, MAX(INH_MODE) AS INH_MODE " +
+                "FROM M_EXCHANGE_RECORD WHERE APPROVE_TAB_NO = ?", Number(appTabNo));
         }
         #endregion
 

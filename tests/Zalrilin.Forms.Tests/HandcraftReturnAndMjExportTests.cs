@@ -47,43 +47,49 @@ namespace Zalrilin.Forms.Tests
         }
 
         /// <summary>
-        /// The inpatient bill with its items as InhExchangeInfoInputForm saves it, and its approve table made by that form's 生成审核表; returns the approve table's SN.
+        /// The inpatient bill (one per 入院类型/入院方式 pair given, else one) with its items as InhExchangeInfoInputForm saves it,
+        /// and the approve tables made by that form's 生成审核表; returns the first approve table's SN.
         /// </summary>
-        private string InpatientApproveTable()
+        private string InpatientApproveTable(params string[][] inhTypeAndMode)
         {
-            ExchangeInfo exchange = new ExchangeInfo();
-            exchange.setNewRow();
-            exchange.setSN("");
-            exchange.setDECLARE_CORP("70");
-            exchange.setPSNSN("101");
-            exchange.setMEDICAL_TYPE("21");
-            exchange.setAREA_FLAG("1");
-            exchange.setMEDI_ORG("01001");
-            exchange.setCHARGE_NO("Z-01");
-            exchange.setSTART_DATE("20240101");
-            exchange.setEND_DATE("20240105");
-            exchange.setFEE_DATE("20240105");
-            exchange.setBILL_COUNT("1");
-            exchange.setFEE_AMNT("220");
-            exchange.setOPERATOR("1");
-            exchange.setDataSource("0");
-            exchange.setWaiGouFlag("0");
-            exchange.addNewRow();
-            ExchangeDetailInfo detail = new ExchangeDetailInfo();
-            foreach (KeyValuePair<string, decimal> item in new Dictionary<string, decimal> {
-                { "0100", 100 }, { "0200", 20 }, { "0300", 10 }, { "0731", 30 }, { "0900", 40 }, { "1000", 5 }, { "9990", 8 }, { "1100", 7 } })
+            for (int i = 0; i < Math.Max(1, inhTypeAndMode.Length); i++)
             {
-                detail.setNewRow();
-                detail.setITEM(item.Key);
-                detail.setAMNT(item.Value);
-                detail.addNewRow();
+                ExchangeInfo exchange = new ExchangeInfo();
+                exchange.setNewRow();
+                exchange.setSN("");
+                exchange.setDECLARE_CORP("70");
+                exchange.setPSNSN("101");
+                exchange.setMEDICAL_TYPE("21");
+                exchange.setAREA_FLAG("1");
+                exchange.setMEDI_ORG("01001");
+                exchange.setCHARGE_NO("Z-0" + (i + 1));
+                exchange.setINH_TYPE(inhTypeAndMode.Length > 0 ? inhTypeAndMode[i][0] : "0");
+                exchange.setINH_MODE(inhTypeAndMode.Length > 0 ? inhTypeAndMode[i][1] : "0");
+                exchange.setSTART_DATE("20240101");
+                exchange.setEND_DATE("20240105");
+                exchange.setFEE_DATE("20240105");
+                exchange.setBILL_COUNT("1");
+                exchange.setFEE_AMNT("220");
+                exchange.setOPERATOR("1");
+                exchange.setDataSource("0");
+                exchange.setWaiGouFlag("0");
+                exchange.addNewRow();
+                ExchangeDetailInfo detail = new ExchangeDetailInfo();
+                foreach (KeyValuePair<string, decimal> item in new Dictionary<string, decimal> {
+                    { "0100", 100 }, { "0200", 20 }, { "0300", 10 }, { "0731", 30 }, { "0900", 40 }, { "1000", 5 }, { "9990", 8 }, { "1100", 7 } })
+                {
+                    detail.setNewRow();
+                    detail.setITEM(item.Key);
+                    detail.setAMNT(item.Value);
+                    detail.addNewRow();
+                }
+                DataSet ds = new DataSet();
+                ds.Tables.Add(exchange.getDataTable());
+                ds.Tables.Add(detail.getDataTable());
+                string errMsg;
+                facade.AddOrUpdateExchangeInfo(ds, out errMsg);
+                Assert.Equal("", errMsg);
             }
-            DataSet ds = new DataSet();
-            ds.Tables.Add(exchange.getDataTable());
-            ds.Tables.Add(detail.getDataTable());
-            string errMsg;
-            facade.AddOrUpdateExchangeInfo(ds, out errMsg);
-            Assert.Equal("", errMsg);
 
             // 生成审核表 in 住院费用录入, as SgbxMainForm opens it
             InhExchangeInfoInputForm form = FormJob.Open(new InhExchangeInfoInputForm { MedicalType = "21" });
@@ -97,7 +103,7 @@ namespace Zalrilin.Forms.Tests
         [Fact]
         public void InpatientExportWritesTheAmountsOfTheEnteredItems()
         {
-            InpatientApproveTable();
+            InpatientApproveTable(new[] { "1", "0" }, new[] { "3", "2" });
             string path = Path.Combine(Path.GetTempPath(), "ZYExport" + Guid.NewGuid().ToString("N"));
             ExportHandcraftData_InhForm form = new ExportHandcraftData_InhForm("");
             form.DataSource = "0";
@@ -117,6 +123,9 @@ namespace Zalrilin.Forms.Tests
             Assert.Equal("220.00", value("FEE_AMNT"));
             Assert.Equal(new[] { "100.00", "30.00", "30.00", "40.00", "5.00", "8.00", "7.00" },
                 new[] { "WEST_FEE_AMNT", "CHINESE_FEE_AMNT", "CHECK_FEE_AMNT", "CURE_FEE_AMNT", "TEST_FEE_AMNT", "MATERIAL_FEE_AMNT", "OTHER_FEE_AMNT" }.Select(value));
+            // each stay's line carries the 入院类型 and 入院方式 entered for it
+            Assert.Equal(new[] { "1,0", "3,2" }, lines.Skip(2).Select(l => l.Split('|'))
+                .Select(v => v[Array.IndexOf(names, "INH_TYPE")] + "," + v[Array.IndexOf(names, "INH_MODE")]).OrderBy(t => t));
         }
 
         [Fact]
