@@ -1,6 +1,7 @@
 // Stand-in for System.Data.OleDb.OleDbDataReader (Jet 4.0 provider): reads SQLite rows and gives integer values
 // the type Jet gives them: Long (Int32) for INTEGER/LONG/COUNTER columns and for COUNT(*) and other computed integers.
-// A computed column's type (SQLite gives that of its first row's value) is Long for COUNT, else Currency (decimal).
+// A computed whole number (SQLite types a computed column by its first row's value: SUM over a CURRENCY column gives
+// Int64 for 250, then 50.5) is Long for COUNT, else Currency (decimal); SUM over a DOUBLE column stays Double.
 using System.Collections;
 using System.Data.Common;
 using System.Text.RegularExpressions;
@@ -48,7 +49,7 @@ namespace System.Data.OleDb
         public override Type GetFieldType(int ordinal)
         {
             Type type = inner.GetFieldType(ordinal);
-            if ((type == typeof(long) || type == typeof(double)) && inner.GetDataTypeName(ordinal).Length == 0)
+            if (type == typeof(long) && inner.GetDataTypeName(ordinal).Length == 0)
                 return IsCount(ordinal) ? typeof(int) : typeof(decimal);
             return type == typeof(long) && IsJetLong(ordinal) ? typeof(int) : type;
         }
@@ -78,13 +79,7 @@ namespace System.Data.OleDb
 
         public override bool Read() { return inner.Read(); }
         public override bool NextResult() { return inner.NextResult(); }
-        public override DataTable GetSchemaTable()
-        {
-            DataTable schema = inner.GetSchemaTable();
-            foreach (DataRow row in schema.Rows)
-                row[SchemaTableColumn.DataType] = GetFieldType((int)row[SchemaTableColumn.ColumnOrdinal]);
-            return schema;
-        }
+        public override DataTable GetSchemaTable() { return inner.GetSchemaTable(); }
         public override string GetName(int ordinal) { return inner.GetName(ordinal); }
         public override int GetOrdinal(string name) { return inner.GetOrdinal(name); }
         public override string GetDataTypeName(int ordinal) { return inner.GetDataTypeName(ordinal); }
