@@ -55,6 +55,7 @@ namespace System.Data.SqlServerCe
             return name.StartsWith("COUNT(", StringComparison.OrdinalIgnoreCase)
                 || Regex.IsMatch(command.CommandText, @"\bCOUNT\s*\([^()]*\)\s*(AS\s+)?\[?" + Regex.Escape(name) + @"\]?(?!\w)", RegexOptions.IgnoreCase);
         }
+
         public override float GetFloat(int ordinal) { return inner.GetFloat(ordinal); }
         public override Guid GetGuid(int ordinal) { return inner.GetGuid(ordinal); }
         public override short GetInt16(int ordinal) { return inner.GetInt16(ordinal); }
@@ -71,6 +72,7 @@ namespace System.Data.SqlServerCe
         {
             // SQLite keeps text of any length in a column declared nvarchar(50), so text columns report
             // no size; DataTable.Load then sets no MaxLength (Mono cannot binary-serialize a column with one).
+            // Computed columns get the type GetFieldType gives them.
             DataTable schema = inner.GetSchemaTable();
             foreach (DataRow row in schema.Rows)
             {
