@@ -234,8 +234,8 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.DataExchange
                 MessageBox.Show(this, "请先选择要导入的数据！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            string allowedCorpType = sourceDs.Tables["M_Corporation"].Rows[0]["CorpType"].ToString();
-            if (!CorpBizLogicClass.IsSameVersion(AppVersionInfo.AppVersion, allowedCorpType))
+            string allowedCorpType = sourceDs.Tables["M_Corporation"].Rows.Count > 0 ? sourceDs.Tables["M_Corporation"].Rows[0]["CorpType"].ToString() : string.Empty;
+            if (sourceDs.Tables["M_Corporation"].Rows.Count > 0 && !CorpBizLogicClass.IsSameVersion(AppVersionInfo.AppVersion, allowedCorpType))
             {
                 System.Windows.Forms.MessageBox.Show(this, "要导入的数据中，单位类型与当前软件版本不匹配，无法导入基础数据！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
