@@ -368,13 +368,14 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.DataExchange
             }
             catch (Exception ex)
             {
-                // The exception is swallowed after rollback, so the caller cannot tell whether the
-                // write succeeded.
+                // The exception is passed on to the caller after rollback, so a failed write is
+                // not taken for a successful one.
                 String ss = ex.Message.ToString();
                 if (transaction != null)
                 {
                     transaction.Rollback();
                 }
+                throw;
             }
             finally
             {
