@@ -410,10 +410,10 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
                 drApprove["Inh_End_Date"] = endDate = DataConvert.GetDisplayDatetimeEx(dr["Inh_End_Date"]);
                 //判断以哪个结尾
                 string XiangZHenText="乡";
-                // The year is read from the first four characters of the end date without checking
-                // its length, so an empty end date throws here, even though the day count below
-                // guards against empty dates.
-                if (Convert.ToInt16(endDate.Substring(0,4))>=2018)
+                // The year is read from the first four characters of the end date only when they
+                // are present, so an empty end date keeps the default text, as the day count below
+                // also guards against empty dates.
+                if (endDate.Length >= 4 && Convert.ToInt16(endDate.Substring(0,4))>=2018)
                 {
                      XiangZHenText = "镇";
                 }
