@@ -609,7 +609,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
                 string sCurrentHospital = dr[i]["Medi_Org"].ToString();
                 string sCurrentOtherHospital = "," + sCurrentHospital + ",";
 
-                if (sOtherHospital.IndexOf(sCurrentHospital) < 0)
+                if (sOtherHospital.IndexOf(sCurrentOtherHospital) < 0)
                 {
                     sHospital = sHospital + sCurrentHospital + ",";
                     sOtherHospital = "," + sHospital;
@@ -2577,6 +2577,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
             this.button1.Size = new System.Drawing.Size(163, 27);
             this.button1.TabIndex = 110;
             this.button1.Text = "录入外埠门诊诊疗费费用[&W]";
+            this.button1.Click += new System.EventHandler(this.button1_Click);
             // 
             // btnInput
             // 
