@@ -246,14 +246,14 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
             {
                 // The year is read from the first four characters of the date, and only the first
                 // returned row is used. Medical types 11, 12 and 81 take it from the fee date, and
-                // all others from the end date. Any year before 2018 gives "镇", and any later year
+                // all others from the end date. Any year from 2018 on gives "镇", and any earlier year
                 // keeps "乡". The date set must therefore contain at least one row.
-                if (2018 > Convert.ToInt16(ds1001.Tables[0].Rows[0]["Diag_FEE_Date"].ToString().Substring(0, 4)))
+                if (2018 <= Convert.ToInt16(ds1001.Tables[0].Rows[0]["Diag_FEE_Date"].ToString().Substring(0, 4)))
                 {
                     xiangZhen = "镇";
                 }
             }
-            else if (2018 > Convert.ToInt16(ds1001.Tables[0].Rows[0]["Diag_End_Date"].ToString().Substring(0, 4)))
+            else if (2018 <= Convert.ToInt16(ds1001.Tables[0].Rows[0]["Diag_End_Date"].ToString().Substring(0, 4)))
             {
                 xiangZhen = "镇";
             }
