@@ -361,6 +361,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.MJCJ
             //判断用户是否按了选择文件夹按钮
             if (dlg.ShowDialog() != DialogResult.OK)
             {
+                waitWindow.Hide();
                 return;
             }
             path = dlg.SelectedPath;
@@ -376,6 +377,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.MJCJ
             // An existing export file is never overwritten. The user has to pick another folder.
             if (File.Exists(directory) == true)
             {
+                waitWindow.Hide();
                 MessageBox.Show(this, "报盘文件在该目录下存在同名文件，请重新选择报盘文件目录！ ", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
