@@ -359,10 +359,9 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                     }
                 }
             }
-            // If medical is not ticked the save is always refused, so in practice chboMedical is
-            // the only insurance box that lets this check pass. Focus moves to chboEndowment, not
-            // to chboMedical.
-            if (!this.chboMedical.Checked)
+            // If no insurance box is ticked the save is refused. Focus moves to chboEndowment,
+            // not to chboMedical.
+            if (!this.chboEndowment.Checked && !this.chboUnemployment.Checked && !this.chboCompo.Checked && !this.chboMedical.Checked)
             {
                 sMessage = "单位至少选择一个参加险种，请重新选择！";
                 MessageBox.Show(sMessage, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
