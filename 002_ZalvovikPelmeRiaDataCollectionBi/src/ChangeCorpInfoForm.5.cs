@@ -503,8 +503,9 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
             {
                 switch (dsCorp.Tables["M_CORPSSINFO"].Rows[i]["SSTYPE"].ToString())
                 {
-                   // Type 10 has no check box here and is ignored on purpose. It is not an error.
+                   // Type 10 is the endowment scheme.
                    case "10":
+                        chboEndowment.Checked = dsCorp.Tables["M_CORPSSINFO"].Rows[i]["CORPSSSTATE"].ToString().Equals("1");
                         break;
                    case"21":
                         if (dsCorp.Tables["M_CORPSSINFO"].Rows[i]["CORPSSSTATE"].ToString().Equals("1"))
