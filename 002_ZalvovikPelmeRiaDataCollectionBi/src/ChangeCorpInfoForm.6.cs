@@ -426,6 +426,12 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                 if (sFlag != "1" && this.dsCorp.Tables["M_CORP_OFFI"].Rows.Count > 0 && this.dsCorp.Tables["M_CORP_OFFI"].Rows[0]["CORPOFFIFLAG"].ToString() == "1")
                 {
                     MessageBox.Show(this, "所输入的集中缴费单位不是享受公费医疗待遇单位，其下级单位也不可以是公费医疗待遇的单位，请重新输入!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    sSuperiorSN = "";
+                    this.sSuperBelong = "";
+                    sFeeArea = "";
+                    ControlCommon.ClearCombo(cboFeeArea);
+                    txtSuperiorOrgCode.Text = string.Empty;
+                    txtSuperiorCorpName.Text = string.Empty;
                     return;
                 }
                 else if (sFlag == "1" && this.dsCorp.Tables["M_CORP_OFFI"].Rows.Count > 0 && this.dsCorp.Tables["M_CORP_OFFI"].Rows[0]["CORPOFFIFLAG"].ToString() == "1")
@@ -439,7 +445,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                 txtFeeBank.Text = dsCorpInfo.Tables[0].Rows[0]["FEEBANK"].ToString();
                 cboFeeBank.SelectedValue = dsCorpInfo.Tables[0].Rows[0]["FEEBANK"].ToString();
                 txtFeeBankAccName.Text = dsCorpInfo.Tables[0].Rows[0]["FEEBANKACCNAME"].ToString();
-                txtFeeBankAccount.Text = dsCorpInfo.Tables[0].Rows[0]["PAYBANKACCOUNT"].ToString();
+                txtFeeBankAccount.Text = dsCorpInfo.Tables[0].Rows[0]["FEEBANKACCOUNT"].ToString();
 
                 //集中缴费时，缴费银行信息不可修改
                 cboFeeBank.Enabled = false;
