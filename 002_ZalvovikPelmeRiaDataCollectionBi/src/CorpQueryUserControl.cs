@@ -48,6 +48,8 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
 		    }
 		    else
 		    {
+			    this.cboDept.Value = null;
+			    this.cboDept.Text = string.Empty;
 			    this.treeViewForm.LoadDeptList(this.cboCorp.SelectedValue .ToString ());
 		    }
 		    //处理事件通知机制
