@@ -514,16 +514,16 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Corporation
             //获取左侧行对应的单位的公费医疗补充医疗保险相关信息
             this.dsCorpOffiInfo = this.corpFacade.QueryOffiCorpInfo(this.gridCorpList.Rows[nRow]["corpsn"].ToString(), AppVersionInfo.App_info, false);
           
-            DataRow dr = this.dsCorpOffiInfo.Tables[0].Rows[0];
-            // Rows[0] is read before this count check, so an empty result throws before the check
-            // runs. A missing or empty CORPOFFIFLAG marks a unit never qualified: only the flag
+            DataRow dr = this.dsCorpOffiInfo.Tables[0].Rows.Count > 0 ? this.dsCorpOffiInfo.Tables[0].Rows[0] : null;
+            // An empty result leaves dr null and counts as a unit never qualified. A missing or
+            // empty CORPOFFIFLAG marks a unit never qualified: only the flag
             // combo is enabled, it defaults to "0", and the next save takes the
             // first-qualification path.
             if (this.dsCorpOffiInfo.Tables[0].Rows.Count == 0 || this.dsCorpOffiInfo.Tables[0].Rows[0]["CORPOFFIFLAG"] == DBNull.Value || this.dsCorpOffiInfo.Tables[0].Rows[0]["CORPOFFIFLAG"].ToString() == "")
             {
                 this.txtSSN.Text = this.gridCorpList.Rows[nRow]["SSN"].ToString();
                 this.txtCorpName.Text = this.gridCorpList.Rows[nRow]["NAME"].ToString();
-                this.txtSuperCorpName.Text = dr["SUPERCORPNAME"].ToString();
+                this.txtSuperCorpName.Text = dr == null ? "" : dr["SUPERCORPNAME"].ToString();
 
                 this.cboOffiFlag.SelectedValue = "0";
                 this.cboOffiFlag.Enabled = true;
