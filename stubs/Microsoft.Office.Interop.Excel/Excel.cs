@@ -3,7 +3,7 @@
 // xlExcel8/xlWorkbookNormal, .xlsx for xlOpenXMLWorkbook). Only the members the parts call are here:
 // Application (Workbooks, Version, Hwnd, Quit), Workbooks.Add (new sheet or a template file),
 // Workbook (Sheets/Worksheets, SaveAs, Close), Sheets[i], Worksheet (Cells[r,c] = value, UsedRange,
-// Columns), Range (NumberFormatLocal, AutoFit) and the enums they pass.
+// Columns, Rows[r]), Range (NumberFormatLocal, AutoFit) and the enums they pass.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -165,6 +165,9 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         public Range Columns { get { return new Range(this, 0, 0, int.MaxValue, int.MaxValue); } }
+
+        /// <summary>All rows; Rows[row] (from 1) is one row.</summary>
+        public Range Rows { get { return new Range(this, 0, 0, int.MaxValue, int.MaxValue); } }
     }
 
     public class Worksheet : _Worksheet
@@ -193,6 +196,12 @@ namespace Microsoft.Office.Interop.Excel
                 else if (value is double || value is int || value is decimal) cell.SetCellValue(Convert.ToDouble(value));
                 else cell.SetCellValue(value.ToString());
             }
+        }
+
+        /// <summary>The row at RowIndex, counted from 1 inside this range.</summary>
+        public object this[object RowIndex]
+        {
+            get { int r = firstRow + Convert.ToInt32(RowIndex) - 1; return new Range(owner, r, firstCol, r, lastCol); }
         }
 
         /// <summary>The number format of every cell of the range (e.g. "@" = text).</summary>

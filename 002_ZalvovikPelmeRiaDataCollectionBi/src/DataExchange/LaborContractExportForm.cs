@@ -214,9 +214,9 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.DataExchange
                 {
                     // Sets the text format before each row is written, so numbers such as identity
                     // card numbers and social security numbers are kept as text and not turned
-                    // into numbers or scientific notation. Only the range already in use at that
-                    // moment is reformatted.
-                    xWorksheet.UsedRange.NumberFormatLocal = "@";
+                    // into numbers or scientific notation. The whole row about to be written is
+                    // formatted.
+                    ((Microsoft.Office.Interop.Excel.Range)xWorksheet.Rows[startnum]).NumberFormatLocal = "@";
                     xWorksheet.Cells[startnum, 1] = ds.Tables[0].Rows[i]["SSN"].ToString();
                     xWorksheet.Cells[startnum, 2] = ds.Tables[0].Rows[i]["CORPNAME"].ToString();
                     xWorksheet.Cells[startnum, 3] = ds.Tables[0].Rows[i]["IDCard"].ToString();
