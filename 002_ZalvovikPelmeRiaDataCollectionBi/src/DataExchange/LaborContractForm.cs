@@ -872,6 +872,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.DataExchange
                         // declaring UTF-8 to match the writer's encoding.
                         writer.WriteProcessingInstruction("xml", "version=\"1.0\" encoding=\"UTF-8\" ");
                         writer.WriteStartElement("DATASET");
+                        DateTime lastReportTime = DateTime.MinValue;
 
                         foreach (DataRow drPsn in dsData.Tables[0].Rows)
                         {
@@ -891,7 +892,14 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.DataExchange
 
                             // Millisecond timestamp used as the report id, for example
                             // "20240305143012123".
-                            string report_id = DateTime.Now.ToString("yyyyMMddHHmmssfff");
+                            DateTime reportTime = DateTime.Now;
+                            reportTime = reportTime.AddTicks(-(reportTime.Ticks % TimeSpan.TicksPerMillisecond));
+                            if (reportTime <= lastReportTime)
+                            {
+                                reportTime = lastReportTime.AddMilliseconds(1);
+                            }
+                            lastReportTime = reportTime;
+                            string report_id = reportTime.ToString("yyyyMMddHHmmssfff");
 
                             DataRow dr_corp_medical = ds.Tables[CORPORATION_MEDICAL_TableNameInExportTable].NewRow();
                             ds.Tables[CORPORATION_MEDICAL_TableNameInExportTable].Rows.Add(dr_corp_medical);
