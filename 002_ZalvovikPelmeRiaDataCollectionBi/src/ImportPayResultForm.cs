@@ -340,7 +340,12 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
             {
                 // The first 12 characters of the file name are taken as the unit code the file
                 // belongs to. For example, "123456789012ZFMX.TXT" gives "123456789012". A name
-                // shorter than 12 characters makes Substring throw.
+                // shorter than 12 characters is rejected as not being such a file.
+                if (System.IO.Path.GetFileName(sFilePath).Length < 12)
+                {
+                    MessageBox.Show(this, "您选择的不是" + TypeName + "文件！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
                 sFileSSN = System.IO.Path.GetFileName(sFilePath).Substring(0, 12);
                 if (!IsCanImport(sFileSSN, Convert.ToInt64(OperatorInfo.CorpSn)))
                 {
@@ -553,7 +558,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                     row["INH_VAST_HANDICAPPED"] = this.c1FlexGridZFInfo[i, "INH_VAST_HANDICAPPED"].ToString();
                     row["BCZF"] = this.c1FlexGridZFInfo[i, "BCZF"].ToString();
                     row["JCZF"] = this.c1FlexGridZFInfo[i, "JCZF"].ToString();
-                    row["DWBC"] = this.c1FlexGridZFInfo[i, "INH_VAST_HANDICAPPED"].ToString();
+                    row["DWBC"] = this.c1FlexGridZFInfo[i, "DWBC"].ToString();
                     dtZFInfo.Rows.Add(row);
                 }
 
