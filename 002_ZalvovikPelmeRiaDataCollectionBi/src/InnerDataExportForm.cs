@@ -186,7 +186,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                         return;
                     }
                     // The grid is refilled only when the common table has rows. With no match, the
-                    // rows from the previous query stay on screen.
+                    // rows from the previous query are removed.
                     if (dsCorporation != null && dsCorporation.Tables.Count>0 &&
                         dsCorporation.Tables["M_CORPORATION_COMMON"].Rows.Count>0)
                     {
@@ -194,6 +194,11 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                             dsCorporation.Tables["M_CORPORATION_COMMON"]);
                         ShowCorpCount();
                         waitWindow.Hide();
+                    }
+                    else
+                    {
+                        c1FlexGridCorp.Rows.Count = c1FlexGridCorp.Rows.Fixed;
+                        ShowCorpCount();
                     }
 
                     // Every row starts ticked after a query, which matches the checked state of
@@ -223,6 +228,11 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                        dsPerson.Tables["M_PERSON_COMMON"]);
                         ShowPsnCount();
                         waitWindow.Hide();
+                    }
+                    else
+                    {
+                        c1FlexGridPsn.Rows.Count = c1FlexGridPsn.Rows.Fixed;
+                        ShowPsnCount();
                     }
                     selectedAllPsn(true);
 
@@ -664,6 +674,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                 exportDs.RemotingFormat = SerializationFormat.Binary;
 
                 bFormatter.Serialize(c1Z, exportDs);
+                c1Z.Close();
                 fileStream.Close();
 
                 waitWindow.Hide();
