@@ -540,8 +540,13 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                 List<DataRow> dataRows = new List<DataRow>(sDt.Select(string.Format("ID={0}", this.sourceDs.Tables["M_PERSON_COMMON"].Rows[i]["DEPT_ID"])));
                 if (dataRows.Count > 0)
                 {
-                    List<DataRow> localDataRows = new List<DataRow>(lDt.Select(string.Format("NAME='{0}'", dataRows[0]["NAME"].ToString())));
-                    this.sourceDs.Tables["M_PERSON_COMMON"].Rows[i]["DEPT_ID"] = localDataRows[0]["ID"].ToString();
+                    DataRow[] sCorp = this.sourceDs.Tables["M_CORPORATION_COMMON"].Select(string.Format("CORPSN = '{0}'", dataRows[0]["CORP_BELONG"].ToString()));
+                    DataRow[] lCorp = sCorp.Length > 0 ? this.localDs.Tables["M_CORPORATION_COMMON"].Select(string.Format("SSN = '{0}'", sCorp[0]["SSN"].ToString())) : new DataRow[0];
+                    List<DataRow> localDataRows = new List<DataRow>();
+                    if (lCorp.Length > 0)
+                        localDataRows.AddRange(lDt.Select(string.Format("NAME='{0}' AND CORP_BELONG = {1}", dataRows[0]["NAME"].ToString(), lCorp[0]["CORPSN"].ToString())));
+                    if (localDataRows.Count > 0)
+                        this.sourceDs.Tables["M_PERSON_COMMON"].Rows[i]["DEPT_ID"] = localDataRows[0]["ID"].ToString();
                 }
             }
         }
