@@ -164,7 +164,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
             // general affiliation filter and unlocks the bank fields.
             if (cboFeeType.SelectedValue.ToString().Equals("2") || txtSuperiorSSN.Text.Trim().Equals(""))
             {
-                if (cboOffiFlag.SelectedValue.ToString() == "1")
+                if (cboOffiFlag.SelectedIndex > -1 && cboOffiFlag.SelectedValue.ToString() == "1")
                 {
                     // Public medical care units may only take affiliation codes 4, 41 or 5. The
                     // same list appears in three handlers, so change them together.
