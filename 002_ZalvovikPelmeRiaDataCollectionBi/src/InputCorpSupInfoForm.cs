@@ -1657,7 +1657,8 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                         return;
                     }
                     // File.Move throws if the destination already exists, even after the save
-                    // dialog's overwrite prompt.
+                    // dialog's overwrite prompt, so the confirmed target is deleted first.
+                    File.Delete(saveFile.FileName);
                     File.Move(TempDBFile, saveFile.FileName);
                     MessageBox.Show(this, "企业补充医疗保险信息报盘完毕！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     waitWindow.Hide();
