@@ -104,11 +104,11 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
         /// <param name="includeSubCorp">是否包含下属单位？</param>
         private void QueryAndDisplayMonthAccount(string accountMonth, string corpSN, bool includeSubCorp)
         {      
-            // Only the person and corporation grids are cleared here. The department grid is
-            // resized only when DisplayMonthAccount receives rows, so an empty department result
-            // can leave old department rows on screen.
+            // The person, corporation and department grids are all cleared here, so an empty
+            // result leaves only the header rows on screen.
             grdPsn.Rows.Count = grdPsn.Rows.Fixed;   
             grdCorp.Rows.Count = grdCorp.Rows.Fixed;          
+            grdDept.Rows.Count = grdDept.Rows.Fixed;
             
             // The three fetches run in order: corporation, then department, then person. An
             // exception stops the later ones, which leaves those grids as they were, and the error
