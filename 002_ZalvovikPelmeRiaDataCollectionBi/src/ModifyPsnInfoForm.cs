@@ -581,6 +581,8 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                 return;
             }
 
+            try
+            {
             Cursor.Current = Cursors.WaitCursor;
 
             this.waitWindow.Show("正在保存数据......");
@@ -624,8 +626,6 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                 dsSave.Tables.Add(dtPsnChgInfo.Copy());
             }
             #endregion
-            try
-            {
                 bool blResult = psnchgFacade.SavePsnChgInfo(dsSave, out this.psnChgSN, out message);
 
                 this.waitWindow.Hide();
