@@ -274,7 +274,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.PCSHH
         {
             if (!string.IsNullOrEmpty(txtGYRBZHM.Text.Trim()))
             {
-                string idCardNo = string.Empty, errInfo = string.Empty;
+                string idCardNo = txtGYRBZHM.Text.Trim(), errInfo = string.Empty;
 
                 // Only 15- or 18-character numbers are accepted before any checksum check runs.
                 if (txtGYRBZHM.Text.Trim().Length != 18 && txtGYRBZHM.Text.Trim().Length != 15)
@@ -284,8 +284,8 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.PCSHH
                     MessageBox.Show(this, "系统目前只接受15或18位公民身份号码，请重新录入。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                // Foreign ID cards skip verification. In that case idCardNo stays empty, and that
-                // empty value is then assigned to the textbox.
+                // Foreign ID cards skip verification. In that case idCardNo keeps the typed number,
+                // and that value is then assigned to the textbox.
                 if (!DataVerify.IsForeignIdCard(txtGYRBZHM.Text.Trim()) && !DataVerify.VerifyIdCardNo(txtGYRBZHM.Text.Trim(), out idCardNo, out errInfo))
                 { 
                     tabPsnInfo.SelectedTab = tabGYR;
