@@ -603,7 +603,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.PCSHH
                 txtJZDDZ.Value = gyr["JZDZ"];
                 txtJZDYB.Value = gyr["JZYB"];
                 txtHKDZ.Value = gyr["HKDZ"];
-                txtHKYB.Value = gyr["JZYB"];
+                txtHKYB.Value = gyr["HKYB"];
             }
         }
 
