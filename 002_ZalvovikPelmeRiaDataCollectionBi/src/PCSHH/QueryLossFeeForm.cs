@@ -189,11 +189,22 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.PCSHH
                 if (MessageBox.Show(this, "文件已经存在，要覆盖吗？", "提示",
                          MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 {
+                    CloseExcel(book, excel);
                     return;
                 }
                 // The existing file is deleted only after the user agrees, so SaveAs writes a new
                 // file.
-                finfo.Delete();
+                try
+                {
+                    finfo.Delete();
+                }
+                catch (Exception)
+                {
+                    MessageBox.Show(this, "请先关闭要保存的文件！", "提示",
+                     MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    CloseExcel(book, excel);
+                    return;
+                }
             }
 
             bool isExpTable = SaveSheet(c1FlexGridPsn, sheet);
@@ -243,6 +254,12 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.PCSHH
                  
             }
 
+        }
+        private static void CloseExcel(Microsoft.Office.Interop.Excel.Workbook book, Microsoft.Office.Interop.Excel.Application excel)
+        {
+            book.Close(false, Type.Missing, Type.Missing);
+            System.Runtime.InteropServices.Marshal.ReleaseComObject(book);
+            Kill(excel);
         }
         [DllImport("User32.dll", CharSet = CharSet.Auto)] 
         public static extern int GetWindowThreadProcessId(IntPtr hwnd, out int ID); 
