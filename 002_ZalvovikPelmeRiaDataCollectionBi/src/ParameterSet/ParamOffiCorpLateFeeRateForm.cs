@@ -200,7 +200,6 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.ParameterSet
                 }
             }
             //后台保存代码============================================================================================
-            OperatorInfo.OperatorId = "1";
 
             ParamInfo paramInfo = new ParamInfo();
             paramInfo.setNewRow();
