@@ -176,6 +176,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
             // SelectedValue, so the value being selected is present in the filtered list.
             if (cboZJLX_NEW.SelectedIndex > -1)
             {
+                txtIdCard.Enabled = true;
                 if (cboZJLX_NEW.SelectedValue.ToString() == "1")
                 {
                     if (AppVersionInfo.IsPtdw())
@@ -336,8 +337,8 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                     cboNation.SelectedValue = "";
                     cboSex.Enabled = true;
                     txtBirth.Enabled = true;
-                    // Only this branch disables txtIdCard, and none of the other branches enables
-                    // it again.
+                    // Only this branch disables txtIdCard. It is enabled again before the
+                    // branches run for any other type.
                     txtIdCard.Enabled = false;
                     cboMedPsnType.Enabled = false;
                     cboResidentType.Enabled = false;
