@@ -57,7 +57,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
             }
             if (cboZJLX_NEW.SelectedIndex > -1)
             {
-                int nSex = 0;
+                int nSex = -1;
                 // The system date is fetched once here, and its first eight characters are used as
                 // the "today" value for every age calculation in this handler.
                 string sysdate = DataConvert.GetDisplayDatetimeEx(commonFacade.GetSysdate().Substring(0, 8));
@@ -172,6 +172,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                     // For these types nothing can be derived from the number, so age and sex come
                     // from what the user has already entered. If sex is not chosen, nSex stays 0
                     // and is treated as the code "2" below.
+                    nSex = 0;
                     if (!string.IsNullOrEmpty(txtBirth.Text.Trim()))
                     {
                         iAge = Common.Global.GetAge(txtBirth.Text, sysdate);
@@ -181,9 +182,12 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                         nSex = Convert.ToInt32(cboSex.SelectedValue);
                     }
                 }
-                // This runs for every selected type, even after a failed ID check. In that case
-                // nSex is still 0 and iAge keeps its earlier value.
-                CheckSpecialNoneEmployeeByAgeAndSex(nSex);
+                // This runs only when sex was derived from the number or taken from the form, so
+                // a failed or skipped ID check leaves the sex selection as it is.
+                if (nSex >= 0)
+                {
+                    CheckSpecialNoneEmployeeByAgeAndSex(nSex);
+                }
             }
             else
             {
