@@ -36,7 +36,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
             }
             if (this.cboZJLX_NEW.SelectedIndex > -1)
             {
-                int iSex = 0;
+                int iSex = 9;
                 // GetSysdate is expected to return at least yyyyMMdd, and it is reformatted to
                 // yyyy-MM-dd so GetAge gets the same shape as sBirthday. It is called three times,
                 // so each call should return the same day.
@@ -108,7 +108,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                     // A foreign permanent-residence number may be shorter than 18. Only a full
                     // 18-character number is checked and parsed, and a shorter one is left as
                     // typed. In both cases the code falls through to
-                    // CheckSpecialNoneEmployeeByAgeAndSex with iSex still 0.
+                    // CheckSpecialNoneEmployeeByAgeAndSex with iSex still at its default.
                     if (this.txtZJHM_NEW.Text.Trim().Length > 18)
                     {
                         MessageBox.Show(this, "证件类型为外国人永久居留身份证时，证件号码长度最长不能超过18位!",
@@ -154,7 +154,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                 else
                 {
                     // For any other document type, age and sex come from what the user typed. If
-                    // no sex is selected, iSex stays 0, and that is treated as female below.
+                    // no sex is selected, iSex stays 9, and that is treated as unknown below.
                     if (!string.IsNullOrEmpty(this.txtBirth.Text.Trim()))
                     {
                         this.iAge = Common.Global.GetAge(this.txtBirth.Text,sToday);
