@@ -206,7 +206,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                     return false;
                 }
             }
-            else if (txtIdCard.Text.Trim().Length != 18)
+            else if (txtIdCard.Text.Trim().Length != 18 && cboZJLX_NEW.SelectedIndex > -1)
             {
                 if (cboZJLX_NEW.SelectedValue.ToString() != Convert.ToInt32(PSN_ZJLX.EXPATRIATE).ToString())
                 {
@@ -745,7 +745,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
             }
             // txtBirth is converted without a null test of its own. It must hold a date in the
             // same yyyy-MM-dd form here.
-            if (Convert.ToInt32(txtWorkDate.Text.Replace("-", "")) < Convert.ToInt32(txtBirth.Text.Replace("-", "")))
+            if (!string.IsNullOrEmpty(txtBirth.Text.Replace("-", "").Trim()) && Convert.ToInt32(txtWorkDate.Text.Replace("-", "")) < Convert.ToInt32(txtBirth.Text.Replace("-", "")))
             {
                 MessageBox.Show(this, "参加工作日期不应小于出生日期！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 tabControl1.SelectedTab = tabPageBasicInfo;
