@@ -188,11 +188,11 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Preregistration
             ResetSSTypeCheckBox();
             // SSTYPE holds insurance type codes separated by commas, for example "Medical,Compo"
             // ticks two boxes.
-            string[] ssTypeCodes = ssTypeCodeString.Split(new char[] { ',' });
+            string[] ssTypeCodes = ssTypeCodeString.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             foreach (string ssTypeCode in ssTypeCodes)
             {
-                // Enum.Parse throws on an empty string or an unknown name, so an empty SSTYPE
-                // value stops filling here instead of reaching the message below.
+                // Enum.Parse throws on an unknown name; empty codes, as from an empty SSTYPE
+                // value, are dropped by the split above and never reach it.
                 switch ((SSTypeEnum)Enum.Parse(typeof(SSTypeEnum), ssTypeCode))
                 {
                     case SSTypeEnum.YiLiao:
