@@ -179,6 +179,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Query
                 btnClear_Click(null, null);
             }
             //求取result中图片数据
+                    picPhoto.Image = null;
                     if (ds.Tables.Count > 6 && ds.Tables[6].Rows.Count > 0)
                     {
                         
@@ -222,7 +223,8 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Query
             txtCorpName.Text = dataRow["CORP_NAME"].ToString();
             txtDept.Text = dataRow["DEPT_NAME"].ToString();
             txtNation.Text = dataRow["NATION_NAME"].ToString().Trim();
-            txtWorkDate.Text = dataRow["WORK_DATE"].ToString().Trim().Substring(0, 7);
+            String strWorkDate = dataRow["WORK_DATE"].ToString().Trim();
+            txtWorkDate.Text = (strWorkDate.Length >= 7) ? strWorkDate.Substring(0, 7) : strWorkDate;
             txtEducation.Text = dataRow["EDUCATION_NAME"].ToString();
             txtResidentType.Text = dataRow["RESIDENTTYPE_NAME"].ToString();
             txtResident.Text = dataRow["RESIDENT"].ToString().Trim();
