@@ -186,13 +186,14 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.RetireAudit
                     }
 
                 }//end of 退休确认信息查询
-                // Name and hospitals are read from the first row returned, whichever row matched
-                // the status filter.
-                String name = dt.Rows[0]["NAME"].ToString();
-                String Hosp1 = dt.Rows[0]["HOSP_1"].ToString();
-                String Hosp2 = dt.Rows[0]["HOSP_2"].ToString();
-                String Hosp3 = dt.Rows[0]["HOSP_3"].ToString();
-                String Hosp4 = dt.Rows[0]["HOSP_4"].ToString();
+                // Name and hospitals are read from the row that matched the status filter, or
+                // from the first row returned when none matched.
+                DataRow srcRow = (YETuiDr != null && YETuiDr.Length > 0) ? YETuiDr[0] : dt.Rows[0];
+                String name = srcRow["NAME"].ToString();
+                String Hosp1 = srcRow["HOSP_1"].ToString();
+                String Hosp2 = srcRow["HOSP_2"].ToString();
+                String Hosp3 = srcRow["HOSP_3"].ToString();
+                String Hosp4 = srcRow["HOSP_4"].ToString();
                
                 this.txtName.Text = name;
                 this.Name = name;
@@ -298,7 +299,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.RetireAudit
                 {
                     if (strHospCbo[j].SelectedIndex < 0)
                         continue;
-                    if (strHospCbo[i].SelectedValue == strHospCbo[j].SelectedValue)
+                    if (object.Equals(strHospCbo[i].SelectedValue, strHospCbo[j].SelectedValue))
                     {
                         System.Windows.Forms.MessageBox.Show(this, "重复的定点医疗机构!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         strHospCbo[j].Focus();
