@@ -352,6 +352,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.RetireAudit
             //开始序列化  
             bFormatter.Serialize(zStream, info);
             //关闭文件  
+            zStream.Close();
             fsObject.Close();
         }
         #endregion
