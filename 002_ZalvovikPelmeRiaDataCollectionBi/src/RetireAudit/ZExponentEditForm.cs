@@ -64,8 +64,8 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.RetireAudit
             if (this.oldControlValue != FormCommon.ControlCommon.GetControlValueToXMLString(this.groupBox2)
                                       + FormCommon.ControlCommon.GetControlValueToXMLString(this.groupBox3)
                                       + FormCommon.ControlCommon.GetControlValueToXMLString(this.groupBox4)
-                                      || tsPerson.FeeInfoTable.Equals(dtPsnDataBackUp)
-                                      || tsPerson.IntermitMonthsTable.Equals(dtPsnStopData)
+                                      || IsTableChanged(tsPerson.FeeInfoTable, dtPsnDataBackUp)
+                                      || IsTableChanged(tsPerson.IntermitMonthsTable, dtPsnStopData)
                                       )
             {
                 if (MessageBox.Show(this, "数据已经被修改，是否不需要保存继续退出？", "提示",
@@ -84,6 +84,30 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.RetireAudit
 
                 Close();
             }
+        }
+
+        private static bool IsTableChanged(DataTable current, DataTable backup)
+        {
+            if (current == null || backup == null)
+            {
+                return current != backup;
+            }
+            if (current.Rows.Count != backup.Rows.Count)
+            {
+                return true;
+            }
+            for (int i = 0; i < backup.Rows.Count; i++)
+            {
+                foreach (DataColumn column in backup.Columns)
+                {
+                    if (!current.Columns.Contains(column.ColumnName)
+                        || !object.Equals(current.Rows[i][column.ColumnName], backup.Rows[i][column.ColumnName]))
+                    {
+                        return true;
+                    }
+                }
+            }
+            return false;
         }
 
         /// <summary>
