@@ -1030,18 +1030,22 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.SGBX {
                 // keeps 0, so the save check then fails unless the total is also 0, which is
                 // already refused.
                 summary = 0;
-                summary = Convert.ToDecimal(this.txtItemSum.Value) +
-                               Convert.ToDecimal(this.txtItemSum2.Value) + Convert.ToDecimal(this.txtItemSum3.Value) +
-                               Convert.ToDecimal(this.txtItemSum4.Value) + Convert.ToDecimal(this.txtItemSum5.Value) +
-                               Convert.ToDecimal(this.txtItemSum6.Value) + Convert.ToDecimal(this.txtItemSum7.Value) +
-                               Convert.ToDecimal(this.txtItemSum8.Value) + Convert.ToDecimal(this.txtItemSum9.Value) +
-                               Convert.ToDecimal(this.txtItemSum10.Value) + Convert.ToDecimal(this.txtItemSum11.Value) +
-                               Convert.ToDecimal(this.txtItemSum12.Value) + Convert.ToDecimal(this.txtItemSum13.Value) +
-                               Convert.ToDecimal(this.txtItemSum14.Value) + Convert.ToDecimal(this.txtItemSum15.Value) +
-                               Convert.ToDecimal(this.txtItemSum16.Value) + Convert.ToDecimal(this.txtItemSum17.Value) +
-                               Convert.ToDecimal(this.txtItemSum18.Value) + Convert.ToDecimal(this.txtItemSum19.Value);
+                summary = ToDecimalOrZero(this.txtItemSum.Value) +
+                               ToDecimalOrZero(this.txtItemSum2.Value) + ToDecimalOrZero(this.txtItemSum3.Value) +
+                               ToDecimalOrZero(this.txtItemSum4.Value) + ToDecimalOrZero(this.txtItemSum5.Value) +
+                               ToDecimalOrZero(this.txtItemSum6.Value) + ToDecimalOrZero(this.txtItemSum7.Value) +
+                               ToDecimalOrZero(this.txtItemSum8.Value) + ToDecimalOrZero(this.txtItemSum9.Value) +
+                               ToDecimalOrZero(this.txtItemSum10.Value) + ToDecimalOrZero(this.txtItemSum11.Value) +
+                               ToDecimalOrZero(this.txtItemSum12.Value) + ToDecimalOrZero(this.txtItemSum13.Value) +
+                               ToDecimalOrZero(this.txtItemSum14.Value) + ToDecimalOrZero(this.txtItemSum15.Value) +
+                               ToDecimalOrZero(this.txtItemSum16.Value) + ToDecimalOrZero(this.txtItemSum17.Value) +
+                               ToDecimalOrZero(this.txtItemSum18.Value) + ToDecimalOrZero(this.txtItemSum19.Value);
             } catch (Exception) {
             }
+        }
+        private static decimal ToDecimalOrZero(object value) {
+            if (value == null || value == DBNull.Value) return 0;
+            return Convert.ToDecimal(value);
         }
         private void txtItemSum_Validated(object sender, EventArgs e) {
             CalcSumOfItems();
@@ -1138,9 +1142,9 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.SGBX {
             //如果是"外埠"则外埠分类可用
             if (this.cboLocalOrOtherCities.SelectedValue.ToString().Equals("2")) {
                 this.cboOtherCitiesType.Enabled = true;
-                // Area flag "2" enables the other-city type and defaults it to "1"; any other flag
-                // clears and disables it.
-                cboOtherCitiesType.SelectedValue = "1";
+                // Area flag "2" enables the other-city type and defaults it to "1" when none is
+                // chosen; any other flag clears and disables it.
+                if (cboOtherCitiesType.SelectedIndex < 0) cboOtherCitiesType.SelectedValue = "1";
             } else {
                 ControlCommon.ClearCombo(cboOtherCitiesType);
                 this.cboOtherCitiesType.Enabled = false;
@@ -1200,7 +1204,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.SGBX {
                     cboOtherCitiesType.Text = "";
                 } else {
                     cboOtherCitiesType.Enabled = true;
-                    cboOtherCitiesType.SelectedValue = "1";
+                    if (cboOtherCitiesType.SelectedIndex < 0) cboOtherCitiesType.SelectedValue = "1";
                 }
             }
             foreach (Control cItem in grpInput.Controls) {
