@@ -245,7 +245,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.SGBX.Query
 							PER_NAME = order.Field<string>("PER_NAME"),
 							ID_CARD = order.Field<string>("ID_CARD"),
 							VER_ID = order.Field<string>("VER_ID"),
-							HOS_NAME = (!string.IsNullOrEmpty(order.Field<string>("OUT_HOS_NAME").ToString().Trim())) ? order.Field<string>("OUT_HOS_NAME") : "",
+							HOS_NAME = (!string.IsNullOrEmpty((order.Field<string>("OUT_HOS_NAME") ?? "").Trim())) ? order.Field<string>("OUT_HOS_NAME") : "",
 							OTHER_CITY_TYPE = order2.Field<string>("NAME"),
 							DIAGNOSIS = order3.Field<string>("NAME"),
 							Manual_Reimbursement_Reason = order6.Field<string>("NAME"),
@@ -278,15 +278,18 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.SGBX.Query
 						// names appear in the grid.
 						this.addHospitalName(dataTable);
 						this.XmlDataSet.Tables.Add(dataTable);
-						int num2 = 0;
+						decimal num2 = 0m;
 						// Tables[1] is the projected table just added; the raw DATA table stays at
 						// index 0.
 						foreach (DataRow dataRow5 in this.XmlDataSet.Tables[1].Rows)
 						{
-							// int.Parse throws on a decimal or empty FEE_AMNT, failing the whole
-							// read; the sum is also unchecked int arithmetic, so a very large
-							// total can overflow.
-							num2 += int.Parse(dataRow5["FEE_AMNT"].ToString().Trim());
+							// FEE_AMNT may carry a decimal part; an empty or unparsable amount
+							// adds nothing to the total.
+							decimal num3;
+							if (decimal.TryParse(dataRow5["FEE_AMNT"].ToString().Trim(), out num3))
+							{
+								num2 += num3;
+							}
 						}
 						// Only the first row decides whether the file counts as inpatient (either
 						// stay date present) or outpatient; all rows are then totalled into that
@@ -314,7 +317,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.SGBX.Query
 						{
 							// The extracted XML is deleted here and again in finally; the finally
 							// also covers the error and empty-file paths.
-							if (File.Exists(text3))
+							if (text3 != fileName && File.Exists(text3))
 							{
 								File.Delete(text3);
 							}
@@ -335,7 +338,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.SGBX.Query
 				{
 					try
 					{
-						if (File.Exists(text3))
+						if (text3 != fileName && File.Exists(text3))
 						{
 							File.Delete(text3);
 						}
