@@ -491,12 +491,13 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                 else
                 {
                     ControlCommon.Alert(strMessage);
+                    return;
                 }
                 string sStartMonth = txtStartMonth.Text.Trim();
                 string sEndMonth = txtEndMonth.Text.Trim();
                 // Re-querying clears the person fields and the grid, so the months and the row
-                // index are captured before this call. The call runs whether or not the save
-                // succeeded.
+                // index are captured before this call. The call runs only after a successful
+                // save.
                 btnQuery_Click(null, null);
                 if (btnNew.Tag.Equals("1"))
                 {
