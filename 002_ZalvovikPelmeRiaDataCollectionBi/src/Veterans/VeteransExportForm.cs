@@ -90,10 +90,10 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Veterans
             dvCorp.Table = returnSet.Tables[0];
             for (int i = 0; i < dvCorp.Table.Rows.Count; i++)
             {
-                // Substring(0, 4) throws if an ORGCODE has fewer than four characters. Rows still
+                // Rows whose ORGCODE does not start with "TYAZ" are removed. Rows still
                 // in Unchanged state are only marked by Delete, so the loop's indices stay valid
                 // until AcceptChanges removes them.
-                if (dvCorp.Table.Rows[i]["ORGCODE"].ToString().Substring(0, 4) != "TYAZ")
+                if (!dvCorp.Table.Rows[i]["ORGCODE"].ToString().StartsWith("TYAZ", StringComparison.Ordinal))
                 {
                     dvCorp.Table.Rows[i].Delete();
                 }
@@ -316,6 +316,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Veterans
                 this.dtVeteransInfo = this.veteransFacade.QueryInfo(paramList);
                 if (dtVeteransInfo == null || dtVeteransInfo.Rows.Count <= 0)
                 {
+                    ClearGrid();
                     ControlCommon.Alert("没有查询到退役士兵人员的补缴信息！", null);
                 }
                 else
