@@ -320,11 +320,10 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
         {
             get
             {
-                // A cached 0 triggers ComputeCorpAndPersonRate, which does not set _dwhz. Only
-                // ComputeCorpTransferScale loads it.
+                // A cached 0 triggers ComputeCorpTransferScale, which loads _dwhz.
                 if (_dwhz == 0)
                 {
-                    ComputeCorpAndPersonRate();
+                    ComputeCorpTransferScale();
                 }
                 return _dwhz;
             }
