@@ -80,22 +80,23 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
             DataSet corpInfo = new Facade.QueryFacade().QueryPsnInfo(string.Empty, string.Empty, string.Empty, AppVersionInfo.App_info);
             corpInfo.Tables[0].PrimaryKey = new DataColumn[] { corpInfo.Tables[0].Columns["IDCARD"] };
             List<LateFeePsnModel> lateFeePsnList = new List<LateFeePsnModel>();
+            computeAllErrList.Clear();
             // Reading stops at the first row whose column 1 is missing or empty text, so a blank
             // line in the sheet ends the import even if data follows it. Row 0 is skipped as the
             // header because rowIndex starts at toRowIndex = 1.
             while (sheetData.GetCell(rowIndex, 1) != null && !string.IsNullOrEmpty(sheetData.GetCell(rowIndex, 1).Text))
             {
-                string currentCorpSn = sheetData.GetCell(rowIndex, colcorpssn).Text.Trim();
+                string currentCorpSn = sheetData.GetCell(rowIndex, colcorpssn) == null ? string.Empty : sheetData.GetCell(rowIndex, colcorpssn).Text.Trim();
                 // The unit number is resolved once, from the first data row's unit code, and
                 // reused for every later row; a different unit code on a later row is ignored. If
                 // the lookup returns no row, Rows[0] throws.
-                if (string.IsNullOrEmpty(corpSn))
+                if (string.IsNullOrEmpty(corpSn) && !string.IsNullOrEmpty(currentCorpSn))
                 {
                     corpSn = new CorpFacade().GetCorpInfoBySsn(currentCorpSn).Tables[0].Rows[0]["CORPSN"].ToString();
                 }
                 string remIDCard = sheetData.GetCell(rowIndex, colidcard).Text.Trim();
                 string remPsnName = sheetData.GetCell(rowIndex, colname).Text.Trim();
-                string xzyf = sheetData.GetCell(rowIndex, colYearMonth).Text.Trim();//新增月份
+                string xzyf = sheetData.GetCell(rowIndex, colYearMonth) == null ? string.Empty : sheetData.GetCell(rowIndex, colYearMonth).Text.Trim();//新增月份
                 string ylBase = sheetData.GetCell(rowIndex, colYLBase) == null ? string.Empty : sheetData.GetCell(rowIndex, colYLBase).Text.Trim();
                 string syBase = sheetData.GetCell(rowIndex, colSYBase) == null ? string.Empty : sheetData.GetCell(rowIndex, colSYBase).Text.Trim();
                 string gsBase = sheetData.GetCell(rowIndex, colGsBase) == null ? string.Empty : sheetData.GetCell(rowIndex, colGsBase).Text.Trim();
@@ -105,14 +106,16 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
                 // else the medical base; the later fallback takes the maternity base when both are
                 // empty.
                 string yilao = string.IsNullOrEmpty(ylBase) ? yilBase : ylBase;
-                string remFeePsnType = sheetData.GetCell(rowIndex, colFeePsnType).Text.Trim();
+                string remFeePsnType = sheetData.GetCell(rowIndex, colFeePsnType) == null ? string.Empty : sheetData.GetCell(rowIndex, colFeePsnType).Text.Trim();
                 string remFeePsnTypeCode = ConvertFeePsnTypeToCode(remFeePsnType);
 
                 //如果时间区间跨年，则需要将其分成单年单月的形式数据处理
                 string[] dateArray = xzyf.Split(new char[] { '-' });
                 if (dateArray.Length != 2)
                 {
-                    return;
+                    DealComputeAllErrInfo(null, string.Format("第{0}行新增月份格式不正确！", rowIndex + 1));
+                    rowIndex++;
+                    continue;
                 }
                 // Each part is turned into a displayable date by DataConvert and given a first day
                 // so Convert.ToDateTime can parse it; the day is always 1, which SplitDateTime
@@ -126,7 +129,7 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
                 foreach (string[] datestr in SplitDateTime(Convert.ToDateTime(dateArray[0]), Convert.ToDateTime(dateArray[1])))
                 {
                     // A failed check skips only this sub-range; the error callback
-                    // DealComputeAllErrInfo has an empty body, so the skip leaves no message.
+                    // DealComputeAllErrInfo records the message for the summary shown at the end.
                     if (!CheckComputeAllDataLogic(bjyy, corpSn, remIDCard, remPsnName,
                         xzyf, ylBase, syBase, gsBase, syzBase, yilBase, Convert.ToString(dGsbl)
                         , yilao, remFeePsnTypeCode, datestr[0], datestr[1], DealComputeAllErrInfo))
@@ -298,7 +301,14 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
             lateFeeFacade.AddLateFeeInfoList(lateFeePsnList);
             waitWindow.Hide();
             this.Cursor = Cursors.Default;
-            MessageBox.Show("全部保存成功！");
+            if (computeAllErrList.Count > 0)
+            {
+                MessageBox.Show(this, "以下数据未保存：\r\n" + string.Join("\r\n", computeAllErrList.ToArray()), "注意", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
+            else
+            {
+                MessageBox.Show("全部保存成功！");
+            }
         }
         /// <summary>
         /// 分割时间段
@@ -387,12 +397,14 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
             }
             return sFeePsnTypeCode;
         }
+        private List<string> computeAllErrList = new List<string>();
         private void DealComputeAllErrInfo(Control c, string errMsg)
         {
+            computeAllErrList.Add(errMsg);
         }
         /// <summary>
         /// Checks one sub-range of one person. The control passed with each message is the form
-        /// field matching the problem; in the import path the error callback ignores both.
+        /// field matching the problem; in the import path the error callback records the message.
         /// </summary>
         private bool CheckComputeAllDataLogic(string bjyy, string corpsn, string idcard, string psnName, string dateString,
             string yanglaoBase, string shiyeBase, string gongshangBase, string shengyuBase, string yiLiaoBase,
