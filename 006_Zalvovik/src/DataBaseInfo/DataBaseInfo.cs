@@ -67,6 +67,7 @@ namespace DataBaseInfo
             catch (Exception ex)
             {
                 message = "打开数据库链接发生错误!\n" + ex.Message;
+                return;
             }
 
 
@@ -134,6 +135,7 @@ namespace DataBaseInfo
             catch (Exception ex)
             {
                 message = "打开数据库链接发生错误!\n" + ex.Message;
+                return;
             }
 
             //开始执行系统更新
