@@ -28,13 +28,37 @@ namespace Zalvovik.Zalrilin.DataCollection.ClientCommon.Common
             {
                 sb.Append(sArray[i])
                     .Append(" like '%")
-                    .Append(text.Replace("'", "''"))
+                    .Append(EscapeLikeValue(text))
                     .Append("%' or ");
             }
 
             sb.Remove(sb.Length - 4, 4);
 
             return string.Format("({0})", sb.ToString());
+        }
+
+        /// <summary>
+        /// 转义LIKE条件中的特殊字符
+        /// </summary>
+        private static string EscapeLikeValue(string value)
+        {
+            StringBuilder sb = new StringBuilder(value.Length);
+            foreach (char c in value)
+            {
+                if (c == '*' || c == '%' || c == '[' || c == ']')
+                {
+                    sb.Append('[').Append(c).Append(']');
+                }
+                else if (c == '\'')
+                {
+                    sb.Append("''");
+                }
+                else
+                {
+                    sb.Append(c);
+                }
+            }
+            return sb.ToString();
         }
 
         /// <summary>
@@ -149,7 +173,7 @@ namespace Zalvovik.Zalrilin.DataCollection.ClientCommon.Common
 
             for (int i = p_oGrid.Rows.Fixed; i < p_oGrid.Rows.Count; ++i)
             {
-                if (p_sValue.Equals(p_oGrid[i, p_sColumn].ToString()))
+                if (p_oGrid[i, p_sColumn] != null && p_sValue.Equals(p_oGrid[i, p_sColumn].ToString()))
                 {
                     bResult = true;
 
