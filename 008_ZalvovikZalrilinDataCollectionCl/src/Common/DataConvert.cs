@@ -145,6 +145,11 @@ namespace Zalvovik.Zalrilin.DataCollection.ClientCommon.Common
                 for (int m = 0, n = dTable.Rows.Count; m < n; m++)
                 {
                     dRow = dTable.Rows[m];
+                    if (dRow.RowState == DataRowState.Added)
+                    {
+                        flag = true;
+                        break;
+                    }
                     for (int k = 0; k < iTableCol; k++)
                     {
                         if (dRow[k, DataRowVersion.Original] == null)
@@ -177,6 +182,11 @@ namespace Zalvovik.Zalrilin.DataCollection.ClientCommon.Common
 
             for (int m = 0, n = dt.Rows.Count; m < n; m++)
             {
+                if (dt.Rows[m].RowState == DataRowState.Added)
+                {
+                    flag = true;
+                    break;
+                }
 
                 for (int k = 0; k < iTableCol; k++)
                 {
