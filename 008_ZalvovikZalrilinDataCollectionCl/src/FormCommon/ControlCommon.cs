@@ -535,7 +535,7 @@ namespace Zalvovik.Zalrilin.DataCollection.ClientCommon.FormCommon
             string para = string.Empty;
             // Each control is written as an element named after the control, followed by its
             // children in turn. The result is a flat sequence of elements with no single root.
-            para += string.Format("<{0}>{1}</{0}>", c.Name, c.Text);
+            para += string.Format("<{0}>{1}</{0}>", c.Name, System.Security.SecurityElement.Escape(c.Text));
             foreach (Control cs in c.Controls)
             {
                 para += ControlCommon.GetControlValueToXMLString(cs);
