@@ -41,6 +41,7 @@ namespace Zalvovik.Zalrilin.DataCollection.ClientCommon
 			C1ZStreamWriter c1sw_out = new C1ZStreamWriter(ms);
 			BinaryFormatter BFormatter_out = new BinaryFormatter();
 			BFormatter_out.Serialize(c1sw_out, o);
+			c1sw_out.Close();
 			byte[] buf = ms.ToArray();
 			ms.Close();
 			return buf;
@@ -114,6 +115,10 @@ namespace Zalvovik.Zalrilin.DataCollection.ClientCommon
 				for(int i=0;i<items.Count;i++)
 				{
 					sFileName[i]=sDistDir+items[i].FileName;
+					if(!Path.GetFullPath(sFileName[i]).StartsWith(Path.GetFullPath(sDistDir),StringComparison.OrdinalIgnoreCase))
+					{
+						throw new IOException("无效的文件路径："+items[i].FileName);
+					}
 					writeerr("解压缩"+sFileName[i]);
 					
 					items.Extract(i,sFileName[i]);
