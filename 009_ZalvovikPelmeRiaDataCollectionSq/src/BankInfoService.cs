@@ -1013,11 +1013,11 @@ WHERE M_PERSON_COMMON.FEEPSNTYPE NOT IN ('12','13')
             }
             if (qrq == "")
             {
-                qrq = "";
+                qrq = "null";
             }
             if (zrq == "")
             {
-                zrq = "";
+                zrq = "null";
             }
             string sql = "";
             string psnsn = "";
@@ -1188,11 +1188,13 @@ WHERE M_PERSON_COMMON.FEEPSNTYPE NOT IN ('12','13')
                     //导入单位信息
                     if (dtdwxx.Rows.Count > 0)
                     {
-                        sSQL.Append("INSERT INTO M_CORPORATION_TS(DJZH,DWDM,DWMC)");
-                        sSQL.Append(" VALUES (@DJZH,@DWDM,@DWMC)");
-                        sSQLupdate.Append("UPDATE  M_CORPORATION_TS SET DWDM=@DWDM,DWMC=@DWMC WHERE DJZH=@DJZH ");
                         for (int i = 0; i < dtdwxx.Rows.Count; i++)
                         {
+                            sSQL.Remove(0, sSQL.Length);
+                            sSQLupdate.Remove(0, sSQLupdate.Length);
+                            sSQL.Append("INSERT INTO M_CORPORATION_TS(DJZH,DWDM,DWMC)");
+                            sSQL.Append(" VALUES (@DJZH,@DWDM,@DWMC)");
+                            sSQLupdate.Append("UPDATE  M_CORPORATION_TS SET DWDM=@DWDM,DWMC=@DWMC WHERE DJZH=@DJZH ");
                             // ArrayList.Contains compares with object.Equals. The DataRow value
                             // and the stored DJZH must therefore have the same runtime type to be
                             // seen as equal. A string never equals a number here.
