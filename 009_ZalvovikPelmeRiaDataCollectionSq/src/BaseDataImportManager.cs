@@ -65,22 +65,20 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
                     {
                         string strCompNo = string.Empty;
                         string ssn = string.Empty;
-                        // Each pass of this loop reads only the first company row, so with several
-                        // company rows every pass works on that same row and only it gets a new
-                        // CORPSN.
+                        // Each pass of this loop works on its own company row.
                         foreach (DataRow drNewCompInfo in dsData.Tables["M_CORPORATION_COMMON"].Rows)
                         {
                             // Only a newly added company gets a fresh CORPSN; an existing company
                             // keeps the number it already has.
-                            if (dsData.Tables["M_CORPORATION_COMMON"].Rows[0].RowState == DataRowState.Added)
+                            if (drNewCompInfo.RowState == DataRowState.Added)
                             {
-                                dsData.Tables["M_CORPORATION_COMMON"].Rows[0]["CORPSN"] = Util.GetSerialNo("CORPSN", trans);
+                                drNewCompInfo["CORPSN"] = Util.GetSerialNo("CORPSN", trans);
                             }
                             // Later steps link departments, persons and their child rows to the
                             // company through strCompNo, so it must be set before they run.
-                            strCompNo = dsData.Tables["M_CORPORATION_COMMON"].Rows[0]["CORPSN"].ToString();
-                            ssn = dsData.Tables["M_CORPORATION_COMMON"].Rows[0]["SSN"].ToString();
-                            string strCompName = dsData.Tables["M_CORPORATION_COMMON"].Rows[0]["NAME"].ToString();
+                            strCompNo = drNewCompInfo["CORPSN"].ToString();
+                            ssn = drNewCompInfo["SSN"].ToString();
+                            string strCompName = drNewCompInfo["NAME"].ToString();
                             this.DataImportCompleting.BeginInvoke(string.Format("开始分析{0}单位信息......", strCompName), 0, null, null);
                             //导入单位信息      
                             DataRow[] arrNewDeptInfo = dsData.Tables["M_DEPARTMENT"].Select(string.Format("SSN = {0}", ssn), string.Empty, DataViewRowState.CurrentRows);
@@ -145,7 +143,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
                                     DataImportCompleting.BeginInvoke(string.Format("下卸数据中单位{0}社保登记证号为{1}的单位信息存在错误，导入不成功！", strCompName, ssn), 0, null, null);
                                 }
                             }
-                            this.DataImportCompleting.BeginInvoke(string.Format("分析单位{0}的信息成功！", dsData.Tables["M_CORPORATION_COMMON"].Rows[0]["NAME"]), 100, null, null);
+                            this.DataImportCompleting.BeginInvoke(string.Format("分析单位{0}的信息成功！", drNewCompInfo["NAME"]), 100, null, null);
                         }
                         #endregion
 
@@ -191,8 +189,9 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
                                 {
                                     DataImportCompleting.BeginInvoke(string.Format("下卸数据中姓名：{0}身份证号：{1}存在错误，导入不成功！", drPersonInfo["NAME"], drPersonInfo["IDCARD"]), rowCount * 100 / rowCountAll, null, null);
                                     // A medical row that is not new skips the rest of the linking
-                                    // for this person. The person keeps the new PSNSN and is still
-                                    // written later.
+                                    // for this person. The person gets its old PSNSN back and is
+                                    // still written later.
+                                    drPersonInfo["PSNSN"] = strOldPsnsn;
                                     continue;
                                 }
                                 //绑定人员的社保信息
