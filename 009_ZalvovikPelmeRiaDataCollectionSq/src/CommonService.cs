@@ -746,7 +746,7 @@ WHERE 1=1 ";
                 sbSQL.Append(" unique_no=").Append("'").Append(EscapeSqlValue(uniqueNO)).Append("'");
                 if (!string.IsNullOrEmpty(primaryKeyValue))
                 {
-                    sbSQL.Append(" and psnsn=").Append(ToSqlNumber(primaryKeyValue));
+                    sbSQL.Append(" and psnsn<>").Append(ToSqlNumber(primaryKeyValue));
                 }
             }
             else if (type.Equals("corporation"))
@@ -755,13 +755,17 @@ WHERE 1=1 ";
                 sbSQL.Append(" where unique_no=").Append("'").Append(EscapeSqlValue(uniqueNO)).Append("'");
                 if (!string.IsNullOrEmpty(primaryKeyValue))
                 {
-                    sbSQL.Append(" and corpsn=").Append(ToSqlNumber(primaryKeyValue));
+                    sbSQL.Append(" and corpsn<>").Append(ToSqlNumber(primaryKeyValue));
                 }
             }
             else
             {
                 sbSQL.Append(" m_department");
                 sbSQL.Append(" where custom_id=").Append("'").Append(EscapeSqlValue(uniqueNO)).Append("'");
+                if (!string.IsNullOrEmpty(primaryKeyValue))
+                {
+                    sbSQL.Append(" and id<>").Append(ToSqlNumber(primaryKeyValue));
+                }
             }
             object objCount = db.GetOneValue(sbSQL.ToString());
 
