@@ -657,13 +657,13 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
 
 
                 //2 将不一致的险种代码加到当前记录，并删除
+                string sCodes = dtExport.Rows[i]["PSNSSTYPESCODE"].ToString();
                 for (int j = 0; j < dtExport.DefaultView.Count; j++)
                 {
                     dtExport.Rows[i]["PSNSSTYPES"] = dtExport.Rows[i]["PSNSSTYPES"].ToString() + "," +
                                                      dtExport.DefaultView[j]["PSNSSTYPES"].ToString();
 
-                    dtExport.Rows[i]["PSNSSTYPESCODE"] = dtExport.Rows[i]["PSNSSTYPESCODE"].ToString() + "," +
-                                                         dtExport.DefaultView[j]["PSNSSTYPESCODE"].ToString();
+                    sCodes = sCodes + "," + dtExport.DefaultView[j]["PSNSSTYPESCODE"].ToString();
                     dtExport.DefaultView.RowFilter = "PSNCHGSN = '" + dtExport.Rows[i]["PSNCHGSN"].ToString() +
                                                      "' AND PSNSSTYPESCODE <> '" + dtExport.Rows[i]["PSNSSTYPESCODE"].ToString() + "'";
 
@@ -711,6 +711,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
                 {
                     dtExport.DefaultView.Delete(0);
                 }
+                dtExport.Rows[i]["PSNSSTYPESCODE"] = sCodes;
                 // AcceptChanges removes the deleted rows from Rows, so the row after row i moves
                 // up to index i+1 before the loop goes on.
                 dtExport.AcceptChanges();
