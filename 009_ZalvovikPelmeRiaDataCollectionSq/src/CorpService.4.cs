@@ -359,7 +359,8 @@ WHERE  PSNSN ={2}
                         for (int i = 0; i < dsSelectedByUser.Tables["M_DECREASE"].Rows.Count; i++)
                         {
                             string _outpostpay = dsSelectedByUser.Tables["M_DECREASE"].Rows[i]["OUT_POSTPAY"].ToString();
-                            if (dsSelectedByUser.Tables["M_DECREASE"].Rows[i]["SELECTED"].ToString().Equals("1"))
+                            if (dsSelectedByUser.Tables["M_DECREASE"].Rows[i]["SELECTED"].ToString().Equals("1")
+                                && (_isCorp == "2" ? _outpostpay == "1" : (_outpostpay == "" || _outpostpay == "0")))
                             {
                                 string _psnsn = FormatIntegerLiteral(dsSelectedByUser.Tables["M_DECREASE"].Rows[i]["PSNSN"].ToString());
                                 // sn号
