@@ -798,6 +798,11 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
                 SbSql.Append("CONFDATE =").Append(dataRow["CONFDATE"].ToString()).Append(",");
             else
                SbSql.Append("CONFDATE = null,");
+
+            if (!string.IsNullOrEmpty(dataRow["JOINDATE"].ToString()))
+                SbSql.Append("JOINDATE = ").Append(dataRow["JOINDATE"].ToString()).Append(",");
+            else
+                SbSql.Append("JOINDATE = null,");
              
 
             if (!string.IsNullOrEmpty(dataRow["OPERATOR"].ToString()))
