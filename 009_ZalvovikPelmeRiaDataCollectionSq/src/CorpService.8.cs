@@ -202,7 +202,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
 
                         DbCommand psnOtherDealInfoinsertCommand = db.CreateCommand(CommandType.Text, psnOtherDealInfoInsertSql.Generat());
 
-                        psnOtherDealInfoinsertCommand = psnAppointedHospitalInfoInsertSql.CreateParameters(psnOtherDealInfoinsertCommand);
+                        psnOtherDealInfoinsertCommand = psnOtherDealInfoInsertSql.CreateParameters(psnOtherDealInfoinsertCommand);
 
                         psnOtherDealInfoinsertCommand.Connection = conn;
                         psnOtherDealInfoinsertCommand.Transaction = tx;
@@ -212,7 +212,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
 
                         DbCommand psnOtherDealInfoUpdateCommand = db.CreateCommand(CommandType.Text, psnOtherDealInfoUpdateSql.Generat());
 
-                        psnOtherDealInfoUpdateCommand = psnAppointedHospitalInfoUpdateSql.CreateParameters(psnOtherDealInfoUpdateCommand);
+                        psnOtherDealInfoUpdateCommand = psnOtherDealInfoUpdateSql.CreateParameters(psnOtherDealInfoUpdateCommand);
 
                         psnOtherDealInfoUpdateCommand.Connection = conn;
                         psnOtherDealInfoUpdateCommand.Transaction = tx;
