@@ -30,7 +30,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
 
             //如果CORPSN等于-1标识是新加的企业信息需要插入数据
             string corpsnFeecorp = null;
-            if (System.Convert.ToInt16(dsImportInfo.Tables["M_CORPORATION_COMMON"].Rows[0]["CORPSN"].ToString()) == -1)
+            if (System.Convert.ToInt64(dsImportInfo.Tables["M_CORPORATION_COMMON"].Rows[0]["CORPSN"].ToString()) == -1)
             {
                 DataRow drCorporationCommon = dsImportInfo.Tables["M_CORPORATION_COMMON"].Rows[0];
                 MakeExportInfo(drCorporationCommon, operatorId, operateDate);
@@ -332,6 +332,19 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
                                     insertPersonSSInfoCmd.ExecuteNonQuery();
                                 }
 
+                            }
+                            else if (dr["INFOINSERT"].ToString().Equals("0"))
+                            {
+                                updatePersonCommonCmd = gSql.SetParametersValue(updatePersonCommonCmd, dr);
+                                if ((dr["FEEFIRSTTIME"] != null) && (!string.IsNullOrEmpty(dr["FEEFIRSTTIME"].ToString())))
+                                {
+                                    db.SetParameterValue(updatePersonCommonCmd, "FEEFIRSTTIME", dr["FEEFIRSTTIME"].ToString().Substring(0, 6));
+                                }
+                                if ((dr["FEELASTTIME"] != null) && (!string.IsNullOrEmpty(dr["FEELASTTIME"].ToString())))
+                                {
+                                    db.SetParameterValue(updatePersonCommonCmd, "FEELASTTIME", dr["FEELASTTIME"].ToString().Substring(0, 6));
+                                }
+                                updatePersonCommonCmd.ExecuteNonQuery();
                             }
                         }
 
