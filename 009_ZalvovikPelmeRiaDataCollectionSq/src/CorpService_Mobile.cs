@@ -157,7 +157,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
             // The column list here and the values list below must add APPROVER and APPROVEDATE
             // under the same condition. If they get out of step, the column count and the value
             // count no longer match.
-            if (isNeedApprove)
+            if (!isNeedApprove)
             {
                 sqlBuilder.Append("APPROVER,");
                 sqlBuilder.Append("APPROVEDATE,");
@@ -173,7 +173,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
             sqlBuilder.Append("").Append(operatorId).Append(",");
             sqlBuilder.Append("").Append(sysDate).Append(",");
             sqlBuilder.Append("").Append(approveFlag).Append(",");
-            if (isNeedApprove)
+            if (!isNeedApprove)
             {
                 sqlBuilder.Append("").Append(operatorId).Append(",");
                 sqlBuilder.Append("").Append(sysDate).Append(",");
