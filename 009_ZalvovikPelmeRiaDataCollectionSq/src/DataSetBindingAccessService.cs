@@ -100,10 +100,9 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
 							columnNameList.Add(drColumn["COLUMN_NAME"].ToString());
 						}
 					}
-					// The Indexes schema lists columns of every index on the table, not only the
-					// primary key, so unique or plain index columns also become part of the data
-					// set key.
-					foreach(DataRow drPrimaryKey in dtIndex.Select(tableFilter))
+					// The Indexes schema lists columns of every index on the table, so only rows
+					// flagged as primary key become part of the data set key.
+					foreach(DataRow drPrimaryKey in dtIndex.Select(tableFilter + " AND PRIMARY_KEY = True"))
 					{
 						if(!primaryKeyNameList.Contains(drPrimaryKey["COLUMN_NAME"].ToString()))
 						{
@@ -128,8 +127,8 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
 					{
 						dcs[i] = ds.Tables[tableName].Columns[primaryKeyNameList[i]];
 					}
-					// An empty array clears the key, which happens when the table has no index at
-					// all.
+					// An empty array clears the key, which happens when the table has no primary
+					// key.
 					ds.Tables[tableName].PrimaryKey = dcs;
                 }
                 return ds;
