@@ -1024,9 +1024,10 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
                 strBuilder.Append(SqlNumber(dt.Rows[0]["Time"])).Append(",");
                 strBuilder.Append(SqlNumber(dt.Rows[0]["Param1"])).Append(",");
                 strBuilder.Append(SqlNumber(dt.Rows[0]["Param2"])).Append(",");
-                // On insert, sstype and CORPNUM go through SqlNumber. A code such as "01" is
-                // therefore written bare, and the engine converts it to the column's type.
-                strBuilder.Append(SqlNumber(dt.Rows[0]["Param3"])).Append(",");
+                // On insert, sstype is written as quoted text, the same form used by the
+                // existence check above, so a code such as "01" is kept as written. CORPNUM is a
+                // number column and goes through SqlNumber.
+                strBuilder.Append("'").Append(SqlText(dt.Rows[0]["Param3"])).Append("',");
                 strBuilder.Append(SqlNumber(dt.Rows[0]["Param4"])).Append(",");
                 strBuilder.Append(SqlNumber(dt.Rows[0]["OPERATOR"])).Append(",");
                 strBuilder.Append(nowDate);
