@@ -232,9 +232,9 @@ WHERE 1=1  ");
                             }
                             else if (dr["OPTYPE"].ToString().Equals("1"))
                             {
-                                if (db.ExecuteNonQuery(trans, CommandType.Text,
+                                if (db.ExecuteScalar(trans, CommandType.Text,
                                     string.Format(@"SELECT * FROM M_PSNTRANSTYPEINFO WHERE IDCARD ='{0}'"
-                                    , EscapeSqlText(sPsnIDCard))) > 0)
+                                    , EscapeSqlText(sPsnIDCard))) != null)
                                 {
                                     bResult = false;
                                     sReturnEsg = "已经采集了公民身份号码为" + sPsnIDCard + "的人员的农转非信息！";
@@ -990,7 +990,7 @@ NOT EXISTS (SELECT * FROM
         {
             string sqlCount = "select count(*) from M_PSNAPPOINTEDHOSPITAL where psnsn=" + SqlNumber(psnsn);
 
-            int iCount = db.ExecuteNonQuery(sqlCount);
+            int iCount = Convert.ToInt32(db.GetOneValue(sqlCount));
             if (iCount > 0)
             {
 
