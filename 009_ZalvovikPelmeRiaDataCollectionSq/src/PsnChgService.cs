@@ -36,7 +36,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
                     string sOpDate = Util.GetSysDate();
                     for (int i = 0; i < rowCount; i++)
                     {
-                        string PsnSN = dsPara.Tables["PSN_INCRORDECR"].Rows[i]["PsnSN"].ToString();
+                        string PsnSN = SqlNumber(dsPara.Tables["PSN_INCRORDECR"].Rows[i]["PsnSN"]);
                         string CorpSN = dsPara.Tables["PSN_INCRORDECR"].Rows[i]["CorpSN"].ToString();
                         string Dept_ID = dsPara.Tables["PSN_INCRORDECR"].Rows[i]["DEPTID"].ToString();
                         string NewCorpSN = dsPara.Tables["PSN_INCRORDECR"].Rows[i]["CorpSN_New"].ToString();
@@ -106,7 +106,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
                             
                           
                            sql.Append("Update M_Person_COMMON Set " +
-                                       "DEPT_ID = " + NewDept_ID + "," +
+                                       "DEPT_ID = " + SqlNumber(NewDept_ID) + "," +
                                        "OPERATOR = " + operatorId + "," +
                                        "OPDATE = " + sOpDate + " Where PsnSN =  "+ PsnSN);
                             db.ExecuteNonQuery(trans, CommandType.Text, sql.ToString());
@@ -115,12 +115,12 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
                             sql.Append("UPDATE M_PSNSSINFO SET PSNSSSTATE ='1',JOINDATE=")
                                 .Append(sOpDate.Substring(0, 6));
                             sql.Append(" WHERE PSNSN=").Append(PsnSN).Append("  AND  SSTYPE IN (")
-                                .Append(sStype).Append(")");
+                                .Append(SqlTextList(sStype)).Append(")");
                             db.ExecuteNonQuery(trans, CommandType.Text, sql.ToString());
                             sql.Remove(0, sql.Length);
 
                             sql.Append("UPDATE M_PSNSSINFO SET INPUTSSSTATE ='0' ");
-                            sql.Append(" WHERE PSNSN=").Append(PsnSN).Append("  AND SSTYPE NOT IN (").Append(sSSTypes)
+                            sql.Append(" WHERE PSNSN=").Append(PsnSN).Append("  AND SSTYPE NOT IN (").Append(SqlTextList(sSSTypes))
                                 .Append(")");
                             db.ExecuteNonQuery(trans, CommandType.Text, sql.ToString());
                             sql.Remove(0, sql.Length);
@@ -136,7 +136,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
                             sql.Remove(0, sql.Length);
 
                             sql.Append("UPDATE M_PSNSSINFO SET PSNSSSTATE ='2',JOINDATE=null ");
-                            sql.Append("WHERE SSTYPE IN (").Append(sStype).Append(") ").Append("AND PSNSN=").Append(
+                            sql.Append("WHERE SSTYPE IN (").Append(SqlTextList(sStype)).Append(") ").Append("AND PSNSN=").Append(
                                 PsnSN);
                             db.ExecuteNonQuery(trans, CommandType.Text, sql.ToString());
                             sql.Remove(0, sql.Length);
@@ -343,6 +343,26 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
             throw new FormatException("数值格式不正确：" + text);
         }
 
+        private static string SqlTextList(string value)
+        {
+            string[] items = value.Split(',');
+            for (int k = 0; k < items.Length; k++)
+            {
+                items[k] = "'" + SqlText(items[k].Trim().Trim('\'')) + "'";
+            }
+            return string.Join(",", items);
+        }
+
+        private static string SqlNumberList(string value)
+        {
+            string[] items = value.Split(',');
+            for (int k = 0; k < items.Length; k++)
+            {
+                items[k] = SqlNumber(items[k]);
+            }
+            return string.Join(",", items);
+        }
+
         public bool SaveActiveToRetire(string operatorId, DataSet dsPara, string version, ref string ErrMsg,ref string sPsnChgList)
         {
             ErrMsg = "";
@@ -438,7 +458,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
                             {
                                 sql.Append("UPDATE M_PSNSSINFO SET PSNSSSTATE ='2',INPUTSSSTATE='0', INPUTOPDATE=")
                                     .Append(Util.GetSysDate().Substring(0, 8));
-                                sql.Append("WHERE SSTYPE ='21' AND PSNSN=").Append(psnSN);
+                                sql.Append(" WHERE SSTYPE ='21' AND PSNSN=").Append(psnSN);
                                 db.ExecuteNonQuery(trans, CommandType.Text, sql.ToString());
                                 sql.Remove(0, sql.Length);
                             }
@@ -658,8 +678,8 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
                 {
                     if (sOperatorCorpSN != "-1")
                     {
-                        sql.Append(" AND M_CORPORATION_COMMON.CORPSN =").Append(sOperatorCorpSN)
-                            .Append(" OR M_CORPORATION_COMMON.SUPERIORCORP_CORPSN=").Append(sOperatorCorpSN);
+                        sql.Append(" AND (M_CORPORATION_COMMON.CORPSN =").Append(sOperatorCorpSN)
+                            .Append(" OR M_CORPORATION_COMMON.SUPERIORCORP_CORPSN=").Append(sOperatorCorpSN).Append(")");
                     }
                 }
 
@@ -863,8 +883,8 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
                 {
                     if (sOperatorCorpSN != "-1")
                     {
-                        sqlWhere.Append(" AND M_CORPORATION_COMMON.CORPSN =").Append(sOperatorCorpSN)
-                            .Append(" OR M_CORPORATION_COMMON.SUPERIORCORP_CORPSN=").Append(sOperatorCorpSN);
+                        sqlWhere.Append(" AND (M_CORPORATION_COMMON.CORPSN =").Append(sOperatorCorpSN)
+                            .Append(" OR M_CORPORATION_COMMON.SUPERIORCORP_CORPSN=").Append(sOperatorCorpSN).Append(")");
                     }
                 }
 
@@ -932,11 +952,11 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
                     sql.Append("M_DEPARTMENT.ID AS DEPT_ID, M_DEPARTMENT.NAME AS DEPT_NAME,");
                     sql.Append("M_CORPORATION_COMMON.CORPSN, M_CORPORATION_COMMON.SSN, M_CORPORATION_COMMON.NAME AS CORP_NAME,");
                     sql.Append("D_SEX.NAME AS SEX,D_FEEPSNTYPE.NAME AS FEEPSNTYPE, ");
-                    sql.Append("(case when m_psnssinfo.sstype='21' and m_psnssinfo.INPUTSSSTATE='1' and m_psnssinfo.PSNSSSTATE＝'1' then m_psnssinfo.sstype end) as 基本医疗,");
-                    sql.Append("(case when m_psnssinfo.sstype='10' and m_psnssinfo.INPUTSSSTATE='1' and m_psnssinfo.PSNSSSTATE＝'1' then m_psnssinfo.sstype end) as 基本养老,");
-                    sql.Append("(case when m_psnssinfo.sstype='30' and m_psnssinfo.INPUTSSSTATE='1' and m_psnssinfo.PSNSSSTATE＝'1' then m_psnssinfo.sstype end) as 失业,");
-                    sql.Append("(case when m_psnssinfo.sstype='40' and m_psnssinfo.INPUTSSSTATE='1' and m_psnssinfo.PSNSSSTATE＝'1' then m_psnssinfo.sstype end) as 工伤,");
-                    sql.Append("(case when m_psnssinfo.sstype='50' and m_psnssinfo.INPUTSSSTATE='1' and m_psnssinfo.PSNSSSTATE＝'1' then m_psnssinfo.sstype end) as 生育 ");
+                    sql.Append("(case when m_psnssinfo.sstype='21' and m_psnssinfo.INPUTSSSTATE='1' and m_psnssinfo.PSNSSSTATE='1' then m_psnssinfo.sstype end) as 基本医疗,");
+                    sql.Append("(case when m_psnssinfo.sstype='10' and m_psnssinfo.INPUTSSSTATE='1' and m_psnssinfo.PSNSSSTATE='1' then m_psnssinfo.sstype end) as 基本养老,");
+                    sql.Append("(case when m_psnssinfo.sstype='30' and m_psnssinfo.INPUTSSSTATE='1' and m_psnssinfo.PSNSSSTATE='1' then m_psnssinfo.sstype end) as 失业,");
+                    sql.Append("(case when m_psnssinfo.sstype='40' and m_psnssinfo.INPUTSSSTATE='1' and m_psnssinfo.PSNSSSTATE='1' then m_psnssinfo.sstype end) as 工伤,");
+                    sql.Append("(case when m_psnssinfo.sstype='50' and m_psnssinfo.INPUTSSSTATE='1' and m_psnssinfo.PSNSSSTATE='1' then m_psnssinfo.sstype end) as 生育 ");
                     sql.Append("FROM ((((M_PERSON_COMMON LEFT JOIN (M_DEPARTMENT LEFT JOIN M_CORPORATION_COMMON ON M_DEPARTMENT.CORP_BELONG = M_CORPORATION_COMMON.CORPSN) ON M_PERSON_COMMON.DEPT_ID = M_DEPARTMENT.ID) ");
                     sql.Append("LEFT JOIN M_PSNSSINFO ON M_PERSON_COMMON.PSNSN = M_PSNSSINFO.PSNSN) ");
                     sql.Append("LEFT JOIN D_SEX ON M_PERSON_COMMON.SEX=D_SEX.CODE) LEFT JOIN D_FEEPSNTYPE ON M_PERSON_COMMON.FEEPSNTYPE=D_FEEPSNTYPE.CODE) ");
@@ -1149,8 +1169,8 @@ FROM M_PSNCHGDETAIL
                 {
                     if (sOperatorCorpSN != "-1")
                     {
-                        sqlWhere.Append(" AND M_CORPORATION_COMMON.CORPSN =").Append(sOperatorCorpSN)
-                            .Append(" OR M_CORPORATION_COMMON.SUPERIORCORP_CORPSN=").Append(sOperatorCorpSN);
+                        sqlWhere.Append(" AND (M_CORPORATION_COMMON.CORPSN =").Append(sOperatorCorpSN)
+                            .Append(" OR M_CORPORATION_COMMON.SUPERIORCORP_CORPSN=").Append(sOperatorCorpSN).Append(")");
                     }
                 }
 
@@ -1228,8 +1248,8 @@ FROM M_PSNCHGDETAIL
                 {
                     if (sOperatorCorpSN != "-1")
                     {
-                        sqlWhere.Append(" AND M_CORPORATION_COMMON.CORPSN =").Append(sOperatorCorpSN)
-                            .Append(" OR M_CORPORATION_COMMON.SUPERIORCORP_CORPSN=").Append(sOperatorCorpSN);
+                        sqlWhere.Append(" AND (M_CORPORATION_COMMON.CORPSN =").Append(sOperatorCorpSN)
+                            .Append(" OR M_CORPORATION_COMMON.SUPERIORCORP_CORPSN=").Append(sOperatorCorpSN).Append(")");
                     }
                 }
 
@@ -1809,7 +1829,7 @@ FROM M_PSNCHGDETAIL
 
                 if (drPsnSSInfo != null)
                 {
-                    string sInputOpDate = ",INPUTOPDATE=" + Util.GetSysDate().Substring(0, 8);
+                    string sInputOpDate = ",INPUTOPDATE=" + Util.GetSysDate().Substring(0, 8) + " ";
                     //养老保险
                     sql.Append("UPDATE M_PSNSSINFO SET INPUTSSSTATE = '").Append(SqlText(drPsnSSInfo["ENDOWMENTSTATEINPUT"].ToString())).Append("' ");
                     if (drPsnSSInfo["ENDOWMENTCHGFLAG"].ToString() == "1")
@@ -1913,9 +1933,9 @@ FROM M_PSNCHGDETAIL
             if (queryDataTable.Rows[0]["CORPSN"] != null && !queryDataTable.Rows[0]["CORPSN"].ToString().Trim().Equals(""))
             {
                 //人员所在的单位，或者人员所在单位的经办人
-                sql.Append(" AND ( B.CORPSN= ").Append(queryDataTable.Rows[0]["CORPSN"].ToString().Trim());
+                sql.Append(" AND ( B.CORPSN= ").Append(SqlNumber(queryDataTable.Rows[0]["CORPSN"]));
                 //修改为单位和经办人都能修改
-                sql.Append(" OR B.FEECORP=").Append(queryDataTable.Rows[0]["CORPSN"].ToString().Trim());
+                sql.Append(" OR B.FEECORP=").Append(SqlNumber(queryDataTable.Rows[0]["CORPSN"]));
                 sql.Append(" ) ");
 
             }
@@ -1929,7 +1949,7 @@ FROM M_PSNCHGDETAIL
             }
             if (queryDataTable.Rows[0]["DEPT_ID"] != null && !queryDataTable.Rows[0]["DEPT_ID"].ToString().Trim().Equals(""))
             {
-                sql.Append(" AND A.DEPT_ID=").Append(queryDataTable.Rows[0]["DEPT_ID"].ToString().Trim());
+                sql.Append(" AND A.DEPT_ID=").Append(SqlNumber(queryDataTable.Rows[0]["DEPT_ID"]));
             }
             return db.GetDataSet(sql.ToString());
         }
@@ -1947,15 +1967,15 @@ FROM M_PSNCHGDETAIL
             for (int i = 0; i < dsPara.Tables[0].Rows.Count; i++)
             {
                 string chgSN = Util.GetSerialNo("Psn_Chg_SN");
-                string psnSN = Convert.ToString(dsPara.Tables[0].Rows[i]["PsnSN"]);
-                string newCorpSN = Convert.ToString(dsPara.Tables[0].Rows[i]["NewCorpSN"]);
-                string newDeptId = Convert.ToString(dsPara.Tables[0].Rows[i]["NewDept_Id"]);
+                string psnSN = SqlNumber(dsPara.Tables[0].Rows[i]["PsnSN"]);
+                string newCorpSN = SqlNumber(dsPara.Tables[0].Rows[i]["NewCorpSN"]);
+                string newDeptId = SqlNumber(dsPara.Tables[0].Rows[i]["NewDept_Id"]);
                 string newDeptName = Convert.ToString(dsPara.Tables[0].Rows[i]["NewDept_Name"]);
                 string newCorpName = Convert.ToString(dsPara.Tables[0].Rows[i]["NewCorp_Name"]);
                 string corpName = Convert.ToString(dsPara.Tables[0].Rows[i]["Corp_Name"]);
                 string deptName = Convert.ToString(dsPara.Tables[0].Rows[i]["Dept_Name"]);
-                string corpSN = Convert.ToString(dsPara.Tables[0].Rows[i]["CorpSN"]);
-                string deptId = Convert.ToString(dsPara.Tables[0].Rows[i]["Dept_Id"]);
+                string corpSN = SqlNumber(dsPara.Tables[0].Rows[i]["CorpSN"]);
+                string deptId = SqlNumber(dsPara.Tables[0].Rows[i]["Dept_Id"]);
                 StringBuilder sql = new StringBuilder();
 
                 sql.Append("UPDATE M_PERSON_COMMON SET DEPT_ID = ").Append(newDeptId).Append(" WHERE PSNSN = ").Append(
@@ -2038,11 +2058,11 @@ FROM M_PSNCHGDETAIL
             sql.Append("WHERE M_PSNCHGRECORD.CHGTYPE='C' AND M_PSNCHGRECORD.DEPTID <> M_PSNCHGRECORD.NEWDEPTID ");
             if (!string.IsNullOrEmpty(corpsn))
             {
-                sql.AppendFormat(" AND M_CORPORATION_COMMON.CORPSN = {0} ", corpsn).AppendLine();
+                sql.AppendFormat(" AND M_CORPORATION_COMMON.CORPSN = {0} ", SqlNumber(corpsn)).AppendLine();
             }
             if (!string.IsNullOrEmpty(deptid))
             {
-                sql.AppendFormat(" AND M_PERSON_COMMON.DEPT_ID = {0} ", deptid).AppendLine();
+                sql.AppendFormat(" AND M_PERSON_COMMON.DEPT_ID = {0} ", SqlNumber(deptid)).AppendLine();
             }
             if (!string.IsNullOrEmpty(psnname))
             {
@@ -2055,12 +2075,12 @@ FROM M_PSNCHGDETAIL
 
             if (!string.IsNullOrEmpty(startMoveDate))
             {
-                sql.Append(" AND M_PSNCHGRECORD.OPDATE >=").Append(startMoveDate).Append("000000");
+                sql.Append(" AND M_PSNCHGRECORD.OPDATE >=").Append(SqlNumber(startMoveDate)).Append("000000");
             }
 
             if (!string.IsNullOrEmpty(endMoveDate))
             {
-                sql.Append(" AND M_PSNCHGRECORD.OPDATE <=").Append(endMoveDate).Append("235959");
+                sql.Append(" AND M_PSNCHGRECORD.OPDATE <=").Append(SqlNumber(endMoveDate)).Append("235959");
             }
             return db.GetDataSet(sql.ToString());
         }
@@ -2097,13 +2117,13 @@ FROM M_PSNCHGDETAIL
             {
                 if (!string.IsNullOrEmpty(temp[1]))
                 {
-                    sql.AppendLine(string.Format(@"UPDATE M_PSNCHGDETAIL set NEWVALUE ='{1}' ,NEWDISPLAYVALUE = '{2}' WHERE PSNCHGSN IN({0}) AND TABLENAME = 'TEMP' AND FIELDNAME = '{3}';", temp[0], SqlText(temp[1]), SqlText(temp[2]), "CHGREASON"));
+                    sql.AppendLine(string.Format(@"UPDATE M_PSNCHGDETAIL set NEWVALUE ='{1}' ,NEWDISPLAYVALUE = '{2}' WHERE PSNCHGSN IN({0}) AND TABLENAME = 'TEMP' AND FIELDNAME = '{3}';", SqlNumberList(temp[0]), SqlText(temp[1]), SqlText(temp[2]), "CHGREASON"));
                     sqlList.Add(sql.ToString());
                     sql.Remove(0, sql.Length - 1);
                 }
                 if (!string.IsNullOrEmpty(temp[3]))
                 {
-                    sql.AppendLine(string.Format(@"UPDATE M_PSNCHGDETAIL set NEWVALUE ='{1}' ,NEWDISPLAYVALUE = '{2}' WHERE PSNCHGSN IN({0}) AND TABLENAME = 'TEMP' AND FIELDNAME = '{3}';", temp[0], SqlText(temp[3]), SqlText(temp[4]), "CHGREASON_SIXIAN"));
+                    sql.AppendLine(string.Format(@"UPDATE M_PSNCHGDETAIL set NEWVALUE ='{1}' ,NEWDISPLAYVALUE = '{2}' WHERE PSNCHGSN IN({0}) AND TABLENAME = 'TEMP' AND FIELDNAME = '{3}';", SqlNumberList(temp[0]), SqlText(temp[3]), SqlText(temp[4]), "CHGREASON_SIXIAN"));
                     sqlList.Add(sql.ToString());
 
                     sql.Remove(0, sql.Length - 1);
