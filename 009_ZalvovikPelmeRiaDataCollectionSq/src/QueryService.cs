@@ -1969,11 +1969,9 @@ FROM M_PSNCHGRECORD
     INNER JOIN M_PERSON_COMMON 
 	    ON M_PERSON_COMMON.PSNSN = M_PSNCHGRECORD.PSNSN ");
             strSql.AppendLine(string.Format(" AND M_PSNCHGRECORD.CHGTYPE ='{0}'", ToSqlText(chgtype)));
-            // Here the NOT EXISTS sits in the ON clause of the LEFT JOIN to M_PERSON_OFFI. It
-            // decides only whether the M_PERSON_OFFI columns are filled. It does not remove any
-            // change records from this result.
+            // As in the sibling queries, the NOT EXISTS sits in the ON clause of the INNER JOIN,
+            // so superseded change records are removed from this result.
             strSql.AppendLine(@"
-    LEFT JOIN M_PERSON_OFFI ON M_PERSON_OFFI.PSNSN=M_PERSON_COMMON.PSNSN 
     AND NOT EXISTS (SELECT * --在记录之后报盘记录之前的所有记录中所有险种均存在增减员操作
         FROM   M_PSNCHGRECORD M_PSNCHGRECORD2 
         WHERE  M_PSNCHGRECORD.PSNSN = M_PSNCHGRECORD2.PSNSN
@@ -1995,6 +1993,7 @@ FROM M_PSNCHGRECORD
                                         AND 
                             CHARINDEX(D_SSTYPE.CODE, M_PSNCHGRECORD2.PSNSSTYPE) <= 0))
 
+    LEFT JOIN M_PERSON_OFFI ON M_PERSON_OFFI.PSNSN=M_PERSON_COMMON.PSNSN 
     LEFT JOIN M_DEPARTMENT
 	    ON M_DEPARTMENT.ID = M_PSNCHGRECORD.NEWDEPTID
     LEFT JOIN M_CORPORATION_COMMON
@@ -2095,12 +2094,12 @@ WHERE 1=1
                                 string resValue = drRes[dcRes.ColumnName].ToString().Trim();
                                 string newValue = drTemp[dcRes.ColumnName].ToString().Trim();
 
-                                // A value is skipped whenever its text already occurs anywhere in
-                                // the accumulated string, including as part of a longer value. An
-                                // empty value always matches at index 0, so it is never appended.
+                                // A value is skipped when it already occurs as a whole
+                                // comma-separated item in the accumulated string. An empty value
+                                // is never appended.
                                 // `continue` moves on to the next column; it does not leave the
                                 // row loop.
-                                if (newValue.IndexOf(resValue) >= 0) //去掉重复的险种
+                                if (resValue.Length == 0 || ("," + newValue + ",").IndexOf("," + resValue + ",") >= 0) //去掉重复的险种
                                 {
                                     continue;
                                 }
@@ -2449,6 +2448,7 @@ WHERE 1=1
 
                 DataSet ds = new DataSet();
                 ds.Tables.Add(dttmp.Clone());
+                ds.Tables[0].Columns["PSNCHGSN"].DataType = typeof(string);
 
                 DataView dvTemp = new DataView(dttmp);
                 DataTable dtTemp = dvTemp.ToTable(true, new string[] { "PSNSN" });
@@ -2464,9 +2464,9 @@ WHERE 1=1
                             {
                                 case "PSNCHGSN":
                                     // Serials are joined with commas into the PSNCHGSN column of
-                                    // the cloned table. Unlike the other merge methods, this
-                                    // method does not change that column's type before adding
-                                    // rows.
+                                    // the cloned table. As in the other merge methods, that
+                                    // column's type is changed to string before any rows are
+                                    // added.
                                     drTemp[dcRes.ColumnName] = drTemp[dcRes.ColumnName] + (string.IsNullOrEmpty(drTemp[dcRes.ColumnName].ToString()) ? drRes[dcRes.ColumnName].ToString() : ("," + drRes[dcRes.ColumnName].ToString()));
                                     break;
                                 case "CHGMONTH":
