@@ -232,7 +232,8 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
 
         public void UpdatePersonInfo(string[] psnInfo)
         {
-            using (DbTransaction trans = db.BeginTransaction(db.CreateConnection()))
+            using (DbConnection conn = db.CreateConnection())
+            using (DbTransaction trans = db.BeginTransaction(conn))
             {
                 try
                 {
@@ -273,7 +274,8 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
         /// <param name="compResult"></param>
         public void AddTreaCompResult(string[] compResult)
         {
-            using (DbTransaction trans = db.BeginTransaction(db.CreateConnection()))
+            using (DbConnection conn = db.CreateConnection())
+            using (DbTransaction trans = db.BeginTransaction(conn))
             {
                 try
                 {
@@ -283,6 +285,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
                 catch
                 {
                     trans.Rollback();
+                    throw;
                 }
             }
         }
@@ -315,7 +318,8 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
         /// </summary>
         public void SaveTreatmentComputeResult(string psnsn, string[] psnInfo,string[] zsDataInfo,string[] compInfo1,string[] compInfo2,string[] compInfo3)
         {
-            using (DbTransaction trans = db.BeginTransaction(db.CreateConnection()))
+            using (DbConnection conn = db.CreateConnection())
+            using (DbTransaction trans = db.BeginTransaction(conn))
             {
                 try
                 {
@@ -344,6 +348,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
                 catch
                 {
                     trans.Rollback();
+                    throw;
                 }
             }
 
@@ -355,7 +360,8 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
         /// <param name="psnSn"></param>
         public void DeleteTreaCompResult(string psnSn)
         {
-            using (DbTransaction trans = db.BeginTransaction(db.CreateConnection()))
+            using (DbConnection conn = db.CreateConnection())
+            using (DbTransaction trans = db.BeginTransaction(conn))
             {
                 try
                 {
@@ -522,7 +528,8 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
         /// <param name="dataInfo"></param>
         public void AddZSFORECAST(string[] dataInfo)
         {
-            using (DbTransaction trans = db.BeginTransaction(db.CreateConnection()))
+            using (DbConnection conn = db.CreateConnection())
+            using (DbTransaction trans = db.BeginTransaction(conn))
             {
                 try
                 {
@@ -588,7 +595,8 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
             string deleteSql = "DELETE FROM M_TS_PERSONFEESTOP WHERE PSNSN = @PSNSN";
             string insertSql = "INSERT INTO M_TS_PERSONFEESTOP(PSNSN,YEAR,MONTHS)\r\nVALUES(@PSNSN,@YEAR,@MONTHS)";
 
-            using (DbTransaction trans = db.BeginTransaction(db.CreateConnection()))
+            using (DbConnection conn = db.CreateConnection())
+            using (DbTransaction trans = db.BeginTransaction(conn))
             {
                 try
                 {
@@ -627,7 +635,8 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
             string deleteSql = "DELETE FROM M_PERSON_TS_JFXX WHERE PSNSN = @PSNSN";
             string insertSql = "INSERT INTO M_PERSON_TS_JFXX(PSNSN,BZHM,GRID,BXH,NJFJS,YS,QRQ,ZRQ,ZHBZ,WSS,SJLY)\r\nVALUES(@PSNSN,@BZHM,@GRID,@BXH,@NJFJS,@YS,@QRQ,@ZRQ,@ZHBZ,@WSS,@SJLY)";
 
-            using (DbTransaction trans = db.BeginTransaction(db.CreateConnection()))
+            using (DbConnection conn = db.CreateConnection())
+            using (DbTransaction trans = db.BeginTransaction(conn))
             {
                 try
                 {
