@@ -60,7 +60,7 @@ SELECT DISTINCT
                 CASE M_PSNSSINFO4.PSNSSSTATE WHEN '1' THEN '√' ELSE '' END AS BEARING, 
                 D_PSNSSSTATE.NAME AS ENDOWMENTSTATENAME, D_PSNSSSTATE1.NAME AS MEDICALSTATENAME, 
                 D_PSNSSSTATE2.NAME AS UNEMPLOYMENTSTATENAME, D_PSNSSSTATE3.NAME AS COMPOSTATENAME, 
-                D_PSNSSSTATE3.NAME AS BEARINGSTATENAME, 
+                D_PSNSSSTATE4.NAME AS BEARINGSTATENAME, 
                 CASE M_PSNSSINFO.PSNSSSTATE WHEN '1' THEN M_PSNSSINFO.SSTYPE + ',' ELSE '' END + CASE M_PSNSSINFO1.PSNSSSTATE
                  WHEN '1' THEN M_PSNSSINFO1.SSTYPE + ',' ELSE '' END + CASE M_PSNSSINFO2.PSNSSSTATE WHEN '1' THEN M_PSNSSINFO2.SSTYPE
                  + ',' ELSE '' END + CASE M_PSNSSINFO3.PSNSSSTATE WHEN '1' THEN M_PSNSSINFO3.SSTYPE  ELSE '' END AS SSTYPE
@@ -283,7 +283,7 @@ FROM      M_PERSON_COMMON LEFT OUTER JOIN
             strSql1.Append(" WHERE M_DEPTMONTHACCOUNT.ACCOUNTMONTH = ").Append(ToSqlNumber(accountMonth)).Append(" ");
             if (includedSubCorp)
             {
-                strSql1.Append("AND (M_CORPORATION_COMMON.CORPSN = ").Append(ToSqlNumber(corpSN)).Append(" OR M_CORPORATION_COMMON.CORPSN = ").Append(ToSqlNumber(corpSN)).Append(") ");
+                strSql1.Append("AND (M_CORPORATION_COMMON.CORPSN = ").Append(ToSqlNumber(corpSN)).Append(" OR M_CORPORATION_COMMON.FEECORP = ").Append(ToSqlNumber(corpSN)).Append(") ");
             }
             else
             {
@@ -323,7 +323,7 @@ FROM      M_PERSON_COMMON LEFT OUTER JOIN
             strSql2.Append(" WHERE M_DEPTMONTHACCOUNT.ACCOUNTMONTH = ").Append(ToSqlNumber(accountMonth)).Append(" ");
             if (includedSubCorp)
             {
-                strSql2.Append("AND (M_CORPORATION_COMMON.CORPSN = ").Append(ToSqlNumber(corpSN)).Append(" OR M_CORPORATION_COMMON.CORPSN = ").Append(ToSqlNumber(corpSN)).Append(") ");
+                strSql2.Append("AND (M_CORPORATION_COMMON.CORPSN = ").Append(ToSqlNumber(corpSN)).Append(" OR M_CORPORATION_COMMON.FEECORP = ").Append(ToSqlNumber(corpSN)).Append(") ");
             }
             else
             {
