@@ -35,10 +35,10 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
                 throw new ArgumentNullException("业务年月不能为空");
             }
 
-            // Only rows that started on or before the month are considered. ExecuteScalar takes
-            // the first column of whichever row comes back first.
-            StringBuilder sql = new StringBuilder("SELECT RATE FROM P_OFFICORPLATEFEERATE WHERE STARTMONTH <=");
-            sql.Append(SqlNumber(accountMonth)).AppendLine();
+            // The subquery picks the latest STARTMONTH on or before the month, so the rate in force
+            // for that month is used. ExecuteScalar takes the first column of the first row returned.
+            StringBuilder sql = new StringBuilder("SELECT RATE FROM P_OFFICORPLATEFEERATE WHERE STARTMONTH IN (");
+            sql.Append("SELECT MAX(STARTMONTH) FROM P_OFFICORPLATEFEERATE WHERE STARTMONTH <=").Append(SqlNumber(accountMonth)).Append(")").AppendLine();
 
             object o = db.ExecuteScalar(sql.ToString());
 
