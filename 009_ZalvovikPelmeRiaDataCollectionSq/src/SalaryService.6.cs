@@ -118,7 +118,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
                         //判断是否有浮动费率
                         sbSQL.Append("SELECT FLOATRATE FROM P_GONGSHANGRATE WHERE CORPSN = " + dsCorp.Tables[0].Rows[i]["CORPSN"].ToString());
                         sbSQL.Append(" AND P_GONGSHANGRATE.STARTMONTH IN (");
-                        sbSQL.Append("SELECT MAX(T4.STARTMONTH) FROM P_GONGSHANGRATE AS T4 WHERE T4.STARTMONTH <=" + reportMonth + ") ");
+                        sbSQL.Append("SELECT MAX(T4.STARTMONTH) FROM P_GONGSHANGRATE AS T4 WHERE T4.STARTMONTH <=" + reportMonth + " AND T4.CORPSN = P_GONGSHANGRATE.CORPSN) ");
                         DataSet dsFloatRate = db.ExecuteDataSet(trans, CommandType.Text, sbSQL.ToString());
                         sbSQL.Remove(0, sbSQL.Length);
                         // A floating rate is present and not empty. The work injury employer share
