@@ -56,7 +56,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
             StringBuilder strSql = new StringBuilder();
             strSql.Append("SELECT DISTINCT M_PERSON_COMMON.PSNSN,FEEBASE_YANGLAO,FEEBASE_SHIYE,FEEBASE_GONGSHANG,FEEBASE_SHENGYU ");
             strSql.Append("FROM M_PERSON_COMMON ");
-            strSql.Append("LEFT JOIN M_PSNSALARY ON M_PERSON_COMMON.PSNSN = M_PSNSALARY.PSNSN ");
+            strSql.Append("LEFT JOIN M_PSNSALARY ON M_PERSON_COMMON.PSNSN = M_PSNSALARY.PSNSN AND M_PSNSALARY.YEAR = " + salaryYear + " ");
             strSql.Append("LEFT JOIN M_DEPARTMENT ON M_PERSON_COMMON.DEPT_ID = M_DEPARTMENT.ID ");
             strSql.Append("LEFT JOIN M_CORPORATION_COMMON ON M_DEPARTMENT.CORP_BELONG = M_CORPORATION_COMMON.CORPSN ");
             strSql.Append("LEFT JOIN M_PSNSSINFO ON M_PSNSSINFO.PSNSN = M_PERSON_COMMON.PSNSN ");
@@ -64,7 +64,6 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
             // FEECORP matches corporations whose contributions are paid by corpSN, so their staff
             // are checked as well.
             strSql.Append(" WHERE (M_CORPORATION_COMMON.CORPSN = " + corpSN + " OR M_CORPORATION_COMMON.FEECORP = " + corpSN + ") ");
-            strSql.Append(" AND M_PSNSALARY.YEAR = " + salaryYear);
             strSql.Append(" AND M_PERSON_COMMON.FEEPSNTYPE NOT IN('12','13','20','35','36')");
             // Only rows with PSNSSSTATE 1 for SSTYPE 10, 30, 40 or 50 are checked; staff with no
             // such row are skipped.
@@ -243,7 +242,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
                     // CORPSN comes from the first query's result, not from caller input.
                     strGongshang.Append("SELECT FLOATRATE FROM P_GONGSHANGRATE WHERE CORPSN = " + dsGongshang.Tables[0].Rows[i]["CORPSN"].ToString());
                     strGongshang.Append(" AND P_GONGSHANGRATE.STARTMONTH IN (");
-                    strGongshang.Append("SELECT MAX(T4.STARTMONTH) FROM P_GONGSHANGRATE AS T4 WHERE T4.STARTMONTH <=" + reportMonth + ") ");
+                    strGongshang.Append("SELECT MAX(T4.STARTMONTH) FROM P_GONGSHANGRATE AS T4 WHERE T4.STARTMONTH <=" + reportMonth + " AND T4.CORPSN = P_GONGSHANGRATE.CORPSN) ");
                     DataSet dsCorpFloatrate = db.GetDataSet(strGongshang.ToString());
                     //企业浮动工伤费率为空
                     if (dsCorpFloatrate.Tables[0].Rows.Count == 0 || string.IsNullOrEmpty(dsCorpFloatrate.Tables[0].Rows[0]["FLOATRATE"].ToString()))
