@@ -103,10 +103,13 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
                             }
                             else if (dr["OPTYPE"].ToString().Equals("1"))
                             {
-                                // The existence test relies on the count returned by
-                                // ExecuteNonQuery for a SELECT, not on reading rows.
-                                int iCount = db.ExecuteNonQuery(tran, CommandType.Text,
-                                    string.Format("SELECT * FROM M_VETERANS_PAY_INFO WHERE IDCARD ='{0}'", EscapeSql(sIdCard)));
+                                // The existence test reads the row count returned by a
+                                // COUNT query inside the transaction.
+                                DbCommand dbCommandCount = db.CreateCommand(CommandType.Text,
+                                    string.Format("SELECT COUNT(*) FROM M_VETERANS_PAY_INFO WHERE IDCARD ='{0}'", EscapeSql(sIdCard)));
+                                dbCommandCount.Connection = connection;
+                                dbCommandCount.Transaction = tran;
+                                int iCount = Convert.ToInt32(dbCommandCount.ExecuteScalar());
                                 if (iCount > 0)
                                 {
                                     blRreturn = false;
