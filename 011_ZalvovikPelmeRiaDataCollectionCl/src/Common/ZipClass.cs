@@ -38,6 +38,7 @@ namespace Zalvovik.PelmeRia.DataCollection.ClientCommon.Common
 			C1ZStreamWriter c1Stream = new C1ZStreamWriter(ms);
 			BinaryFormatter bFormatter = new BinaryFormatter(); 
 			bFormatter.Serialize( c1Stream, o ); 
+			c1Stream.Close();
 			byte[] result =ms.ToArray();
 			ms.Close();
 			return result;
@@ -105,7 +106,7 @@ namespace Zalvovik.PelmeRia.DataCollection.ClientCommon.Common
 				// 解压所有压缩的文件。
 				for (int i = 0; i < entrys.Count; i++)
 				{
-					sFileNames[i] = sDistDir + entrys[i].FileName;
+					sFileNames[i] = sDistDir + Path.GetFileName(entrys[i].FileName);
 					writeerr("解压缩" + sFileNames[i]);
 					entrys.Extract(i, sFileNames[i]);
 					writeerr("解压缩文件..." + sFileNames[i] + "成功");
