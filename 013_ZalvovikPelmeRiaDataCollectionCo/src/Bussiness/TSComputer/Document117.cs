@@ -35,6 +35,10 @@ namespace Zalvovik.PelmeRia.DataCollection.Common.Bussiness.TSComputer
         public decimal ComputeZAverage()
         {
             //职改规定的计算参数
+            if (string.IsNullOrEmpty(Person.ZZDate))
+            {
+                return 0;
+            }
             DateTime start = Convert.ToDateTime(string.Format("{0}/{1}/{2}", Person.WorkDate.Substring(0, 4), Person.WorkDate.Substring(4, 2), Person.WorkDate.Substring(6, 2)));
             // Stepping back one month means the month of ZZDate itself is not counted.
             DateTime zzStart = Convert.ToDateTime(string.Format("{0}/{1}/{2}", Person.ZZDate.Substring(0, 4), Person.ZZDate.Substring(4, 2), 1)).AddMonths(-1);
@@ -79,7 +83,7 @@ namespace Zalvovik.PelmeRia.DataCollection.Common.Bussiness.TSComputer
             }
             // After the 5% band finishes through 1998, curYear is stepped back so the 11% band
             // also covers 1998.
-            if (curYear == 1999)
+            if (curYear == 1999 && start.Year <= 1998)
             {
                 curYear--;
             }
@@ -134,6 +138,10 @@ namespace Zalvovik.PelmeRia.DataCollection.Common.Bussiness.TSComputer
             else if (curYear == retireDate.Year)
             {
                 month = retireDate.Month;
+            }
+            else if (curYear == workDate.Year)
+            {
+                month = 12 - workDate.Month + 1;
             }
             // Months listed in feeMonth for the year are subtracted. The result can be negative if
             // feeMonth is larger than the computed month count.
