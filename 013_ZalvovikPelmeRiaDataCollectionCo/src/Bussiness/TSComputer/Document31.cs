@@ -63,7 +63,7 @@ namespace Zalvovik.PelmeRia.DataCollection.Common.Bussiness.TSComputer
                 }
             }
             // Steps back so the 11% band counts 1998 again.
-            if (curYear == 1999)
+            if (curYear == 1999 && start.Year <= 1998)
             {
                 curYear--;
             }
@@ -117,6 +117,10 @@ namespace Zalvovik.PelmeRia.DataCollection.Common.Bussiness.TSComputer
             else if (curYear == retireDate.Year)
             {
                 month = retireDate.Month;
+            }
+            else if (curYear == workDate.Year)
+            {
+                month = 12 - workDate.Month + 1;
             }
             // Months listed in feeMonth for the year are subtracted. The result can be negative if
             // feeMonth is larger than the computed month count.
