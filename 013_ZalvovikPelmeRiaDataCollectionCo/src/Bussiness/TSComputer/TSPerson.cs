@@ -313,11 +313,11 @@ namespace Zalvovik.PelmeRia.DataCollection.Common.Bussiness.TSComputer
                 date3 = new DateTime(Convert.ToInt32(d["QRQ"].ToString().Substring(0, 4)), Convert.ToInt32(d["QRQ"].ToString().Substring(4, 2)), 1);
                 date4 = new DateTime(Convert.ToInt32(d["ZRQ"].ToString().Substring(0, 4)), Convert.ToInt32(d["ZRQ"].ToString().Substring(4, 2)), 1);
 
-                // A row counts when its range overlaps the window at all, and its whole YS month
-                // count is added even if only part of it falls inside the window.
+                // A row counts when its range overlaps the window at all; a row reaching past the
+                // window adds only the months that fall inside it.
                 if (date3 < date2 && date4 > date1)
                 {
-                    T += Convert.ToInt32(d["YS"]);
+                    T += MonthsInWindow(Convert.ToInt32(d["YS"]), date3, date4, date1, date2);
                 }
             }
 
@@ -379,7 +379,7 @@ namespace Zalvovik.PelmeRia.DataCollection.Common.Bussiness.TSComputer
                 // Same overlap rule as ComputeN98, but the window closes at the end of 1997.
                 if (date3 < date2 && date4 > date1 )
                 {
-                    T += Convert.ToInt32(d["YS"]);
+                    T += MonthsInWindow(Convert.ToInt32(d["YS"]), date3, date4, date1, date2);
                 }
             }
             #endregion
@@ -387,6 +387,17 @@ namespace Zalvovik.PelmeRia.DataCollection.Common.Bussiness.TSComputer
             result = ((decimal)T / 12.0m);
 
             return result;
+        }
+
+        private static int MonthsInWindow(int ys, DateTime date3, DateTime date4, DateTime date1, DateTime date2)
+        {
+            if (date3 >= date1 && date4 <= date2)
+            {
+                return ys;
+            }
+            DateTime s = date3 > date1 ? date3 : date1;
+            DateTime e = date4 < date2 ? date4 : new DateTime(date2.Year, date2.Month, 1);
+            return Math.Min(ys, Math.Max(0, (e.Year - s.Year) * 12 + e.Month - s.Month + 1));
         }
         #endregion
 
@@ -593,9 +604,14 @@ namespace Zalvovik.PelmeRia.DataCollection.Common.Bussiness.TSComputer
                         {
                             endInputMon = endMon;
                         }
-                        // This path counts months inclusively from the row's own start month,
-                        // trimmed at the end month; it does not use YS.
-                        list[startInputYear] += endInputMon - startInputMon + 1;//从缴费月开始计算到结束月份的月数
+                        if (startInputMon < startMon)
+                        {
+                            startInputMon = startMon;
+                        }
+                        // This path counts months inclusively from the row's start month to its
+                        // end month, both trimmed to the span, and none for a row outside it; it
+                        // does not use YS.
+                        list[startInputYear] += Math.Max(0, endInputMon - startInputMon + 1);//从缴费月开始计算到结束月份的月数
                     }
                 }
                 else if (startInputYear == startYear)
@@ -693,9 +709,9 @@ namespace Zalvovik.PelmeRia.DataCollection.Common.Bussiness.TSComputer
                             yearGroupList[year] -= endMon - stMonth + 1;
                         }
                     }
-                    // This is not an else branch, so when the start year and end year are the
-                    // same, a row can be subtracted twice.
-                    if (year == endYear)
+                    // When the start year and end year are the same, only the start-year rule
+                    // above applies.
+                    else if (year == endYear)
                     {
 
                         if (endMon <= edMonth)
