@@ -78,8 +78,7 @@ namespace Zalvovik.PelmeRia.DataCollection.Common.Data
         {
             string result = "";
             // Codes must match exactly, as four characters with no padding. For example, "0100"
-            // maps to WEST_FEE. The string literal for 9918 contains a space, and GetByName must
-            // receive that exact text. Code 9926 has no entry.
+            // maps to WEST_FEE. Code 9926 has no entry.
             switch (item)
             {
                 case "0100":
@@ -161,7 +160,7 @@ namespace Zalvovik.PelmeRia.DataCollection.Common.Data
                     result = "ONELEVEL_MEDSERV_FEE";
                     break;
                 case "9918":
-                    result = "ONELEVEL_EMERGEN_ MEDSERV_FEE";
+                    result = "ONELEVEL_EMERGEN_MEDSERV_FEE";
                     break;
                 case "9919":
                     result = "ONELEVEL_EXPERT_MEDSERV_FEE";
