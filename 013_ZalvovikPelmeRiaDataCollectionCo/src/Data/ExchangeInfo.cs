@@ -683,13 +683,15 @@ namespace Zalvovik.PelmeRia.DataCollection.Common.Data
             // column type throws when the value is assigned.
             row["approve_tab_no"] = approve_tab_no;
             row["area_flag"] = area_flag;
-            row["bill_count"] =  bill_count;
+            if (bill_count != null)
+                row["bill_count"] =  bill_count;
             row["CHARGE_NO"] = charg_no;
             row["CHARGE_NO2"] = charg_no2;
             row["declare_corp"] = declare_corp;
             row["diag_inh_no"] =  diag_inh_no ;
             row["end_date"] =  end_date;
-            row["fee_amnt"] = fee_amnt;
+            if (fee_amnt != null)
+                row["fee_amnt"] = fee_amnt;
             row["fee_date"] =  fee_date ;
             row["inh_mode"] = inh_mode;
             row["inh_type"] = inh_type;
@@ -712,7 +714,8 @@ namespace Zalvovik.PelmeRia.DataCollection.Common.Data
                 // Detail rows follow the list order and take their SN from each detail, not from
                 // the header.
                 DataRow detailRow = ds.Tables[1].NewRow();
-                detailRow["SUM"] = detail.Sum;
+                if (detail.Sum != null)
+                    detailRow["SUM"] = detail.Sum;
                 detailRow["Item"] = detail.Item;
                 detailRow["SN"] = detail.SN;
                 detailRow["AMOUNT"] = detail.COUNT;
