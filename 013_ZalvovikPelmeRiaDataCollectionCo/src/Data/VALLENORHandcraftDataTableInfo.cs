@@ -2286,7 +2286,7 @@ namespace Zalvovik.PelmeRia.DataCollection.Common.Data
                 else
                 {
                     sInh_ID = dataView[0][columnName].ToString();
-                    string str = sInh_ID.Substring(0, sInh_ID.IndexOf("0"));
+                    string str = sInh_ID.IndexOf("0") >= 0 ? sInh_ID.Substring(0, sInh_ID.IndexOf("0")) : sInh_ID;
                     // This collects the run of leading letters, stopping at the first character
                     // that is not a letter. A value made only of letters never reaches the break,
                     // so the prefix stays empty and GetNextString turns it into "A".
