@@ -32,8 +32,8 @@ namespace Zalvovik.PelmeRia.DataCollection.Common
         /// <returns>类</returns>
         public static DataBaseConfigReader CreateInstance()
         {
-            // This is a lazy singleton and is not thread safe. The first call wins, so a later
-            // call with a different file name still returns the reader for the first file.
+            // This is a lazy singleton and is not thread safe. A later call with a different file
+            // name replaces the shared reader with one for that file.
             if (configReader == null)
             {
                 configReader = new DataBaseConfigReader();
@@ -48,7 +48,7 @@ namespace Zalvovik.PelmeRia.DataCollection.Common
         /// <returns>类</returns>
         public static DataBaseConfigReader CreateInstance(string configFileName)
         {
-            if (configReader == null)
+            if (configReader == null || configReader._configFileName != configFileName)
             {
                 configReader = new DataBaseConfigReader(configFileName);
             }
