@@ -1390,11 +1390,12 @@ namespace Zalvovik.PelmeRia.DataCollection.Common
                     bResult = true;
                     continue;
                 }
-                // The column name goes unbracketed into a DataTable.Select expression, so names
-                // with spaces or reserved words break the filter. The "= ''" comparison only works
-                // on string columns.
-                string filterString = string.Format(@"{0} is null {1}", col.ColumnName
-                    , includeEmptyString ? string.Format(@" OR {0} = ''", col.ColumnName) : string.Empty);
+                // The column name goes bracketed into a DataTable.Select expression, and the
+                // "= ''" comparison is added only for string columns.
+                string colRef = "[" + col.ColumnName.Replace(@"\", @"\\").Replace("]", @"\]") + "]";
+                string filterString = string.Format(@"{0} is null {1}", colRef
+                    , includeEmptyString && dataTable.Columns[col.ColumnName].DataType == typeof(string)
+                        ? string.Format(@" OR {0} = ''", colRef) : string.Empty);
 
                 if (dataTable.Select(filterString).Length > 0)
                 {
