@@ -232,8 +232,12 @@ namespace Zalvovik.PelmeRia.DataCollection.Common
             List<string> setColumns = new List<string>();
             DataColumn[] primaryKey = SourceDataTable.PrimaryKey;
             String[] columns = new String[primaryKey.Length];
-            // "1=1" lets each key condition start with AND; with no primary key the WHERE matches
-            // every row.
+            // "1=1" lets each key condition start with AND; a table with no primary key is
+            // rejected.
+            if (primaryKey.Length == 0)
+            {
+                throw new Exception("没有主键列！");
+            }
             String where = " WHERE 1=1 ";
             for (int i = 0; i < primaryKey.Length; i++)
             {
@@ -283,7 +287,11 @@ namespace Zalvovik.PelmeRia.DataCollection.Common
             sql.AppendFormat(string.Format("DELETE FROM {0} ", SourceDataTable.TableName)).AppendLine();
             List<string> setColumns = new List<string>();
             DataColumn[] primaryKey = SourceDataTable.PrimaryKey;
-            // With no primary key the statement deletes every row in the table.
+            // A table with no primary key is rejected.
+            if (primaryKey.Length == 0)
+            {
+                throw new Exception("没有主键列！");
+            }
             String[] columns = new String[primaryKey.Length];
             String where = " WHERE 1=1 ";
             for (int i = 0; i < primaryKey.Length; i++)
