@@ -69,9 +69,13 @@ namespace Zalvovik.PelmeRia.DataCollection.Common
             System.DateTime dtAnyDay = System.DateTime.Parse(sAnyDay);
             System.DateTime AD1 = System.DateTime.MinValue;
             int iYearDiff = dtAnyDay.Year - dtBirth.Year;
-            // Only year and month count, so the day of the month is ignored: born 1980-09-30, on
-            // 2004-09-01 this gives 24 months*... 24*12+0 = 288 months, age 24.
+            // Whole months are counted, and a month is dropped while the birth day of the month is
+            // not yet reached: born 1980-09-30, on 2004-09-01 this gives 24*12+0-1 = 287 months, age 23.
             int iMonthDiff = iYearDiff * 12 + (dtAnyDay.Month - dtBirth.Month);
+            if (dtAnyDay.Day < dtBirth.Day)
+            {
+                iMonthDiff--;
+            }
             // Adding the month count to 0001-01 and subtracting one from the year turns months
             // into whole years: 288 months lands in year 25, giving 24; 287 months gives 23. A
             // negative count throws.
