@@ -52,9 +52,11 @@ namespace Zalvovik.PelmeRia.DataCollection.Common
             // Corp type runs first and already ends by applying Belong; calling
             // SetTheSSInfoByBelong again repeats the same change with the same result.
             this.SetTheSSInfoByCorpType();
-            // SetTheSSInfoByBDDWBS and SetTheSSInfoBySpecial are not called here, so _bddwbs and
-            // _special do not change any flag.
+            // SetTheSSInfoBySpecial and SetTheSSInfoByBDDWBS run last, so _special and
+            // _bddwbs adjust the flags after corp type and Belong.
             this.SetTheSSInfoByBelong();
+            this.SetTheSSInfoBySpecial();
+            this.SetTheSSInfoByBDDWBS();
         }
 		//北京市劳动保障局关于单位参加社会保险有关问题的通知 京劳社养发[2004]10号
         private void SetTheSSInfoByBelong()
