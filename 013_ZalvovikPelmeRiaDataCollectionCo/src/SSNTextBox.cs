@@ -14,9 +14,9 @@ namespace Zalvovik.PelmeRia.DataCollection.Common
 
             InitializeComponent();
             CharacterCasing = CharacterCasing.Upper;
-            // 12 admits only the short form, not the 18-character form that SSNHelper also
+            // 18 admits both the short form and the 18-character form that SSNHelper also
             // accepts.
-            MaxLength = 12;
+            MaxLength = 18;
         }
 
         protected override void OnTextChanged(EventArgs e)
