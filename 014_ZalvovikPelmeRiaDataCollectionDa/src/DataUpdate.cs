@@ -32,8 +32,8 @@ namespace Zalvovik.PelmeRia.DataCollection.DataBaseSetup
 
         /// <summary>
         /// Returns VER, or 0.0.0 when the query yields null, so any higher script version counts as
-        /// newer. A failure opening the connection only fills message and the query is still tried;
-        /// a failed query returns an empty string with message set.
+        /// newer. A failure opening the connection returns an empty string with message set and the
+        /// query is not tried; so does a failed query, as on a new database with no version table.
         /// </summary>
         private string GetCurrentDBVersion(out string message)
         {
@@ -49,6 +49,7 @@ namespace Zalvovik.PelmeRia.DataCollection.DataBaseSetup
                 {
                     message = "打开数据库链接发生错误!\n" + exp.Message;
                     s_DBVerion = "";
+                    return s_DBVerion;
                 }
                 try
                 {
@@ -170,8 +171,8 @@ namespace Zalvovik.PelmeRia.DataCollection.DataBaseSetup
         /// <param name="sArray"></param>
         private void Sort(ref string[] sArray)
         {
-            // Bubble sort by culture-aware string comparison of the full paths, so names order as
-            // text: 1.10.0 sorts before 1.9.0. Arrays of fewer than two items are left as they
+            // Bubble sort by dotted version of the file names without extension, so 1.9.0 sorts
+            // before 1.10.0. Arrays of fewer than two items are left as they
             // are.
             string sTemp = "";
             bool blFinished = false;
@@ -188,7 +189,7 @@ namespace Zalvovik.PelmeRia.DataCollection.DataBaseSetup
                     for (long n = sArray.GetLowerBound(0); n < sArray.GetUpperBound(0); n++)
                     {
                         string a = sArray[(int)n].ToString();
-                        if (sArray[(int)(n + 1)].ToString().CompareTo(a) < 0)
+                        if (this.ComparisonFileNames(Path.GetFileNameWithoutExtension(sArray[(int)(n + 1)]), Path.GetFileNameWithoutExtension(a)) < 0)
                         {
                             sTemp = sArray[(int)n];
                             sArray[(int)n] = sArray[(int)(n + 1)];
@@ -250,7 +251,7 @@ namespace Zalvovik.PelmeRia.DataCollection.DataBaseSetup
         /// <returns></returns>
         public bool IsNeedUpdate()
         {
-            // True when the last non-COMMON name in text order is newer than VER. Every file in
+            // True when the last non-COMMON name in version order is newer than VER. Every file in
             // the folder counts as a script whatever its extension, and a name shorter than COMMON
             // makes Substring throw.
             bool blIsNeedUpdate = false;
@@ -382,6 +383,10 @@ namespace Zalvovik.PelmeRia.DataCollection.DataBaseSetup
             // Read once, so every script is compared with this starting version, not with one
             // stamped during the loop.
             string sCurrentVer = this.GetCurrentDBVersion(out message);
+            if (string.IsNullOrEmpty(sCurrentVer) && message.StartsWith("打开数据库链接发生错误"))
+            {
+                return;
+            }
             foreach (string s_FullFileName in s_FileNameList)
             {
                 string[] s_FileNameMix = s_FullFileName.Split('\\');
