@@ -206,7 +206,7 @@ namespace Zalvovik.PelmeRia.DataCollection.Facade
         /// <returns></returns>
         public DataSet GetAllPerson(string salaryyear)
         {
-            return this.GetAllPerson(salaryyear);
+            return this.commonService.GetAllPerson(salaryyear);
         }
 
         /// <summary>

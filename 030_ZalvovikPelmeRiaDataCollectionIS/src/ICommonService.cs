@@ -14,6 +14,7 @@ namespace Zalvovik.PelmeRia.DataCollection.IService
         DataSet GetAllAppointedHospitalForPeasantry(string p_HospStatus);
         DataSet GetAllAppointedHospitals(string p_HospStatus);
         DataTable GetAllCorp();
+        DataSet GetAllPerson(string salaryyear);
         DataTable GetAllPersonsIdCardAndName(string allCorpSns);
         DataSet GetAppointedHospitalForPeasantry(string p_HospStatus);
         DataSet GetAppointedHospitals(ItemStatus p_HospStatus, bool includeOtherPorts);
