@@ -173,6 +173,7 @@ namespace Zalvovik.Zalrilin.DataCollection.MainForm
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
