@@ -527,12 +527,13 @@ namespace Zalvovik.Zalrilin.DataCollection.MainForm
                 DialogResult dr = login.ShowDialog(this);
 
                 // Closing the login dialog with its close box also gives Cancel and exits.
-                // Application.Exit returns to this method, so the statements after it still run.
+                // Application.Exit returns to this method, so the method returns right after it.
                 if (dr == DialogResult.Cancel)
                 {
                     // 客户端为空，退出
                     this.Cursor = Cursors.Default;
                     Application.Exit();
+                    return;
                 }
             }
 
