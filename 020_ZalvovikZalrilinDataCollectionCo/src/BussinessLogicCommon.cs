@@ -402,9 +402,9 @@ namespace Zalvovik.Zalrilin.DataCollection.Common
       DateTime date = System.DateTime.Now;
       DateTime doBirth=new DateTime(Convert.ToInt16(sBirth.Substring(0,4),CultureInfo.InvariantCulture),Convert.ToInt16(sBirth.Substring(4,2),CultureInfo.InvariantCulture),Convert.ToInt16(sBirth.Substring(6,2),CultureInfo.InvariantCulture));
       TimeSpan ts=date-doBirth;
-      // Age is elapsed days divided by 365 with no leap-year handling, so it can reach the next
-      // year a few days before the birthday; 10,957 days gives 30.
-      age=ts.Days/365;
+      // Age is counted in whole calendar years, so it only increases on the birthday itself.
+      age=date.Year-doBirth.Year;
+      if(date.Date<doBirth.AddYears(age)) age--;
     }
 
     /// <summary>
@@ -420,7 +420,8 @@ namespace Zalvovik.Zalrilin.DataCollection.Common
       // constructor.
       DateTime dt=new DateTime(Convert.ToInt16(birthTime.Substring(0,4),CultureInfo.InvariantCulture),Convert.ToInt16(birthTime.Substring(4,2),CultureInfo.InvariantCulture),Convert.ToInt16(birthTime.Substring(6,2),CultureInfo.InvariantCulture));
       TimeSpan ts=date-dt;
-      age=ts.Days/365;
+      age=date.Year-dt.Year;
+      if(date.Date<dt.AddYears(age)) age--;
     }
 
     /// <summary>
