@@ -308,12 +308,12 @@ namespace Zalvovik.Zalrilin.DataCollection.Common
                                                     "'890'", "'900'", "'910'", "'920'"};
                             break;
                         case "24":
-                            medicals = new string[] { "'000'", " '340'", " '350'", " '840'", " '870'", " '880'", " '900'",
-                                                    " '910'", " '920'"};
+                            medicals = new string[] { "'000'", "'340'", "'350'", "'840'", "'870'", "'880'", "'900'",
+                                                    "'910'", "'920'"};
                             break;
                         case "25":
-                            medicals = new string[] { "'000'", " '340'", " '350' ", "'820'", " '840'", " '850'", "'870'", "'880'",
-                                                   "'890'", " '900'", " '910'", "'920'"};
+                            medicals = new string[] { "'000'", "'340'", "'350'", "'820'", "'840'", "'850'", "'870'", "'880'",
+                                                   "'890'", "'900'", "'910'", "'920'"};
                             break;
                         case "26":
                             medicals = new string[] { "'000'", "'150'", "'160'", "'340'", "'350'", "'820'", "'840'", "'860'",
@@ -323,8 +323,8 @@ namespace Zalvovik.Zalrilin.DataCollection.Common
                             medicals = new string[] { "'840'" };
                             break;
                         case "29":
-                            medicals = new string[] { " '340'", " '350'", " '820'", " '840'", " '860'", " '870'", "'880'",
-                                                   " '900'", " '910'", "'920'"};
+                            medicals = new string[] { "'340'", "'350'", "'820'", "'840'", "'860'", "'870'", "'880'",
+                                                   "'900'", "'910'", "'920'"};
                             break;
                         case "30":
                             medicals = new string[] { "'000'", "'340'", "'350'", "'820'", "'840'", "'860'", "'870'", "'880'",
@@ -396,8 +396,7 @@ namespace Zalvovik.Zalrilin.DataCollection.Common
                 string newMedicalSubsidyChar = "";
                 for (int i = 0; i < medicals.Length; i++)
                 {
-                    // Wrapping a code in commas makes the match exact, so an entry with spaces,
-                    // such as " '340'", never matches and is dropped.
+                    // Wrapping a code in commas makes the match exact.
                     string medicalchar = "," + medicals[i] + ",";
                     if (oldMedicalSubsidyChar.IndexOf(medicalchar) >= 0)
                     {
