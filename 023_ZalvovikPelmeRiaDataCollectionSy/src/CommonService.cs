@@ -696,7 +696,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SysUtil
                 cmd.Append(" unique_no=").Append("'").Append(EscapeSqlString(uniqueNO)).Append("'");
                 if (!string.IsNullOrEmpty(primaryKeyValue))
                 {
-                    cmd.Append(" and psnsn=").Append(NumericSqlValue(primaryKeyValue));
+                    cmd.Append(" and psnsn<>").Append(NumericSqlValue(primaryKeyValue));
                 }
              }
             else if (type.Equals("corporation"))
@@ -705,7 +705,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SysUtil
                 cmd.Append(" where unique_no=").Append("'").Append(EscapeSqlString(uniqueNO)).Append("'");
                 if (!string.IsNullOrEmpty(primaryKeyValue))
                 {
-                    cmd.Append(" and corpsn=").Append(NumericSqlValue(primaryKeyValue));
+                    cmd.Append(" and corpsn<>").Append(NumericSqlValue(primaryKeyValue));
                 }
 
             }
