@@ -33,7 +33,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SysUtil
                 sb.Append("M_CORPORATION_COMMON.SSN, M_CORPORATION_COMMON.NAME AS CORP_NAME, M_CORPORATION_COMMON.CORPTYPE ");
                 sb.Append("FROM S_USER LEFT JOIN M_CORPORATION_COMMON ON S_USER.CORPSN = M_CORPORATION_COMMON.CORPSN ");
                 sb.Append("WHERE ");
-                sb.Append(" S_USER.USERID = '").Append(EscapeSql(username)).Append("' ");
+                sb.Append(" S_USER.USERID = '").Append(EscapeSql(username.Trim())).Append("' ");
                 sb.Append(" AND S_USER.PASSWORD = '").Append(EscapeSql(password)).Append("' ");
 
                 operatorDataSet = db.GetDataSet(sb.ToString());
