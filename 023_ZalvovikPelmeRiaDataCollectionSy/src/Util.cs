@@ -21,9 +21,9 @@ namespace Zalvovik.PelmeRia.DataCollection.SysUtil
         public static string GetSerialNo(string itemName)
         {
             string sql = "UPDATE S_SYSTEM_ID SET ITEM_SYSTEM_ID = ITEM_SYSTEM_ID + 1 WHERE ITEM_NAME = '"
-                + itemName + "'";
+                + SqlText(itemName) + "'";
 
-            String sql2 = "select  ITEM_SYSTEM_ID from S_SYSTEM_ID  WHERE ITEM_NAME = '" + itemName + "'";
+            String sql2 = "select  ITEM_SYSTEM_ID from S_SYSTEM_ID  WHERE ITEM_NAME = '" + SqlText(itemName) + "'";
 
             db.ExecuteNonQuery(sql);
             object obj = db.GetOneValue(sql2);
@@ -34,9 +34,9 @@ namespace Zalvovik.PelmeRia.DataCollection.SysUtil
         public static string GetSerialNo(string itemName, DbTransaction dbTransaction)
         {
             string sql = "UPDATE S_SYSTEM_ID SET ITEM_SYSTEM_ID = ITEM_SYSTEM_ID + 1 WHERE ITEM_NAME = '"
-                + itemName + "'";
+                + SqlText(itemName) + "'";
 
-            String sql2 = "select  ITEM_SYSTEM_ID from S_SYSTEM_ID  WHERE ITEM_NAME = '" + itemName + "'";
+            String sql2 = "select  ITEM_SYSTEM_ID from S_SYSTEM_ID  WHERE ITEM_NAME = '" + SqlText(itemName) + "'";
 
             db.ExecuteNonQuery(dbTransaction, CommandType.Text,sql);
             object obj = db.ExecuteScalar(dbTransaction, CommandType.Text, sql2);
@@ -49,7 +49,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SysUtil
             string sql;
             try
             {
-                sql = "UPDATE S_SYSTEM_ID SET ITEM_SYSTEM_ID = " + SqlNumber(itemValue) + " WHERE ITEM_NAME = '"+ itemName + "'";
+                sql = "UPDATE S_SYSTEM_ID SET ITEM_SYSTEM_ID = " + SqlNumber(itemValue) + " WHERE ITEM_NAME = '"+ SqlText(itemName) + "'";
        
                 if (trans!=null)
                 {
@@ -75,12 +75,12 @@ namespace Zalvovik.PelmeRia.DataCollection.SysUtil
         /// <returns></returns>
         public static  DbCommand  CreateUpdateSerialNoCommand(string itemName)
         {
-            DbCommand dbCom = db.CreateCommand(CommandType.Text, string.Format("UPDATE S_SYSTEM_ID SET ITEM_SYSTEM_ID = ITEM_SYSTEM_ID + 1  WHERE ITEM_NAME = '{0}'", itemName));
+            DbCommand dbCom = db.CreateCommand(CommandType.Text, string.Format("UPDATE S_SYSTEM_ID SET ITEM_SYSTEM_ID = ITEM_SYSTEM_ID + 1  WHERE ITEM_NAME = '{0}'", SqlText(itemName)));
             return dbCom;
         }
         public static DbCommand CreateGetSerialNoCommand(string itemName)
         {
-            DbCommand selectCom = db.CreateCommand(CommandType.Text, string.Format("SELECT ITEM_SYSTEM_ID from S_SYSTEM_ID  WHERE ITEM_NAME = '{0}'", itemName));
+            DbCommand selectCom = db.CreateCommand(CommandType.Text, string.Format("SELECT ITEM_SYSTEM_ID from S_SYSTEM_ID  WHERE ITEM_NAME = '{0}'", SqlText(itemName)));
             return selectCom;
         }
 
@@ -220,6 +220,11 @@ namespace Zalvovik.PelmeRia.DataCollection.SysUtil
         private static string SqlNumber(object value)
         {
             return Convert.ToDecimal(value, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
+        }
+
+        private static string SqlText(string value)
+        {
+            return value == null ? null : value.Replace("'", "''");
         }
     }
 }
