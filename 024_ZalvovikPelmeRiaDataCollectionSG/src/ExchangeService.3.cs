@@ -116,7 +116,8 @@ WHERE
 
 
             // For JD, red-list persons are added. UNION (not UNION ALL) drops rows that are
-            // identical in every column, so a record found by both branches appears once. The JD
+            // identical in every column. The JD branch skips persons already in M_PERSON_COMMON,
+            // so a record appears once. The JD
             // branch has no sex or birth and uses medical person type code '21'.
             if (appInfo.ToUpper() == "JD")
             {
@@ -177,6 +178,7 @@ FROM M_EXCHANGE_RECORD
 		ON D_LOCAL_OR_OTHER_CITIES.CODE = M_EXCHANGE_RECORD.AREA_FLAG
 WHERE 
     M_EXCHANGE_RECORD.APPROVE_TAB_NO IS NULL
+    AND NOT EXISTS (SELECT 1 FROM M_PERSON_COMMON PC WHERE PC.PSNSN = M_EXCHANGE_RECORD.PSNSN)
 ");
 
 
@@ -291,12 +293,14 @@ WHERE
                                     dataRowApprove["Sex"] = rows[0]["SEX"];
                                     string strBirth = rows[0]["BIRTH"].ToString().Trim();
                                     // BIRTH must be at least 8 characters in yyyyMMdd form, e.g.
-                                    // "19800512" becomes "1980-05-12". A shorter value makes
-                                    // Substring throw. The catch below then stops all remaining
-                                    // groups.
-                                    strBirth = string.Format(System.Globalization.CultureInfo.CurrentCulture,
-                                        "{0}-{1}-{2}", strBirth.Substring(0, 4), strBirth.Substring(4, 2), strBirth.Substring(6, 2));
-                                    dataRowApprove["Age"] = Common.Global.GetAge(strBirth, Util.GetSysDateTime().ToString("yyyy-MM-dd", CultureInfo.CurrentCulture));
+                                    // "19800512" becomes "1980-05-12". A shorter value leaves
+                                    // Age unset.
+                                    if (strBirth.Length >= 8)
+                                    {
+                                        strBirth = string.Format(System.Globalization.CultureInfo.CurrentCulture,
+                                            "{0}-{1}-{2}", strBirth.Substring(0, 4), strBirth.Substring(4, 2), strBirth.Substring(6, 2));
+                                        dataRowApprove["Age"] = Common.Global.GetAge(strBirth, Util.GetSysDateTime().ToString("yyyy-MM-dd", CultureInfo.CurrentCulture));
+                                    }
                                 }
 
 
