@@ -193,15 +193,18 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBXService
                 strSqlSum.Append("CONVERT(NUMERIC(12,2),CASE WHEN (SUM(M_CHARGE_PAY_INFO.DWBC) IS NULL) THEN 0 ELSE SUM(M_CHARGE_PAY_INFO.[DWBC]) END) AS DWBC_SUM,");
                 strSqlSum.Append("M_CHARGE_PAY_INFO.SSN, M_CORPORATION_COMMON.NAME AS CORP_NAME ");
                 strSqlSum.Append("FROM M_CHARGE_PAY_INFO INNER JOIN M_CORPORATION_COMMON ON M_CHARGE_PAY_INFO.SSN=M_CORPORATION_COMMON.SSN ");
-                strSqlSum.Append("INNER JOIN M_PERSON_COMMON ON M_CHARGE_PAY_INFO.IDCARD=M_PERSON_COMMON.IDCARD ");
-                strSqlSum.Append("INNER JOIN M_PERSON_MEDICAL ON M_PERSON_COMMON.PSNSN =M_PERSON_MEDICAL.PSNSN ");
 
                 strSqlSum.Append(strWhere.ToString());
+                // The person tables are tested through EXISTS so that each bill is summed once.
+                strSqlSum.Append("AND EXISTS (SELECT M_PERSON_COMMON.IDCARD FROM M_PERSON_COMMON ");
+                strSqlSum.Append("INNER JOIN M_PERSON_MEDICAL ON M_PERSON_COMMON.PSNSN =M_PERSON_MEDICAL.PSNSN ");
+                strSqlSum.Append("WHERE M_CHARGE_PAY_INFO.IDCARD=M_PERSON_COMMON.IDCARD ");
 
                 if (!String.IsNullOrEmpty(QueryCondition[4].ToString()))
                 {
                     strSqlSum.Append("AND M_PERSON_MEDICAL.MEDPSNTYPE IN (").Append(QuotedList(QueryCondition[4].ToString())).Append(") ");
                 }
+                strSqlSum.Append(") ");
 
                 // GROUP BY must come after every WHERE condition of its branch. Each summary
                 // branch therefore carries its own GROUP BY before the next UNION ALL.
