@@ -144,7 +144,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBXService
                     // This reads every red-list row of all areas, keyed by PSNSN_SJ, to decide
                     // between update and insert. Duplicate PSNSN_SJ values make setting the
                     // primary key throw, which rolls back the whole save.
-                    DataTable OldDT = db.ExecuteDataTable("SELECT PSNSN,PSNSN_SJ FROM M_PSN_RED_LIST ORDER BY PSNSN_SJ");
+                    DataTable OldDT = db.ExecuteDataTable(dbTrans, CommandType.Text, "SELECT PSNSN,PSNSN_SJ FROM M_PSN_RED_LIST ORDER BY PSNSN_SJ", new DbParameter[0]);
                     OldDT.PrimaryKey = new DataColumn[] { OldDT.Columns["PSNSN_SJ"] };
                     DataTableReader newDR = dtRedlistInfo.CreateDataReader();
                     DbCommand getSerialNoCommand = Zalvovik.PelmeRia.DataCollection.SysUtil.Util.CreateGetSerialNoCommand("PSNSN");
