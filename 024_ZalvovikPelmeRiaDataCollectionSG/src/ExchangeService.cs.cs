@@ -169,20 +169,20 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBXService
                                 // Dates are compared as integers after removing dashes, e.g.
                                 // "2023-05-07" becomes 20230507. Convert.ToInt32 throws
                                 // FormatException on any value that is not all digits after that,
-                                // including an empty START_DATE or END_DATE.
+                                // so an empty START_DATE or END_DATE is not compared.
                                 if (Convert.ToInt32(drExport["FEE_DATE"].ToString().Replace("-", "")) < Convert.ToInt32(rows["FEE_DATE"].ToString().Replace("-", "")))
                                 {
                                     drExport["FEE_DATE"] = rows["FEE_DATE"];
 
                                 }
 
-                                if (Convert.ToInt32(drExport["INH_IN_DATE"].ToString().Replace("-", "")) > Convert.ToInt32(rows["START_DATE"].ToString().Replace("-", "")))
+                                if (rows["START_DATE"].ToString() != "" && Convert.ToInt32(drExport["INH_IN_DATE"].ToString().Replace("-", "")) > Convert.ToInt32(rows["START_DATE"].ToString().Replace("-", "")))
                                 {
                                     drExport["INH_IN_DATE"] = rows["START_DATE"];
 
                                 }
 
-                                if (Convert.ToInt32(drExport["INH_OUT_DATE"].ToString().Replace("-", "")) < Convert.ToInt32(rows["END_DATE"].ToString().Replace("-", "")))
+                                if (rows["END_DATE"].ToString() != "" && Convert.ToInt32(drExport["INH_OUT_DATE"].ToString().Replace("-", "")) < Convert.ToInt32(rows["END_DATE"].ToString().Replace("-", "")))
                                 {
                                     drExport["INH_OUT_DATE"] = rows["END_DATE"];
 
@@ -221,9 +221,9 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBXService
             //删除主表数据
             cmdTextList.Add(String.Format("Delete From M_Exchange_Record Where SN in({0}) And Approve_Tab_No Is Null", String.Join(",", exchangeSNList.ConvertAll(ToSqlNumber).ToArray())));
             //删除明细
-            cmdTextList.Add(String.Format("Delete From M_Exchange_Detail Where SN in ({0}) ", String.Join(",", exchangeSNList.ConvertAll(ToSqlNumber).ToArray())));
+            cmdTextList.Add(String.Format("Delete From M_Exchange_Detail Where SN in ({0}) And SN Not In (Select SN From M_Exchange_Record Where Approve_Tab_No Is Not Null) ", String.Join(",", exchangeSNList.ConvertAll(ToSqlNumber).ToArray())));
             //删除大病个人自付交换表
-            cmdTextList.Add(string.Format("Delete From M_EXCHANGE_PERSONPAY Where SN in ({0}) ", String.Join(",", exchangeSNList.ConvertAll(ToSqlNumber).ToArray())));
+            cmdTextList.Add(string.Format("Delete From M_EXCHANGE_PERSONPAY Where SN in ({0}) And SN Not In (Select SN From M_Exchange_Record Where Approve_Tab_No Is Not Null) ", String.Join(",", exchangeSNList.ConvertAll(ToSqlNumber).ToArray())));
             // All three statements are handed to ExecuteUpdate in this order, as a single list.
             db.ExecuteUpdate(cmdTextList);
         }
