@@ -115,7 +115,7 @@ WHERE 	M_CORPORATION_COMMON.STATUS = 1
                 sb.AppendFormat(" AND  M_VALLENOR_EXCHANGE_RECORD.ISGS = '{0}'", ToSqlText(isGS)).AppendLine();
             }
             // 针对 不符合生育和工伤  但是符合医疗 政策人员 暂时只查询红名单
-            if (appInfo.ToUpper().Equals("JD"))
+            if ((appInfo ?? string.Empty).ToUpper().Equals("JD"))
             {
                 // UNION also removes duplicate rows across the parts. Each part must list the same
                 // number of columns in the same order as the first SELECT, which is why SEX is
@@ -201,7 +201,7 @@ WHERE 	M_CORPORATION_COMMON.STATUS = 1
             }
 
             // The not-registered people are added for every appInfo except ZJRC.
-            if (!appInfo.ToUpper().Equals("ZJRC"))
+            if (!(appInfo ?? string.Empty).ToUpper().Equals("ZJRC"))
             {
                 sb.AppendLine(@"
 UNION 
