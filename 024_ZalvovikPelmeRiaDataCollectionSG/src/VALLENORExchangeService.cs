@@ -384,7 +384,7 @@ VALUES(
                                 db.SetParameterValue(cmdUpdate, "MEDI_ORG", exchangeInfo.MediOrg);
                                 db.SetParameterValue(cmdUpdate, "NOMEDI_ORG", exchangeInfo.NoMEDI_ORG);
                                 db.SetParameterValue(cmdUpdate, "CHARGE_NO", exchangeInfo.ChargNo);
-                                db.SetParameterValue(cmdUpdate, "FEE_DATE", exchangeInfo.FeeDate);
+                                db.SetParameterValue(cmdUpdate, "FEE_DATE", string.IsNullOrEmpty(exchangeInfo.FeeDate) ? null : exchangeInfo.FeeDate);
                                 db.SetParameterValue(cmdUpdate, "BILL_COUNT", exchangeInfo.BillCount);
                                 db.SetParameterValue(cmdUpdate, "SPECIALTYPE", exchangeInfo.Specialtype);
                                 db.SetParameterValue(cmdUpdate, "FEE_AMNT", exchangeInfo.FeeAmnt);
@@ -392,9 +392,9 @@ VALUES(
                                 db.SetParameterValue(cmdUpdate, "OPERATOR", exchangeInfo.Operator);
                                 db.SetParameterValue(cmdUpdate, "OPDATE", nowSysDate);
                                 db.SetParameterValue(cmdUpdate, "DIAG_INH_NO", exchangeInfo.DiagInhNo);
-                                db.SetParameterValue(cmdUpdate, "START_DATE", exchangeInfo.StartDate);
-                                db.SetParameterValue(cmdUpdate, "END_DATE", exchangeInfo.EndDate);
-                                db.SetParameterValue(cmdUpdate, "FIRST_IN_DATE", exchangeInfo.First_IN_DATE);
+                                db.SetParameterValue(cmdUpdate, "START_DATE", string.IsNullOrEmpty(exchangeInfo.StartDate) ? null : exchangeInfo.StartDate);
+                                db.SetParameterValue(cmdUpdate, "END_DATE", string.IsNullOrEmpty(exchangeInfo.EndDate) ? null : exchangeInfo.EndDate);
+                                db.SetParameterValue(cmdUpdate, "FIRST_IN_DATE", string.IsNullOrEmpty(exchangeInfo.First_IN_DATE) ? null : exchangeInfo.First_IN_DATE);
                                 db.SetParameterValue(cmdUpdate, "INH_TYPE", exchangeInfo.InhType);
                                 db.SetParameterValue(cmdUpdate, "INH_MODE", exchangeInfo.InhMode);
                                 db.SetParameterValue(cmdUpdate, "Out_MODE", exchangeInfo.Out_Mode);
