@@ -79,9 +79,9 @@ namespace Zalvovik.PelmeRia.DataCollection.DBUtility
                 connection.Open();
             }
 
-            // The isolationLevel argument is not passed on here, so the transaction always starts
-            // at the provider's default level.
-            DbTransaction transaction = connection.BeginTransaction();
+            // The isolationLevel argument is passed on, so the transaction starts at the
+            // requested level.
+            DbTransaction transaction = connection.BeginTransaction(isolationLevel);
 
             return transaction;
         }
@@ -714,9 +714,9 @@ namespace Zalvovik.PelmeRia.DataCollection.DBUtility
 
             PrepareCommand(dbCommand, trans.Connection, trans, cmdType, cmdText, commandParameters);
 
-            // Closing this reader closes the transaction's connection, which ends the transaction
-            // unless it is committed first.
-            DbDataReader returnReader = dbCommand.ExecuteReader(CommandBehavior.CloseConnection);
+            // Closing this reader leaves the transaction's connection open, so the transaction
+            // can go on and be committed afterwards.
+            DbDataReader returnReader = dbCommand.ExecuteReader();
 
             dbCommand.Parameters.Clear();
 
@@ -973,10 +973,11 @@ namespace Zalvovik.PelmeRia.DataCollection.DBUtility
         /// <param name="cmdTexts">SQL语句组</param>
         public virtual void ExecuteUpdate(string[] cmdTexts)
         {
-            // The connection made here is closed only by the transaction's disposal; if a
+            // The connection made here is disposed by its own using block; if a
             // statement throws, the using block disposes the transaction, which rolls back the
             // work.
-            using (DbTransaction trans = BeginTransaction(CreateConnection()))
+            using (DbConnection connection = CreateConnection())
+            using (DbTransaction trans = BeginTransaction(connection))
             {
                 DbCommand cmd = CreateCommand(CommandType.Text, string.Empty);
                 cmd.Connection = trans.Connection;
@@ -1028,7 +1029,8 @@ namespace Zalvovik.PelmeRia.DataCollection.DBUtility
         /// <param name="cmdTexts">SQL语句组</param>
         public virtual void ExecuteUpdate(IList<string> cmdTexts)
         {
-            using (DbTransaction trans = BeginTransaction(CreateConnection()))
+            using (DbConnection connection = CreateConnection())
+            using (DbTransaction trans = BeginTransaction(connection))
             {
                 DbCommand cmd = CreateCommand(CommandType.Text, string.Empty);
                 cmd.Connection = trans.Connection;
@@ -1081,7 +1083,7 @@ namespace Zalvovik.PelmeRia.DataCollection.DBUtility
             bool successFlag = true;
             DataSet ds = new DataSet();
 
-            DbConnection connection = CreateConnection();
+            using (DbConnection connection = CreateConnection())
             using (DbTransaction transaction = BeginTransaction(connection))
             {
                 DbDataAdapter adapter = GetDataAdapter();
