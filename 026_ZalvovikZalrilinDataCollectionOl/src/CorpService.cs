@@ -91,7 +91,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
 
                     //将主管部门覆盖为当前单位信息
                     deptSQL.Append("update m_department set name='")
-                        .Append(dataRow["name"]);
+                        .Append(Convert.ToString(dataRow["name"]).Replace("'", "''"));
                     if (dataRow["SUPERIORCORP"] != null && !dataRow["SUPERIORCORP"].ToString().Trim().Equals(""))
                     {
                         deptSQL.Append("',dept_belong=").Append(dataRow["FEECORP"]);
@@ -148,7 +148,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
                         deptSQL.Append("-1,");
                     }
 
-                    deptSQL.Append("'").Append(dataRow["NAME"].ToString()).Append("',");
+                    deptSQL.Append("'").Append(dataRow["NAME"].ToString().Replace("'", "''")).Append("',");
                     deptSQL.Append("0,");
                     deptSQL.Append("1");
                     deptSQL.Append(")");
@@ -180,6 +180,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
             第四个是单位待遇享受情况与单位表的联合表:M_YLYX_SJQK
            */
             string[] strSelArr = new string[4];
+            Ssn = (Ssn ?? "").Replace("'", "''");
             strSelArr[0] = string.Format("SELECT * FROM M_CORPORATION WHERE SSN = '{0}'", Ssn);
             strSelArr[1] = string.Format("SELECT D.* FROM M_DEPARTMENT D INNER JOIN M_CORPORATION C ON D.CORP_BELONG = C.CORPSN WHERE C.SSN = '{0}'", Ssn);
             strSelArr[2] = string.Format("SELECT * FROM M_PERSON,M_CORPORATION WHERE M_PERSON.CORPSN = M_CORPORATION.CORPSN AND M_CORPORATION.SSN='{0}'", Ssn);
@@ -433,7 +434,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
                 }
 
                 strSQL.Append("'")
-                    .Append(dsPara.Tables[0].Rows[0]["NAME"].ToString())
+                    .Append(dsPara.Tables[0].Rows[0]["NAME"].ToString().Replace("'", "''"))
                     .Append("',");
                 if (string.IsNullOrEmpty(dsPara.Tables[0].Rows[0]["DEPT_TYPE"].ToString().Trim()))
                 {
@@ -467,7 +468,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
                         .Append("',");
                 }
                 strSQL.Append("NAME = '")
-                    .Append(dsPara.Tables[0].Rows[0]["NAME"].ToString())
+                    .Append(dsPara.Tables[0].Rows[0]["NAME"].ToString().Replace("'", "''"))
                     .Append("',");
                 strSQL.Append("DEPT_BELONG = '")
                     .Append(dsPara.Tables[0].Rows[0]["DEPT_BELONG"].ToString())
@@ -638,7 +639,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
             }
             if (dataRow["NAME"] != null && !dataRow["NAME"].ToString().Trim().Equals(""))
             {
-                insertSentence.Append("'").Append(dataRow["NAME"].ToString()).Append("',");
+                insertSentence.Append("'").Append(dataRow["NAME"].ToString().Replace("'", "''")).Append("',");
             }
             else
             {
@@ -1221,7 +1222,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
             }
             if (dataRow["NAME"] != null && !dataRow["NAME"].ToString().Trim().Equals(""))
             {
-                updateSentence.Append("NAME = '").Append(dataRow["NAME"].ToString()).Append("',");
+                updateSentence.Append("NAME = '").Append(dataRow["NAME"].ToString().Replace("'", "''")).Append("',");
             }
             if (dataRow["SHORTNAME"] != null && !dataRow["SHORTNAME"].ToString().Trim().Equals(""))
             {
@@ -1532,7 +1533,9 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
             string[] sqls = new string[2];
 
             sqls[0] = sql.ToString();
-            sqls[1] = "select * from m_department where CORP_BELONG=" + corpSN;
+            sqls[1] = corpSN.Trim().Equals("")
+                ? "select * from m_department where CORP_BELONG in (" + sql.ToString().Replace("SELECT * FROM", "SELECT CORPSN FROM") + ")"
+                : "select * from m_department where CORP_BELONG=" + corpSN;
             string[] tableNames = new string[] { "m_corporation", "m_department" };
 
             return OleDbHelper.GetDataSetFromTables(sqls, tableNames);
@@ -1548,6 +1551,8 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
         /// <returns>人员、定点医院及待遇享受信息</returns>
         public DataSet GetExportPerson(string corpSN, string deptId, string idCard, string name)
         {
+            if (!String.IsNullOrEmpty(idCard)) idCard = idCard.Replace("'", "''");
+            if (!String.IsNullOrEmpty(name)) name = name.Replace("'", "''");
             StringBuilder sql = new StringBuilder();
             sql.Append("SELECT M_PERSON.*,M_DEPARTMENT.NAME AS DEPT_NAME ");
             sql.Append("FROM M_PERSON, M_DEPARTMENT ");
@@ -1948,7 +1953,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
             DataSet dsTmp;
             foreach (DataRow dataRow in dtCorps.Rows)
             {
-                sql = "Select * From M_Corporation Where SSN = '" + Convert.ToString(dataRow["SSN"]) + "'";
+                sql = "Select * From M_Corporation Where SSN = '" + Convert.ToString(dataRow["SSN"]).Replace("'", "''") + "'";
                 dsTmp = OleDbHelper.GetDataSet(sql);
                 string corpSN = "";
                 if (dsTmp.Tables[0].Rows.Count > 0)
@@ -2377,7 +2382,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
             sb.Append("from ((m_corporation a left join d_corptype b on a.corptype=b.code) ");
             sb.Append("left join d_belong d on a.belong =d.code) ");
             sb.Append("left join D_CORPSSSTATE c on a.status = c.code ");
-            sb.Append("where a.ssn like '%").Append(ssn).Append("%' ");
+            sb.Append("where a.ssn like '%").Append((ssn ?? "").Replace("'", "''")).Append("%' ");
             if (!corpSN.Equals("-1"))//隶属单位不为主管单位
             {
                 sb.Append("And (a.FeeCorp = ")
@@ -2617,7 +2622,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
                         {
                             tmpStr.Append(dataRow["FIELDNAME"])
                                 .Append("='")
-                                .Append(dataRow["NEWVALUE"])
+                                .Append(Convert.ToString(dataRow["NEWVALUE"]).Replace("'", "''"))
                                 .Append("',");
                             if (Convert.ToString(dataRow["FIELDNAME"]).ToUpper(System.Globalization.CultureInfo.CurrentCulture).Equals("SUPERIORCORP"))
                             {
@@ -2634,7 +2639,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
                             if (Convert.ToString(dataRow["FIELDNAME"]).ToUpper(System.Globalization.CultureInfo.CurrentCulture).Equals("NAME"))
                             {
                                 tmpName = Convert.ToString(dataRow["NEWVALUE"]);
-                                sqls.Add("update m_department set name='" + tmpName + "' where id=" + corpSN);
+                                sqls.Add("update m_department set name='" + tmpName.Replace("'", "''") + "' where id=" + corpSN);
                             }
                         }
                         tmpStr.Remove(tmpStr.Length - 1, 1);
@@ -2993,11 +2998,11 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
             {
                 if (!string.IsNullOrEmpty(Convert.ToString(queryDataTable.Rows[0]["SSN"]).Trim()))
                 {
-                    sb.Append(" And M_Corporation.SSN Like '%").Append(queryDataTable.Rows[0]["SSN"]).Append("%' ");
+                    sb.Append(" And M_Corporation.SSN Like '%").Append(Convert.ToString(queryDataTable.Rows[0]["SSN"]).Replace("'", "''")).Append("%' ");
                 }
                 if (!string.IsNullOrEmpty(Convert.ToString(queryDataTable.Rows[0]["Name"]).Trim()))
                 {
-                    sb.Append(" And M_Corporation.Name Like '%").Append(queryDataTable.Rows[0]["Name"]).Append("%' ");
+                    sb.Append(" And M_Corporation.Name Like '%").Append(Convert.ToString(queryDataTable.Rows[0]["Name"]).Replace("'", "''")).Append("%' ");
                 }
             }
             #endregion
@@ -3732,10 +3737,10 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
                 string deptId;
                 string psnDept = ds.Tables["M_Person"].Rows[i]["Dept"].ToString();
                 int dept_blog = 0;
-                if (htDeptId.Contains(psnDept))
+                if (htDeptId.Contains(corpSN + "|" + psnDept))
                 {
                     //缓存中已处理的部门，直接查询缓存
-                    deptId = htDeptId[psnDept].ToString();
+                    deptId = htDeptId[corpSN + "|" + psnDept].ToString();
                 }
                 else
                 {
@@ -3774,9 +3779,9 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
                     }
 
                     //将处理过的部门编码加入缓存
-                    if (!htDeptId.Contains(psnDept))
+                    if (!htDeptId.Contains(corpSN + "|" + psnDept))
                     {
-                        htDeptId.Add(psnDept, deptId);
+                        htDeptId.Add(corpSN + "|" + psnDept, deptId);
                     }
                 }
 
