@@ -214,8 +214,8 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
             // 先删除该单位这个账号的数据，然后插入数据。
             StringBuilder sb = new StringBuilder();
             sb.Append("DELETE FROM M_XDW_YH_YJ_HP_WCG WHERE SSN = '").Append(SqlText(ssn));
-            // The filter column here is ACCOUNTMONTH, while the inserted rows fill ACCOUNT_MONTH.
-            sb.Append("' AND ACCOUNTMONTH = ").Append(SqlNumber(accountMonth));
+            // The filter column here is ACCOUNT_MONTH, the same column the inserted rows fill.
+            sb.Append("' AND ACCOUNT_MONTH = ").Append(SqlNumber(accountMonth));
             listSql.Add(sb.ToString());
             foreach (DataRow dr in dt.Rows)
             {
