@@ -306,7 +306,7 @@ WHERE 1=1 ");
 
                 // When this expression is false, the photo column is cleared to NULL instead of
                 // being written.
-                prams[0].Value = !string.IsNullOrEmpty(imageData.ToString()) ? imageData : (object)DBNull.Value;
+                prams[0].Value = (imageData != null && imageData.Length > 0) ? imageData : (object)DBNull.Value;
                 // The key is bound as a decimal, so psnsn must be a numeric string.
                 prams[1].Value = psnsn;
 
