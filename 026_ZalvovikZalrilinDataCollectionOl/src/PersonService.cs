@@ -719,7 +719,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
                             sboSql.Append("'").Append(drDetail["FIELDNAME"]).Append("',");
                             if (!string.IsNullOrEmpty(drDetail["OLDVALUE"].ToString()))
                             {
-                                sboSql.Append("'").Append(drDetail["OLDVALUE"]).Append("',");
+                                sboSql.Append("'").Append(EscapeSql(drDetail["OLDVALUE"].ToString())).Append("',");
                             }
                             else
                             {
@@ -727,7 +727,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
                             }
                             if (!string.IsNullOrEmpty(drDetail["OLDDISPLAYVALUE"].ToString()))
                             {
-                                sboSql.Append("'").Append(drDetail["OLDDISPLAYVALUE"]).Append("',");
+                                sboSql.Append("'").Append(EscapeSql(drDetail["OLDDISPLAYVALUE"].ToString())).Append("',");
                             }
                             else
                             {
@@ -735,7 +735,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
                             }
                             if (!string.IsNullOrEmpty(drDetail["NEWVALUE"].ToString()))
                             {
-                                sboSql.Append("'").Append(drDetail["NEWVALUE"]).Append("',");
+                                sboSql.Append("'").Append(EscapeSql(drDetail["NEWVALUE"].ToString())).Append("',");
                             }
                             else
                             {
@@ -743,7 +743,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
                             }
                             if (!string.IsNullOrEmpty(drDetail["NEWDISPLAYVALUE"].ToString()))
                             {
-                                sboSql.Append("'").Append(drDetail["NEWDISPLAYVALUE"]).Append("'");
+                                sboSql.Append("'").Append(EscapeSql(drDetail["NEWDISPLAYVALUE"].ToString())).Append("'");
                             }
                             else
                             {
@@ -801,7 +801,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
             // 辅助参数
             StringBuilder sbDml = new StringBuilder();
             sbDml.Append("UPDATE M_PERSON SET ");
-            sbDml.Append("NAME = '").Append(drPerson["NAME"]).Append("',");
+            sbDml.Append("NAME = '").Append(EscapeSql(drPerson["NAME"].ToString())).Append("',");
             if (drPerson["ZJLX"] != null && !drPerson["ZJLX"].ToString().Trim().Equals(""))
             {
                 sbDml.Append("ZJLX = '").Append(drPerson["ZJLX"]).Append("',");
@@ -820,7 +820,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
             }
             if (drPerson["ZJHM"] != null && !drPerson["ZJHM"].ToString().Trim().Equals(""))
             {
-                sbDml.Append("ZJHM = '").Append(drPerson["ZJHM"]).Append("',");
+                sbDml.Append("ZJHM = '").Append(EscapeSql(drPerson["ZJHM"].ToString())).Append("',");
             }
             else
             {
@@ -833,7 +833,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
             sbDml.Append("DEPT_ID=").Append(drPerson["DEPT_ID"]).Append(",");
             if (drPerson["HOMEPLACE"] != null && !drPerson["HOMEPLACE"].ToString().Trim().Equals(""))
             {
-                sbDml.Append("HOMEPLACE = '").Append(drPerson["HOMEPLACE"]).Append("',");
+                sbDml.Append("HOMEPLACE = '").Append(EscapeSql(drPerson["HOMEPLACE"].ToString())).Append("',");
             }
             else
             {
@@ -873,7 +873,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
             }
             if (drPerson["RESIDENTADDR"] != null && !drPerson["RESIDENTADDR"].ToString().Trim().Equals(""))
             {
-                sbDml.Append("RESIDENTADDR = '").Append(drPerson["RESIDENTADDR"]).Append("',");
+                sbDml.Append("RESIDENTADDR = '").Append(EscapeSql(drPerson["RESIDENTADDR"].ToString())).Append("',");
             }
             else
             {
@@ -881,7 +881,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
             }
             if (drPerson["ADDRESS"] != null && !drPerson["ADDRESS"].ToString().Trim().Equals(""))
             {
-                sbDml.Append("ADDRESS = '").Append(drPerson["ADDRESS"]).Append("',");
+                sbDml.Append("ADDRESS = '").Append(EscapeSql(drPerson["ADDRESS"].ToString())).Append("',");
             }
             else
             {
@@ -889,7 +889,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
             }
             if (drPerson["ZIP"] != null && !drPerson["ZIP"].ToString().Trim().Equals(""))
             {
-                sbDml.Append("ZIP = '").Append(drPerson["ZIP"]).Append("',");
+                sbDml.Append("ZIP = '").Append(EscapeSql(drPerson["ZIP"].ToString())).Append("',");
             }
             else
             {
@@ -897,7 +897,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
             }
             if (drPerson["TEL"] != null && !drPerson["TEL"].ToString().Trim().Equals(""))
             {
-                sbDml.Append("TEL = '").Append(drPerson["TEL"]).Append("',");
+                sbDml.Append("TEL = '").Append(EscapeSql(drPerson["TEL"].ToString())).Append("',");
             }
             else
             {
@@ -907,7 +907,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
             sbDml.Append("MEDPSNTYPE = '").Append(drPerson["MEDPSNTYPE"]).Append("',");
             if (drPerson["ICCARD"] != null && !drPerson["ICCARD"].ToString().Trim().Equals(""))
             {
-                sbDml.Append("ICCARD = '").Append(drPerson["ICCARD"]).Append("',");
+                sbDml.Append("ICCARD = '").Append(EscapeSql(drPerson["ICCARD"].ToString())).Append("',");
             }
             else
             {
@@ -947,7 +947,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
             }
             if (drPerson["DeductCreditCardNo"] != null && !drPerson["DeductCreditCardNo"].ToString().Trim().Equals(""))
             {
-                sbDml.Append("DeductCreditCardNo = '").Append(drPerson["DeductCreditCardNo"]).Append("',");
+                sbDml.Append("DeductCreditCardNo = '").Append(EscapeSql(drPerson["DeductCreditCardNo"].ToString())).Append("',");
             }
             else
             {
@@ -963,7 +963,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
             }
             if (drPerson["KinfolksName"] != null && !drPerson["KinfolksName"].ToString().Trim().Equals(""))
             {
-                sbDml.Append("KinfolksName = '").Append(drPerson["KinfolksName"]).Append("',");
+                sbDml.Append("KinfolksName = '").Append(EscapeSql(drPerson["KinfolksName"].ToString())).Append("',");
             }
             else
             {
@@ -971,7 +971,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
             }
             if (drPerson["KinfolksIDCard"] != null && !drPerson["KinfolksIDCard"].ToString().Trim().Equals(""))
             {
-                sbDml.Append("KinfolksIDCard = '").Append(drPerson["KinfolksIDCard"]).Append("',");
+                sbDml.Append("KinfolksIDCard = '").Append(EscapeSql(drPerson["KinfolksIDCard"].ToString())).Append("',");
             }
             else
             {
@@ -995,7 +995,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
             }
             if (drPerson["KinfolksTel"] != null && !drPerson["KinfolksTel"].ToString().Trim().Equals(""))
             {
-                sbDml.Append("KinfolksTel = '").Append(drPerson["KinfolksTel"]).Append("',");
+                sbDml.Append("KinfolksTel = '").Append(EscapeSql(drPerson["KinfolksTel"].ToString())).Append("',");
             }
             else
             {
@@ -1003,7 +1003,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
             }
             if (drPerson["KinfolksAddr"] != null && !drPerson["KinfolksAddr"].ToString().Trim().Equals(""))
             {
-                sbDml.Append("KinfolksAddr = '").Append(drPerson["KinfolksAddr"]).Append("',");
+                sbDml.Append("KinfolksAddr = '").Append(EscapeSql(drPerson["KinfolksAddr"].ToString())).Append("',");
             }
             else
             {
@@ -1011,7 +1011,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
             }
             if (drPerson["KinfolksZipCode"] != null && !drPerson["KinfolksZipCode"].ToString().Trim().Equals(""))
             {
-                sbDml.Append("KinfolksZipCode = '").Append(drPerson["KinfolksZipCode"]).Append("',");
+                sbDml.Append("KinfolksZipCode = '").Append(EscapeSql(drPerson["KinfolksZipCode"].ToString())).Append("',");
             }
             else
             {
@@ -1027,7 +1027,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
             }
             if (drPerson["KINFOLKSMOBILE"] != null && !drPerson["KINFOLKSMOBILE"].ToString().Trim().Equals(""))
             {
-                sbDml.Append("KINFOLKSMOBILE = '").Append(drPerson["KINFOLKSMOBILE"]).Append("',");
+                sbDml.Append("KINFOLKSMOBILE = '").Append(EscapeSql(drPerson["KINFOLKSMOBILE"].ToString())).Append("',");
             }
             else
             {
@@ -1067,7 +1067,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
             }
             if (drPerson["DEPUTYBANKACCOUNT"] != null && !drPerson["DEPUTYBANKACCOUNT"].ToString().Trim().Equals(""))
             {
-                sbDml.Append("DEPUTYBANKACCOUNT = '").Append(drPerson["DEPUTYBANKACCOUNT"]).Append("',");
+                sbDml.Append("DEPUTYBANKACCOUNT = '").Append(EscapeSql(drPerson["DEPUTYBANKACCOUNT"].ToString())).Append("',");
             }
             else
             {
@@ -1085,7 +1085,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
             sbDml.Append("OPERATOR = ").Append(operatorid).Append(",");
             sbDml.Append("OPDATE = ").Append(opDate);
             sbDml.Append(" WHERE ");
-            sbDml.Append(" IDCARD = '").Append(drPerson["IDCARD"]).Append("'");
+            sbDml.Append(" IDCARD = '").Append(EscapeSql(drPerson["IDCARD"].ToString())).Append("'");
 
             OleDbParameter[] phoParam;
             phoParam = new OleDbParameter[]
@@ -1132,7 +1132,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
             {
                 sbDml.Append("HOSP_5=null");
             }
-            sbDml.Append(" where PSNSN = (SELECT PSNSN FROM M_PERSON WHERE IDCARD= '" + drPerson["IDCARD"] + "')");
+            sbDml.Append(" where PSNSN = (SELECT PSNSN FROM M_PERSON WHERE IDCARD= '" + EscapeSql(drPerson["IDCARD"].ToString()) + "')");
             OleDbHelper.ExecuteUpdate(sbDml.ToString());
         }
         #endregion
@@ -1352,12 +1352,12 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
             // 身份证号码不为空则根据它查询
             if (queryDataTable.Rows[0]["IDCARD"] != null && !queryDataTable.Rows[0]["IDCARD"].ToString().Trim().Equals(""))
             {
-                sbSql.Append(" And M_Person.IDCard Like '%").Append(queryDataTable.Rows[0]["IDCARD"].ToString().Trim()).Append("%'");
+                sbSql.Append(" And M_Person.IDCard Like '%").Append(EscapeSql(queryDataTable.Rows[0]["IDCARD"].ToString().Trim())).Append("%'");
             }
             //人员姓名
             if (queryDataTable.Rows[0]["NAME"] != null && !queryDataTable.Rows[0]["NAME"].ToString().Trim().Equals(""))
             {
-                sbSql.Append(" And M_Person.NAME Like '%").Append(queryDataTable.Rows[0]["NAME"].ToString().Trim()).Append("%'");
+                sbSql.Append(" And M_Person.NAME Like '%").Append(EscapeSql(queryDataTable.Rows[0]["NAME"].ToString().Trim())).Append("%'");
             }
             // 缴费类型不为空则根据它查询
             if (queryDataTable.Rows[0]["FEETYPE"] != null && !queryDataTable.Rows[0]["FEETYPE"].ToString().Trim().Equals(""))
@@ -1532,12 +1532,12 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
             // 身份证号码不为空则根据它查询
             if (queryDataTable.Rows[0]["IDCARD"] != null && !queryDataTable.Rows[0]["IDCARD"].ToString().Trim().Equals(""))
             {
-                strSql.Append(" And a.IDCard = '").Append(queryDataTable.Rows[0]["IDCARD"].ToString().Trim()).Append("'");
+                strSql.Append(" And a.IDCard = '").Append(EscapeSql(queryDataTable.Rows[0]["IDCARD"].ToString().Trim())).Append("'");
             }
             //人员姓名
             if (queryDataTable.Rows[0]["NAME"] != null && !queryDataTable.Rows[0]["NAME"].ToString().Trim().Equals(""))
             {
-                strSql.Append(" And a.NAME = '").Append(queryDataTable.Rows[0]["NAME"].ToString().Trim()).Append("'");
+                strSql.Append(" And a.NAME = '").Append(EscapeSql(queryDataTable.Rows[0]["NAME"].ToString().Trim())).Append("'");
             }
 
             #region 设置查询条件：企业应用和学校应用需要区分查询
@@ -1874,7 +1874,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
             // 如果科室不为空则根据它查询
             if (!Convert.ToString(dtPerson.Rows[0]["DEPT_ID"]).Equals(""))
             {
-                sbSql.Append(" And a.DEPT_ID Like '%").Append(dtPerson.Rows[0]["DEPT_ID"]).Append("%' ");
+                sbSql.Append(" And a.DEPT_ID = ").Append(dtPerson.Rows[0]["DEPT_ID"]).Append(" ");
             }
             #endregion
 
@@ -1920,7 +1920,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
             // 如果科室不为空则根据它查询
             if (!Convert.ToString(dtPerson.Rows[0]["DEPT_ID"]).Equals(""))
             {
-                sbSql.Append(" And a.DEPT_ID Like '%").Append(dtPerson.Rows[0]["DEPT_ID"]).Append("%' ");
+                sbSql.Append(" And a.DEPT_ID = ").Append(dtPerson.Rows[0]["DEPT_ID"]).Append(" ");
             }
             //起始日期
             if (!string.IsNullOrEmpty(txtBeginDate))
@@ -2361,7 +2361,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
             // 如果有姓名，则根据它查询
             if (!Convert.ToString(dtPerson.Rows[0]["NAME"]).Equals(""))
             {
-                sbSql.Append(" And a.NAME Like '%").Append(dtPerson.Rows[0]["NAME"]).Append("%' ");
+                sbSql.Append(" And a.NAME Like '%").Append(EscapeSql(Convert.ToString(dtPerson.Rows[0]["NAME"]))).Append("%' ");
             }
             // 如果科室不为空则根据它查询
             if (!Convert.ToString(dtPerson.Rows[0]["DEPT_ID"]).Equals(""))
@@ -2613,7 +2613,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
             {
                 sbSql.Append("NULL,");
             }
-            sbSql.Append(drFeeInfo["MedPsnType"].ToString()).Append(")");
+            sbSql.Append("'").Append(drFeeInfo["MedPsnType"].ToString()).Append("')");
             OleDbHelper.ExecuteUpdate(sbSql.ToString());
         }
         #endregion
