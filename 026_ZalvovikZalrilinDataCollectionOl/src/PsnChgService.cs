@@ -103,8 +103,8 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
                     {
                         sb.Append("SOCIALIZED_STREET = '").Append(EscapeSqlText(psnRow["SOCIALIZED_STREET"])).Append("',");
                     }
-                    sb.Append("RETIREDATE = ").Append(psnRow["RETIREDATE"]);
-                    sb.Append(" where psnsn=").Append(psnRow["PSNSN"]);
+                    sb.Append("RETIREDATE = ").Append(SqlNumber(psnRow["RETIREDATE"]));
+                    sb.Append(" where psnsn=").Append(SqlNumber(psnRow["PSNSN"]));
 
                     sqlList.Add(sb.ToString());
                 }
@@ -370,6 +370,10 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
         public DataSet GetMedicalPersonType(string typeList)
         {
             string sqlCommand;  //数据库执行sql语句
+            if (!IsCodeList(typeList))
+            {
+                throw new ArgumentException("typeList");
+            }
             sqlCommand = "SELECT CODE, NAME FROM D_MEDPSNTYPE WHERE STATUS = 1 AND CODE IN (" + typeList + ")";
 
             return GetDataSet(sqlCommand);
@@ -395,7 +399,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
             }
             if (!accountManagementStateOfCorp.Equals("4"))
             {
-                sqlCommand = sqlCommand + " AND (CODE = '" + accountManagementStateOfCorp + "' OR CODE = '3')";
+                sqlCommand = sqlCommand + " AND (CODE = '" + EscapeSqlText(accountManagementStateOfCorp) + "' OR CODE = '3')";
             }
 
             return GetDataSet(sqlCommand);
@@ -425,6 +429,55 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
             foreach (char c in name)
             {
                 if (!char.IsLetterOrDigit(c) && c != '_')
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 取整数文本，非整数时抛出异常
+        /// </summary>
+        /// <param name="value"></param>
+        /// <returns></returns>
+        private static string SqlNumber(object value)
+        {
+            string text = Convert.ToString(value).Trim();
+            string digits = text.StartsWith("-") ? text.Substring(1) : text;
+            if (digits.Length == 0)
+            {
+                throw new ArgumentException("value");
+            }
+            foreach (char c in digits)
+            {
+                if (c < '0' || c > '9')
+                {
+                    throw new ArgumentException("value");
+                }
+            }
+            return text;
+        }
+
+        /// <summary>
+        /// 判断是否为逗号分隔的代码列表（代码可带单引号）
+        /// </summary>
+        /// <param name="list"></param>
+        /// <returns></returns>
+        private static bool IsCodeList(string list)
+        {
+            if (string.IsNullOrEmpty(list))
+            {
+                return false;
+            }
+            foreach (string item in list.Split(','))
+            {
+                string code = item.Trim();
+                if (code.Length >= 2 && code[0] == '\'' && code[code.Length - 1] == '\'')
+                {
+                    code = code.Substring(1, code.Length - 2);
+                }
+                if (!IsColumnName(code))
                 {
                     return false;
                 }
@@ -588,11 +641,11 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
 
             if (queryDataTable.Rows[0]["CorpSN"] != null && !(queryDataTable.Rows[0]["CorpSN"].ToString().Trim()).Equals(""))
             {
-                sqlCommand.Append(" And M_Person.CorpSN = " + queryDataTable.Rows[0]["CorpSN"] + " ");
+                sqlCommand.Append(" And M_Person.CorpSN = " + SqlNumber(queryDataTable.Rows[0]["CorpSN"]) + " ");
             }
             if (queryDataTable.Rows[0]["Dept_Id"] != null && !(queryDataTable.Rows[0]["Dept_Id"].ToString().Trim()).Equals(""))
             {
-                sqlCommand.Append(" And M_Person.Dept_Id = " + queryDataTable.Rows[0]["Dept_Id"].ToString().Trim() + "");
+                sqlCommand.Append(" And M_Person.Dept_Id = " + SqlNumber(queryDataTable.Rows[0]["Dept_Id"]) + "");
             }
             if (queryDataTable.Rows[0]["Name"] != null && !(queryDataTable.Rows[0]["Name"].ToString().Trim()).Equals(""))
             {
@@ -661,7 +714,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
             sqlCommand.Append("and a.status = '1' ");
             if (queryDataTable.Rows[0]["CORPSN"] != null && !(queryDataTable.Rows[0]["CORPSN"].ToString().Trim()).Equals(""))
             {
-                sqlCommand.Append("  And b.CorpSN = " + queryDataTable.Rows[0]["CORPSN"].ToString().Trim() + "");
+                sqlCommand.Append("  And b.CorpSN = " + SqlNumber(queryDataTable.Rows[0]["CORPSN"]) + "");
             }
             if (queryDataTable.Rows[0]["IDCARD"] != null && !(queryDataTable.Rows[0]["IDCARD"].ToString().Trim()).Equals(""))
             {
@@ -845,8 +898,8 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
 
             if (!string.IsNullOrEmpty(beginTime) && !string.IsNullOrEmpty(endTime))
             {
-                sqlCommand.Append("                 AND M_PSNCHGRECORD.OPDATE >= ").Append(beginTime).Append("000000");
-                sqlCommand.Append("                AND M_PSNCHGRECORD.OPDATE <= ").Append(endTime).Append("999999");
+                sqlCommand.Append("                 AND M_PSNCHGRECORD.OPDATE >= ").Append(SqlNumber(beginTime)).Append("000000");
+                sqlCommand.Append("                AND M_PSNCHGRECORD.OPDATE <= ").Append(SqlNumber(endTime)).Append("999999");
             }
 
             sqlCommand.Append("              ) ");
@@ -854,11 +907,11 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
 
             if (includedChild)
             {
-                sqlCommand.Append(" AND (M_CORPORATION.CORPSN = ").Append(corpSN).Append(" OR M_CORPORATION.FEECORP = ").Append(corpSN).Append(")");
+                sqlCommand.Append(" AND (M_CORPORATION.CORPSN = ").Append(SqlNumber(corpSN)).Append(" OR M_CORPORATION.FEECORP = ").Append(SqlNumber(corpSN)).Append(")");
             }
             else
             {
-                sqlCommand.Append(" AND M_CORPORATION.CORPSN = ").Append(corpSN);
+                sqlCommand.Append(" AND M_CORPORATION.CORPSN = ").Append(SqlNumber(corpSN));
             }
 
             return OleDbHelper.GetDataSet(sqlCommand.ToString());
