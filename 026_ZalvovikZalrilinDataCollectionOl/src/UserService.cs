@@ -149,7 +149,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
                 sb.Append("M_CORPORATION.SSN, M_CORPORATION.NAME AS CORP_NAME, M_CORPORATION.CORPTYPE ");
                 sb.Append("FROM S_USER LEFT JOIN M_CORPORATION ON S_USER.CORPSN = M_CORPORATION.CORPSN ");
                 sb.Append("WHERE ");
-                sb.Append(" S_USER.USERID = '").Append(Util.GetSqlText(username)).Append("' ");
+                sb.Append(" S_USER.USERID = '").Append(Util.GetSqlText(username.Trim())).Append("' ");
                 sb.Append(" AND S_USER.PASSWORD = '").Append(Util.GetSqlText(password)).Append("' ");
                 #endregion
                 operatorDataSet = OleDbHelper.GetDataSet(sb.ToString());
