@@ -19,6 +19,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
         CorpExtraInsuranceFacade corpExtra = new CorpExtraInsuranceFacade();
         private string ssn;
         private string corpSN;
+        private string queryYear;
         string CorpExtraInsurance_FILE_FIELD_LIST = ExportFieldInfo.CorpExtraInsurance_FILE_FIELD_LIST;
         string CorpExtraInsurance_DATATABLE_FIELD_LIST = "UNIT_CODE|MEDIGAP_YEAR|ID_CARD|PER_NAME|FEE_AMNT|REMARK|";
         private DataTable dtExport;
@@ -71,6 +72,8 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
                 ssn = Convert.ToString(cboCorp.Columns["ssn"].Value);
 
                 corpSN = cboCorp.SelectedValue.ToString();
+
+                queryYear = txtYear.Text;
 
                 // Old rows are dropped, but the table and its columns created at load are kept and
                 // refilled.
@@ -212,7 +215,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
                     dbfFile.Close();
 
                     //更新报盘标识
-                    corpExtra.UpdateExportStatus(null, corpSN, txtYear.Text, strCurDate);
+                    corpExtra.UpdateExportStatus(null, corpSN, queryYear, strCurDate);
 
                     if (!string.IsNullOrEmpty(partfile))
                     {
