@@ -406,9 +406,9 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
             }
 
             #region 地市标识处理
-            // Re-apply the location rules after the general enable. Because this runs last, it
-            // overrides the cboWaiGouFlag and self-paid area states set above whenever the
-            // location combo is enabled and selected.
+            // Re-apply the location rules after the general enable. Because this runs last, for an
+            // out-of-town case it overrides the cboWaiGouFlag and self-paid area states set above
+            // whenever the location combo is enabled and selected.
             if (this.cboLocalOrOtherCities.Enabled && this.cboLocalOrOtherCities.SelectedIndex > -1)
             {
                 if (cboLocalOrOtherCities.SelectedValue.ToString().Equals("1"))
@@ -418,7 +418,11 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
                     ControlCommon.ClearCombo(this.cboOtherCitiesType);
                     this.cboOtherCitiesType.Text = "";
 
-                    this.cboWaiGouFlag.Enabled = true;
+                    if (medicalType.Equals(Convert.ToInt32(Common.Data.Exchange.HandCraftTypeEnum.Normal).ToString())
+                        || medicalType.Equals(Convert.ToInt32(Common.Data.Exchange.HandCraftTypeEnum.Special).ToString()))
+                    {
+                        this.cboWaiGouFlag.Enabled = true;
+                    }
                     #region 异地业务办理的信息
                     //恢复为可用
                     SetBBDetailInfoEnabled();
