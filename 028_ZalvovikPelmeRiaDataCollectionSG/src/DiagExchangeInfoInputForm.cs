@@ -382,9 +382,10 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
             if (!sEditTagValue.Equals("0"))
             {
                 // The "please select" message is shown after opStatus has already been toggled, so
-                // opStatus no longer matches the Tag afterwards.
+                // opStatus is set back before returning to keep it in step with the Tag.
                 if (sExchangeSN.Length == 0)
                 {
+                    opStatus = enumOpStatus.opNone;
                     System.Windows.Forms.MessageBox.Show(this, "请选择要修改的数据！", "提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                     grdExchangeInfo.Focus();
                     return;
@@ -428,29 +429,16 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
                     sOldOtherCityType = "";
                 }
 
-                // In this branch only inputs tagged directly in grpInput are refilled, always from
-                // SUM, and inputs inside nested containers are skipped.
-                // FillExchangeDetailItemControl, by contrast, searches nested containers and uses
-                // AMOUNT for inputs outside the txtItemSum prefix.
+                // In this branch the inputs are refilled through FillExchangeDetailItemControl,
+                // which searches nested containers and uses AMOUNT for inputs outside the
+                // txtItemSum prefix.
                 DataSet dsDetailInfo = exchangeFacade.GetExchangeDetailInfo(sExchangeSN);
                 if (dsDetailInfo != null && dsDetailInfo.Tables.Count > 0 && dsDetailInfo.Tables[0].Rows.Count > 0)
                 {
                     DataRowCollection drDetailInfo = dsDetailInfo.Tables[0].Rows;
                     foreach (DataRow drItem in drDetailInfo)
                     {
-                        string sItemName = System.Convert.ToString(drItem["Item"]);
-                        foreach (Control myCtr in grpInput.Controls)
-                        {
-                            if (myCtr is C1.Win.C1Input.C1NumericEdit && myCtr.Tag != null)
-                            {
-                                C1.Win.C1Input.C1NumericEdit txtInput = (C1.Win.C1Input.C1NumericEdit)myCtr;
-                                string sInputName = System.Convert.ToString(txtInput.Tag);
-                                if (sItemName.Equals(sInputName))
-                                {
-                                    txtInput.Value = System.Convert.ToDecimal(drItem["SUM"]);
-                                }
-                            }
-                        }
+                        FillExchangeDetailItemControl(drItem, grpInput);
                     }
                 }
 
@@ -503,19 +491,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
                     DataRowCollection drDetailInfo = dsDetailInfo.Tables[0].Rows;
                     foreach (DataRow drItem in drDetailInfo)
                     {
-                        string sItemName = System.Convert.ToString(drItem["Item"]);
-                        foreach (Control myCtr in grpInput.Controls)
-                        {
-                            if (myCtr is C1.Win.C1Input.C1NumericEdit && myCtr.Tag != null)
-                            {
-                                C1.Win.C1Input.C1NumericEdit txtInput = (C1.Win.C1Input.C1NumericEdit)myCtr;
-                                string sInputName = System.Convert.ToString(txtInput.Tag);
-                                if (sItemName.Equals(sInputName))
-                                {
-                                    txtInput.Value = System.Convert.ToDecimal(drItem["SUM"]);
-                                }
-                            }
-                        }
+                        FillExchangeDetailItemControl(drItem, grpInput);
                     }
                 }
 
@@ -600,14 +576,18 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
             // Per-payment rows are loaded only for medical type "16". The grdPerPay SelChange
             // handler is detached while the DataSource is replaced and then called once by hand,
             // so it runs a single time against the new rows. If the query returns no rows, the
-            // grid keeps the rows of the previous record.
+            // grid is emptied.
             if (this.medicalType.Equals("16"))
             {
                 grdPerPay.SelChange -= this.grdPerPay_SelChange;
                 DataSet dsPerPayInfo = exchangeFacade.GetExchangePerPayInfo(sExchangeSN);
-                if (dsPerPayInfo != null && dsPerPayInfo.Tables.Count > 0 && dsPerPayInfo.Tables[0].Rows.Count > 0)
+                if (dsPerPayInfo != null && dsPerPayInfo.Tables.Count > 0)
                 {
                     grdPerPay.DataSource = dsPerPayInfo.Tables[0];
+                }
+                else
+                {
+                    grdPerPay.DataSource = null;
                 }
                 grdPerPay.SelChange += this.grdPerPay_SelChange;
                 grdPerPay_SelChange(null, null);
