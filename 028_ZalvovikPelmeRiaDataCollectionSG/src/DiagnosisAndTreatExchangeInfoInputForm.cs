@@ -268,6 +268,19 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
                     this.txtSSN.Text = Convert.ToString(dsInfo.Tables[0].Rows[0]["SSN"]);
                     this.txtCorpName.Text = Convert.ToString(dsInfo.Tables[0].Rows[0]["Corp_Name"]);
 
+                    // Drop the previous person's records and actions until this person is loaded.
+                    this.btnNew.Enabled = false;
+                    this.btnDelete.Enabled = false;
+                    this.btnEdit.Enabled = false;
+                    this.btnGenApproveTab.Enabled = false;
+                    grdExchangeInfo.Rows.Count = grdExchangeInfo.Rows.Fixed;
+                    sExchangeSN = "";
+                    sApproveTableNo = "";
+                    sExpBatchNo = "";
+                    ClearExchangeInfoData();
+                    SetBillCountAndFeeAmntSumValues();
+                    SetGrdRecordNumText();
+
                     // Blocks reimbursement when any state row has SSTYPE '21' with PSNSSSTATE '0'.
                     // The second check below can block it on its own.
                     DataSet state = exchangeFacade.GetPsnSSState(sPsnSN);
