@@ -77,7 +77,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
                         {
                             string sLittlePrePath = Application.StartupPath + "\\Template\\HAND_APPROVE_TABLE_GS.xml";
                             printCommonForm.Report.Load(sLittlePrePath, "HAND_APPROVE_TABLE");
-                            printCommonForm.Report.DataSource.Recordset = approveDataTable;
+                            printCommonForm.Report.DataSource.Recordset = approveDataTable.DefaultView;
                             printCommonForm.PrintPreview.Document = printCommonForm.Report.Document;
                             this.waitWindow.Hide();
                             printCommonForm.Show();
