@@ -122,7 +122,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
             // The three hospital checks depend on the area flag value. For "2" a designated
             // hospital must be picked and a free-text hospital name must also be filled. For "1"
             // exactly one of the two must be given: both empty or both filled is rejected.
-            if (this.cboLocalOrOtherCities.SelectedValue.ToString().Equals("2"))
+            if (Convert.ToString(this.cboLocalOrOtherCities.SelectedValue).Equals("2"))
             {
                 if (this.cboHospital.SelectedIndex < 0)
                 {
@@ -131,7 +131,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
                     return;
                 }
             }
-            if (this.cboLocalOrOtherCities.SelectedValue.ToString().Equals("1"))
+            if (Convert.ToString(this.cboLocalOrOtherCities.SelectedValue).Equals("1"))
             {
                 // && binds tighter than ||, so this reads as (no selection and no name) or
                 // (selection and name).
@@ -143,7 +143,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
                     return;
                 }
             }
-            if (this.cboLocalOrOtherCities.SelectedValue.ToString().Equals("2"))
+            if (Convert.ToString(this.cboLocalOrOtherCities.SelectedValue).Equals("2"))
             {
                 if (string.IsNullOrEmpty(this.txtOutHospName.Text.Trim()))
                 {
