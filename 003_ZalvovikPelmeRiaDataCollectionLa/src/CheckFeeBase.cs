@@ -225,8 +225,8 @@ namespace Zalvovik.PelmeRia.DataCollection.LateFeeBizForm
                         break;
                     case SSTypeEnum.YangLao://养老、
                         YangLaoFeeBaseComputer yangLaoFeeBaseComputer = (YangLaoFeeBaseComputer)feeBaseComputer;
-                        // The transfer scale is fetched explicitly here. DWHZ's lazy getter calls
-                        // ComputeCorpAndPersonRate, which does not set it.
+                        // The transfer scale is fetched explicitly here; DWHZ's lazy getter would
+                        // load it the same way.
                         yangLaoFeeBaseComputer.ComputeCorpTransferScale();
                         // This key exists only after a pension computation; other callers read it
                         // only after this branch has run.

@@ -434,7 +434,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
                     drBZ["INH_VAST_HANDICAPPED"] = c1FlexGridZFInfo[i, "INH_VAST_HANDICAPPED"].ToString();
                     drBZ["BCZF"] = c1FlexGridZFInfo[i, "BCZF"].ToString();
                     drBZ["JCZF"] = c1FlexGridZFInfo[i, "JCZF"].ToString();
-                    drBZ["DWBC"] = c1FlexGridZFInfo[i, "INH_VAST_HANDICAPPED"].ToString();
+                    drBZ["DWBC"] = c1FlexGridZFInfo[i, "DWBC"].ToString();
                     drBZ["FEE_SELF_1"] = c1FlexGridZFInfo[i, "FEE_SELF_1"].ToString();
 
                     // These five cells are turned into "" when empty. The cells above are called
