@@ -1506,7 +1506,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
                 }
                 else
                 {
-                    money = 0;
+                    return;
                 }
                 this.txtSum.Value = count * money;
 
