@@ -144,6 +144,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Asterisk);
                     grdExchangeInfo.Focus();
+                    opStatus = enumOpStatus.opNone;
                     return;
                 }
                 btnEdit.Tag = "0";
