@@ -99,19 +99,19 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
             // Area flag "2" requires both a designated hospital and an out-of-network name. Flag
             // "1" requires exactly one of the two: leaving both empty is rejected, and so is
             // filling in both.
-            if (this.cboLocalOrOtherCities.SelectedValue.ToString().Equals("2") && this.cboHospital.SelectedIndex < 0)
+            if (Convert.ToString(this.cboLocalOrOtherCities.SelectedValue).Equals("2") && this.cboHospital.SelectedIndex < 0)
             {
                 MessageBox.Show(this, "请选择定点医疗机构！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.cboHospital.Focus();
                 return;
             }
-            if (this.cboLocalOrOtherCities.SelectedValue.ToString().Equals("1") && ((this.cboHospital.SelectedIndex < 0 && string.IsNullOrEmpty(this.txtOutHospName.Text.Trim())) || (this.cboHospital.SelectedIndex != -1 && !string.IsNullOrEmpty(this.txtOutHospName.Text.Trim()))))
+            if (Convert.ToString(this.cboLocalOrOtherCities.SelectedValue).Equals("1") && ((this.cboHospital.SelectedIndex < 0 && string.IsNullOrEmpty(this.txtOutHospName.Text.Trim())) || (this.cboHospital.SelectedIndex != -1 && !string.IsNullOrEmpty(this.txtOutHospName.Text.Trim()))))
             {
                 MessageBox.Show(this, "本外埠选择本埠时，非定点医疗机构和定点医疗机构二者必输入其一！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.cboHospital.Focus();
                 return;
             }
-            if (this.cboLocalOrOtherCities.SelectedValue.ToString().Equals("2") && string.IsNullOrEmpty(this.txtOutHospName.Text.Trim()))
+            if (Convert.ToString(this.cboLocalOrOtherCities.SelectedValue).Equals("2") && string.IsNullOrEmpty(this.txtOutHospName.Text.Trim()))
             {
                 MessageBox.Show(this, "本外埠选择外埠时，非定点医疗机构必填！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.txtOutHospName.Focus();
