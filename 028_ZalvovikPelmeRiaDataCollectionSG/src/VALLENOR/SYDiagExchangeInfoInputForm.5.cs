@@ -122,7 +122,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
             int iRow = grdYiShi.RowSel;
             // Row 0 is treated as the header; with no data row selected the inputs are left
             // unchanged.
-            if (iRow == 0)
+            if (iRow <= 0)
             {
                 return;
             }
