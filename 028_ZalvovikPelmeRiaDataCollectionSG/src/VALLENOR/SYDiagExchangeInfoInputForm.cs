@@ -490,9 +490,8 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
                     if (dr.Length > 0)
                     {
                         // The view filtered here is dtYSFWF's shared DefaultView, so its RowFilter
-                        // stays set afterwards. In the show-all branch below that same view is
-                        // reused without being cleared, so a filter left from an earlier call
-                        // carries over.
+                        // stays set afterwards. In the show-all branch below that same view's
+                        // filter is cleared before the view is reused.
                         DataView dv = this.dtYSFWF.DefaultView;
                         if (dr[0]["HOSLEVELCODE"].ToString()!="0")
                         {
@@ -509,6 +508,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
                 else
                 {
                     DataView dv = this.dtYSFWF.DefaultView;
+                    dv.RowFilter = "";
                     ControlCommon.BindingDataTableToComboBox(dv.ToTable(false, "ITEM_NAME", "ITEM_COST", "ITEM_SN"), cboYiShi, "ITEM_NAME", "ITEM_SN");
                 }
             }
