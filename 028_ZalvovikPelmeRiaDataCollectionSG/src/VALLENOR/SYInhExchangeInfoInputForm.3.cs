@@ -130,7 +130,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
                         }
                         //正文开始
                         //本地址选本埠时，定点和非定点二者必输入其一
-                        if (this.cboLocalOrOtherCities.SelectedValue.ToString().Equals("2"))
+                        if (Convert.ToString(this.cboLocalOrOtherCities.SelectedValue).Equals("2"))
                         {
                             if (this.cboHospital.SelectedIndex < 0 )
                             {
@@ -143,7 +143,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
                         // For area flag "1", exactly one of the listed hospital and the typed
                         // non-designated name must be given. Both empty and both filled are
                         // rejected alike.
-                        if (this.cboLocalOrOtherCities.SelectedValue.ToString().Equals("1"))
+                        if (Convert.ToString(this.cboLocalOrOtherCities.SelectedValue).Equals("1"))
                         {
                             if ((this.cboHospital.SelectedIndex < 0 && string.IsNullOrEmpty(this.txtOutHospName.Text.Trim())) ||
                                 this.cboHospital.SelectedIndex != -1 && !string.IsNullOrEmpty(this.txtOutHospName.Text.Trim())
@@ -156,7 +156,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
                             }
                         }
                         //本地址选外埠时，则非定点医疗机构必输入
-                        if (this.cboLocalOrOtherCities.SelectedValue.ToString().Equals("2")
+                        if (Convert.ToString(this.cboLocalOrOtherCities.SelectedValue).Equals("2")
                             && string.IsNullOrEmpty(this.txtOutHospName.Text.Trim()))
                         {
                             MessageBox.Show(this, "本外埠选择外埠时，非定点医疗机构必填！", "提示",
@@ -263,9 +263,8 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
                             ControlCommon.SelectAllText(this.txtOccurDate);
                             return;
                         }
-                        // This runs after SelectedValue.ToString() has already been called on
-                        // cboLocalOrOtherCities above, so those earlier calls rely on the combo
-                        // having a selection.
+                        // The area-flag rules above read SelectedValue through Convert.ToString, so
+                        // with no selection they match nothing and this check asks for it.
                         if (this.cboLocalOrOtherCities.SelectedIndex < 0)
                         {
                             MessageBox.Show(this, "请选择本外埠标识！", "提示",
