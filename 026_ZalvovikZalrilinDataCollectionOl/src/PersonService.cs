@@ -2671,7 +2671,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
                             new OleDbParameter("@PSNSN",OleDbType.Decimal)
 
 						};
-                updatePhotoParam[0].Value = string.IsNullOrEmpty(imageData.ToString()) ? DBNull.Value : (object)imageData;
+                updatePhotoParam[0].Value = (imageData == null || imageData.Length == 0) ? DBNull.Value : (object)imageData;
                 updatePhotoParam[1].Value = psnsn;
                 OleDbHelper.ExecuteNonQuery(trans, CommandType.Text, strSql.ToString(), updatePhotoParam);
                 trans.Commit();
