@@ -946,10 +946,10 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
             newRow["Inh_End_Date"] = DataConvert.GetDisplayDatetimeEx(ds.Tables[0].Rows[0]["Diag_End_Date"]);
             newRow["Inh_Fee_Date"] = DataConvert.GetDisplayDatetimeEx(ds.Tables[0].Rows[0]["Diag_FEE_Date"]);
             string xiangZhen = "乡";
-            // The first four characters of the raw Diag_FEE_Date are read as a year: before 2018
-            // the value is "镇", from 2018 on it is "乡". For example, "20171231" gives 2017 and
-            // "镇". A value shorter than four characters throws.
-            if (2018 > Convert.ToInt16(ds.Tables[0].Rows[0]["Diag_FEE_Date"].ToString().Substring(0, 4)))
+            // The first four characters of the raw Diag_FEE_Date are read as a year: from 2018 on
+            // the value is "镇", before 2018 it is "乡". For example, "20171231" gives 2017 and
+            // "乡". A value shorter than four characters throws.
+            if (2018 <= Convert.ToInt16(ds.Tables[0].Rows[0]["Diag_FEE_Date"].ToString().Substring(0, 4)))
             {
                 xiangZhen = "镇";
             }
