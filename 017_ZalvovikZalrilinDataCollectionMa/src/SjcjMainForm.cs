@@ -74,7 +74,7 @@ namespace Zalvovik.Zalrilin.DataCollection.MainForm
         {
             // Keeps at most one MDI child per form type. A second request restores and activates
             // the open one instead of creating another. Any exception, including a failing
-            // constructor or insertRoute, only goes to the console, and no form is shown.
+            // constructor or insertRoute, is reported to the user, and no form is shown.
             try
             {
                 this.Cursor = Cursors.WaitCursor;
@@ -107,6 +107,8 @@ namespace Zalvovik.Zalrilin.DataCollection.MainForm
             catch (Exception cEx)
             {
                 Console.WriteLine(cEx.Message);
+                System.Windows.Forms.MessageBox.Show(this, "调用页面错误", "提示",
+                    MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             finally
             {
@@ -161,7 +163,6 @@ namespace Zalvovik.Zalrilin.DataCollection.MainForm
             }
             catch (Exception cEx)
             {
-                // Unlike the one-argument overload, a failure here is also shown to the user.
                 Console.WriteLine(cEx.Message);
                 System.Windows.Forms.MessageBox.Show(this, "调用页面错误", "提示",
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
