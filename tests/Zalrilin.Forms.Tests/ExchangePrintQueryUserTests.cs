@@ -69,12 +69,12 @@ namespace Zalrilin.Forms.Tests
 
         /// <summary>A 基础数据 file as the insurance agency hands it out (zipped DataSet): the corporation and persons of the database,
         /// each person with its corporation's SSN and department name.</summary>
-        private static string MakeBasicDataFile()
+        private static string MakeBasicDataFile(string corpWhere = "", string personSsn = "'110112000070'")
         {
             DataSet ds = new DataSet();
             foreach (KeyValuePair<string, string> table in new Dictionary<string, string> {
-                { "M_Corporation", "SELECT * FROM M_CORPORATION" },
-                { "M_Person", "SELECT M_PERSON.*, '110112000070' AS SSN, '办公室' AS DEPT, 20240101 AS FIRSTJIONDATE FROM M_PERSON" },
+                { "M_Corporation", "SELECT * FROM M_CORPORATION" + corpWhere },
+                { "M_Person", "SELECT M_PERSON.*, " + personSsn + " AS SSN, '办公室' AS DEPT, 20240101 AS FIRSTJIONDATE FROM M_PERSON" },
                 { "M_PsnAppointedHospital", "SELECT * FROM M_PSNAPPOINTEDHOSPITAL" } })
             {
                 DataTable dt = Query(table.Value).Copy();
@@ -108,6 +108,45 @@ namespace Zalrilin.Forms.Tests
             DataRow person = Query("SELECT M_PERSON.NAME, M_DEPARTMENT.NAME AS DEPT FROM M_PERSON, M_DEPARTMENT WHERE M_PERSON.DEPT_ID = M_DEPARTMENT.ID").Rows[0];
             Assert.Equal(new object[] { "张三", "办公室" }, person.ItemArray);
             Assert.Equal("01001", Query("SELECT HOSP_1 FROM M_PSNAPPOINTEDHOSPITAL").Rows[0][0]);
+        }
+
+        [Fact]
+        public void DataImportImportsThePersonsOfAFileWithoutCorporation()
+        {
+            // 文件只有人员，单位已在库中
+            string file = MakeBasicDataFile(" WHERE 1 = 0");
+            TestDatabase.Execute("DELETE FROM M_PERSON", "DELETE FROM M_PSNAPPOINTEDHOSPITAL");
+            DataImportForm form = FormJob.Open(new DataImportForm());
+            Assert.Empty(Dialogs.Answer(DialogResult.OK, () => FileDialogAnswer(file, () => FormJob.Click(form, "cmdBrowse_Click"))));
+
+            List<string> messages = Dialogs.Answer(DialogResult.OK, () => FormJob.Click(form, "cmdImport_Click"));
+            form.Close();
+
+            Assert.Equal(new[] { "基础数据导入成功！" }, messages);
+            Assert.Equal("张三", Query("SELECT NAME FROM M_PERSON WHERE CORPSN = 70").Rows[0][0]);
+        }
+
+        [Fact]
+        public void DataImportPutsEachPersonInADepartmentOfItsOwnCorporation()
+        {
+            // 两个单位的人员都在名为“办公室”的科室
+            TestDatabase.Execute(
+                "INSERT INTO M_CORPORATION (CORPSN, SSN, NAME, CORPTYPE, FEECORP, STATUS) VALUES (71, '110112000071', '永顺街道', '80', 71, '1')",
+                "INSERT INTO M_PERSON (PSNSN, IDCARD, NAME, SEX, CORPSN, DEPT_ID, FEEPSNTYPE, MEDPSNTYPE, STATUS, EXP_STATUS) VALUES (102, '110101199001021234', '李四', '1', 71, 70, '24', '15', '1', 0)",
+                "INSERT INTO M_PSNAPPOINTEDHOSPITAL (PSNSN, HOSP_1) VALUES (102, '01001')");
+            string file = MakeBasicDataFile(personSsn: "(SELECT SSN FROM M_CORPORATION WHERE M_CORPORATION.CORPSN = M_PERSON.CORPSN)");
+            TestDatabase.Execute("DELETE FROM M_PERSON", "DELETE FROM M_PSNAPPOINTEDHOSPITAL", "DELETE FROM M_CORPORATION", "DELETE FROM M_DEPARTMENT");
+            DataImportForm form = FormJob.Open(new DataImportForm());
+            Assert.Empty(Dialogs.Answer(DialogResult.OK, () => FileDialogAnswer(file, () => FormJob.Click(form, "cmdBrowse_Click"))));
+
+            List<string> messages = Dialogs.Answer(DialogResult.OK, () => FormJob.Click(form, "cmdImport_Click"));
+            form.Close();
+
+            Assert.Equal(new[] { "基础数据导入成功！" }, messages);
+            DataTable persons = Query("SELECT M_PERSON.NAME AS PSN_NAME, M_CORPORATION.NAME AS CORP_NAME FROM M_PERSON, M_DEPARTMENT, M_CORPORATION " +
+                "WHERE M_PERSON.DEPT_ID = M_DEPARTMENT.ID AND M_DEPARTMENT.CORP_BELONG = M_CORPORATION.CORPSN ORDER BY M_PERSON.IDCARD");
+            Assert.Equal(new object[] { "张三", "潞源街道" }, persons.Rows[0].ItemArray);
+            Assert.Equal(new object[] { "李四", "永顺街道" }, persons.Rows[1].ItemArray);
         }
 
         [Fact]
