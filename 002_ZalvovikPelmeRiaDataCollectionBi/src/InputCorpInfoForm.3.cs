@@ -371,9 +371,8 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
 
 
             // 单位至少选择一个参险险种
-            if (!this.chboMedical.Checked)
+            if (!this.chboEndowment.Checked && !this.chboUnemployment.Checked && !this.chboCompo.Checked && !this.chboMedical.Checked)
             {
-                // Only the medical box counts toward the "at least one insurance type" rule.
                 warningMsg = "单位至少选择一个参加险种，请重新选择！";
                 MessageBox.Show(warningMsg, "提示",
                        MessageBoxButtons.OK, MessageBoxIcon.Information);
