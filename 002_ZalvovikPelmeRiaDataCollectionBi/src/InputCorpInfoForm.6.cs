@@ -119,6 +119,12 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                 if (sOffiFlag != "1" && cboOffiFlag.SelectedIndex > -1 && cboOffiFlag.SelectedValue.ToString() == "1")
                 {
                     MessageBox.Show(this, "所输入的集中缴费单位不是享受公费医疗待遇单位，其下级单位也不可以是公费医疗待遇的单位，请重新输入!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    sSuperiorSN = "";
+                    sSuperBelong = "";
+                    sFeeArea = "";
+                    ControlCommon.ClearCombo(cboFeeArea);
+                    txtSuperiorOrgCode.Text = string.Empty;
+                    txtSuperiorCorpName.Text = string.Empty;
                     return;
                 }
                 if (sOffiFlag == "1")
