@@ -743,6 +743,8 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
             if (cboCorp.SelectedIndex < 0) { return; }
 
 
+            cboDept.Value = null;
+            cboDept.Text = string.Empty;
             // Reloads the department tree so it lists only departments of the chosen employer.
             treeViewForm.LoadDeptList(cboCorp.SelectedValue.ToString());
              
