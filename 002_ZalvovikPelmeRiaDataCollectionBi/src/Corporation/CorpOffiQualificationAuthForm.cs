@@ -178,7 +178,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Corporation
                 // 10 = 6 + 4. The fiscal box is always disabled by SetFormEnableORNot, so under
                 // fee type '2' it stays at 0 and the employer-paid count must equal the in-service
                 // count.
-                if (Convert.ToInt32(this.txtZaizhiNum.Text.Trim()) != Convert.ToInt32(this.txtCaizhengNum.Text.Trim()) + Convert.ToInt32(this.txtCorpFeeNum.Text.Trim()))
+                if (Convert.ToInt32(this.txtZaizhiNum.Text.Trim()) != ParseCount(this.txtCaizhengNum.Text) + ParseCount(this.txtCorpFeeNum.Text))
                 {
                     MessageBox.Show(this, "“享受公费医疗补充医疗保险补助在职人数”必须等于“财政拨款人数”与“单位缴费人数”之和！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.txtZaizhiNum.Focus();
@@ -788,6 +788,15 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Corporation
                 label73.ForeColor = CommandInfo.LABEL_FORE_COLOR_MUST_INPUT;
                 label74.ForeColor = CommandInfo.LABEL_FORE_COLOR_MUST_INPUT;
             }
+        }
+
+        /// <summary>
+        /// 将人数文本转换为整数，为空或非数字时按0处理
+        /// </summary>
+        private static int ParseCount(string text)
+        {
+            int value;
+            return int.TryParse(text.Trim(), out value) ? value : 0;
         }
     }
 }
