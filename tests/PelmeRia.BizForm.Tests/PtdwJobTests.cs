@@ -91,6 +91,41 @@ namespace PelmeRia.BizForm.Tests.P002D
             Assert.Equal(8.5m, Convert.ToDecimal(row["INCOME_THIS_TIME_FEE_CORP"]));
         }
 
+        /// <summary>The user picks an earlier report file and confirms the overwrite: the new report replaces it.</summary>
+        [Fact]
+        public void TheSupplementaryInfoReportReplacesAnEarlierFileOfTheSameName()
+        {
+            Company();
+            Db.Execute("DELETE FROM M_CORP_SUPPLY_INFO WHERE CORPSN = 882701");
+            Zalvovik.PelmeRia.DataCollection.BizForm.Corporation.CorpBizLogicClass.SetOperatorCorps();
+            string mdb = Path.Combine(Path.GetTempPath(), "P002D-" + Guid.NewGuid().ToString("N") + ".mdb");
+            File.WriteAllText(mdb, "earlier report");
+            InputCorpSupInfoForm form = new InputCorpSupInfoForm();
+            List<string> messages;
+            try
+            {
+                messages = Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    ((Control)Field(form, "txtYear")).Text = "2023";
+                    ((C1.Win.C1List.C1Combo)Field(form, "cboCorp")).SelectedValue = "882701";
+                    ((C1.Win.C1List.C1Combo)Field(form, "cboCorpSupplyType")).SelectedValue = "1";
+                    ((C1.Win.C1Input.C1NumericEdit)Field(form, "txtActJoin")).Value = 40m;
+                    Click(form, "cmdSave_Click");
+                    FileDialogAnswer(mdb, () => Click(form, "cmdExport_Click"));
+                });
+            }
+            finally
+            {
+                form.Dispose();
+            }
+            Assert.Contains("企业补充医疗保险信息报盘完毕！", messages);
+            string error;
+            DataSet report = DataExportClass.GetDataSet("DBQ=" + mdb + ";Driver={Microsoft Access Driver (*.mdb)};UID=admin", "SELECT * FROM M_Corp_Supply_Info", out error);
+            Assert.Equal("", error);
+            Assert.Equal("882700000001", report.Tables[0].Rows.Cast<DataRow>().Single()["SSN"]);
+        }
+
         [Fact]
         public void AnExportedReimbursementFileIsReadBack()
         {
