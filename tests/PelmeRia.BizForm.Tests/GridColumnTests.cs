@@ -231,6 +231,40 @@ namespace PelmeRia.BizForm.Tests.P002D
         }
 
         [Fact]
+        public void AfterTheExportTheListNoLongerShowsTheExportedVeterans()
+        {
+            string corpSN = Company("880000000248", "退役士兵再查询单位", "4", "TYAZ0248", "");
+            DataTable veterans = new DataTable();
+            foreach (string column in new[] { "IDCARD", "NAME", "PAYWAGES", "SPAYSTARTTIME", "SPAYENDTIME", "EXP_STATUS", "CORPSN", "OPERATOR", "OPTYPE" })
+            {
+                veterans.Columns.Add(column);
+            }
+            veterans.Rows.Add("110101199001010250", "赵退役", "5000", "201501", "201512", "0", corpSN, "1", "0");
+            string message;
+            Assert.True(new VeteransFacade().SaveInfo(veterans, out message), message);
+            string dat = Path.Combine(Path.GetTempPath(), "P002D-" + Guid.NewGuid().ToString("N") + ".dat");
+            VeteransExportForm form = new VeteransExportForm();
+            try
+            {
+                Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    ((C1.Win.C1List.C1Combo)Field(form, "cboCorp")).SelectedValue = corpSN;
+                    Click(form, "btnQuery_Click");
+                    Click(form, "btnSelect_Click");
+                    FileDialogAnswer(dat, () => Click(form, "btnExport_Click"));
+                });
+                // The export queries again; the exported veteran is no longer unexported.
+                C1FlexGrid grid = Grid(form, "grdPsnList");
+                Assert.Equal(grid.Rows.Fixed, grid.Rows.Count);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
         public void TheTransPeasantsFormListsAnEnteredPerson()
         {
             string corpSN = Company("880000000246", "农转非测试单位", "4", "C8800246", "1");
