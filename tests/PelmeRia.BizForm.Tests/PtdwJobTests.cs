@@ -165,6 +165,49 @@ namespace PelmeRia.BizForm.Tests.P002D
         }
 
         [Fact]
+        public void AReimbursementFileWithAmountsInCentsIsReadBackWithItsTotal()
+        {
+            Db.Ensure();
+            string dat = ReimbursementFile("882700000001_20240301_093015_YZSGBX.dat", "120.50");
+            QueryInfoFormFileForm form = new QueryInfoFormFileForm();
+            try
+            {
+                List<string> messages = Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    FileDialogAnswer(dat, () => Click(form, "cmdBrowse_Click"));
+                });
+                Assert.Empty(messages);
+                Assert.Equal("120.50", ((Control)Field(form, "txtNum1")).Text);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void AFileNamedWithoutTheExactMarkerIsKeptWhenItCannotBeRead()
+        {
+            Db.Ensure();
+            string dat = ReimbursementFile("882700000001_20240301_093015_yzsgbx.dat", "120");
+            QueryInfoFormFileForm form = new QueryInfoFormFileForm();
+            try
+            {
+                Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    FileDialogAnswer(dat, () => Click(form, "cmdBrowse_Click"));
+                });
+            }
+            finally
+            {
+                form.Dispose();
+            }
+            Assert.True(File.Exists(dat));
+        }
+
+        [Fact]
         public void WithNoPreregisteredCompanyTheQueryShowsNone()
         {
             Db.Ensure();
@@ -232,6 +275,25 @@ namespace PelmeRia.BizForm.Tests.P002D
             person.Tables.Add(ssType);
             string error, psnSn;
             Assert.True(new PersonFacade().SavePersonInfo(person, out error, out psnSn), error);
+        }
+
+        /// <summary>A reimbursement report file of one outpatient record, zipped as the report writes it, in a folder of its own.</summary>
+        private static string ReimbursementFile(string name, string feeAmnt)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "P002D-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string xml = Path.Combine(dir, Path.ChangeExtension(name, "xml"));
+            File.WriteAllText(xml, "<DATASET><DATA><INPUT_ID>1</INPUT_ID><UNIT_CODE>882700000001</UNIT_CODE><UNIT_NAME>信息报盘单位</UNIT_NAME>" +
+                "<PER_NAME>报销测试</PER_NAME><ID_CARD>110101195001010017</ID_CARD><OUT_HOS_NAME>外地测试医院</OUT_HOS_NAME><HOS_CODE>H001</HOS_CODE>" +
+                "<OTHER_CITY_TYPE>1</OTHER_CITY_TYPE><DIAGNOSIS>1</DIAGNOSIS><JZ_FLAG>1</JZ_FLAG><M_CLASS>11</M_CLASS><PER_TYPE>21</PER_TYPE>" +
+                "<FEE_CODE>F1</FEE_CODE><FEE_NUM>1</FEE_NUM><INH_IN_DATE></INH_IN_DATE><INH_OUT_DATE></INH_OUT_DATE><BED_DAYS>0</BED_DAYS><FEE_DATE>20240201</FEE_DATE>" +
+                "<OTHER_DIAG></OTHER_DIAG><FEE_AMNT>" + feeAmnt + "</FEE_AMNT><WEST_FEE_AMNT>" + feeAmnt + "</WEST_FEE_AMNT><CHINESE_FEE_AMNT>0</CHINESE_FEE_AMNT><CHECK_FEE_AMNT>0</CHECK_FEE_AMNT>" +
+                "<CURE_FEE_AMNT>0</CURE_FEE_AMNT><TEST_FEE_AMNT>0</TEST_FEE_AMNT><MATERIAL_FEE_AMNT>0</MATERIAL_FEE_AMNT><BED_AMNT>0</BED_AMNT><TEND_AMNT>0</TEND_AMNT>" +
+                "<OTHER_FEE_AMNT>0</OTHER_FEE_AMNT></DATA></DATASET>");
+            string dat = Path.Combine(dir, name);
+            new ZipClass().ZipFile(new[] { xml }, dat);
+            File.Delete(xml);
+            return dat;
         }
         #endregion
     }
