@@ -94,6 +94,20 @@ namespace PelmeRia.Core.Tests
         }
 
         [Fact]
+        public void CommonServiceLeavesTheEditedRecordOutOfTheUniquenessCheck()
+        {
+            TestDatabase.Execute("DELETE FROM M_PERSON_COMMON", "DELETE FROM M_DEPARTMENT",
+                "INSERT INTO M_PERSON_COMMON (PSNSN, IDCARD, NAME, UNIQUE_NO) VALUES (12, '110101199001011234', '张三', 'U12')",
+                "INSERT INTO M_DEPARTMENT (ID, NAME, CORP_BELONG, CUSTOM_ID) VALUES (1, '办公室', 7, 'D01')");
+            ICommonService service = TestDatabase.Service<ICommonService>("CommonService");
+
+            Assert.False(service.CheckUnique("person", "U12", "12"));
+            Assert.True(service.CheckUnique("person", "U12", "13"));
+            Assert.False(service.CheckUnique("department", "D01", "1"));
+            Assert.True(service.CheckUnique("department", "D01", "2"));
+        }
+
+        [Fact]
         public void RetireAuditServiceReadsTheAverageSalaryOfAYear()
         {
             TestDatabase.Execute();
