@@ -108,6 +108,18 @@ namespace PelmeRia.Core.Tests
         }
 
         [Fact]
+        public void PsnChgServiceListsThePersonsToDecrease()
+        {
+            TestDatabase.Execute("DELETE FROM M_PERSON_COMMON", "DELETE FROM M_PSNSSINFO",
+                "INSERT INTO M_PERSON_COMMON (PSNSN, IDCARD, NAME) VALUES (12, '110101199001011234', '张三')",
+                "INSERT INTO M_PSNSSINFO (PSNSN, SSTYPE, PSNSSSTATE, INPUTSSSTATE) VALUES (12, '21', '1', '1')");
+            IPsnChgService service = TestDatabase.Service<IPsnChgService>("PsnChgService");
+
+            DataTable persons = service.QueryIncrORDecrByPsnsn("12", "2", "2015", "PTDW").Tables[0];
+            Assert.Equal("21", persons.Rows[0]["基本医疗"].ToString());
+        }
+
+        [Fact]
         public void RetireAuditServiceReadsTheAverageSalaryOfAYear()
         {
             TestDatabase.Execute();
