@@ -120,6 +120,19 @@ namespace PelmeRia.Core.Tests
         }
 
         [Fact]
+        public void QueryServiceJoinsTheChangeSerialsOfAPersonInTheReport()
+        {
+            TestDatabase.Execute("DELETE FROM M_PERSON_COMMON", "DELETE FROM M_PSNCHGRECORD",
+                "INSERT INTO M_PERSON_COMMON (PSNSN, IDCARD, NAME) VALUES (12, '110101199001011234', '张三')",
+                "INSERT INTO M_PSNCHGRECORD (PSNCHGSN, PSNSN, CHGTYPE, PSNSSTYPE) VALUES (101, 12, '1', '21')",
+                "INSERT INTO M_PSNCHGRECORD (PSNCHGSN, PSNSN, CHGTYPE, PSNSSTYPE) VALUES (102, 12, '1', '10')");
+            IQueryService service = TestDatabase.Service<IQueryService>("QueryService");
+
+            DataTable report = service.GetPsnChangeRecordForReport(null, new[] { "12" }, null, null, null, null, null, "1").Tables[0];
+            Assert.Equal("101,102", report.Rows[0]["PSNCHGSN"]);
+        }
+
+        [Fact]
         public void RetireAuditServiceReadsTheAverageSalaryOfAYear()
         {
             TestDatabase.Execute();
