@@ -152,5 +152,23 @@ namespace PelmeRia.Core.Tests
             Assert.True(service.IsExistVeteransInfo("110101196001011234"));
             Assert.False(service.IsExistVeteransInfo("110101196001010000"));
         }
+
+        [Fact]
+        public void VeteransServiceRefusesASecondRecordForAnIdCard()
+        {
+            TestDatabase.Execute("DELETE FROM S_SYSTEM_ID WHERE ITEM_NAME = 'PSNSN'", "INSERT INTO S_SYSTEM_ID (ITEM_NAME, ITEM_SYSTEM_ID) VALUES ('PSNSN', 1)",
+                "DELETE FROM M_VETERANS_PAY_INFO", "INSERT INTO M_VETERANS_PAY_INFO (IDCARD, NAME) VALUES ('110101196001011234', '李四')");
+            IVeteransService service = TestDatabase.Service<IVeteransService>("VeteransService");
+
+            DataTable input = new DataTable();
+            foreach (string column in new[] { "IDCARD", "NAME", "PAYWAGES", "SPAYSTARTTIME", "SPAYENDTIME", "EXP_STATUS", "CORPSN", "OPERATOR", "OPTYPE" })
+            {
+                input.Columns.Add(column);
+            }
+            input.Rows.Add("110101196001011234", "李四", "100", "201501", "201512", "0", "7", "1", "1");
+            string message;
+            Assert.False(service.SaveInfo(input, out message));
+            Assert.Contains("110101196001011234", message);
+        }
     }
 }
