@@ -1630,7 +1630,6 @@ namespace Zalvovik.PelmeRia.DataCollection.Common.Data
                     maxSerialNo = dv[0][columnName].ToString();
 
 					//计算字母前缀 "A"
-                    maxSerialNo.Substring(0, maxSerialNo.IndexOf("0"));
                     // This copies the leading letters, stopping at the first non-letter character.
                     // For "B00000000000000000123" the prefix is "B". If the value is letters only,
                     // the loop never reaches break, SerialNO stays empty, and GetNextString turns
