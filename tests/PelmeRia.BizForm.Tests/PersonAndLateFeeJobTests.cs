@@ -181,6 +181,42 @@ namespace PelmeRia.BizForm.Tests.P002B
         }
 
         [Fact]
+        public void ABatchSheetRowWithoutAMonthRangeIsReportedAsNotSaved()
+        {
+            LateFeeParameters();
+            // Header row, then one row of the company whose month has no "-" range.
+            NPOI.XSSF.UserModel.XSSFWorkbook book = new NPOI.XSSF.UserModel.XSSFWorkbook();
+            NPOI.SS.UserModel.ISheet sheet = book.CreateSheet("Sheet1");
+            sheet.CreateRow(0).CreateCell(1).SetCellValue("身份证号");
+            NPOI.SS.UserModel.IRow row = sheet.CreateRow(1);
+            row.CreateCell(1).SetCellValue("110101198001010010");
+            row.CreateCell(2).SetCellValue("王五");
+            row.CreateCell(3).SetCellValue("88000001");
+            row.CreateCell(5).SetCellValue("本市城镇");
+            row.CreateCell(9).SetCellValue("201502");
+            string xlsx = Path.Combine(Path.GetTempPath(), "P002B-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            using (FileStream stream = File.Create(xlsx))
+            {
+                book.Write(stream);
+            }
+            ManageLateFeeDataForm form = new ManageLateFeeDataForm();
+            List<string> messages;
+            try
+            {
+                messages = Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    FileDialogAnswer(xlsx, () => Click(form, "btnComputeAll_Click"));
+                });
+            }
+            finally
+            {
+                form.Dispose();
+            }
+            Assert.Equal(new[] { "以下数据未保存：\r\n第2行新增月份格式不正确！" }, messages.ToArray());
+        }
+
+        [Fact]
         public void EnteringAPersonSavesThemInTheCompany()
         {
             LateFeeCompany();
