@@ -713,6 +713,10 @@ namespace Zalvovik.PelmeRia.DataCollection.SysUtil
             {
                 cmd.Append(" m_department");
                 cmd.Append(" where custom_id=").Append("'").Append(EscapeSqlString(uniqueNO)).Append("'");
+                if (!string.IsNullOrEmpty(primaryKeyValue))
+                {
+                    cmd.Append(" and id<>").Append("'").Append(EscapeSqlString(primaryKeyValue)).Append("'");
+                }
             }
             object vCount = db.GetOneValue(cmd.ToString());
             return Convert.ToInt32(vCount) > 0;
