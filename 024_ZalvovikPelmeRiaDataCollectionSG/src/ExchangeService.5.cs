@@ -137,8 +137,8 @@ WHERE
 
             #region 查询居(退)民职工转外就医的记录
             // The second branch is added with UNION, so both SELECTs must keep the same column
-            // count, order and compatible types. UNION also drops rows that are identical in every
-            // column; each row carries its own SN, so only true duplicates collapse.
+            // count, order and compatible types. The second branch skips persons already in
+            // M_PERSON_COMMON, so a record found by both branches appears once.
             if (appInfo.ToUpper() == "JD")
             {
                 // The second branch reads people from M_PSN_RED_LIST and has no birth data, so SEX
@@ -191,6 +191,7 @@ FROM M_EXCHANGE_RECORD
 		ON D_LOCAL_OR_OTHER_CITIES.CODE = M_EXCHANGE_RECORD.AREA_FLAG
 WHERE 
     M_EXCHANGE_RECORD.APPROVE_TAB_NO IS NULL
+    AND NOT EXISTS (SELECT 1 FROM M_PERSON_COMMON PC WHERE PC.PSNSN = M_EXCHANGE_RECORD.PSNSN)
 ");
                 nSql.AppendLine(string.Format(@"
 	AND M_EXCHANGE_RECORD.PSNSN = {0}  
@@ -299,11 +300,13 @@ WHERE
 
                                 // Assumes BIRTH is at least eight characters with year, month and
                                 // day in that order, e.g. "19800315" becomes "1980-03-15". A
-                                // shorter value throws ArgumentOutOfRangeException, and the catch
-                                // below ends the whole loop.
-                                strBirth = string.Format("{0}-{1}-{2}", strBirth.Substring(0, 4), strBirth.Substring(4, 2), strBirth.Substring(6, 2));
+                                // shorter value leaves Age unset.
+                                if (strBirth.Length >= 8)
+                                {
+                                    strBirth = string.Format("{0}-{1}-{2}", strBirth.Substring(0, 4), strBirth.Substring(4, 2), strBirth.Substring(6, 2));
 
-                                newRow["Age"] = Common.Global.GetAge(strBirth, Util.GetSysDateTime().ToString("yyyy-MM-dd"));
+                                    newRow["Age"] = Common.Global.GetAge(strBirth, Util.GetSysDateTime().ToString("yyyy-MM-dd"));
+                                }
 
 
                             }
@@ -326,9 +329,12 @@ WHERE
 
                                 string strBirth = row["BIRTH"].ToString().Trim();
 
-                                strBirth = string.Format("{0}-{1}-{2}", strBirth.Substring(0, 4), strBirth.Substring(4, 2), strBirth.Substring(6, 2));
+                                if (strBirth.Length >= 8)
+                                {
+                                    strBirth = string.Format("{0}-{1}-{2}", strBirth.Substring(0, 4), strBirth.Substring(4, 2), strBirth.Substring(6, 2));
 
-                                newRow["Age"] = Common.Global.GetAge(strBirth, Util.GetSysDateTime().ToString("yyyy-MM-dd"));
+                                    newRow["Age"] = Common.Global.GetAge(strBirth, Util.GetSysDateTime().ToString("yyyy-MM-dd"));
+                                }
                             }
                         }
 
