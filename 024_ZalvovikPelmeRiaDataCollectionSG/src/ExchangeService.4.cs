@@ -448,29 +448,35 @@ GROUP BY
                             {
                                 // BIRTH is read as yyyyMMdd text: digits 1-4, 5-6 and 7-8 become
                                 // yyyy-MM-dd for GetAge. A value shorter than eight characters
-                                // makes Substring throw.
+                                // leaves Age unset.
                                 string sBirth = dsMed.Tables[0].Rows[0]["BIRTH"].ToString().Trim();
-                                sBirth = string.Format("{0}-{1}-{2}",
-                                    sBirth.Substring(0, 4),
-                                    sBirth.Substring(4, 2),
-                                    sBirth.Substring(6, 2)
-                                    );
 
                                 row["Sex"] = dsMed.Tables[0].Rows[0]["SEX"];
-                                row["Age"] = Global.GetAge(sBirth, DataCollection.SysUtil.Util.GetSysDateTime().ToString("yyyy-MM-dd"));
+                                if (sBirth.Length >= 8)
+                                {
+                                    sBirth = string.Format("{0}-{1}-{2}",
+                                        sBirth.Substring(0, 4),
+                                        sBirth.Substring(4, 2),
+                                        sBirth.Substring(6, 2)
+                                        );
+                                    row["Age"] = Global.GetAge(sBirth, DataCollection.SysUtil.Util.GetSysDateTime().ToString("yyyy-MM-dd"));
+                                }
                             }
                         }
                         else
                         {
                             string sBirth = dsMed.Tables[0].Rows[0]["BIRTH"].ToString().Trim();
-                            sBirth = string.Format("{0}-{1}-{2}",
-                                sBirth.Substring(0, 4),
-                                sBirth.Substring(4, 2),
-                                sBirth.Substring(6, 2)
-                                );
 
                             row["Sex"] = dsMed.Tables[0].Rows[0]["SEX"];
-                            row["Age"] = Global.GetAge(sBirth, DataCollection.SysUtil.Util.GetSysDateTime().ToString("yyyy-MM-dd"));
+                            if (sBirth.Length >= 8)
+                            {
+                                sBirth = string.Format("{0}-{1}-{2}",
+                                    sBirth.Substring(0, 4),
+                                    sBirth.Substring(4, 2),
+                                    sBirth.Substring(6, 2)
+                                    );
+                                row["Age"] = Global.GetAge(sBirth, DataCollection.SysUtil.Util.GetSysDateTime().ToString("yyyy-MM-dd"));
+                            }
 
                         }
                         row["MedPsnType"] = dsMed.Tables[0].Rows[0]["MedPsnType"];
