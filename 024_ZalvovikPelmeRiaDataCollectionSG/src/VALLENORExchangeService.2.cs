@@ -170,6 +170,7 @@ FROM M_VALLENOR_EXCHANGE_RECORD
 		ON D_LOCAL_OR_OTHER_CITIES.CODE = M_VALLENOR_EXCHANGE_RECORD.AREA_FLAG
 WHERE 
     M_VALLENOR_EXCHANGE_RECORD.APPROVE_TAB_NO IS NULL
+    AND NOT EXISTS (SELECT 1 FROM M_PERSON_COMMON PC WHERE PC.PSNSN = M_VALLENOR_EXCHANGE_RECORD.PSNSN)
 ");
                     strBuider.AppendLine(
                         string.Format(@"
@@ -319,9 +320,12 @@ WHERE
                             string birth = row["BIRTH"].ToString().Trim();
                             // BIRTH is cut as yyyyMMdd into yyyy-MM-dd before computing the age,
                             // so "19800215" becomes "1980-02-15"; fewer than eight characters
-                            // throws.
-                            birth = string.Format("{0}-{1}-{2}", birth.Substring(0, 4), birth.Substring(4, 2), birth.Substring(6, 2));
-                            dr["Age"] = Global.GetAge(birth, Util.GetSysDateTime().ToString("yyyy-MM-dd"));
+                            // leave Age unset.
+                            if (birth.Length >= 8)
+                            {
+                                birth = string.Format("{0}-{1}-{2}", birth.Substring(0, 4), birth.Substring(4, 2), birth.Substring(6, 2));
+                                dr["Age"] = Global.GetAge(birth, Util.GetSysDateTime().ToString("yyyy-MM-dd"));
+                            }
                         }
 
                         dr["MedPsnType"] = row["MedPsnType"];
