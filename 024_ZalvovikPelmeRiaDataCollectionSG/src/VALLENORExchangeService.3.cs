@@ -307,11 +307,15 @@ GROUP BY
                 else
                 {
                     // BIRTH is expected as at least eight characters in yyyyMMdd form, for example
-                    // "19800512" becomes "1980-05-12" before the age is computed.
+                    // "19800512" becomes "1980-05-12" before the age is computed. A shorter value
+                    // leaves Age unset.
                     string birth = dsRecord.Tables[0].Rows[0]["BIRTH"].ToString().Trim();
-                    birth = string.Format("{0}-{1}-{2}", birth.Substring(0, 4), birth.Substring(4, 2), birth.Substring(6, 2));
                     drApprove["Sex"] = dsRecord.Tables[0].Rows[0]["SEX"];
-                    drApprove["Age"] = Common.Global.GetAge(birth, Util.GetSysDateTime().ToString("yyyy-MM-dd"));
+                    if (birth.Length >= 8)
+                    {
+                        birth = string.Format("{0}-{1}-{2}", birth.Substring(0, 4), birth.Substring(4, 2), birth.Substring(6, 2));
+                        drApprove["Age"] = Common.Global.GetAge(birth, Util.GetSysDateTime().ToString("yyyy-MM-dd"));
+                    }
                 }
 
                 drApprove["DECLARE_CORP"] = corpSN;
