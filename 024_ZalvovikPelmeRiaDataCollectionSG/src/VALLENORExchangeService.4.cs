@@ -465,10 +465,13 @@ GROUP BY
                             string birth = dsPsn.Tables[0].Rows[0]["BIRTH"].ToString().Trim();
                             // BIRTH is expected as at least eight characters in yyyyMMdd form. It
                             // is reshaped to yyyy-MM-dd before age is computed, and a shorter
-                            // value makes Substring throw.
-                            birth = string.Format("{0}-{1}-{2}", birth.Substring(0, 4), birth.Substring(4, 2), birth.Substring(6, 2));
+                            // value leaves Age unset.
                             rowApprove["Sex"] = dsPsn.Tables[0].Rows[0]["SEX"];
-                            rowApprove["Age"] = Global.GetAge(birth, Util.GetSysDateTime().ToString("yyyy-MM-dd"));
+                            if (birth.Length >= 8)
+                            {
+                                birth = string.Format("{0}-{1}-{2}", birth.Substring(0, 4), birth.Substring(4, 2), birth.Substring(6, 2));
+                                rowApprove["Age"] = Global.GetAge(birth, Util.GetSysDateTime().ToString("yyyy-MM-dd"));
+                            }
                         }
 
                         // DECLARE_CORP and PsnSN record the caller's filters rather than values
