@@ -386,10 +386,13 @@ WHERE  M_CORPORATION_COMMON.STATUS = 1
                     {
                         drAppoveRow["Sex"] = drQuery["SEX"];
                         // BIRTH must hold at least 8 characters in yyyyMMdd form. A shorter value
-                        // makes Substring throw and aborts the whole query.
+                        // leaves Age unset.
                         string birthDay = drQuery["BIRTH"].ToString().Trim();
-                        birthDay = string.Format("{0}-{1}-{2}", birthDay.Substring(0, 4), birthDay.Substring(4, 2), birthDay.Substring(6, 2));
-                        drAppoveRow["Age"] = Global.GetAge(birthDay, Util.GetSysDateTime().ToString("yyyy-MM-dd"));
+                        if (birthDay.Length >= 8)
+                        {
+                            birthDay = string.Format("{0}-{1}-{2}", birthDay.Substring(0, 4), birthDay.Substring(4, 2), birthDay.Substring(6, 2));
+                            drAppoveRow["Age"] = Global.GetAge(birthDay, Util.GetSysDateTime().ToString("yyyy-MM-dd"));
+                        }
                     }
 
                     drAppoveRow["DECLARE_CORP"] = sDeclareCorp;
