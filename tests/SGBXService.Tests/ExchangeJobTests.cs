@@ -99,6 +99,21 @@ namespace SGBXService.Tests
         }
 
         [Fact]
+        public void DeletingAnApprovedClaimKeepsItsFees()
+        {
+            SeedPersonAndCorp();
+            TestDatabase.Execute("INSERT INTO M_APPROVE_TABLE_RECORD (SN, PSNSN, DECLARE_CORP, MEDICAL_TYPE, AREA_FLAG, STATUS, EXP_STATUS, OPDATE) VALUES (5021, 11, 7, '21', '1', 1, 0, 20240110)",
+                "INSERT INTO M_EXCHANGE_RECORD (SN, APPROVE_TAB_NO, PSNSN, DECLARE_CORP, MEDICAL_TYPE, AREA_FLAG, MEDI_ORG, CHARGE_NO, BILL_COUNT, FEE_AMNT, FEE_DATE, START_DATE, END_DATE, DATASOURCE, OPDATE) " +
+                    "VALUES ('6021', 5021, 11, 7, '21', '1', 'H001', 'C21', 1, 100, 20240105, 20240101, 20240105, '0', 20240106)",
+                "INSERT INTO M_EXCHANGE_DETAIL (SN, ITEM, SUM, AMOUNT) VALUES ('6021', '0100', 100, 1)");
+            IExchangeService service = TestDatabase.Service<IExchangeService>("ExchangeService");
+
+            service.DeleteExchangeInfo(new List<string> { "6021" });
+
+            Assert.Single(service.GetExchangeDetailInfo("6021").Tables[0].Rows);
+        }
+
+        [Fact]
         public void LinkInfoSavedThroughTheFacadeInterfaceIsQueriedThroughBoth()
         {
             SeedPersonAndCorp();
