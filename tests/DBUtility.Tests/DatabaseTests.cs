@@ -93,6 +93,20 @@ namespace DBUtility.Tests
         }
 
         [Fact]
+        public void ATransactionGoesOnAfterItsReaderIsClosed()
+        {
+            Database db = Db();
+            DbTransaction trans = db.BeginTransaction(db.CreateConnection());
+            using (DbDataReader reader = db.ExecuteReader(trans, CommandType.Text, "SELECT NAME FROM M_PERSON_COMMON WHERE PSNSN = 1"))
+            {
+                Assert.True(reader.Read());
+            }
+            db.ExecuteNonQuery(trans, CommandType.Text, "INSERT INTO M_PSNMONTHACCOUNT_SX (PSNSN, YANGLAO_CORP) VALUES (97, 1)");
+            db.CommitTransaction(trans);
+            Assert.Equal(1L, Convert.ToInt64(One("SELECT COUNT(*) FROM M_PSNMONTHACCOUNT_SX WHERE PSNSN = 97")));
+        }
+
+        [Fact]
         public void UpdateDataSetWritesChangedRows()
         {
             Database db = Db();
