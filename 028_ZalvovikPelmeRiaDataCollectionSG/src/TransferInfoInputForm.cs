@@ -491,12 +491,14 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
                 {
                     MessageBox.Show(this, "请选择要修改的数据！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.grdExchangeInfo.Focus();
+                    this.opStatus = enumOpStatus.opNone;
                     return;
                 }
                 if (this.sApproveTableNo.Length > 0)
                 {
                     MessageBox.Show(this, "您要修改的数据已经生成了手工报销审批表,不能进行修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.grdExchangeInfo.Focus();
+                    this.opStatus = enumOpStatus.opNone;
                     return;
                 }
                 this.cmdEdit.Tag = "0";
