@@ -816,6 +816,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
                 {
                     MessageBox.Show(this, "请选择要修改的数据！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     this.grdExchangeInfo.Focus();
+                    opStatus = enumOpStatus.opNone;
                     return;
                 }
                 btnEdit.Tag = "0";
