@@ -399,9 +399,9 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
                     string sFeeEnd = Convert.ToString(rows[0]["Inh_Fee_Date"]);
                     string XiangZhen = "乡";
                     // The year is the first four characters of Inh_Fee_Date, so a fee dated
-                    // 20171231 yields "镇" and one dated 20180101 yields "乡". A value shorter than
+                    // 20171231 yields "乡" and one dated 20180101 yields "镇". A value shorter than
                     // four characters throws here, before the length check below is reached.
-                    if (2018 > Convert.ToInt16(sFeeEnd.Substring(0, 4)))
+                    if (2018 <= Convert.ToInt16(sFeeEnd.Substring(0, 4)))
                     {
                         XiangZhen = "镇";
                     }
