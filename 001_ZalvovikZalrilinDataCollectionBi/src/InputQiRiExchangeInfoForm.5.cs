@@ -1609,7 +1609,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
                 string sCurrentHospital = dr[i]["Medi_Org"].ToString();
                 string sCurrentOtherHospital = "," + sCurrentHospital + ",";
 
-                if (sOtherHospital.IndexOf(sCurrentHospital) < 0)
+                if (sOtherHospital.IndexOf(sCurrentOtherHospital) < 0)
                 {
                     sHospital = sHospital + sCurrentHospital + ",";
                     sOtherHospital = "," + sHospital;
