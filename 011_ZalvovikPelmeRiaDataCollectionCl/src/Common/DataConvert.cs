@@ -134,6 +134,11 @@ namespace Zalvovik.PelmeRia.DataCollection.ClientCommon.Common
                 for (int m = 0, n = dTable.Rows.Count; m < n; m++)
                 {
                     dRow = dTable.Rows[m];
+                    if (dRow.RowState == DataRowState.Added)
+                    {
+                        flag = true;
+                        break;
+                    }
                     for (int k = 0; k < iTableCol; k++)
                     {
                         if (dRow[k, DataRowVersion.Original] == null)
