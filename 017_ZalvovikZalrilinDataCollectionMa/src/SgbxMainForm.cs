@@ -163,8 +163,7 @@ namespace Zalvovik.Zalrilin.DataCollection.MainForm
 		/// <summary>
 		/// Opens one child per form type. A second request for the same type activates the existing
 		/// child, restoring it if minimized. The type needs a public parameterless constructor. Any
-		/// failure is only written to the console, so the user sees nothing but the cursor
-		/// returning.
+		/// failure is reported to the user.
 		/// </summary>
 		private void FormInstance(Type type)
 		{
@@ -190,7 +189,7 @@ namespace Zalvovik.Zalrilin.DataCollection.MainForm
                 // no proxy is involved.
                 Form f = (Form)AppDomain.CurrentDomain.CreateInstanceAndUnwrap(type.Assembly.FullName, type.FullName);
                 // The route is logged before the form is attached and shown. If logging throws,
-                // the catch below swallows it and no window appears.
+                // the catch below reports it and no window appears.
                 userFacade.insertRoute(OperatorInfo.OperatorId, f.Text);
 				f.MdiParent = this;
                 f.Show();
@@ -198,6 +197,7 @@ namespace Zalvovik.Zalrilin.DataCollection.MainForm
 			catch (Exception e1)
 			{
 				Console.WriteLine(e1.Message);
+				MessageBox.Show(this,"调用页面错误","提示",MessageBoxButtons.OK,MessageBoxIcon.Information);
 			}
 			finally
 			{
@@ -249,8 +249,6 @@ namespace Zalvovik.Zalrilin.DataCollection.MainForm
 			catch(Exception e1)
 			{
                 Console.WriteLine(e1.Message);
-				// Unlike FormInstance, failures here are reported to the user as well as written
-				// to the console.
 				MessageBox.Show(this,"调用页面错误","提示",MessageBoxButtons.OK,MessageBoxIcon.Information);
 			}
 			finally
