@@ -12,19 +12,18 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Preregistration
     {
         /// <summary>
         /// Takes a comma-separated list of insurance-type codes and ticks the matching boxes. Boxes
-        /// are cleared first so a type absent from the string ends up unticked. A code that
+        /// are cleared first so a type absent from the string ends up unticked. A non-empty code that
         /// Enum.Parse cannot read throws, and a code that parses but has no case shows a warning
         /// and is skipped while the rest are still applied.
         /// </summary>
         private void FillCorpSSTypeToControl(String ssTypeCodeString)
         {
             ResetSSTypeCheckBox();
-            string[] allSSTypeCodeArray = ssTypeCodeString.Split(',');
+            string[] allSSTypeCodeArray = ssTypeCodeString.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             foreach (var ssTypeCode in allSSTypeCodeArray)
             {
-                // An empty or null input is not treated as "no types": splitting an empty string
-                // yields one empty element, which makes Enum.Parse throw, and a null input throws
-                // on Split.
+                // Empty codes, as from an empty input, are dropped by the split above; a null
+                // input throws on Split.
                 SSTypeEnum ssTypeEnum = ((SSTypeEnum)(Enum.Parse(typeof(SSTypeEnum), ssTypeCode)));
                 switch (ssTypeEnum)
                 {
