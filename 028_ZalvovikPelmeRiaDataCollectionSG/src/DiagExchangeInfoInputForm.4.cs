@@ -434,7 +434,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
                 else
                 {
                     this.cboOtherCitiesType.Enabled = true;
-                    this.cboOtherCitiesType.SelectedValue = "1";
+                    if (this.cboOtherCitiesType.SelectedIndex < 0) this.cboOtherCitiesType.SelectedValue = "1";
                     this.cboWaiGouFlag.Enabled = false;
                     #region 异地业务办理的信息
                     //置为不可用
