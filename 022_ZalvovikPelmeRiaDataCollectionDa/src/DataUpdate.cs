@@ -187,7 +187,7 @@ namespace Zalvovik.PelmeRia.DataCollection.DataBaseSetup
         /// </summary>
         private void Sort(ref string[] sArray)
         {
-            // Sorts by culture-sensitive string comparison, not by numeric version parts.
+            // Sorts by dotted version of the file names without extension, so 1.9.0 sorts before 1.10.0.
             string TmpValue = "";
             bool Finished;
             long i;
@@ -205,7 +205,7 @@ namespace Zalvovik.PelmeRia.DataCollection.DataBaseSetup
                 for (i = sArray.GetLowerBound(0); i < sArray.GetUpperBound(0); i++)
                 {
                     StartValue = sArray[i].ToString();
-                    if (sArray[i + 1].ToString().CompareTo(StartValue) < 0)
+                    if (ComparisonFileNames(Path.GetFileNameWithoutExtension(sArray[i + 1]), Path.GetFileNameWithoutExtension(StartValue)) < 0)
                     {
                         TmpValue = sArray[i];
                         sArray[i] = sArray[i + 1];
