@@ -21,8 +21,8 @@ namespace Zalvovik.Zalrilin.DataCollection.Common
     #region public methord
     public static DataBaseConfigReader CreateInstance()
     {
-      // The singleton check is not locked, and whichever overload runs first decides the file;
-      // later calls ignore their fileName.
+      // The singleton check is not locked. A later call with another file name replaces the
+      // shared reader with one for that file.
       if (configReader == null)
       {
         configReader = new DataBaseConfigReader();
@@ -32,7 +32,7 @@ namespace Zalvovik.Zalrilin.DataCollection.Common
 
     public static DataBaseConfigReader CreateInstance(string configFileName)
     {
-      if (configReader == null)
+      if (configReader == null || configReader._configFileName != configFileName)
       {
         configReader = new DataBaseConfigReader(configFileName);
       }
