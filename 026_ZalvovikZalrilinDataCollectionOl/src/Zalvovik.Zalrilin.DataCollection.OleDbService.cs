@@ -479,7 +479,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
                 sqlStr.Append(" unique_no=").Append("'").Append(EscapeSqlText(uniqueNO)).Append("'");
                 if (!string.IsNullOrEmpty(primaryKeyValue))
                 {
-                    sqlStr.Append(" and psnsn=").Append(SqlNumber(primaryKeyValue));
+                    sqlStr.Append(" and psnsn<>").Append(SqlNumber(primaryKeyValue));
                 }
             }
             else if (type.Equals("corporation"))
@@ -488,7 +488,7 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
                 sqlStr.Append(" where unique_no=").Append("'").Append(EscapeSqlText(uniqueNO)).Append("'");
                 if (!string.IsNullOrEmpty(primaryKeyValue))
                 {
-                    sqlStr.Append(" and corpsn=").Append(SqlNumber(primaryKeyValue));
+                    sqlStr.Append(" and corpsn<>").Append(SqlNumber(primaryKeyValue));
                 }
             }
             else
