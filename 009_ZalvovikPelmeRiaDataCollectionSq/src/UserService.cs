@@ -51,7 +51,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
                 cmdText.Append("M_CORPORATION_COMMON.SSN, M_CORPORATION_COMMON.NAME AS CORP_NAME, M_CORPORATION_COMMON.CORPTYPE ");
                 cmdText.Append("FROM S_USER LEFT JOIN M_CORPORATION_COMMON ON S_USER.CORPSN = M_CORPORATION_COMMON.CORPSN ");
                 cmdText.Append("WHERE ");
-                cmdText.Append(" S_USER.USERID = '").Append(Util.EscapeSqlString(username)).Append("' ");
+                cmdText.Append(" S_USER.USERID = '").Append(Util.EscapeSqlString(username.Trim())).Append("' ");
                 cmdText.Append(" AND S_USER.PASSWORD = '").Append(Util.EscapeSqlString(password)).Append("' ");
 
                 operatorDataSet = db.GetDataSet(cmdText.ToString());
