@@ -1418,6 +1418,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
 				{
 					MessageBox.Show(this, "请选择要修改的数据！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					grdExchangeInfo.Focus();
+					opStatus = enumOpStatus.opNone;
 					return;
 				}
 				btnEdit.Tag = "0";

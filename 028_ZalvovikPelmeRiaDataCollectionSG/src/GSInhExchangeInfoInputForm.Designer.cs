@@ -387,6 +387,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
                     //提示:请选择您要修改的数据
                     MessageBox.Show(this, "请选择要修改的数据！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     grdExchangeInfo.Focus();
+                    opStatus = enumOpStatus.opNone;
                     return;
                 }
                

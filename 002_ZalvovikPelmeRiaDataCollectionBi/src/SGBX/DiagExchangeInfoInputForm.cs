@@ -378,6 +378,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.SGBX {
                 if (sExchangeSN.Length == 0) {
                     MessageBox.Show(this, "请选择要修改的数据！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     grdExchangeInfo.Focus();
+                    opStatus = enumOpStatus.opNone;
                     return;
                 }
                 cmdEdit.Tag = "0";

@@ -438,6 +438,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR {
                 if (sExchangeSN.Length == 0) {
                     MessageBox.Show(this, "请选择要修改的数据！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     grdExchangeInfo.Focus();
+                    opStatus = enumOpStatus.opNone;
                     return;
                 }
                 btnEdit.Tag = "0";
