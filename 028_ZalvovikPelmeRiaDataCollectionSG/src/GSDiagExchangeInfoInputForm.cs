@@ -349,7 +349,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
 			}
 			#region verify before submit
 			// Area code "2" is treated as other-city and "1" as local throughout this form.
-			if (cboLocalOrOtherCities.SelectedValue.ToString().Equals("2"))
+			if (Convert.ToString(cboLocalOrOtherCities.SelectedValue).Equals("2"))
 			{
 				if (cboHospital.SelectedIndex < 0)
 				{
@@ -361,7 +361,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
 			}
 			// For a local bill exactly one of the designated hospital and the free-text hospital
 			// name must be given; both empty or both filled is rejected.
-			if (cboLocalOrOtherCities.SelectedValue.ToString().Equals("1"))
+			if (Convert.ToString(cboLocalOrOtherCities.SelectedValue).Equals("1"))
 			{
 				//本外埠选择本埠时，定点医疗机构和非定点医疗机构二者必填其一！
 				if ((cboHospital.SelectedIndex < 0 && string.IsNullOrEmpty(txtOutHospName.Text.Trim())) ||
@@ -374,7 +374,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
 				}
 			}
 
-			if (cboLocalOrOtherCities.SelectedValue.ToString().Equals("2"))
+			if (Convert.ToString(cboLocalOrOtherCities.SelectedValue).Equals("2"))
 			{
 				if (string.IsNullOrEmpty(txtOutHospName.Text.Trim()))
 				{
@@ -429,8 +429,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
 				ControlCommon.SelectAllText(txtOccurDate);
 				return;
 			}
-			// Runs after the SelectedValue.ToString() checks above, so those checks depend on the
-			// area combo already holding a value.
+			// Runs after the area checks above, which read an empty value when no area is chosen.
 			if (cboLocalOrOtherCities.SelectedIndex < 0)
 			{
 				MessageBox.Show(this, "请选择本外埠标识！", "提示",
