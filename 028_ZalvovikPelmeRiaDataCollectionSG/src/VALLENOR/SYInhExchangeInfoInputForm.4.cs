@@ -149,7 +149,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
 							string apReportFile = System.Windows.Forms.Application.StartupPath + @"\Template\HAND_APPROVE_TABLE_SY.xml";
 							//将数据源绑定到表格上
 							apPrintForm.Report.Load(apReportFile, "HAND_APPROVE_TABLE");
-                            apPrintForm.Report.DataSource.Recordset = apCaseTable;
+                            apPrintForm.Report.DataSource.Recordset = apCaseTable.DefaultView;
 							//设置报表的数据源
 							apPrintForm.PrintPreview.Document = apPrintForm.Report.Document;
 
