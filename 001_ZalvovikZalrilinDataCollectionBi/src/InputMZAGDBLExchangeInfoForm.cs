@@ -609,7 +609,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
                 string sCurrentHospital = dr[i]["Medi_Org"].ToString();
                 string sCurrentOtherHospital = "," + sCurrentHospital + ",";
 
-                if (sOtherHospital.IndexOf(sCurrentHospital) < 0)
+                if (sOtherHospital.IndexOf(sCurrentOtherHospital) < 0)
                 {
                     sHospital = sHospital + sCurrentHospital + ",";
                     sOtherHospital = "," + sHospital;
@@ -946,10 +946,10 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
             newRow["Inh_End_Date"] = DataConvert.GetDisplayDatetimeEx(ds.Tables[0].Rows[0]["Diag_End_Date"]);
             newRow["Inh_Fee_Date"] = DataConvert.GetDisplayDatetimeEx(ds.Tables[0].Rows[0]["Diag_FEE_Date"]);
             string xiangZhen = "乡";
-            // The first four characters of the raw Diag_FEE_Date are read as a year: before 2018
-            // the value is "镇", from 2018 on it is "乡". For example, "20171231" gives 2017 and
-            // "镇". A value shorter than four characters throws.
-            if (2018 > Convert.ToInt16(ds.Tables[0].Rows[0]["Diag_FEE_Date"].ToString().Substring(0, 4)))
+            // The first four characters of the raw Diag_FEE_Date are read as a year: from 2018 on
+            // the value is "镇", before 2018 it is "乡". For example, "20171231" gives 2017 and
+            // "乡". A value shorter than four characters throws.
+            if (2018 <= Convert.ToInt16(ds.Tables[0].Rows[0]["Diag_FEE_Date"].ToString().Substring(0, 4)))
             {
                 xiangZhen = "镇";
             }
@@ -2577,6 +2577,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
             this.button1.Size = new System.Drawing.Size(163, 27);
             this.button1.TabIndex = 110;
             this.button1.Text = "录入外埠门诊诊疗费费用[&W]";
+            this.button1.Click += new System.EventHandler(this.button1_Click);
             // 
             // btnInput
             // 

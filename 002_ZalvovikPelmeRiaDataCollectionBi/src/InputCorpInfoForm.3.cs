@@ -371,9 +371,8 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
 
 
             // 单位至少选择一个参险险种
-            if (!this.chboMedical.Checked)
+            if (!this.chboEndowment.Checked && !this.chboUnemployment.Checked && !this.chboCompo.Checked && !this.chboMedical.Checked)
             {
-                // Only the medical box counts toward the "at least one insurance type" rule.
                 warningMsg = "单位至少选择一个参加险种，请重新选择！";
                 MessageBox.Show(warningMsg, "提示",
                        MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -544,7 +543,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
 
                 // 在职人数 = 财政拨款人数 + 单位缴费人数
                 if (Convert.ToInt32(this.txtZaizhiNum.Text.Trim()) !=
-                    Convert.ToInt32(this.txtCaizhengNum.Text.Trim()) + Convert.ToInt32(this.txtCorpFeeNum.Text.Trim()))
+                    ParseCount(this.txtCaizhengNum.Text) + ParseCount(this.txtCorpFeeNum.Text))
                 {
                     MessageBox.Show(this, "“享受公费医疗补充医疗保险补助在职人数”必须等于“财政拨款人数”与“单位缴费人数”之和！", "提示",
                      MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -625,6 +624,15 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
             #endregion
 
             return true;
+        }
+
+        /// <summary>
+        /// 将人数文本转换为整数，为空或非数字时按0处理
+        /// </summary>
+        private static int ParseCount(string text)
+        {
+            int value;
+            return int.TryParse(text.Trim(), out value) ? value : 0;
         }
     }
 }

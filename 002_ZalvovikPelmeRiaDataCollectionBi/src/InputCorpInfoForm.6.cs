@@ -119,6 +119,12 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                 if (sOffiFlag != "1" && cboOffiFlag.SelectedIndex > -1 && cboOffiFlag.SelectedValue.ToString() == "1")
                 {
                     MessageBox.Show(this, "所输入的集中缴费单位不是享受公费医疗待遇单位，其下级单位也不可以是公费医疗待遇的单位，请重新输入!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    sSuperiorSN = "";
+                    sSuperBelong = "";
+                    sFeeArea = "";
+                    ControlCommon.ClearCombo(cboFeeArea);
+                    txtSuperiorOrgCode.Text = string.Empty;
+                    txtSuperiorCorpName.Text = string.Empty;
                     return;
                 }
                 if (sOffiFlag == "1")
@@ -164,7 +170,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
             // general affiliation filter and unlocks the bank fields.
             if (cboFeeType.SelectedValue.ToString().Equals("2") || txtSuperiorSSN.Text.Trim().Equals(""))
             {
-                if (cboOffiFlag.SelectedValue.ToString() == "1")
+                if (cboOffiFlag.SelectedIndex > -1 && cboOffiFlag.SelectedValue.ToString() == "1")
                 {
                     // Public medical care units may only take affiliation codes 4, 41 or 5. The
                     // same list appears in three handlers, so change them together.

@@ -94,6 +94,45 @@ namespace PelmeRia.Core.Tests
         }
 
         [Fact]
+        public void CommonServiceLeavesTheEditedRecordOutOfTheUniquenessCheck()
+        {
+            TestDatabase.Execute("DELETE FROM M_PERSON_COMMON", "DELETE FROM M_DEPARTMENT",
+                "INSERT INTO M_PERSON_COMMON (PSNSN, IDCARD, NAME, UNIQUE_NO) VALUES (12, '110101199001011234', '张三', 'U12')",
+                "INSERT INTO M_DEPARTMENT (ID, NAME, CORP_BELONG, CUSTOM_ID) VALUES (1, '办公室', 7, 'D01')");
+            ICommonService service = TestDatabase.Service<ICommonService>("CommonService");
+
+            Assert.False(service.CheckUnique("person", "U12", "12"));
+            Assert.True(service.CheckUnique("person", "U12", "13"));
+            Assert.False(service.CheckUnique("department", "D01", "1"));
+            Assert.True(service.CheckUnique("department", "D01", "2"));
+        }
+
+        [Fact]
+        public void PsnChgServiceListsThePersonsToDecrease()
+        {
+            TestDatabase.Execute("DELETE FROM M_PERSON_COMMON", "DELETE FROM M_PSNSSINFO",
+                "INSERT INTO M_PERSON_COMMON (PSNSN, IDCARD, NAME) VALUES (12, '110101199001011234', '张三')",
+                "INSERT INTO M_PSNSSINFO (PSNSN, SSTYPE, PSNSSSTATE, INPUTSSSTATE) VALUES (12, '21', '1', '1')");
+            IPsnChgService service = TestDatabase.Service<IPsnChgService>("PsnChgService");
+
+            DataTable persons = service.QueryIncrORDecrByPsnsn("12", "2", "2015", "PTDW").Tables[0];
+            Assert.Equal("21", persons.Rows[0]["基本医疗"].ToString());
+        }
+
+        [Fact]
+        public void QueryServiceJoinsTheChangeSerialsOfAPersonInTheReport()
+        {
+            TestDatabase.Execute("DELETE FROM M_PERSON_COMMON", "DELETE FROM M_PSNCHGRECORD",
+                "INSERT INTO M_PERSON_COMMON (PSNSN, IDCARD, NAME) VALUES (12, '110101199001011234', '张三')",
+                "INSERT INTO M_PSNCHGRECORD (PSNCHGSN, PSNSN, CHGTYPE, PSNSSTYPE) VALUES (101, 12, '1', '21')",
+                "INSERT INTO M_PSNCHGRECORD (PSNCHGSN, PSNSN, CHGTYPE, PSNSSTYPE) VALUES (102, 12, '1', '10')");
+            IQueryService service = TestDatabase.Service<IQueryService>("QueryService");
+
+            DataTable report = service.GetPsnChangeRecordForReport(null, new[] { "12" }, null, null, null, null, null, "1").Tables[0];
+            Assert.Equal("101,102", report.Rows[0]["PSNCHGSN"]);
+        }
+
+        [Fact]
         public void RetireAuditServiceReadsTheAverageSalaryOfAYear()
         {
             TestDatabase.Execute();
@@ -112,6 +151,24 @@ namespace PelmeRia.Core.Tests
 
             Assert.True(service.IsExistVeteransInfo("110101196001011234"));
             Assert.False(service.IsExistVeteransInfo("110101196001010000"));
+        }
+
+        [Fact]
+        public void VeteransServiceRefusesASecondRecordForAnIdCard()
+        {
+            TestDatabase.Execute("DELETE FROM S_SYSTEM_ID WHERE ITEM_NAME = 'PSNSN'", "INSERT INTO S_SYSTEM_ID (ITEM_NAME, ITEM_SYSTEM_ID) VALUES ('PSNSN', 1)",
+                "DELETE FROM M_VETERANS_PAY_INFO", "INSERT INTO M_VETERANS_PAY_INFO (IDCARD, NAME) VALUES ('110101196001011234', '李四')");
+            IVeteransService service = TestDatabase.Service<IVeteransService>("VeteransService");
+
+            DataTable input = new DataTable();
+            foreach (string column in new[] { "IDCARD", "NAME", "PAYWAGES", "SPAYSTARTTIME", "SPAYENDTIME", "EXP_STATUS", "CORPSN", "OPERATOR", "OPTYPE" })
+            {
+                input.Columns.Add(column);
+            }
+            input.Rows.Add("110101196001011234", "李四", "100", "201501", "201512", "0", "7", "1", "1");
+            string message;
+            Assert.False(service.SaveInfo(input, out message));
+            Assert.Contains("110101196001011234", message);
         }
     }
 }
