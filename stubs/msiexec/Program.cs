@@ -1,5 +1,5 @@
 // Stand-in for Windows Installer (msiexec.exe), which is a host program that does not exist here.
-// It receives the call that 029 Uninstall makes ("/x {product code}"), says what it would do,
+// It receives the call that Uninstall makes ("/x {product code}"), says what it would do,
 // and records the call in msiexec.log beside itself; it removes nothing.
 using System;
 using System.IO;

@@ -1,4 +1,4 @@
-// Tests of 025 DBUtility's Database over the SQL Server Compact stand-in (a SQLite file), and of
+// Tests of DBUtility's Database over the SQL Server Compact stand-in (a SQLite file), and of
 // the SQL Server Compact forms the services send through it.
 using System;
 using System.Data;

@@ -13,7 +13,7 @@ using static DataCollection.Tests.FormDriver;
 namespace PelmeRia.BizForm.Tests.P002B
 {
     /// <summary>
-    /// Company, exchange, query and out-hospital jobs of 002, through the forms' own handlers (called as a click
+    /// Company, exchange, query and out-hospital jobs of PelmeRia BizForm, through the forms' own handlers (called as a click
     /// calls them) and their facades → ServiceAccess → services, on the database made from the shipped scripts.
     /// </summary>
     [Collection("PelmeRia.BizForm database")]

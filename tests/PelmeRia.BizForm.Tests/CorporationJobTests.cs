@@ -17,7 +17,7 @@ using static DataCollection.Tests.FormDriver;
 namespace PelmeRia.BizForm.Tests.P002A
 {
     /// <summary>
-    /// Company entry, change and query, the new-insured export and the person query of 002, through the forms'
+    /// Company entry, change and query, the new-insured export and the person query of PelmeRia BizForm, through the forms'
     /// own handlers (called as a click calls them) and their facades → ServiceAccess → services, on the database
     /// made from the shipped scripts.
     /// </summary>

@@ -18,7 +18,7 @@ using static DataCollection.Tests.FormDriver;
 namespace PelmeRia.BizForm.Tests.P002C
 {
     /// <summary>
-    /// The data export (数据报盘) of 002, through the form's own handlers (called as a click calls them) and its
+    /// The data export (数据报盘) of PelmeRia BizForm, through the form's own handlers (called as a click calls them) and its
     /// facade → ServiceAccess → services, on the database made from the shipped scripts.
     /// </summary>
     [Collection("PelmeRia.BizForm database")]

@@ -21,7 +21,7 @@ namespace PelmeRia.BizForm.Tests.P002B
     /// <summary>
     /// Preregistration, late-fee parameter import and late-fee jobs, through the forms' own handlers (called as a
     /// click calls them) and their facades → ServiceAccess → SqlCeService, on a database made from the shipped
-    /// scripts (012 SQL\).
+    /// scripts (DatabaseUpdate SQL\).
     /// </summary>
     [Collection("PelmeRia.BizForm database")]
     public class PersonAndLateFeeJobTests
@@ -468,7 +468,7 @@ namespace PelmeRia.BizForm.Tests.P002B
             }
             File.WriteAllBytes(Path_, new byte[0]);
             made = true;
-            string sqlFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "012_ZalvovikPelmeRiaDataCollectionDa", "SQL");
+            string sqlFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "Zalvovik.PelmeRia.DataCollection.DatabaseUpdate", "SQL");
             foreach (string script in new[] { "1.0.0.0.SQL", "COMMON20140301.SQL" })
             {
                 foreach (string statement in File.ReadAllText(Path.Combine(sqlFolder, script)).Split(';'))

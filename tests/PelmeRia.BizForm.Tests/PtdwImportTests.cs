@@ -18,7 +18,7 @@ using static DataCollection.Tests.FormDriver;
 namespace PelmeRia.BizForm.Tests.P002E
 {
     /// <summary>
-    /// The PTDW imports and the labor-contract Excel export of 002 (三险基础数据导入, 社会化移交人员导入 with 移交社会化人员管理
+    /// The PTDW imports and the labor-contract Excel export of PelmeRia BizForm (三险基础数据导入, 社会化移交人员导入 with 移交社会化人员管理
     /// and 供养人数据管理, 劳动合同备案Excel数据文件导出), through the forms' own handlers (called as a click calls them)
     /// and their facades → ServiceAccess → services, on the database made from the shipped scripts.
     /// </summary>

@@ -5,7 +5,7 @@ using Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon;
 
 namespace PelmeRia.Client.Tests
 {
-    /// <summary>The 011 rules the forms rest on.</summary>
+    /// <summary>The PelmeRia ClientCommon rules the forms rest on.</summary>
     public class DataConvertTests
     {
         [Fact]

@@ -14,7 +14,7 @@ namespace PelmeRia.Core.Tests
 {
     /// <summary>
     /// 补缴滞纳金和统筹退休的业务：服务由配置键LateFeeService / TCRetireService的"Type,Assembly"经ServiceAccess取得，
-    /// 数据库由发布的建库脚本（012 SQL\1.0.0.0.SQL、COMMON20140301.SQL）建成。
+    /// 数据库由发布的建库脚本（DatabaseUpdate SQL\1.0.0.0.SQL、COMMON20140301.SQL）建成。
     /// </summary>
     public class LateFeeAndTCRetireTests
     {
@@ -34,7 +34,7 @@ namespace PelmeRia.Core.Tests
                     File.Delete(path);
                     File.WriteAllBytes(path, new byte[0]);
                     connectionString = "Data Source=" + path;
-                    string sqlFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "012_ZalvovikPelmeRiaDataCollectionDa", "SQL");
+                    string sqlFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "Zalvovik.PelmeRia.DataCollection.DatabaseUpdate", "SQL");
                     List<string> script = new List<string>();
                     foreach (string file in new[] { "1.0.0.0.SQL", "COMMON20140301.SQL" })
                     {

@@ -11,7 +11,7 @@ namespace PelmeRia.Core.Tests
 {
     /// <summary>
     /// Salary, month-report, corporation and hospital jobs, through ServiceAccess with the config's
-    /// "Type,Assembly" text, on the tables of the shipped schema scripts (012 SQL\).
+    /// "Type,Assembly" text, on the tables of the shipped schema scripts (DatabaseUpdate SQL\).
     /// </summary>
     public class SalaryAndCommonTests
     {

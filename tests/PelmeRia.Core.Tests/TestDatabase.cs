@@ -1,5 +1,5 @@
 // Test helper: the SQL CE database file that App.config's SQLCE connection string names, made from the
-// shipped scripts (012 SQL\1.0.0.0.SQL and COMMON20140301.SQL).
+// shipped scripts (DatabaseUpdate SQL\1.0.0.0.SQL and COMMON20140301.SQL).
 using System;
 using System.Data.SqlServerCe;
 using System.IO;
@@ -27,7 +27,7 @@ namespace PelmeRia.Core.Tests
                 File.Delete(path);
                 File.WriteAllBytes(path, new byte[0]);
                 created = true;
-                string sqlFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "012_ZalvovikPelmeRiaDataCollectionDa", "SQL");
+                string sqlFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "Zalvovik.PelmeRia.DataCollection.DatabaseUpdate", "SQL");
                 foreach (string script in new[] { "1.0.0.0.SQL", "COMMON20140301.SQL" })
                 {
                     foreach (string sql in File.ReadAllText(Path.Combine(sqlFolder, script)).Split(';'))

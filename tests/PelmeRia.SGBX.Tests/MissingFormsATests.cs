@@ -20,8 +20,8 @@ namespace PelmeRia.SGBX.Tests
     /// The SgbxMainForm jobs of the forms MedicalLinkManageForm, MedicalLinkManSetForm, CorpExtraInsuranceInputFrom,
     /// QueryCorpExtraInsuranceFrom, ExportHandcraftDataForm, ExportHandcraftData_InhForm, ExportHandcraftData_JZLGForm
     /// and RedListForm: each form is made and given its property as SgbxMainForm does, then driven through its own
-    /// handlers (called as a click calls them) → 010 facades → ServiceAccess → 024/023 services, on a database made
-    /// from the shipped scripts (012 SQL\).
+    /// handlers (called as a click calls them) → SGBXFacade facades → ServiceAccess → SGBXService and SysUtil services, on a database made
+    /// from the shipped scripts (DatabaseUpdate SQL\).
     /// </summary>
     [Collection("PelmeRia.SGBX database")]
     public class MissingFormsATests

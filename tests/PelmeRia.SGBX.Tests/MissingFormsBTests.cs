@@ -15,8 +15,8 @@ namespace PelmeRia.SGBX.Tests
     /// <summary>
     /// The SgbxMainForm jobs of GSQueryExchangeForm, GSQueryApproveForm, OutPsnChgCorp, QueryVALLENORPayInfoForm,
     /// QueryChargeInputForm, QueryPayInfoForm, QueryHandExportHistory_InhForm and HandExpStatisticForm: each form is made
-    /// and given its property as SgbxMainForm does, then driven through its own handlers → 010 facades → ServiceAccess
-    /// → 024/023 services, on a database made from the shipped scripts (012 SQL\).
+    /// and given its property as SgbxMainForm does, then driven through its own handlers → SGBXFacade facades → ServiceAccess
+    /// → SGBXService and SysUtil services, on a database made from the shipped scripts (DatabaseUpdate SQL\).
     /// </summary>
     [Collection("PelmeRia.SGBX database")]
     public class MissingFormsBTests

@@ -1,5 +1,5 @@
-// Tests of the PelmeRia database setup: 022 DataBaseInstaller run the way the installer host runs
-// it, and 012 DatabaseUpdate bringing an older database up to date.
+// Tests of the PelmeRia database setup: PelmeRia DataBaseSetup DataBaseInstaller run the way the installer host runs
+// it, and DatabaseUpdate bringing an older database up to date.
 using System;
 using System.Collections;
 using System.Configuration.Install;

@@ -1,4 +1,4 @@
-// LsnrCmd (015) serving the PelmeRia services from its shipped remoting config, reached as the Loader
+// LsnrCmd serving the PelmeRia services from its shipped remoting config, reached as the Loader
 // reaches it with Remoting=true: the URI from the shipped Loader remoting config, through ServiceAccess;
 // the jobs through the facades in an AppDomain on that config, as the Loader's forms call them.
 using System;

@@ -1,4 +1,4 @@
-// The main windows (021) after the Loader's start and login: every menu item that opens a form,
+// The main windows (PelmeRia MainForm) after the Loader's start and login: every menu item that opens a form,
 // clicked in turn, opens it as an MDI child (or, for the about box, as a dialog) with the property
 // that the item sets, and shows no message box. The edition decides which menus show.
 using System;
@@ -77,7 +77,7 @@ namespace PelmeRia.Start.Tests
                 "mnuQueryPrereg: " + BizForm + "Preregistration.QueryPreregistrationCorpInfoForm",
                 "mnuQueryLossFee: " + BizForm + "PCSHH.QueryLossFeeForm FLAG=0",
                 "mnuQueryNoPee: " + BizForm + "PCSHH.QueryLossFeeForm FLAG=1",
-                // 手工报销审核单：SGBX (028) 的审核表历史查询，本地录入的数据
+                // 手工报销审核单：SGBX 的审核表历史查询，本地录入的数据
                 "mnuQueryApproveHistory: " + SGBX + "Query.QueryApproveTableHistoryForm DataSource=0",
                 "mnuQueryInfoFormFile: " + BizForm + "SGBX.Query.QueryInfoFormFileForm",
                 "mnuSysManOffiLateFeeRate: " + BizForm + "ParameterSet.ParamOffiCorpLateFeeRateForm",

@@ -8,7 +8,7 @@ using Zalvovik.PelmeRia.DataCollection.ISGBXService;
 namespace SGBXService.Tests
 {
     /// <summary>
-    /// The handcraft exports as the 028 forms run them: each Make* method, then UpdateExportStatus with the
+    /// The handcraft exports as the SGBX forms run them: each Make* method, then UpdateExportStatus with the
     /// medical type the same form passes (普通门诊 11, 住院/门诊特殊病 21, 急诊留观 16).
     /// </summary>
     public class ExportTypesTests

@@ -11,7 +11,7 @@ using Zalvovik.PelmeRia.DataCollection.ISGBXService;
 namespace SGBXService.Tests
 {
     /// <summary>
-    /// One job per SGBX service, reached the way the 010 facades reach it: the "Type,Assembly" text
+    /// One job per SGBX service, reached the way the SGBXFacade facades reach it: the "Type,Assembly" text
     /// of the Loader config → ServiceAccess → service → SQL CE database made from SQL\1.0.0.0.SQL.
     /// </summary>
     public class ServiceJobTests

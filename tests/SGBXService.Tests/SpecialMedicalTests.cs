@@ -5,7 +5,7 @@ using Xunit;
 namespace SGBXService.Tests
 {
     /// <summary>
-    /// 特殊病备案 through the interface the 016 ExchangeFacade uses (config key ExchangeService → ServiceAccess → IService.IExchangeService).
+    /// 特殊病备案 through the interface the PelmeRia Facade ExchangeFacade uses (config key ExchangeService → ServiceAccess → IService.IExchangeService).
     /// </summary>
     public class SpecialMedicalTests
     {

@@ -8,7 +8,7 @@ using Zalvovik.Zalrilin.DataCollection.Facade;
 namespace Zalrilin.Core.Tests
 {
     /// <summary>
-    /// The jobs of ExchangeService and FundService, reached as the 001 forms reach them: 018 facade → config
+    /// The jobs of ExchangeService and FundService, reached as the Zalrilin BizForm forms reach them: Zalrilin Facade facade → config
     /// "Type,Assembly" → ServiceAccess → OleDbService → ylyx.mdb made from the shipped scripts.
     /// </summary>
     public class ExchangeAndFundTests

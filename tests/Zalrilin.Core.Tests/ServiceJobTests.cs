@@ -9,7 +9,7 @@ using Zalvovik.Zalrilin.DataCollection.IService;
 namespace Zalrilin.Core.Tests
 {
     /// <summary>
-    /// One job per service, reached the way the 018 facades reach it: the "Type,Assembly" text of the
+    /// One job per service, reached the way the Zalrilin Facade facades reach it: the "Type,Assembly" text of the
     /// config → ServiceAccess → OleDbService → OleDbHelper → ylyx.mdb (Jet SQL on the SQLite stand-in).
     /// </summary>
     public class ServiceJobTests

@@ -1,5 +1,5 @@
 // Test helper: the ylyx.mdb that App.config's OLEDB connection string names, made the way the installer
-// makes it (006 DataBaseInfo runs SQL\4.9.0.SQL, then SQL\COMMON.SQL), and the services as the facades get them.
+// makes it (Zalrilin DataBaseSetup DataBaseInfo runs SQL\4.9.0.SQL, then SQL\COMMON.SQL), and the services as the facades get them.
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -16,7 +16,7 @@ namespace Zalrilin.Core.Tests
     {
         private static bool created;
 
-        /// <summary>The service that the config key names ("Type,Assembly"), through ServiceAccess, as the 018 facades do.</summary>
+        /// <summary>The service that the config key names ("Type,Assembly"), through ServiceAccess, as the Zalrilin Facade facades do.</summary>
         public static T Service<T>(string configKey)
         {
             return ServiceAccess.CreateObject<T>(false, ConfigurationManager.AppSettings[configKey]);

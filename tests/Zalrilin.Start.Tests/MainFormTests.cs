@@ -1,4 +1,4 @@
-// The main windows (017) opened from the start window after the login, opening the forms of their
+// The main windows (Zalrilin MainForm) opened from the start window after the login, opening the forms of their
 // menus: FormInstance keeps one child per form type; FormInstance with a property (SjcjMainForm's
 // second overload, SgbxMainForm's SGBXFormInstance) keeps one child per type and property value.
 // Each start-window button opens its main window, and every shown menu item of each main window opens

@@ -1,4 +1,4 @@
-// Test helper: opens a 001 form as the main windows do (Show, so Load runs) and calls its own handlers by name.
+// Test helper: opens a Zalrilin BizForm form as the main windows do (Show, so Load runs) and calls its own handlers by name.
 using System;
 using System.Collections.Generic;
 using System.Linq;
