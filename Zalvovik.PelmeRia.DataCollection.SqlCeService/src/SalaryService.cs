@@ -93,8 +93,8 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
 
         public int CorpSSStateFlag(string sCorpSN)
         {
-            bool flag = false;
-            bool flag2 = false;
+            bool medicalActive = false;
+            bool otherSchemeActive = false;
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
 
             string corpSN = SqlNumber(sCorpSN);
@@ -102,7 +102,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
             // GetOneValue's result is dereferenced with ToString, so an employer with no SSTYPE
             // '21' row is not simply treated as state 0; the outcome depends on what GetOneValue
             // returns for no rows.
-            flag = (this.db.GetOneValue(SQL).ToString() == "1") ? true : false;
+            medicalActive = (this.db.GetOneValue(SQL).ToString() == "1") ? true : false;
 
             sb.Append("SELECT * FROM M_CORPSSINFO WHERE CORPSN=" + corpSN + " AND ((SSTYPE = '10' AND CORPSSSTATE ='1') ");
             sb.Append("OR (SSTYPE = '30' AND CORPSSSTATE ='1') ");
@@ -113,24 +113,24 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
             // throws here rather than counting as "not enrolled".
             if (ds == null || ds.Tables[0].Rows.Count == 0)
             {
-                flag2 = false;
+                otherSchemeActive = false;
 
             }
             else
             {
-                flag2 = true;
+                otherSchemeActive = true;
             }
             // Return codes: 1 when the '21' state is '1' and at least one of '10', '30' or '40' is
             // also '1'; 2 when only the '21' state is '1'; 3 whenever the '21' state is not '1',
             // whatever the other schemes hold.
-            if (flag)
+            if (medicalActive)
             {
-                if (flag2)
+                if (otherSchemeActive)
                 {
                     return 1;
                 }
             }
-            if (flag)
+            if (medicalActive)
             {
                 return 2;
             }
