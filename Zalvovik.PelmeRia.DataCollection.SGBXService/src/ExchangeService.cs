@@ -502,10 +502,10 @@ WHERE 1=1
                         from M_Exchange_Record 
                         where approve_tab_no={0}    
                         ", ToNumericLiteral(approveNo));
-            DataSet ds0 = db.GetDataSet(strSql.ToString());
-            if (ds0 != null && ds0.Tables.Count > 0 && ds0.Tables[0].Rows.Count == 1)
+            DataSet ds = db.GetDataSet(strSql.ToString());
+            if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count == 1)
             {
-                retStr = ds0.Tables[0].Rows[0][0].ToString();
+                retStr = ds.Tables[0].Rows[0][0].ToString();
             }
             return retStr;
         }
@@ -527,12 +527,12 @@ WHERE 1=1
                         union 
                         select name from d_out_hospital where mi_code='{0}'  
                         ", (hosCode ?? string.Empty).Replace("'", "''"));
-            DataSet ds0 = db.GetDataSet(strSql.ToString());
+            DataSet ds = db.GetDataSet(strSql.ToString());
             // An empty string is returned when no name is found or when several different names
             // match.
-            if (ds0 != null && ds0.Tables.Count > 0 && ds0.Tables[0].Rows.Count == 1)
+            if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count == 1)
             {
-                retStr = ds0.Tables[0].Rows[0][0].ToString();
+                retStr = ds.Tables[0].Rows[0][0].ToString();
             }
             return retStr;
         }
