@@ -339,7 +339,7 @@ FROM      M_PERSON_COMMON LEFT OUTER JOIN
             else if (type.Equals("department"))
                 strSql = strSql2;
             else if (type.Equals("all"))
-                strSql.Append("(").Append((object)strSql1).Append(") UNION (").Append((object)strSql2).Append(") ORDER BY DEPT_ID");
+                strSql.Append("(").Append(strSql1).Append(") UNION (").Append(strSql2).Append(") ORDER BY DEPT_ID");
 
             return db.GetDataSet(strSql.ToString());
         }
