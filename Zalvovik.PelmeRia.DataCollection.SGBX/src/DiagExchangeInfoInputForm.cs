@@ -110,14 +110,14 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
             }
 
             this.rsAllHospital = exchangeFacade.GetAppointedHospitals(((int)ItemStatus.AvailableItems).ToString());
-            DataSet o = exchangeFacade.GetOutAppointedHospitals();
-            dvOutHospital = o.Tables[0].Copy().DefaultView;
+            DataSet dsOutHospital = exchangeFacade.GetOutAppointedHospitals();
+            dvOutHospital = dsOutHospital.Tables[0].Copy().DefaultView;
             // ImportRow copies each out-of-area row into the first table, so both sets appear in
             // one combo. Rows whose columns do not match the first table's schema lose those
             // values.
-            for (int i = 0; i < o.Tables[0].Rows.Count; i++)
+            for (int i = 0; i < dsOutHospital.Tables[0].Rows.Count; i++)
             {
-                rsAllHospital.Tables[0].ImportRow(o.Tables[0].Rows[i]);
+                rsAllHospital.Tables[0].ImportRow(dsOutHospital.Tables[0].Rows[i]);
             }
 
             DataView dataview = new DataView();

@@ -19,8 +19,8 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
     {
         private void btnSave_Click(object sender, EventArgs e)
         {
-            string text = string.Empty;
-            string text2 = string.Empty;
+            string sIdCard18 = string.Empty;
+            string sErrMsg = string.Empty;
             // An empty person serial means the person is not registered yet. The identity fields
             // are checked, the person is created on the server, and the returned serial is used
             // for the rest of the save. If that call returns an empty serial, nothing else is
@@ -34,10 +34,10 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
                     return;
                 }
                 // Foreign identity numbers skip the checksum verification. The verifier's message
-                // in text2 is shown to the user as it stands.
-                if (!DataVerify.IsForeignIdCard(this.txtIDCard.Text.Trim()) && !DataVerify.VerifyIdCardNo(this.txtIDCard.Text.Trim(), out text, out text2))
+                // in sErrMsg is shown to the user as it stands.
+                if (!DataVerify.IsForeignIdCard(this.txtIDCard.Text.Trim()) && !DataVerify.VerifyIdCardNo(this.txtIDCard.Text.Trim(), out sIdCard18, out sErrMsg))
                 {
-                    MessageBox.Show(this, text2, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(this, sErrMsg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     ControlCommon.SelectAllText(this.txtIDCard);
                     return;
                 }
@@ -129,8 +129,8 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
                 ControlCommon.SelectAllText(this.txtOccurDate);
                 return;
             }
-            string text3 = DateTime.Now.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
-            if (string.Compare(this.txtOccurDate.Text.Trim(), text3) > 0)
+            string sCurDate = DateTime.Now.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
+            if (string.Compare(this.txtOccurDate.Text.Trim(), sCurDate) > 0)
             {
                 MessageBox.Show(this, "结账日期不能大于当前日期！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 ControlCommon.SelectAllText(this.txtOccurDate);
@@ -230,13 +230,13 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
                 }
             }
             // A code and number pair already recorded on another record is refused. The service
-            // fills str3 with the person who holds it, and that person is named in the message.
+            // fills sUsedBy with the person who holds it, and that person is named in the message.
             if (!string.IsNullOrEmpty(this.txtElectronicInvoice_CODE.Text.Trim()) && !string.IsNullOrEmpty(this.txtElectronicInvoice_NO.Text.Trim()))
             {
-                string str3 = string.Empty;
-                if (this.gssyexchangefacade.IsELECTRONICINVOICE(this.txtElectronicInvoice_CODE.Text.Trim(), this.txtElectronicInvoice_NO.Text.Trim(), this.sExchangeSN, out str3))
+                string sUsedBy = string.Empty;
+                if (this.gssyexchangefacade.IsELECTRONICINVOICE(this.txtElectronicInvoice_CODE.Text.Trim(), this.txtElectronicInvoice_NO.Text.Trim(), this.sExchangeSN, out sUsedBy))
                 {
-                    MessageBox.Show(this, string.Format("该电子发票号已经采集，被{0}人员使用！", str3), "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(this, string.Format("该电子发票号已经采集，被{0}人员使用！", sUsedBy), "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     ControlCommon.SelectAllText(this.txtElectronicInvoice_CODE);
                     return;
                 }
@@ -246,8 +246,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
             // exact decimal. For example, fee items of 120.50 and 30.00 plus a service fee of 9.50
             // give 160.00, so a total of 160 passes. Decimal equality ignores trailing zeros, so
             // 160 and 160.00 compare equal.
-            bool flag = this.summary.Equals(Convert.ToDecimal(this.txtSummary.Value));
-            if (!flag)
+            if (!this.summary.Equals(Convert.ToDecimal(this.txtSummary.Value)))
             {
                 MessageBox.Show(this, "合计值不等于费用明细金额之和加上医事服务费金额之和，请检查录入值是否正确！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 ControlCommon.SelectAllText(this.txtSummary);
