@@ -77,18 +77,18 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.SGBX.Query
 		public static DataTable ToDataTable<T>(IEnumerable<T> varlist)
 		{
 			DataTable dataTable = new DataTable();
-			PropertyInfo[] array = null;
+			PropertyInfo[] properties = null;
 			if (varlist != null)
 			{
 				foreach (T current in varlist)
 				{
-					if (array == null)
+					if (properties == null)
 					{
-						array = current.GetType().GetProperties();
-						PropertyInfo[] array2 = array;
-						for (int i = 0; i < array2.Length; i++)
+						properties = current.GetType().GetProperties();
+						PropertyInfo[] columnProperties = properties;
+						for (int i = 0; i < columnProperties.Length; i++)
 						{
-							PropertyInfo propertyInfo = array2[i];
+							PropertyInfo propertyInfo = columnProperties[i];
 							Type propertyType = propertyInfo.PropertyType;
 							if (propertyType.IsGenericType && propertyType.GetGenericTypeDefinition() == typeof(Nullable<>))
 							{
@@ -99,10 +99,10 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.SGBX.Query
 						}
 					}
 					DataRow dataRow = dataTable.NewRow();
-					PropertyInfo[] array3 = array;
-					for (int i = 0; i < array3.Length; i++)
+					PropertyInfo[] rowProperties = properties;
+					for (int i = 0; i < rowProperties.Length; i++)
 					{
-						PropertyInfo propertyInfo = array3[i];
+						PropertyInfo propertyInfo = rowProperties[i];
 						dataRow[propertyInfo.Name] = ((propertyInfo.GetValue(current, null) == null) ? DBNull.Value : propertyInfo.GetValue(current, null));
 					}
 					dataTable.Rows.Add(dataRow);
@@ -133,15 +133,15 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.SGBX.Query
 			{
 				this.txtFile.Text = this.dlgOpenFile.FileName;
 				string fileName = this.dlgOpenFile.FileName;
-				string text = Path.GetDirectoryName(fileName);
-				string text2 = Path.GetFileName(fileName.Trim());
+				string fileFolder = Path.GetDirectoryName(fileName);
+				string datFileName = Path.GetFileName(fileName.Trim());
 				// The extracted XML path is derived by name replacement, so only files named with
-				// "YZSGBX.dat" map to an existing XML; for others text3 equals the .dat path
+				// "YZSGBX.dat" map to an existing XML; for others xmlFileName equals the .dat path
 				// itself.
-				string text3 = fileName.Replace("YZSGBX.dat", "YZSGBX.xml");
-				string text4 = "";
+				string xmlFileName = fileName.Replace("YZSGBX.dat", "YZSGBX.xml");
+				string unzipError = "";
 				ZipClass zipClass = new ZipClass();
-				zipClass.UnZipFile(fileName, text, out text4);
+				zipClass.UnZipFile(fileName, fileFolder, out unzipError);
 				try
 				{
 					Cursor.Current = Cursors.WaitCursor;
@@ -151,9 +151,9 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.SGBX.Query
 					this.exchangeFacade.GetAppointedHospitals(Common.ItemStatus.AvailableItems);
 					// If the XML is missing, XmlDataSet has no tables and Tables[0] below throws
 					// into the error alert.
-					if (File.Exists(text3))
+					if (File.Exists(xmlFileName))
 					{
-						this.XmlDataSet.ReadXml(text3);
+						this.XmlDataSet.ReadXml(xmlFileName);
 					}
 					if (this.XmlDataSet.Tables[0].Rows.Count == 0)
 					{
@@ -168,10 +168,10 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.SGBX.Query
 						// month, 19-20 day, then time from 22-27 (21 is skipped as a separator). A
 						// name shorter than 28 characters throws here and falls into the generic
 						// read-error alert.
-						string text5 = text2.Substring(13, 4) + "-" + text2.Substring(17, 2) + "-" + text2.Substring(19, 2) + " " + text2.Substring(22, 2) + ":" + text2.Substring(24, 2) + ":" + text2.Substring(26, 2);
+						string reportDate = datFileName.Substring(13, 4) + "-" + datFileName.Substring(17, 2) + "-" + datFileName.Substring(19, 2) + " " + datFileName.Substring(22, 2) + ":" + datFileName.Substring(24, 2) + ":" + datFileName.Substring(26, 2);
 						// The first 28 characters of the file name become the DW_REPORT value
 						// stamped on every record.
-						string text6 = text2.Substring(0, 28);
+						string dwReport = datFileName.Substring(0, 28);
 						// VER_ID is read by the projection below, so files lacking it get an empty
 						// column rather than a missing-column exception.
 						if (!this.XmlDataSet.Tables["DATA"].Columns.Contains("VER_ID"))
@@ -189,42 +189,42 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.SGBX.Query
 						{
 							this.XmlDataSet.Tables["DATA"].Columns.Add("Manual_Reimbursement_Reason", Type.GetType("System.String"));
 							this.XmlDataSet.Tables["DATA"].Columns.Add("Manual_Reimbursement_Reason_O", Type.GetType("System.String"));
-							foreach (DataRow dataRow2 in this.XmlDataSet.Tables[0].Rows)
+							foreach (DataRow dataRow in this.XmlDataSet.Tables[0].Rows)
 							{
-								dataRow2["Manual_Reimbursement_Reason"] = "10";
-								dataRow2["Manual_Reimbursement_Reason_O"] = "升级前记录无报销原因";
+								dataRow["Manual_Reimbursement_Reason"] = "10";
+								dataRow["Manual_Reimbursement_Reason_O"] = "升级前记录无报销原因";
 							}
 						}
 						else
 						{
-							foreach (DataRow dataRow3 in this.XmlDataSet.Tables[0].Rows)
+							foreach (DataRow dataRow in this.XmlDataSet.Tables[0].Rows)
 							{
-								if (dataRow3["Manual_Reimbursement_Reason"].ToString().Trim() == "")
+								if (dataRow["Manual_Reimbursement_Reason"].ToString().Trim() == "")
 								{
 									// Blank reason codes get "10" so the D_HANDPAYREASON join
 									// below still matches them instead of dropping the record.
-									dataRow3["Manual_Reimbursement_Reason"] = "10";
-									dataRow3["Manual_Reimbursement_Reason_O"] = "升级前记录无报销原因";
+									dataRow["Manual_Reimbursement_Reason"] = "10";
+									dataRow["Manual_Reimbursement_Reason_O"] = "升级前记录无报销原因";
 								}
 							}
 						}
-						foreach (DataRow dataRow4 in this.XmlDataSet.Tables[0].Rows)
+						foreach (DataRow dataRow in this.XmlDataSet.Tables[0].Rows)
 						{
-							dataRow4["REPORT_DATE"] = text5;
-							dataRow4["DW_REPORT"] = text6;
+							dataRow["REPORT_DATE"] = reportDate;
+							dataRow["DW_REPORT"] = dwReport;
 							// JZ_FLAG is overwritten in place: "1" and "2" become display text,
 							// and every other value, including empty, becomes "".
-							if (dataRow4["JZ_FLAG"].ToString().Trim() == "1")
+							if (dataRow["JZ_FLAG"].ToString().Trim() == "1")
 							{
-								dataRow4["JZ_FLAG"] = "急诊收入院";
+								dataRow["JZ_FLAG"] = "急诊收入院";
 							}
-							else if (dataRow4["JZ_FLAG"].ToString().Trim() == "2")
+							else if (dataRow["JZ_FLAG"].ToString().Trim() == "2")
 							{
-								dataRow4["JZ_FLAG"] = "转诊";
+								dataRow["JZ_FLAG"] = "转诊";
 							}
 							else
 							{
-								dataRow4["JZ_FLAG"] = "";
+								dataRow["JZ_FLAG"] = "";
 							}
 						}
 						// These are inner joins: a record whose OTHER_CITY_TYPE, DIAGNOSIS,
@@ -278,17 +278,17 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.SGBX.Query
 						// names appear in the grid.
 						this.addHospitalName(dataTable);
 						this.XmlDataSet.Tables.Add(dataTable);
-						decimal num2 = 0m;
+						decimal feeTotal = 0m;
 						// Tables[1] is the projected table just added; the raw DATA table stays at
 						// index 0.
-						foreach (DataRow dataRow5 in this.XmlDataSet.Tables[1].Rows)
+						foreach (DataRow dataRow in this.XmlDataSet.Tables[1].Rows)
 						{
 							// FEE_AMNT may carry a decimal part; an empty or unparsable amount
 							// adds nothing to the total.
-							decimal num3;
-							if (decimal.TryParse(dataRow5["FEE_AMNT"].ToString().Trim(), out num3))
+							decimal feeAmount;
+							if (decimal.TryParse(dataRow["FEE_AMNT"].ToString().Trim(), out feeAmount))
 							{
-								num2 += num3;
+								feeTotal += feeAmount;
 							}
 						}
 						// Only the first row decides whether the file counts as inpatient (either
@@ -297,17 +297,17 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.SGBX.Query
 						if (this.XmlDataSet.Tables[1].Rows.Count > 0 && this.XmlDataSet.Tables[1].Rows[0]["INH_IN_DATE"].ToString().Trim() != "")
 						{
 							this.txtNum2.Text = this.XmlDataSet.Tables[1].Rows.Count.ToString();
-							this.txtNum3.Text = num2.ToString();
+							this.txtNum3.Text = feeTotal.ToString();
 						}
 						else if (this.XmlDataSet.Tables[1].Rows.Count > 0 && this.XmlDataSet.Tables[1].Rows[0]["INH_OUT_DATE"].ToString().Trim() != "")
 						{
 							this.txtNum2.Text = this.XmlDataSet.Tables[1].Rows.Count.ToString();
-							this.txtNum3.Text = num2.ToString();
+							this.txtNum3.Text = feeTotal.ToString();
 						}
 						else
 						{
 							this.txtNum.Text = this.XmlDataSet.Tables[1].Rows.Count.ToString();
-							this.txtNum1.Text = num2.ToString();
+							this.txtNum1.Text = feeTotal.ToString();
 						}
 						ControlCommon.FillGrid(this.grdExport, this.XmlDataSet.Tables[1]);
 						// Column key must match the projected property name exactly, or the lookup
@@ -317,9 +317,9 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.SGBX.Query
 						{
 							// The extracted XML is deleted here and again in finally; the finally
 							// also covers the error and empty-file paths.
-							if (text3 != fileName && File.Exists(text3))
+							if (xmlFileName != fileName && File.Exists(xmlFileName))
 							{
-								File.Delete(text3);
+								File.Delete(xmlFileName);
 							}
 						}
 						catch
@@ -338,9 +338,9 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.SGBX.Query
 				{
 					try
 					{
-						if (text3 != fileName && File.Exists(text3))
+						if (xmlFileName != fileName && File.Exists(xmlFileName))
 						{
-							File.Delete(text3);
+							File.Delete(xmlFileName);
 						}
 					}
 					catch
