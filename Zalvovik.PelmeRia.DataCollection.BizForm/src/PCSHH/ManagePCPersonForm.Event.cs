@@ -348,12 +348,12 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.PCSHH
                 return false;
             }
 
-            string sex, dt1;
-            if (!DataVerify.IsForeignIdCard(txtGYRBZHM.Text.Trim()) && !DataVerify.VerifyIdCardNo(txtGYRBZHM.Text.Trim(), out sex, out dt1))
+            string idCardNo18, errMsg;
+            if (!DataVerify.IsForeignIdCard(txtGYRBZHM.Text.Trim()) && !DataVerify.VerifyIdCardNo(txtGYRBZHM.Text.Trim(), out idCardNo18, out errMsg))
             {
                 // On failure VerifyIdCardNo reports its reason through the second out value, and
                 // that text is shown as the message.
-                MessageBox.Show(this, dt1, "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(this, errMsg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 ControlCommon.SelectAllText(txtGYRBZHM);
                 return false;
             }
