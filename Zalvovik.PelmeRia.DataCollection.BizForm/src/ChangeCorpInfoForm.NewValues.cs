@@ -15,7 +15,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
     /// </summary>
     public partial class ChangeCorpInfoForm : System.Windows.Forms.Form
     {
-        #region Clef<method>CheckMatch
+        #region CheckMatch
 
         /// <summary>
         /// Returns false and shows a message only when the option is locked (enableState false) and
@@ -53,7 +53,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
 
         #endregion
 
-        #region Clef<method>CheckDataChanged
+        #region CheckDataChanged
 
         /// <summary>
         /// Returns false without touching the record when no corpSN is loaded. Otherwise it first
@@ -84,7 +84,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
         }
         #endregion
 
-        #region Clef<method>SetNewValues
+        #region SetNewValues
 
         /// <summary>
         /// Order matters. The common row is written first, then the medical row (only while the box
