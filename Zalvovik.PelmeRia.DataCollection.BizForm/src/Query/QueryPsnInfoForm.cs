@@ -185,7 +185,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Query
                         
                         // The "as" cast yields null for a DBNull or non-byte value, so the photo
                         // box is cleared instead of throwing.
-                        byte[] Photo = ((DataTable)ds.Tables[6]).Rows[0]["PHOTO"] as byte[];
+                        byte[] Photo = ds.Tables[6].Rows[0]["PHOTO"] as byte[];
                         if (Photo != null)
                         {
                             MemoryStream ms = new MemoryStream(Photo);
@@ -298,7 +298,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Query
 
             // Tables are found by name. A missing name gives null, and DefaultView would then
             // throw.
-            DataView dv = ((DataTable)psnDs.Tables["PSNAFNCINFO"]).DefaultView;
+            DataView dv = psnDs.Tables["PSNAFNCINFO"].DefaultView;
             // An empty view is still bound so that the grid shows no rows left over from the last
             // person.
             if (dv.Count == 0)
@@ -321,7 +321,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Query
 
             #region 人员变更历史
 
-            DataView dv1 = ((DataTable)psnDs.Tables["PSNCHGLIST"]).DefaultView;
+            DataView dv1 = psnDs.Tables["PSNCHGLIST"].DefaultView;
             if (dv1.Count == 0)
             {
                 gridPsnChgList.DataSource = dv1;
@@ -342,7 +342,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Query
 
             #region 劳动合同备案信息
 
-            DataView dv_rel_no = ((DataTable)psnDs.Tables["PSN_REL_NO_INFO"]).DefaultView;
+            DataView dv_rel_no = psnDs.Tables["PSN_REL_NO_INFO"].DefaultView;
             if (dv_rel_no.Count == 0)
             {
                 grdPsnContractList.DataSource = dv_rel_no;
