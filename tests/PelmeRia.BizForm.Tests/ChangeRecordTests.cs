@@ -4,13 +4,12 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DataCollection.Tests;
-using PelmeRia.BizForm.Tests.P002B;
 using Xunit;
 using Zalvovik.PelmeRia.DataCollection.BizForm;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
 using static DataCollection.Tests.FormDriver;
 
-namespace PelmeRia.BizForm.Tests.P002D
+namespace PelmeRia.BizForm.Tests
 {
     /// <summary>
     /// The change details ChangeCorpInfoForm records when a company is changed, through its own handlers and

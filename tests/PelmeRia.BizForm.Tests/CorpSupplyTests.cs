@@ -5,14 +5,13 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DataCollection.Tests;
-using PelmeRia.BizForm.Tests.P002B;
 using Xunit;
 using Zalvovik.PelmeRia.DataCollection.BizForm;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon;
 using static DataCollection.Tests.FormDriver;
 
-namespace PelmeRia.BizForm.Tests.P002C
+namespace PelmeRia.BizForm.Tests
 {
     /// <summary>
     /// The supplementary information of a company (单位补充信息录入) through InputCorpSupInfoForm's own handlers and

@@ -10,7 +10,7 @@ using Zalvovik.PelmeRia.DataCollection.BizForm.Person;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
 using static DataCollection.Tests.FormDriver;
 
-namespace PelmeRia.BizForm.Tests.P002B
+namespace PelmeRia.BizForm.Tests
 {
     /// <summary>
     /// Company, exchange, query and out-hospital jobs of PelmeRia BizForm, through the forms' own handlers (called as a click

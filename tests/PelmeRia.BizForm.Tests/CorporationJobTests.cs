@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DataCollection.Tests;
-using PelmeRia.BizForm.Tests.P002B;
 using Xunit;
 using Zalvovik.PelmeRia.DataCollection.BizForm;
 using Zalvovik.PelmeRia.DataCollection.BizForm.DataExchange;
@@ -14,7 +13,7 @@ using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
 using static DataCollection.Tests.Dialogs;
 using static DataCollection.Tests.FormDriver;
 
-namespace PelmeRia.BizForm.Tests.P002A
+namespace PelmeRia.BizForm.Tests
 {
     /// <summary>
     /// Company entry, change and query, the new-insured export and the person query of PelmeRia BizForm, through the forms'
@@ -188,7 +187,7 @@ namespace PelmeRia.BizForm.Tests.P002A
             LoggedIn();
             Company();
             InsuredPerson();
-            string dat = Path.Combine(Path.GetTempPath(), "P002A-" + Guid.NewGuid().ToString("N") + ".dat");
+            string dat = Path.Combine(Path.GetTempPath(), "BizFormTests-" + Guid.NewGuid().ToString("N") + ".dat");
             NewInsuredDataExportForm form = new NewInsuredDataExportForm();
             List<string> messages;
             try
@@ -208,7 +207,7 @@ namespace PelmeRia.BizForm.Tests.P002A
                 form.Dispose();
             }
             Assert.True(File.Exists(dat), string.Join(" | ", messages));
-            string dir = Path.Combine(Path.GetTempPath(), "P002A-" + Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(Path.GetTempPath(), "BizFormTests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             string error;
             new ZipClass().UnZipFile(dat, dir, out error);

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using DataCollection.Tests;
-using PelmeRia.BizForm.Tests.P002B;
 using Xunit;
 using Zalvovik.PelmeRia.DataCollection.BizForm.Corporation;
 using Zalvovik.PelmeRia.DataCollection.BizForm.DataExchange;
@@ -15,7 +14,7 @@ using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
 using static DataCollection.Tests.Dialogs;
 using static DataCollection.Tests.FormDriver;
 
-namespace PelmeRia.BizForm.Tests.P002C
+namespace PelmeRia.BizForm.Tests
 {
     /// <summary>
     /// The data export (数据报盘) of PelmeRia BizForm, through the form's own handlers (called as a click calls them) and its
@@ -44,7 +43,7 @@ namespace PelmeRia.BizForm.Tests.P002C
                 "INSERT INTO M_PSNCHGDETAIL (PSNCHGSN, TABLENAME, FIELDNAME, NEWVALUE, NEWDISPLAYVALUE) VALUES (880601, 'TEMP', 'CHGREASON', '12', '新参统')");
             // The operator's companies, as login keeps them.
             CorpBizLogicClass.SetOperatorCorps();
-            string dat = Path.Combine(Path.GetTempPath(), "P002C-" + Guid.NewGuid().ToString("N") + ".dat");
+            string dat = Path.Combine(Path.GetTempPath(), "BizFormTests-" + Guid.NewGuid().ToString("N") + ".dat");
             DataExportForm form = new DataExportForm();
             List<string> messages;
             try
@@ -62,7 +61,7 @@ namespace PelmeRia.BizForm.Tests.P002C
                 form.Dispose();
             }
             Assert.True(File.Exists(dat), string.Join(" | ", messages));
-            string dir = Path.Combine(Path.GetTempPath(), "P002C-" + Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(Path.GetTempPath(), "BizFormTests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             string error;
             new ZipClass().UnZipFile(dat, dir, out error);
@@ -88,7 +87,7 @@ namespace PelmeRia.BizForm.Tests.P002C
                 "DELETE FROM M_RETIREPSNAPPOINTEDHOSPITAL WHERE CORPSN = 880006",
                 "INSERT INTO M_RETIREPSNAPPOINTEDHOSPITAL (SN, CORPSN, NAME, IDCARD, HOSP_1, HOSP_2, STATUS, EXP_STATUS) VALUES ('880701', 880006, '李退休', '110101195505050015', '00000001', '00000002', 0, 0)");
             CorpBizLogicClass.SetOperatorCorps();
-            string dir = Path.Combine(Path.GetTempPath(), "P002C-" + Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(Path.GetTempPath(), "BizFormTests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             CommandInfo.EXPORT_PATH = dir;   // where the folder dialog starts; it is answered OK
             RetireHospChgExportForm form = new RetireHospChgExportForm();

@@ -5,7 +5,6 @@ using System.IO;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using DataCollection.Tests;
-using PelmeRia.BizForm.Tests.P002B;
 using Xunit;
 using Zalvovik.PelmeRia.DataCollection.BizForm;
 using Zalvovik.PelmeRia.DataCollection.BizForm.Corporation;
@@ -19,7 +18,7 @@ using Zalvovik.PelmeRia.DataCollection.Facade;
 using static DataCollection.Tests.Dialogs;
 using static DataCollection.Tests.FormDriver;
 
-namespace PelmeRia.BizForm.Tests.P002D
+namespace PelmeRia.BizForm.Tests
 {
     /// <summary>
     /// Windows of the ordinary-unit edition whose grids the code addresses by column name: each lists what was
@@ -119,7 +118,7 @@ namespace PelmeRia.BizForm.Tests.P002D
         {
             string corpSN = Company("880000000243", "单位内导出测试单位", "4", "C8800243", "");
             Person(corpSN, "110101198501010244", "郑导出", "H001");
-            string file = Path.Combine(Path.GetTempPath(), "P002D-" + Guid.NewGuid().ToString("N") + ".sz");
+            string file = Path.Combine(Path.GetTempPath(), "BizFormTests-" + Guid.NewGuid().ToString("N") + ".sz");
             InnerDataExportForm export = new InnerDataExportForm();
             List<string> messages;
             try
@@ -205,7 +204,7 @@ namespace PelmeRia.BizForm.Tests.P002D
             veterans.Rows.Add("110101199001010242", "王退役", "5000", "201501", "201512", "0", corpSN, "1", "0");
             string message;
             Assert.True(new VeteransFacade().SaveInfo(veterans, out message), message);
-            string dat = Path.Combine(Path.GetTempPath(), "P002D-" + Guid.NewGuid().ToString("N") + ".dat");
+            string dat = Path.Combine(Path.GetTempPath(), "BizFormTests-" + Guid.NewGuid().ToString("N") + ".dat");
             VeteransExportForm form = new VeteransExportForm();
             List<string> messages;
             try
@@ -242,7 +241,7 @@ namespace PelmeRia.BizForm.Tests.P002D
             veterans.Rows.Add("110101199001010250", "赵退役", "5000", "201501", "201512", "0", corpSN, "1", "0");
             string message;
             Assert.True(new VeteransFacade().SaveInfo(veterans, out message), message);
-            string dat = Path.Combine(Path.GetTempPath(), "P002D-" + Guid.NewGuid().ToString("N") + ".dat");
+            string dat = Path.Combine(Path.GetTempPath(), "BizFormTests-" + Guid.NewGuid().ToString("N") + ".dat");
             VeteransExportForm form = new VeteransExportForm();
             try
             {

@@ -5,14 +5,13 @@ using System.Linq;
 using System.Windows.Forms;
 using C1.Win.C1List;
 using DataCollection.Tests;
-using PelmeRia.BizForm.Tests.P002B;
 using Xunit;
 using Zalvovik.PelmeRia.DataCollection.BizForm;
 using Zalvovik.PelmeRia.DataCollection.BizForm.Person;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
 using static DataCollection.Tests.FormDriver;
 
-namespace PelmeRia.BizForm.Tests.P002E
+namespace PelmeRia.BizForm.Tests
 {
     /// <summary>
     /// A fresh PTDW database as the shipped scripts make it, nothing added by hand: companies and persons entered

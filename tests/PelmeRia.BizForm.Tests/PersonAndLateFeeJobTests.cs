@@ -16,7 +16,7 @@ using Zalvovik.PelmeRia.DataCollection.LateFeeBizForm.Import;
 using static DataCollection.Tests.Dialogs;
 using static DataCollection.Tests.FormDriver;
 
-namespace PelmeRia.BizForm.Tests.P002B
+namespace PelmeRia.BizForm.Tests
 {
     /// <summary>
     /// Preregistration, late-fee parameter import and late-fee jobs, through the forms' own handlers (called as a
@@ -194,7 +194,7 @@ namespace PelmeRia.BizForm.Tests.P002B
             row.CreateCell(3).SetCellValue("88000001");
             row.CreateCell(5).SetCellValue("本市城镇");
             row.CreateCell(9).SetCellValue("201502");
-            string xlsx = Path.Combine(Path.GetTempPath(), "P002B-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            string xlsx = Path.Combine(Path.GetTempPath(), "BizFormTests-" + Guid.NewGuid().ToString("N") + ".xlsx");
             using (FileStream stream = File.Create(xlsx))
             {
                 book.Write(stream);
@@ -431,7 +431,7 @@ namespace PelmeRia.BizForm.Tests.P002B
         /// <summary>The zip the program reads: one XML file of the zip's name, made with the program's own ZipClass.</summary>
         private static string BaseTemplateZip(string name, bool withTransferScale)
         {
-            string dir = Path.Combine(Path.GetTempPath(), "P002B-" + Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(Path.GetTempPath(), "BizFormTests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             string xml = Path.Combine(dir, name + ".xml");
             File.WriteAllText(xml,

@@ -10,7 +10,7 @@ using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon;
 using static DataCollection.Tests.FormDriver;
 
-namespace PelmeRia.BizForm.Tests.P002B
+namespace PelmeRia.BizForm.Tests
 {
     /// <summary>
     /// A print job of the PelmeRia line through the form's own print handler: the report definition from

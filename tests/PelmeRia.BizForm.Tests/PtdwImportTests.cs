@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DataCollection.Tests;
-using PelmeRia.BizForm.Tests.P002B;
 using Xunit;
 using Zalvovik.PelmeRia.DataCollection.BizForm;
 using Zalvovik.PelmeRia.DataCollection.BizForm.Corporation;
@@ -15,7 +14,7 @@ using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
 using static DataCollection.Tests.Dialogs;
 using static DataCollection.Tests.FormDriver;
 
-namespace PelmeRia.BizForm.Tests.P002E
+namespace PelmeRia.BizForm.Tests
 {
     /// <summary>
     /// The PTDW imports and the labor-contract Excel export of PelmeRia BizForm (三险基础数据导入, 社会化移交人员导入 with 移交社会化人员管理
@@ -207,7 +206,7 @@ namespace PelmeRia.BizForm.Tests.P002E
                 "INSERT INTO M_PERSON_COMMON (PSNSN, DEPT_ID, IDCARD, NAME, SEX, BIRTH, FEEPSNTYPE, STATUS) VALUES (880343, 880043, '110101199101010039', '孙合同', '1', 19910101, '11', 1)",
                 "DELETE FROM M_PSNCONTRACTINFO WHERE PSNSN = 880343");
             CorpBizLogicClass.SetOperatorCorps();
-            string xlsx = Path.Combine(Path.GetTempPath(), "P002E-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            string xlsx = Path.Combine(Path.GetTempPath(), "BizFormTests-" + Guid.NewGuid().ToString("N") + ".xlsx");
             LaborContractExportForm form = new LaborContractExportForm();
             List<string> messages;
             try
@@ -293,7 +292,7 @@ namespace PelmeRia.BizForm.Tests.P002E
         /// <summary>The package the import forms read: one XML file of the package's name, zipped with the program's own ZipClass.</summary>
         private static string Package(string name, string xml)
         {
-            string dir = Path.Combine(Path.GetTempPath(), "P002E-" + Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(Path.GetTempPath(), "BizFormTests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             string file = Path.Combine(dir, name + ".xml");
             File.WriteAllText(file, xml);

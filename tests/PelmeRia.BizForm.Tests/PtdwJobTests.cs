@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DataCollection.Tests;
-using PelmeRia.BizForm.Tests.P002B;
 using Xunit;
 using Zalvovik.PelmeRia.DataCollection.BizForm;
 using Zalvovik.PelmeRia.DataCollection.BizForm.DataExchange;
@@ -18,7 +17,7 @@ using Zalvovik.PelmeRia.DataCollection.Facade;
 using static DataCollection.Tests.Dialogs;
 using static DataCollection.Tests.FormDriver;
 
-namespace PelmeRia.BizForm.Tests.P002D
+namespace PelmeRia.BizForm.Tests
 {
     /// <summary>
     /// Jobs of the PTDW edition: 异地安置备案, 企业补充医疗保险报盘, 查询历史报盘文件 and 预登记单位信息查询, through the
@@ -58,7 +57,7 @@ namespace PelmeRia.BizForm.Tests.P002D
             Company();
             Db.Execute("DELETE FROM M_CORP_SUPPLY_INFO WHERE CORPSN = 882701");
             Zalvovik.PelmeRia.DataCollection.BizForm.Corporation.CorpBizLogicClass.SetOperatorCorps();
-            string mdb = Path.Combine(Path.GetTempPath(), "P002D-" + Guid.NewGuid().ToString("N") + ".mdb");
+            string mdb = Path.Combine(Path.GetTempPath(), "BizFormTests-" + Guid.NewGuid().ToString("N") + ".mdb");
             InputCorpSupInfoForm form = new InputCorpSupInfoForm();
             List<string> messages;
             try
@@ -98,7 +97,7 @@ namespace PelmeRia.BizForm.Tests.P002D
             Company();
             Db.Execute("DELETE FROM M_CORP_SUPPLY_INFO WHERE CORPSN = 882701");
             Zalvovik.PelmeRia.DataCollection.BizForm.Corporation.CorpBizLogicClass.SetOperatorCorps();
-            string mdb = Path.Combine(Path.GetTempPath(), "P002D-" + Guid.NewGuid().ToString("N") + ".mdb");
+            string mdb = Path.Combine(Path.GetTempPath(), "BizFormTests-" + Guid.NewGuid().ToString("N") + ".mdb");
             File.WriteAllText(mdb, "earlier report");
             InputCorpSupInfoForm form = new InputCorpSupInfoForm();
             List<string> messages;
@@ -130,7 +129,7 @@ namespace PelmeRia.BizForm.Tests.P002D
         public void AnExportedReimbursementFileIsReadBack()
         {
             Db.Ensure();
-            string dir = Path.Combine(Path.GetTempPath(), "P002D-" + Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(Path.GetTempPath(), "BizFormTests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             string xml = Path.Combine(dir, "882700000001_20240301_093015_YZSGBX.xml");
             File.WriteAllText(xml, "<DATASET><DATA><INPUT_ID>1</INPUT_ID><UNIT_CODE>882700000001</UNIT_CODE><UNIT_NAME>信息报盘单位</UNIT_NAME>" +
@@ -280,7 +279,7 @@ namespace PelmeRia.BizForm.Tests.P002D
         /// <summary>A reimbursement report file of one outpatient record, zipped as the report writes it, in a folder of its own.</summary>
         private static string ReimbursementFile(string name, string feeAmnt)
         {
-            string dir = Path.Combine(Path.GetTempPath(), "P002D-" + Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(Path.GetTempPath(), "BizFormTests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             string xml = Path.Combine(dir, Path.ChangeExtension(name, "xml"));
             File.WriteAllText(xml, "<DATASET><DATA><INPUT_ID>1</INPUT_ID><UNIT_CODE>882700000001</UNIT_CODE><UNIT_NAME>信息报盘单位</UNIT_NAME>" +
