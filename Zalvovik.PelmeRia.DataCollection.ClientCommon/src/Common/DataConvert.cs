@@ -119,7 +119,7 @@ namespace Zalvovik.PelmeRia.DataCollection.ClientCommon.Common
 
         public static bool DataInRecordSetHasChanged(DataSet ds)
         {
-            string obj, obj1;
+            string originalValue, currentValue;
             bool flag = false;
 
             int iTableCol;
@@ -142,15 +142,15 @@ namespace Zalvovik.PelmeRia.DataCollection.ClientCommon.Common
                     for (int k = 0; k < iTableCol; k++)
                     {
                         if (dRow[k, DataRowVersion.Original] == null)
-                            obj = "";
+                            originalValue = "";
                         else
-                            obj = dRow[k, DataRowVersion.Original].ToString();
+                            originalValue = dRow[k, DataRowVersion.Original].ToString();
                         if (dRow[k, DataRowVersion.Current] == null)
-                            obj1 = "";
+                            currentValue = "";
                         else
-                            obj1 = dRow[k, DataRowVersion.Current].ToString();
+                            currentValue = dRow[k, DataRowVersion.Current].ToString();
 
-                        if (!obj.Trim().Equals(obj1.Trim()))
+                        if (!originalValue.Trim().Equals(currentValue.Trim()))
                         {
                             flag = true;
                             break;
