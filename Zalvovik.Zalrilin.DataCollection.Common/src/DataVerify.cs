@@ -165,15 +165,15 @@ namespace Zalvovik.Zalrilin.DataCollection.Common
 		/// </summary>
 		public static int GetStringLength(string s)
 		{
-			int s1 = s.Length;
+			int charCount = s.Length;
 			// Each character outside ASCII adds extra UTF-8 bytes, and half of that extra is added
 			// back to the character count. For "ab中文": 4 chars and 8 bytes, so (8-4)/2+4 = 6.
 			byte[] bytes = new UTF8Encoding().GetBytes(s);
-			int s2 = bytes.Length;
+			int byteCount = bytes.Length;
 			int sLength=0;
 			// Characters that take two UTF-8 bytes add 1 extra byte each, and that odd byte is
 			// lost to integer division. So two such characters together count as three units.
-			sLength=(s2-s1)/2+s1;
+			sLength=(byteCount-charCount)/2+charCount;
 			return sLength;
 		}
 
