@@ -109,9 +109,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SysUtil
             {
                 strSql = "select convert(numeric,convert(nvarchar(8),getdate(),112)+replace(convert(nvarchar(8),getdate(),108),':',''))  as opdate ";
             }
-            object obj = db.GetOneValue(strSql);
-
-            return ((string)obj.ToString());
+            return db.GetOneValue(strSql).ToString();
         }
 
         /// <summary>
