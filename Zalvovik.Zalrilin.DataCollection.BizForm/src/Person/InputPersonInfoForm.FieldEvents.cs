@@ -51,10 +51,10 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.Person
 				this.chkCurrentYearIns.Enabled = false;
 				return;
 			}
-			string a = this.cboLSBS.SelectedValue.ToString();
+			string lsbsCode = this.cboLSBS.SelectedValue.ToString();
 			// The current-year option can be ticked only when cboLSBS is "0"; every change resets
 			// it to unchecked.
-			if (a.Equals("0"))
+			if (lsbsCode.Equals("0"))
 			{
 				this.chkCurrentYearIns.Checked = false;
 				this.chkCurrentYearIns.Enabled = true;
@@ -85,16 +85,16 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.Person
 			this.txtIdCard.Enabled = true;
 			this.txtBirth.Enabled = false;
 			this.cboSex.Enabled = false;
-			string a = this.cboZJLX.SelectedValue.ToString();
-			if (!(a == "1"))
+			string cardType = this.cboZJLX.SelectedValue.ToString();
+			if (!(cardType == "1"))
 			{
-				if (!(a == "16"))
+				if (!(cardType == "16"))
 				{
-					if (!(a == "5"))
+					if (!(cardType == "5"))
 					{
 						// For types 6 and 98 no national ID is typed. Birth date and sex are
 						// entered by hand and the ID is generated from the document number.
-						if (a == "6" || a == "98")
+						if (cardType == "6" || cardType == "98")
 						{
 							this.dvCountry.RowFilter = " CODE NOT  IN('TWN','HKG','MAC','CHN') ";
 							this.cboCountry.Enabled = true;
@@ -136,8 +136,8 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.Person
 		{
 			// Both ASCII whitespace and the full-width space are stripped; any difference in
 			// length means the number contained spaces, and the input is rejected.
-			string text = Regex.Replace(this.txtZJHM.Text, "\\s|　", "");
-			if (this.txtZJHM.Text.Length != text.Length)
+			string strippedNumber = Regex.Replace(this.txtZJHM.Text, "\\s|　", "");
+			if (this.txtZJHM.Text.Length != strippedNumber.Length)
 			{
 				MessageBox.Show(this, "证件号码中有空格，请重新输入！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				this.txtZJHM.Text = "";
@@ -150,19 +150,19 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.Person
 				string exceptionMsg = string.Empty;
 				// GenerateID reports failure through exceptionMsg; a non-empty message stops
 				// processing before the ID field is touched.
-				string text2 = Zalvovik.Zalrilin.DataCollection.Common.BussinessLogicCommon.GenerateID(this.txtZJHM.Text.Trim(), this.cboCountry.SelectedValue.ToString(), this.cboZJLX.SelectedValue.ToString(), out exceptionMsg);
+				string generatedId = Zalvovik.Zalrilin.DataCollection.Common.BussinessLogicCommon.GenerateID(this.txtZJHM.Text.Trim(), this.cboCountry.SelectedValue.ToString(), this.cboZJLX.SelectedValue.ToString(), out exceptionMsg);
 				if (!string.IsNullOrEmpty(exceptionMsg))
 				{
 					MessageBox.Show(this, exceptionMsg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					return;
 				}
-				if (!string.IsNullOrEmpty(text2))
+				if (!string.IsNullOrEmpty(generatedId))
 				{
 					// txtIdCard may be read-only, so the flag is lifted just long enough to write
 					// the generated value and then restored.
 					bool readOnly = this.txtIdCard.ReadOnly;
 					this.txtIdCard.ReadOnly = false;
-					this.txtIdCard.Text = text2;
+					this.txtIdCard.Text = generatedId;
 					this.txtIdCard.ReadOnly = readOnly;
 				}
 			}
@@ -178,14 +178,14 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.Person
 			{
 				return;
 			}
-			string a = this.cboZJLX.SelectedValue.ToString();
-			if (!(a == "1") && !(a == "16"))
+			string cardType = this.cboZJLX.SelectedValue.ToString();
+			if (!(cardType == "1") && !(cardType == "16"))
 			{
-				if (!(a == "5"))
+				if (!(cardType == "5"))
 				{
-					if (a == "6" || a == "98")
+					if (cardType == "6" || cardType == "98")
 					{
-						if (a == "6")
+						if (cardType == "6")
 						{
 							if (!Zalvovik.Zalrilin.DataCollection.Common.DataVerify.IsAllNormalLetter(this.txtZJHM.Text.Trim()))
 							{
@@ -202,7 +202,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.Person
 						}
 						// A type 98 number may be up to 18 characters; type 6 is limited to 14
 						// letters and digits.
-						if (a == "98" && this.txtZJHM.Text.Trim().Length > 18)
+						if (cardType == "98" && this.txtZJHM.Text.Trim().Length > 18)
 						{
 							MessageBox.Show(this, "证件类型为外国人永久居留身份证时，证件号码长度最长不能超过18位!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 							this.txtZJHM.Focus();
@@ -258,45 +258,45 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.Person
 					this.txtBirth.Value = null;
 					return;
 				}
-				string exceptionMsg = "";
-				string text = "";
-				if (Zalvovik.Zalrilin.DataCollection.Common.DataVerify.VerifyIdCardNo(this.txtZJHM.Text, out exceptionMsg, out text))
+				string idCardNo18 = "";
+				string verifyMessage = "";
+				if (Zalvovik.Zalrilin.DataCollection.Common.DataVerify.VerifyIdCardNo(this.txtZJHM.Text, out idCardNo18, out verifyMessage))
 				{
-					// VerifyIdCardNo hands back the normalised 18-digit number in exceptionMsg, so
+					// VerifyIdCardNo hands back the normalised 18-digit number in idCardNo18, so
 					// positions 6-13 hold the birth date as yyyyMMdd and position 16 the sequence
 					// digit read for sex.
-					string s = exceptionMsg.Substring(6, 4);
-					string s2 = exceptionMsg.Substring(10, 2);
-					string s3 = exceptionMsg.Substring(12, 2);
-					int num = Convert.ToInt32(exceptionMsg.Substring(16, 1));
-					string text2 = s + "-" + s2 + "-" + s3;
-					Zalvovik.Zalrilin.DataCollection.Common.DataVerify.DateVerify(text2, Zalvovik.Zalrilin.DataCollection.Common.enumDateType.day);
-					this.txtBirth.Value = text2;
+					string year = idCardNo18.Substring(6, 4);
+					string month = idCardNo18.Substring(10, 2);
+					string day = idCardNo18.Substring(12, 2);
+					int sequenceDigit = Convert.ToInt32(idCardNo18.Substring(16, 1));
+					string birthday = year + "-" + month + "-" + day;
+					Zalvovik.Zalrilin.DataCollection.Common.DataVerify.DateVerify(birthday, Zalvovik.Zalrilin.DataCollection.Common.enumDateType.day);
+					this.txtBirth.Value = birthday;
 					// Odd sequence digit maps to sex code "1", even to "2"; e.g. a 17th character
 					// of 7 gives "1".
-					int num2 = num % 2;
-					if (num2 == 1)
+					int parity = sequenceDigit % 2;
+					if (parity == 1)
 					{
 						this.cboSex.SelectedValue = "1";
 					}
 					else
 					{
-						if (num2 == 0)
+						if (parity == 0)
 						{
 							this.cboSex.SelectedValue = "2";
 						}
 					}
 					// Both fields take the normalised number returned by the verifier.
-					this.txtIdCard.Text = exceptionMsg;
-					this.txtZJHM.Text = exceptionMsg;
+					this.txtIdCard.Text = idCardNo18;
+					this.txtZJHM.Text = idCardNo18;
 				}
 				else
 				{
 					this.cboSex.SelectedIndex = -1;
 					this.txtBirth.Value = null;
-					if (!string.IsNullOrEmpty(text))
+					if (!string.IsNullOrEmpty(verifyMessage))
 					{
-						MessageBox.Show(this, "请核对证件号码！\n\r校验信息：" + text, "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						MessageBox.Show(this, "请核对证件号码！\n\r校验信息：" + verifyMessage, "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						this.txtZJHM.Focus();
 					}
 				}
@@ -307,20 +307,20 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.Person
 						// Type 16 numbers start with a region prefix: 810000 selects HKG, 820000
 						// MAC, 830000 TWN, and any other prefix falls back to CHN. The 18-length
 						// check above guarantees Substring(0, 6) has enough characters.
-						string a2 = this.txtZJHM.Text.Trim().Substring(0, 6);
-						if (a2.Equals("810000"))
+						string regionPrefix = this.txtZJHM.Text.Trim().Substring(0, 6);
+						if (regionPrefix.Equals("810000"))
 						{
 							this.cboCountry.SelectedValue = "HKG";
 						}
 						else
 						{
-							if (a2.Equals("820000"))
+							if (regionPrefix.Equals("820000"))
 							{
 								this.cboCountry.SelectedValue = "MAC";
 							}
 							else
 							{
-								if (a2.Equals("830000"))
+								if (regionPrefix.Equals("830000"))
 								{
 									this.cboCountry.SelectedValue = "TWN";
 								}
@@ -389,11 +389,11 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.Person
 			this.dvFeePsnType.RowFilter = "Code in (" + string.Join(",", feePsnTypeByAge) + ")";
 			// Wrapping the list in commas makes the IndexOf match whole codes only, so "1" is not
 			// found inside "11".
-			string text = "," + string.Join(",", feePsnTypeByAge) + ",";
+			string allowedCodes = "," + string.Join(",", feePsnTypeByAge) + ",";
 			// A previous choice is kept only if it is still allowed for this age and sex;
 			// otherwise the first allowed row is picked, and nothing is picked if the filter
 			// leaves no rows.
-			if (string.IsNullOrEmpty(oldFeePsnType) || text.IndexOf("," + oldFeePsnType + ",") < 0)
+			if (string.IsNullOrEmpty(oldFeePsnType) || allowedCodes.IndexOf("," + oldFeePsnType + ",") < 0)
 			{
 				if (this.dvFeePsnType.Count > 0)
 				{
