@@ -245,7 +245,6 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
         /// </summary>
         private void InitDefaultValues()
         {
-            var s = AppVersionInfo.App_info;
             // Nationality defaults to code "01". DisplayPsnInfo runs afterwards and replaces it
             // with the stored value.
             this.cboNation.SelectedValue = "01";    //设置国籍为中国
