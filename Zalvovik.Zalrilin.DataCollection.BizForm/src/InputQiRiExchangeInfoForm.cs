@@ -227,16 +227,16 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
             dr["DataSource"] = '0';
             dr["Medi_Org"] = mediOrg;
             dr["Medi_Org_Name"] = mediOrgName;
-            DataSet ds1001 = null;
+            DataSet dsStartEndDate = null;
             // Medical type 31 takes its dates from the family-bed query, which is keyed by the bed
             // year. All other types use the general query with the area and outsourcing flags.
             if (medicalType != "31")
             {
-                ds1001 = exchangeFacade.GetStartEndDate(personSN, medicalType, AreaFlag.ToString(), waigouFlag, mediOrg);
+                dsStartEndDate = exchangeFacade.GetStartEndDate(personSN, medicalType, AreaFlag.ToString(), waigouFlag, mediOrg);
             }
             else
             {
-                ds1001 = exchangeFacade.GetFamilyBedStartEndDate(personSN, medicalType, mediOrg, year);
+                dsStartEndDate = exchangeFacade.GetFamilyBedStartEndDate(personSN, medicalType, mediOrg, year);
             }
             //2018年医疗机构第二类取消村卫生室，总额预算项目本次审核时将乡全部改为镇
             string xiangZhen = "乡";
@@ -248,12 +248,12 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
                 // returned row is used. Medical types 11, 12 and 81 take it from the fee date, and
                 // all others from the end date. Any year from 2018 on gives "镇", and any earlier year
                 // keeps "乡". The date set must therefore contain at least one row.
-                if (2018 <= Convert.ToInt16(ds1001.Tables[0].Rows[0]["Diag_FEE_Date"].ToString().Substring(0, 4)))
+                if (2018 <= Convert.ToInt16(dsStartEndDate.Tables[0].Rows[0]["Diag_FEE_Date"].ToString().Substring(0, 4)))
                 {
                     xiangZhen = "镇";
                 }
             }
-            else if (2018 <= Convert.ToInt16(ds1001.Tables[0].Rows[0]["Diag_End_Date"].ToString().Substring(0, 4)))
+            else if (2018 <= Convert.ToInt16(dsStartEndDate.Tables[0].Rows[0]["Diag_End_Date"].ToString().Substring(0, 4)))
             {
                 xiangZhen = "镇";
             }
@@ -263,9 +263,9 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
             string diag_Start = "";
             string Diag_End = "";
             string Diag_FEE = "";
-            diag_Start = Convert.ToString(ds1001.Tables[0].Rows[0]["Diag_Start_Date"]);
-            Diag_End = Convert.ToString(ds1001.Tables[0].Rows[0]["Diag_End_Date"]);
-            Diag_FEE = Convert.ToString(ds1001.Tables[0].Rows[0]["Diag_Fee_Date"]);
+            diag_Start = Convert.ToString(dsStartEndDate.Tables[0].Rows[0]["Diag_Start_Date"]);
+            Diag_End = Convert.ToString(dsStartEndDate.Tables[0].Rows[0]["Diag_End_Date"]);
+            Diag_FEE = Convert.ToString(dsStartEndDate.Tables[0].Rows[0]["Diag_Fee_Date"]);
             if (Diag_FEE.Length > 0)
             {
                 
