@@ -18,7 +18,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
     	/// Ends layout suspension and initialization for these controls, so it must run after their
     	/// properties are set.
     	/// </summary>
-    	private void InitializeComponentPart4()
+    	private void InitializeBasicInfoLayout()
     	{
     		System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(InputQiRiExchangeInfoForm));
     		C1.Win.C1List.Style style1 = new C1.Win.C1List.Style();

@@ -1021,9 +1021,9 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm {
 						// label24
 						// 
 						this.label24.AutoSize = true;
-						this.InitializeComponentPart2();
-						this.InitializeComponentPart3();
-						this.InitializeComponentPart4();
+						this.InitializeFeeItemLayout();
+						this.InitializePerPayLayout();
+						this.InitializeBasicInfoLayout();
 				}
 
 				#endregion

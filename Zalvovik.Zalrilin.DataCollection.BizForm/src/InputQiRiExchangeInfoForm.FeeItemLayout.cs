@@ -14,7 +14,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
         /// Amount and count boxes of one item share a Tag code; amounts show two decimals, counts
         /// whole numbers, empty shows 0.
         /// </summary>
-        private void InitializeComponentPart2()
+        private void InitializeFeeItemLayout()
         {
             this.label24.Location = new System.Drawing.Point(18, 181);
             this.label24.Name = "label24";

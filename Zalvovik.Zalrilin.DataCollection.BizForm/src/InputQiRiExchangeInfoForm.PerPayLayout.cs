@@ -5,7 +5,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
     /// </summary>
     partial class InputQiRiExchangeInfoForm
     {
-        private void InitializeComponentPart3()
+        private void InitializePerPayLayout()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(InputQiRiExchangeInfoForm));
             this.txtItemCount32.Location = new System.Drawing.Point(435, 100);
