@@ -162,8 +162,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.Corporation
             cboSchoolCreator.Splits[0].DisplayColumns[0].Visible = false;            
 
             // Only the CODE and NAME columns are copied into a new table for the fee-period view.
-            DataTable dt1 = ControlCommon.CopyDataFromDataTable(dV.Tables["D_FEEPERIOD"], "D_FEEPERIOD", new string[] { "CODE", "NAME" });
-            dVFeePeriod.Table = dt1;
+            dVFeePeriod.Table = ControlCommon.CopyDataFromDataTable(dV.Tables["D_FEEPERIOD"], "D_FEEPERIOD", new string[] { "CODE", "NAME" });
 
             //转移类型
             dVTranstype.Table = dV.Tables["D_TransPeasants"];
