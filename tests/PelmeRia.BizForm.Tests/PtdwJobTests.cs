@@ -54,31 +54,8 @@ namespace PelmeRia.BizForm.Tests
         [Fact]
         public void TheSupplementaryInfoReportIsAnAccessFileHoldingTheCompanysRow()
         {
-            Company();
-            Db.Execute("DELETE FROM M_CORP_SUPPLY_INFO WHERE CORPSN = 882701");
-            Zalvovik.PelmeRia.DataCollection.BizForm.Corporation.CorpBizLogicClass.SetOperatorCorps();
             string mdb = Path.Combine(Path.GetTempPath(), "BizFormTests-" + Guid.NewGuid().ToString("N") + ".mdb");
-            InputCorpSupInfoForm form = new InputCorpSupInfoForm();
-            List<string> messages;
-            try
-            {
-                messages = Dialogs.Answer(DialogResult.OK, () =>
-                {
-                    form.Show();
-                    ((Control)Field(form, "txtYear")).Text = "2023";
-                    ((C1.Win.C1List.C1Combo)Field(form, "cboCorp")).SelectedValue = "882701";
-                    ((C1.Win.C1List.C1Combo)Field(form, "cboCorpSupplyType")).SelectedValue = "1";
-                    ((C1.Win.C1Input.C1NumericEdit)Field(form, "txtActJoin")).Value = 40m;
-                    ((C1.Win.C1Input.C1NumericEdit)Field(form, "txtIncomeThisTimeFeeCorp")).Value = 8.5m;
-                    Click(form, "cmdSave_Click");
-                    FileDialogAnswer(mdb, () => Click(form, "cmdExport_Click"));
-                });
-            }
-            finally
-            {
-                form.Dispose();
-            }
-            Assert.Contains("企业补充医疗保险信息报盘完毕！", messages);
+            Assert.Contains("企业补充医疗保险信息报盘完毕！", SaveAndExportSupplyInfo(mdb));
             string error;
             DataSet report = DataExportClass.GetDataSet("DBQ=" + mdb + ";Driver={Microsoft Access Driver (*.mdb)};UID=admin", "SELECT * FROM M_Corp_Supply_Info", out error);
             Assert.Equal("", error);
@@ -94,31 +71,9 @@ namespace PelmeRia.BizForm.Tests
         [Fact]
         public void TheSupplementaryInfoReportReplacesAnEarlierFileOfTheSameName()
         {
-            Company();
-            Db.Execute("DELETE FROM M_CORP_SUPPLY_INFO WHERE CORPSN = 882701");
-            Zalvovik.PelmeRia.DataCollection.BizForm.Corporation.CorpBizLogicClass.SetOperatorCorps();
             string mdb = Path.Combine(Path.GetTempPath(), "BizFormTests-" + Guid.NewGuid().ToString("N") + ".mdb");
             File.WriteAllText(mdb, "earlier report");
-            InputCorpSupInfoForm form = new InputCorpSupInfoForm();
-            List<string> messages;
-            try
-            {
-                messages = Dialogs.Answer(DialogResult.OK, () =>
-                {
-                    form.Show();
-                    ((Control)Field(form, "txtYear")).Text = "2023";
-                    ((C1.Win.C1List.C1Combo)Field(form, "cboCorp")).SelectedValue = "882701";
-                    ((C1.Win.C1List.C1Combo)Field(form, "cboCorpSupplyType")).SelectedValue = "1";
-                    ((C1.Win.C1Input.C1NumericEdit)Field(form, "txtActJoin")).Value = 40m;
-                    Click(form, "cmdSave_Click");
-                    FileDialogAnswer(mdb, () => Click(form, "cmdExport_Click"));
-                });
-            }
-            finally
-            {
-                form.Dispose();
-            }
-            Assert.Contains("企业补充医疗保险信息报盘完毕！", messages);
+            Assert.Contains("企业补充医疗保险信息报盘完毕！", SaveAndExportSupplyInfo(mdb));
             string error;
             DataSet report = DataExportClass.GetDataSet("DBQ=" + mdb + ";Driver={Microsoft Access Driver (*.mdb)};UID=admin", "SELECT * FROM M_Corp_Supply_Info", out error);
             Assert.Equal("", error);
@@ -129,19 +84,7 @@ namespace PelmeRia.BizForm.Tests
         public void AnExportedReimbursementFileIsReadBack()
         {
             Db.Ensure();
-            string dir = Path.Combine(Path.GetTempPath(), "BizFormTests-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            string xml = Path.Combine(dir, "882700000001_20240301_093015_YZSGBX.xml");
-            File.WriteAllText(xml, "<DATASET><DATA><INPUT_ID>1</INPUT_ID><UNIT_CODE>882700000001</UNIT_CODE><UNIT_NAME>信息报盘单位</UNIT_NAME>" +
-                "<PER_NAME>报销测试</PER_NAME><ID_CARD>110101195001010017</ID_CARD><OUT_HOS_NAME>外地测试医院</OUT_HOS_NAME><HOS_CODE>H001</HOS_CODE>" +
-                "<OTHER_CITY_TYPE>1</OTHER_CITY_TYPE><DIAGNOSIS>1</DIAGNOSIS><JZ_FLAG>1</JZ_FLAG><M_CLASS>11</M_CLASS><PER_TYPE>21</PER_TYPE>" +
-                "<FEE_CODE>F1</FEE_CODE><FEE_NUM>1</FEE_NUM><INH_IN_DATE></INH_IN_DATE><INH_OUT_DATE></INH_OUT_DATE><BED_DAYS>0</BED_DAYS><FEE_DATE>20240201</FEE_DATE>" +
-                "<OTHER_DIAG></OTHER_DIAG><FEE_AMNT>120</FEE_AMNT><WEST_FEE_AMNT>100</WEST_FEE_AMNT><CHINESE_FEE_AMNT>20</CHINESE_FEE_AMNT><CHECK_FEE_AMNT>0</CHECK_FEE_AMNT>" +
-                "<CURE_FEE_AMNT>0</CURE_FEE_AMNT><TEST_FEE_AMNT>0</TEST_FEE_AMNT><MATERIAL_FEE_AMNT>0</MATERIAL_FEE_AMNT><BED_AMNT>0</BED_AMNT><TEND_AMNT>0</TEND_AMNT>" +
-                "<OTHER_FEE_AMNT>0</OTHER_FEE_AMNT></DATA></DATASET>");
-            string dat = Path.ChangeExtension(xml, "dat");
-            new ZipClass().ZipFile(new[] { xml }, dat);
-            File.Delete(xml);
+            string dat = ReimbursementFile("882700000001_20240301_093015_YZSGBX.dat", "120");
             QueryInfoFormFileForm form = new QueryInfoFormFileForm();
             try
             {
@@ -274,6 +217,33 @@ namespace PelmeRia.BizForm.Tests
             person.Tables.Add(ssType);
             string error, psnSn;
             Assert.True(new PersonFacade().SavePersonInfo(person, out error, out psnSn), error);
+        }
+
+        /// <summary>企业补充医疗保险信息录入 of the company for 2023, saved and exported to mdb; the messages shown.</summary>
+        private static List<string> SaveAndExportSupplyInfo(string mdb)
+        {
+            Company();
+            Db.Execute("DELETE FROM M_CORP_SUPPLY_INFO WHERE CORPSN = 882701");
+            Zalvovik.PelmeRia.DataCollection.BizForm.Corporation.CorpBizLogicClass.SetOperatorCorps();
+            InputCorpSupInfoForm form = new InputCorpSupInfoForm();
+            try
+            {
+                return Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    ((Control)Field(form, "txtYear")).Text = "2023";
+                    ((C1.Win.C1List.C1Combo)Field(form, "cboCorp")).SelectedValue = "882701";
+                    ((C1.Win.C1List.C1Combo)Field(form, "cboCorpSupplyType")).SelectedValue = "1";
+                    ((C1.Win.C1Input.C1NumericEdit)Field(form, "txtActJoin")).Value = 40m;
+                    ((C1.Win.C1Input.C1NumericEdit)Field(form, "txtIncomeThisTimeFeeCorp")).Value = 8.5m;
+                    Click(form, "cmdSave_Click");
+                    FileDialogAnswer(mdb, () => Click(form, "cmdExport_Click"));
+                });
+            }
+            finally
+            {
+                form.Dispose();
+            }
         }
 
         /// <summary>A reimbursement report file of one outpatient record, zipped as the report writes it, in a folder of its own.</summary>
