@@ -1092,10 +1092,10 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
             this.txtFeeSum.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtFeeSum.TrimStart = true;
             this.txtFeeSum.UserCultureOverride = false;
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
+            this.InitializeBaseDetailLayout();
+            this.InitializeOtherDetailLayout();
+            this.InitializePerPayAndBillLayout();
+            this.InitializeFinalLayout();
         }
 
         #endregion

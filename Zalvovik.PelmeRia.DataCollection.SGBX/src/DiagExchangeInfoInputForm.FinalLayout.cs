@@ -20,7 +20,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
 		/// Finishes the search controls, then ends batch initialization and resumes layout;
 		/// property settings must precede these calls.
 		/// </summary>
-		private void InitializeComponentPart5()
+		private void InitializeFinalLayout()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new ComponentResourceManager(typeof(DiagExchangeInfoInputForm));
 			this.c1Combo1.CharacterCasing = System.Windows.Forms.CharacterCasing.Normal;

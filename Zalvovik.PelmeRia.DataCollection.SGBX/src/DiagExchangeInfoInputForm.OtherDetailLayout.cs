@@ -18,7 +18,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
         /// Do not change the method contents inside the source code editor. The Forms designer might
         /// not be able to load this method if it was changed manually.
         /// </summary>
-		private void InitializeComponentPart3()
+		private void InitializeOtherDetailLayout()
 		{
 		    System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DiagExchangeInfoInputForm));
 		    this.txtItemSum44.MaxLength = 12;

@@ -8,7 +8,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX
         /// <summary>
         /// Label, amount and quantity boxes on one fee row share a Tag.
         /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializePerPayAndBillLayout()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DiagExchangeInfoInputForm));
             this.txtItemCount27.Size = new System.Drawing.Size(82, 21);
