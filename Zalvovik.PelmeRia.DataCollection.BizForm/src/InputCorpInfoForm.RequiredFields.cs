@@ -8,6 +8,7 @@ using C1.Win.C1List;
 using Zalvovik.PelmeRia.DataCollection.Facade;
 using Zalvovik.PelmeRia.DataCollection.Common;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon;
+using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
 using C1.Win.C1Input;
 
 namespace Zalvovik.PelmeRia.DataCollection.BizForm
@@ -543,7 +544,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
 
                 // 在职人数 = 财政拨款人数 + 单位缴费人数
                 if (Convert.ToInt32(this.txtZaizhiNum.Text.Trim()) !=
-                    ParseCount(this.txtCaizhengNum.Text) + ParseCount(this.txtCorpFeeNum.Text))
+                    DataConvert.ConvertObjectToDecimalDefaultZero(this.txtCaizhengNum.Text) + DataConvert.ConvertObjectToDecimalDefaultZero(this.txtCorpFeeNum.Text))
                 {
                     MessageBox.Show(this, "“享受公费医疗补充医疗保险补助在职人数”必须等于“财政拨款人数”与“单位缴费人数”之和！", "提示",
                      MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -626,13 +627,5 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
             return true;
         }
 
-        /// <summary>
-        /// 将人数文本转换为整数，为空或非数字时按0处理
-        /// </summary>
-        private static int ParseCount(string text)
-        {
-            int value;
-            return int.TryParse(text.Trim(), out value) ? value : 0;
-        }
     }
 }

@@ -178,7 +178,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Corporation
                 // 10 = 6 + 4. The fiscal box is always disabled by SetFormEnableORNot, so under
                 // fee type '2' it stays at 0 and the employer-paid count must equal the in-service
                 // count.
-                if (Convert.ToInt32(this.txtZaizhiNum.Text.Trim()) != ParseCount(this.txtCaizhengNum.Text) + ParseCount(this.txtCorpFeeNum.Text))
+                if (Convert.ToInt32(this.txtZaizhiNum.Text.Trim()) != DataConvert.ConvertObjectToDecimalDefaultZero(this.txtCaizhengNum.Text) + DataConvert.ConvertObjectToDecimalDefaultZero(this.txtCorpFeeNum.Text))
                 {
                     MessageBox.Show(this, "“享受公费医疗补充医疗保险补助在职人数”必须等于“财政拨款人数”与“单位缴费人数”之和！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.txtZaizhiNum.Focus();
@@ -790,13 +790,5 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Corporation
             }
         }
 
-        /// <summary>
-        /// 将人数文本转换为整数，为空或非数字时按0处理
-        /// </summary>
-        private static int ParseCount(string text)
-        {
-            int value;
-            return int.TryParse(text.Trim(), out value) ? value : 0;
-        }
     }
 }
