@@ -1091,9 +1091,13 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
         {
             string text = Convert.ToString(value);
             decimal number;
-            // Null and empty input are returned unchanged, as an empty string, so they bypass the
-            // quoting below.
-            if (string.IsNullOrEmpty(text) || decimal.TryParse(text, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite | NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out number))
+            // Null and empty input become the keyword NULL, which an INSERT or UPDATE stores as
+            // NULL and which matches no row in a comparison.
+            if (string.IsNullOrEmpty(text))
+            {
+                return "NULL";
+            }
+            if (decimal.TryParse(text, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite | NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out number))
             {
                 // The original text is returned, not the parsed decimal, so surrounding spaces and
                 // the written form are kept.

@@ -74,6 +74,25 @@ namespace PelmeRia.Core.Tests
         }
 
         [Fact]
+        public void ParamServiceSavesAnAverageSalaryWithTheYearlyFigureLeftEmpty()
+        {
+            TestDatabase.Execute("DELETE FROM P_LASTYEARSOCIALAVGSALARY WHERE YEAR = 2099");
+            IParamService service = TestDatabase.Service<IParamService>("ParamService");
+
+            // The columns the parameter forms send (ParamInfo); Param2, the yearly average, is empty.
+            DataTable input = new DataTable();
+            foreach (string column in new[] { "Time", "Param1", "Param2", "OPERATOR" })
+            {
+                input.Columns.Add(column);
+            }
+            input.Rows.Add("2099", "6000", "", "1");
+            Assert.True(service.UpdateParameter(input, "LASTYEARSOCIALAVGSALARY"));
+            DataRow saved = service.GetParameter("2099", "LASTYEARSOCIALAVGSALARY").Tables[0].Rows[0];
+            Assert.Equal(6000m, System.Convert.ToDecimal(saved["AVG_SALARY"]));
+            Assert.Equal(System.DBNull.Value, saved["YEARAVG_SALARY"]);
+        }
+
+        [Fact]
         public void SalaryServiceReadsTheCorporationSocialSecurityNumber()
         {
             TestDatabase.Execute("DELETE FROM M_CORPORATION_COMMON",
