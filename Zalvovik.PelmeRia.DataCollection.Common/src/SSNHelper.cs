@@ -74,22 +74,21 @@ namespace Zalvovik.PelmeRia.DataCollection.Common
         }
  
         /// <summary>
-        /// Unlike the base class, a null SSN reaches Regex.IsMatch and throws.
+        /// The same rules as the base class, with its own empty-value message.
         /// </summary>
         public override Boolean Verify(out String errMsg, Boolean allowNull = false)
         {
             Boolean isVerified = true;
             errMsg = String.Empty;
             
-            // errMsg stays empty on this path; only isVerified is set.
             if (!allowNull && string.IsNullOrEmpty(SSN))
             {
-                string str = String.Format("社会保险登记号不能为空！");
+                errMsg = String.Format("社会保险登记号不能为空！");
                 isVerified = false;  
             }
 
-            if (
-                !Regex.IsMatch(SSN, "^[A-Za-z0-9]{12}$")//社保登记证书由12位连续字母或数字构成
+            if (!string.IsNullOrEmpty(SSN)
+                && !Regex.IsMatch(SSN, "^[A-Za-z0-9]{12}$")//社保登记证书由12位连续字母或数字构成
                 && !Regex.IsMatch(SSN, "^[A-Za-z0-9]{18}$")//城镇社会保险领取资格证编码由18位连续字母或数字构成
                 )
             {
@@ -123,12 +122,12 @@ namespace Zalvovik.PelmeRia.DataCollection.Common
 
             if (!allowNull && string.IsNullOrEmpty(SSN))
             {
-                string str = String.Format("社会保险登记号不能为空！");
+                errMsg = String.Format("社会保险登记号不能为空！");
                 isVerified = false;
             }
 
-            if (
-                !Regex.IsMatch(SSN, "^[A-Za-z0-9]{12}$")//社保登记证书由12位连续字母或数字构成
+            if (!string.IsNullOrEmpty(SSN)
+                && !Regex.IsMatch(SSN, "^[A-Za-z0-9]{12}$")//社保登记证书由12位连续字母或数字构成
                 && !Regex.IsMatch(SSN, "^[A-Za-z0-9]{18}$")//城镇社会保险领取资格证编码由18位连续字母或数字构成
                 )
             {
@@ -162,12 +161,12 @@ namespace Zalvovik.PelmeRia.DataCollection.Common
 
             if (!allowNull && string.IsNullOrEmpty(SSN))
             {
-                string str = String.Format("社会保险登记号不能为空！");
+                errMsg = String.Format("社会保险登记号不能为空！");
                 isVerified = false;
             }
 
-            if (
-                !Regex.IsMatch(SSN, "^[A-Za-z0-9]{12}$")//社保登记证书由12位连续字母或数字构成
+            if (!string.IsNullOrEmpty(SSN)
+                && !Regex.IsMatch(SSN, "^[A-Za-z0-9]{12}$")//社保登记证书由12位连续字母或数字构成
                 && !Regex.IsMatch(SSN, "^[A-Za-z0-9]{18}$")//城镇社会保险领取资格证编码由18位连续字母或数字构成
                 )
             {
