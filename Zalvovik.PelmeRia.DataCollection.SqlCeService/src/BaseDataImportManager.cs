@@ -128,10 +128,9 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
                                 }
                             }
                             //判断非新增加人员的信息是否需要更新和做其它关联操作
-                            DataRow[] arrOldPerson = dsData.Tables["M_PERSON_COMMON"].Select(string.Empty, string.Empty, DataViewRowState.CurrentRows);
+                            DataRow[] arrOldPerson = dsData.Tables["M_PERSON_COMMON"].Select(string.Format("SSN = {0}", ssn), string.Empty, DataViewRowState.CurrentRows);
 
-                            // This selects every current person row with no SSN filter, so all
-                            // persons are assigned to this one company.
+                            // Persons are matched by the company SSN, as the departments are.
                             foreach (DataRow drOldPerson in arrOldPerson)
                             {
                                 if (drOldPerson.RowState == DataRowState.Added)
@@ -173,7 +172,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
 
                                 //获取新数据的SN流水号
                                 drPersonInfo["PSNSN"] = Util.GetSerialNo("PSNSN", trans);
-                                drPersonInfo["DEPT_ID"] = strCompNo; //修改为单位流水号
+                                drPersonInfo["DEPT_ID"] = dsData.Tables["M_CORPORATION_COMMON"].Select(string.Format("SSN = {0}", drPersonInfo["SSN"]))[0]["CORPSN"]; //修改为单位流水号
                                 string strNewPsnsn = drPersonInfo["PSNSN"].ToString();
 
                                 //绑定人员的医保信息
