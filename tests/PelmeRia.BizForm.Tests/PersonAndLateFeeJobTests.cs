@@ -323,6 +323,32 @@ namespace PelmeRia.BizForm.Tests
             Assert.Equal(0, Db.Query("SELECT * FROM M_PERSON_COMMON WHERE IDCARD = '110101198001010010'").Rows.Count);
         }
 
+        [Fact]
+        public void AResidencePermitWithoutAPersonalCodeIsRefusedWithAMessage()
+        {
+            LateFeeCompany();
+            InputPersonInfoForm form = new InputPersonInfoForm();
+            List<string> messages;
+            try
+            {
+                messages = Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    ((C1.Win.C1List.C1Combo)Field(form, "cboCorp")).SelectedValue = "880001";
+                    EnterPerson(form);
+                    ((C1.Win.C1List.C1Combo)Field(form, "cboZJLX_NEW")).SelectedValue = "16";
+                    Set(form, "txtZJHM_NEW", "810000199001010011");
+                    Set(form, "txtIdCard", "");
+                    Click(form, "btnSave_Click");
+                });
+            }
+            finally
+            {
+                form.Dispose();
+            }
+            Assert.Equal(new[] { "持港澳台居民居住证人员，证件号码是以810000、820000或830000开头！" }, messages.ToArray());
+        }
+
         #region helpers
         /// <summary>The company, and the operator as login sets it.</summary>
         private static void LateFeeCompany()

@@ -211,10 +211,10 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
             {
                 if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.HKMACAOTAIWAN).ToString())
                 {
-                    // Substring(0, 6) throws ArgumentOutOfRangeException when txtIdCard holds
-                    // fewer than six characters. The check relies on the earlier HKMACAOTAIWAN 18
-                    // character rule, but that rule tests txtZJHM_NEW, not txtIdCard.
-                    string hk = txtIdCard.Text.ToString().Substring(0, 6);
+                    // txtIdCard is padded to six characters, so an empty or shorter personal code
+                    // fails this prefix rule with its message; the earlier HKMACAOTAIWAN 18
+                    // character rule tests txtZJHM_NEW, not txtIdCard.
+                    string hk = txtIdCard.Text.ToString().PadRight(6).Substring(0, 6);
                     if (!hk.Equals("810000") && !hk.Equals("820000") && !hk.Equals("830000"))
                     {
                         MessageBox.Show(this, "持港澳台居民居住证人员，证件号码是以810000、820000或830000开头！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -367,9 +367,9 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                 {
                     if (cboZJLX_NEW.SelectedValue.ToString() == Convert.ToInt32(PSN_ZJLX.HKMACAOTAIWAN).ToString())
                     {
-                        // The prefix is taken from txtIdCard, which must hold at least six
-                        // characters for Substring to succeed, while focus is sent to txtZJHM_NEW.
-                        string sFirst6Code = txtIdCard.Text.ToString().Substring(0, 6);
+                        // The prefix is taken from txtIdCard, padded to six characters so a shorter
+                        // code fails this rule with its message, while focus is sent to txtZJHM_NEW.
+                        string sFirst6Code = txtIdCard.Text.ToString().PadRight(6).Substring(0, 6);
                         if (!sFirst6Code.Equals("810000") && !sFirst6Code.Equals("820000") && !sFirst6Code.Equals("830000"))
                         {
                             MessageBox.Show(this, "持港澳台居民居住证人员，证件号码是以810000、820000或830000开头！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
