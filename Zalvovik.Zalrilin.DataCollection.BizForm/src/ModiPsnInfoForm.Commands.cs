@@ -221,6 +221,8 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
             }
 
 
+            try
+            {
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
             waitWindow.Show("正在保存数据......");
@@ -256,8 +258,6 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
             psnChgInfo.addNewRow();
             saveDataSet.Tables.Add(psnChgInfo.getDataTable());
 
-            try
-            {
                 // psnChgSN is an out argument filled by the save; PrintT_6 reads it afterwards
                 // to find the change entry to print.
                 blSaveSuccess = pf.ModifyPerson(saveDataSet, out psnChgSN,out strReturnMsg);

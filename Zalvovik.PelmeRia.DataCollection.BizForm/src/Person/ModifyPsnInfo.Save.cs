@@ -454,6 +454,8 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
                 MessageBox.Show(this, "数据没有发生变化！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
+            try
+            {
             Cursor.Current = Cursors.WaitCursor;
             waitWindow.Show("正在保存数据......");
             // The copies are taken after CheckDataChanged has filled dsPerson, so they carry both
@@ -484,8 +486,6 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Person
             dtChgRecordData.Rows.Add(newRow);
             dsPsnChange.Tables.Add(dtChgRecordData);
             // psnChgSN is filled by the save call and is available to PrintChgInfo afterwards.
-            try
-            {
                 //保存人员信息
                 bool succ = psnchgFacade.SavePsnChgInfo(dsPsnChange, out psnChgSN, out errMsg);
 
