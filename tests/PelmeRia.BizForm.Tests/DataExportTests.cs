@@ -115,5 +115,42 @@ namespace PelmeRia.BizForm.Tests
             Assert.Equal(Path.GetFileNameWithoutExtension(file), read.Tables["M_Corporation"].Rows[0]["BATCHNO"]);
             Assert.Equal("1", Db.Query("SELECT EXP_STATUS FROM M_RETIREPSNAPPOINTEDHOSPITAL WHERE SN = '880701'").Rows[0][0].ToString());
         }
+
+        [Fact]
+        public void AnEnteredDeemedYearsValueIsKeptWhenTheZExponentIsCalculatedAndSaved()
+        {
+            Db.Ensure();
+            DataTable fees = new DataTable();
+            foreach (string column in new[] { "PSNSN", "BZHM", "GRID", "BXH", "NJFJS", "YS", "QRQ", "ZRQ", "ZHBZ", "WSS", "SJLY" })
+                fees.Columns.Add(column);
+            fees.Rows.Add("880901", "", "", "", "24000", "12", "199201", "199212", "", "0", "社保");
+            DataTable stops = new DataTable();
+            foreach (string column in new[] { "PSNSN", "YEAR", "MONTHS" })
+                stops.Columns.Add(column);
+            stops.Rows.Add("880901", "1993", "1");
+            Zalvovik.PelmeRia.DataCollection.Common.Bussiness.TSComputer.TSPerson person = new Zalvovik.PelmeRia.DataCollection.Common.Bussiness.TSComputer.TSPerson
+            {
+                PsnSN = "880901", WorkDate = "19900101", YJFQSDATE = "199201", RetirementYearMonth = "199312",
+                N_LookPay = 3.05m, FeeInfoTable = fees, IntermitMonthsTable = stops
+            };
+            ZExponentEditForm form = new ZExponentEditForm { TSPerson = person, OrdersType = Zalvovik.PelmeRia.DataCollection.Common.TSOrdersType.Common183Retire };
+            List<string> messages;
+            try
+            {
+                messages = Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    Set(form, "txtNT", "4.06");
+                    Click(form, "btnCalc_Click");
+                    Click(form, "btnSave_Click");
+                });
+            }
+            finally
+            {
+                form.Dispose();
+            }
+            Assert.Empty(messages);
+            Assert.Equal(4.06m, person.N_LookPay);
+        }
     }
 }

@@ -634,6 +634,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.RetireAudit
                 txtCP.Text = Math.Round(Convert.ToDecimal(order183.ComputeCAverage()), 2, MidpointRounding.AwayFromZero).ToString();
                 txtYJND.Text = Math.Round(Convert.ToDecimal(this.tsPerson.ComputeYJNY()), 2, MidpointRounding.AwayFromZero).ToString();
                 txtSJNY.Text = tsPerson.N_HavePay.ToString();
+                txtSTNY.Text = tsPerson.N_LookPay.ToString();
                 txtWSSJNY.Text = this.tsPerson.ComputeWSSJNY();
                 // The Z value keeps four decimals, while the others keep two, and the N value
                 // keeps one.
