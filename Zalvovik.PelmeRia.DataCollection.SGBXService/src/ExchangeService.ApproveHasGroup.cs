@@ -602,9 +602,9 @@ GROUP BY
                     {
 
                         // Medical_Type was set from the person query. If that query returned no
-                        // rows, the column holds DBNull and Convert.ToInt32 throws.
-                        bool bHardshipPersonCenter = Convert.ToInt32(row["Medical_Type"]).Equals(
-                            ((int)Common.Data.Exchange.HandCraftTypeEnum.Special));
+                        // rows, the column holds DBNull and the sheet's medicalType filter is used.
+                        bool bHardshipPersonCenter = Convert.ToString(row["Medical_Type"] != DBNull.Value ? row["Medical_Type"] : medicalType).Equals(
+                            ((int)Common.Data.Exchange.HandCraftTypeEnum.Special).ToString());
 
                         FillItemSummaryAmnt(row, dsItemSummary, bHardshipPersonCenter);
                     }
