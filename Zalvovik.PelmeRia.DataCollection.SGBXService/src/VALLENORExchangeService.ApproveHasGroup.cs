@@ -558,9 +558,9 @@ GROUP BY
                     {
                         // Nursing-diet claims and valid publicised records (isGS equal to
                         // VALLENORTypeEnum.SY) are flagged separately when category totals are
-                        // filled. rowApprove["Medical_Type"] must already hold a numeric code at
-                        // this point.
-                        FillItemSummaryAmnt(rowApprove, dsItemSummary, Convert.ToInt32(rowApprove["Medical_Type"]).Equals(Convert.ToInt32(HandCraftTypeEnum.InHospital)), isGS.Equals(Convert.ToInt32(VALLENORTypeEnum.SY).ToString()));
+                        // filled. When the person query found nothing, rowApprove["Medical_Type"]
+                        // holds DBNull and the group's medicalType filter is used.
+                        FillItemSummaryAmnt(rowApprove, dsItemSummary, Convert.ToString(rowApprove["Medical_Type"] != DBNull.Value ? rowApprove["Medical_Type"] : medicalType).Equals(Convert.ToInt32(HandCraftTypeEnum.InHospital).ToString()), isGS.Equals(Convert.ToInt32(VALLENORTypeEnum.SY).ToString()));
                     }
 
                     #endregion
@@ -583,12 +583,15 @@ GROUP BY
 
                     #endregion
 
-                    // FEE_AMNT comes from the same first person row, so this line depends on dsPsn
-                    // having returned at least one row.
-                    rowApprove["FEE_AMNT"] = System.Convert.ToString(dsPsn.Tables[0].Rows[0]["FEE_AMNT"]);
+                    // FEE_AMNT comes from the same first person row. When dsPsn returned no row,
+                    // the item summary total stays.
+                    if (dsPsn != null && dsPsn.Tables.Count > 0 && dsPsn.Tables[0].Rows.Count > 0)
+                    {
+                        rowApprove["FEE_AMNT"] = System.Convert.ToString(dsPsn.Tables[0].Rows[0]["FEE_AMNT"]);
+                    }
 
                     // A row is added for every group, even when the person query found nothing. In
-                    // that case only the serial, contact and area fields are set.
+                    // that case the person and date fields stay unset.
                     dtApprove.Rows.Add(rowApprove);
                 }
             }

@@ -64,6 +64,27 @@ namespace SGBXService.Tests
         }
 
         [Fact]
+        public void AClaimOfAnInactivePersonStillGetsItsApprovalRowWithItsItemTotals()
+        {
+            SeedPersonAndCorp();
+            TestDatabase.Execute("DELETE FROM M_VALLENOR_EXCHANGE_RECORD", "DELETE FROM M_VALLENOR_EXCHANGE_DETAIL", "UPDATE M_PERSON_COMMON SET STATUS = 0",
+                "INSERT INTO M_EXCHANGE_RECORD (SN, PSNSN, DECLARE_CORP, MEDICAL_TYPE, AREA_FLAG, MEDI_ORG, CHARGE_NO, BILL_COUNT, FEE_AMNT, FEE_DATE, START_DATE, END_DATE, DATASOURCE, OPDATE) " +
+                    "VALUES ('6101', 11, 7, '21', '1', 'H001', 'C1', 1, 300, 20240110, 20240101, 20240110, '0', 20240110)",
+                "INSERT INTO M_EXCHANGE_DETAIL (SN, ITEM, SUM, AMOUNT) VALUES ('6101', '0100', 300, 1)",
+                "INSERT INTO M_VALLENOR_EXCHANGE_RECORD (SN, PSNSN, DECLARE_CORP, MEDICAL_TYPE, AREA_FLAG, ISGS, MEDI_ORG, CHARGE_NO, BILL_COUNT, FEE_AMNT, FEE_DATE, START_DATE, END_DATE, OPDATE) " +
+                    "VALUES ('6102', 11, 7, '21', '1', 1, 'H001', 'C2', 1, 300, 20240110, 20240101, 20240110, 20240110)",
+                "INSERT INTO M_VALLENOR_EXCHANGE_DETAIL (SN, ITEM, SUM, AMOUNT) VALUES ('6102', '0100', 300, 1)");
+            string error;
+
+            DataTable approve = new HandcraftDataTableInfo().CreateHandcraftApproveDataTable("0");
+            TestDatabase.Service<IExchangeService>("ExchangeService").MakeApproveHasGroup("ptdw", "7", "11", "7", "21", "0", ref approve, out error);
+            Assert.Equal(300m, Convert.ToDecimal(((DataRow)Assert.Single(approve.Rows))["WEST_FEE_AMNT"]));
+            DataTable gsApprove = new VALLENORHandcraftDataTableInfo().CreateVALLENORHandcraftApproveDataTable();
+            TestDatabase.Service<IGSSYExchangeService>("VALLENORExchangeService").MakeApproveHasGroup("ptdw", "7", "11", "7", "21", "1", ref gsApprove, out error);
+            Assert.Equal(300m, Convert.ToDecimal(((DataRow)Assert.Single(gsApprove.Rows))["FEE_AMNT"]));
+        }
+
+        [Fact]
         public void AnImportedGSPayResultIsFoundByPayDetailAndRefuse()
         {
             SeedPersonAndCorp();
