@@ -72,6 +72,11 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBXService
                 errorMessage = "贯生类型格式不正确！";
                 return;
             }
+            // An isGS of -1 asks for all declaration data, the same as an empty isGS.
+            if (isGS == "-1")
+            {
+                isGS = string.Empty;
+            }
             #endregion
 
             StringBuilder sqlCmd = new StringBuilder();
@@ -165,8 +170,7 @@ WHERE M_CORPORATION_COMMON.STATUS = 1
             //贯生、非贯生
             if (!string.IsNullOrEmpty(isGS))
             {
-                // isGS: -1 matches ISGS = -1 literally. It is not treated as "all" here, unlike
-                // operatorCorpSN.
+                // An empty isGS, which -1 became above, adds no ISGS filter.
                 sqlCmd.AppendFormat(@"	AND  M_VALLENOR_APPROVE_TABLE_RECORD.ISGS= {0}  ", isGS).AppendLine();
             }
 

@@ -85,6 +85,23 @@ namespace SGBXService.Tests
         }
 
         [Fact]
+        public void TheApprovalHistoryOfAllDeclarationDataListsAWorkInjuryApproval()
+        {
+            SeedPersonAndCorp();
+            TestDatabase.Execute("DELETE FROM M_VALLENOR_EXCHANGE_RECORD", "DELETE FROM M_VALLENOR_EXCHANGE_DETAIL", "DELETE FROM M_VALLENOR_APPROVE_TABLE_RECORD",
+                "INSERT INTO M_VALLENOR_APPROVE_TABLE_RECORD (SN, PSNSN, DECLARE_CORP, MEDICAL_TYPE, AREA_FLAG, ISGS, STATUS, EXP_STATUS, OPDATE) VALUES ('7021', 11, 7, '21', '1', 1, 1, 0, 20240110120000)",
+                "INSERT INTO M_VALLENOR_EXCHANGE_RECORD (SN, APPROVE_TAB_NO, PSNSN, DECLARE_CORP, MEDICAL_TYPE, AREA_FLAG, ISGS, MEDI_ORG, CHARGE_NO, BILL_COUNT, FEE_AMNT, FEE_DATE, START_DATE, END_DATE, OPDATE) " +
+                    "VALUES ('7121', 7021, 11, 7, '21', '1', 1, 'H001', 'C21', 1, 300, 20240110, 20240101, 20240110, 20240110)");
+            DataTable approve = new VALLENORHandcraftDataTableInfo().CreateVALLENORHandcraftApproveDataTable();
+            string error;
+
+            TestDatabase.Service<IGSSYExchangeService>("VALLENORExchangeService").QueryApproveHistory("ptdw", "", "", "7", "", "", "", "-1", "-1", ref approve, out error);
+
+            Assert.Equal(string.Empty, error);
+            Assert.Equal("7021", ((DataRow)Assert.Single(approve.Rows))["SN"].ToString());
+        }
+
+        [Fact]
         public void AnImportedGSPayResultIsFoundByPayDetailAndRefuse()
         {
             SeedPersonAndCorp();
