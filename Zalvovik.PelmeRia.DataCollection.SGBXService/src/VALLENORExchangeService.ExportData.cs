@@ -89,8 +89,8 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBXService
             // filters are skipped entirely, so those rows are totalled across every area and
             // other-city type.
             if (!(
-                isGS.Equals(Convert.ToInt32(VALLENORTypeEnum.GS).ToString())
-                && medicalType.Equals(Convert.ToInt32(HandCraftTypeEnum.Normal).ToString())
+                Convert.ToInt32(VALLENORTypeEnum.GS).ToString().Equals(isGS)
+                && Convert.ToInt32(HandCraftTypeEnum.Normal).ToString().Equals(medicalType)
                 ))
             {
                 if (!string.IsNullOrEmpty(sAreaFlag))
