@@ -152,6 +152,33 @@ namespace PelmeRia.SGBX.Tests
         }
 
         [Fact]
+        public void AWorkInjuryInpatientBatchExportedAgainIsMarkedWithTheNewBatch()
+        {
+            Db.Execute("INSERT INTO M_VALLENOR_APPROVE_TABLE_RECORD (SN, PSNSN, DECLARE_CORP, MEDICAL_TYPE, AREA_FLAG, ISGS, STATUS, EXP_STATUS, EXP_BATCH_NO, EXP_DATE, OPDATE) " +
+                    "VALUES ('9021', 622, 601, '21', '1', 1, 1, 1, 9, 20240201, 20240110120000)",
+                "INSERT INTO M_VALLENOR_EXCHANGE_RECORD (SN, APPROVE_TAB_NO, PSNSN, DECLARE_CORP, MEDICAL_TYPE, AREA_FLAG, ISGS, MEDI_ORG, CHARGE_NO, DIAG_INH_NO, GS_CARD, BILL_COUNT, FEE_AMNT, FEE_DATE, START_DATE, END_DATE, OPDATE) " +
+                    "VALUES ('9121', 9021, 622, 601, '21', '1', 1, '" + Hospital + "', 'GSZYFP0901', 'GSZY0901', 'GS2024009', 1, 500, 20240110, 20240101, 20240110, 20240110)",
+                "INSERT INTO M_VALLENOR_EXCHANGE_DETAIL (SN, ITEM, SUM, AMOUNT) VALUES ('9121', '0100', 500, 1)");
+            VALLENORQueryHandExportHistoryForm form = Open<VALLENORQueryHandExportHistoryForm>("FROM_type", "2");
+            string dir = Path.Combine(Path.GetTempPath(), "vallenor-export-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            CommandInfo.SHOUJIAO_EXPORT_PATH = dir;
+            string file = null;
+            List<string> messages = Answer(() =>
+            {
+                form.Show();
+                ((C1Combo)Field(form, "cboCorp")).SelectedValue = "601";
+                Click(form, "btnQuery_Click");
+                SaveFile(dir, name => file = name, () => Click(form, "btnExpAgain_Click"));
+            });
+            form.Dispose();
+
+            Assert.Equal(new[] { "重复报盘成功！是否打印《北京市基本医疗保险手工报销费用明细表》？" }, messages);
+            Assert.Equal(GsIdCard, Value(File.ReadAllLines(file), "ID_CARD"));
+            Assert.NotEqual("9", Db.Query("SELECT EXP_BATCH_NO FROM M_VALLENOR_APPROVE_TABLE_RECORD WHERE SN = '9021'").Rows[0][0].ToString());
+        }
+
+        [Fact]
         public void WorkInjuryOutpatientFeeIsApprovedAndExportedWithItsInjuryCertificateNumber()
         {
             GSDiagExchangeInfoInputForm form = Open<GSDiagExchangeInfoInputForm>("LocalOrOther", "1");

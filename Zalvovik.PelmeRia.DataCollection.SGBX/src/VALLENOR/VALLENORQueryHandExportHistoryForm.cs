@@ -519,8 +519,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
                 Cursor.Current = Cursors.WaitCursor;
                 this.waitWindow.Show("正在重新报盘......");
 
-                // Marks the current record row as checked so that the key list read after writing
-                // the file contains at least this batch.
+                // Marks the current record row as checked, as the batch that is exported again.
                 this.grdExpRecord[this.grdExpRecord.RowSel, "SelectedColumn"] = true; //为了方便重新生成报盘文件函数使用
                 string exp_date = DateTime.Now.ToString("yyyyMMdd", CultureInfo.InvariantCulture);
                 string exp_time = DateTime.Now.ToString("HHmmss", CultureInfo.InvariantCulture);
@@ -596,8 +595,10 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
                     // file.
                     string bp_id = string.Format("{0}{1}", ssn, now);
                     StringBuilder sb = new StringBuilder();
+                    List<string> selectkey = new List<string>();
                     foreach (DataRow hz in dtExpDetail.Rows)
                     {
+                        selectkey.Add(Convert.ToString(hz["DIAG_HAND_ID"]).TrimStart('0'));
                         // The line break is written before each row, so the file has no trailing
                         // newline after the last record.
                         ExportFileManager.AddText(fs, "\r\n");
@@ -630,8 +631,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
                     // UpdateExportStatus leaves the file already written.
                     fs.Close();
 
-                    List<string> selectkey = ControlCommon.GetSelectKeyValueList("SelectedColumn", "EXP_BATCH_NO", this.grdExpRecord);
-                    vallenor_exchangeFacade.UpdateExportStatus(selectkey, corpSN, exp_date, Convert.ToInt32(HandCraftTypeEnum.Normal).ToString(), isGS);
+                    vallenor_exchangeFacade.UpdateExportStatus(selectkey, corpSN, exp_date, medical_Type, isGS);
 
                     this.Cursor = Cursors.Default;
                     this.waitWindow.Hide();
