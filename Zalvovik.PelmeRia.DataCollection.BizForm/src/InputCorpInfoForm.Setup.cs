@@ -436,8 +436,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
 			strZgccorp="0";
 			strFeeMethod="1";
 
-			// The edition defaults repeat the choices made at load. Here the balance cycle for
-			// virtual editions is reset to "0", while load sets "1".
+			// The edition defaults repeat the choices made at load.
 			if (AppVersionInfo.App_info.ToUpper().Equals("PTDW"))
 			{
 				cboBalanceCyc.SelectedValue="1";
@@ -453,7 +452,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
 			else if(AppVersionInfo.App_info.ToUpper().Equals("ZJRC"))
 			{
 				cboEcoType.SelectedValue="999";
-				cboBalanceCyc.SelectedValue="0";
+				cboBalanceCyc.SelectedValue="1";
 				strPsnAcctManageStateOfCorp="";//缺省不启用
 				//代征工商附加单位
 				strDealDeliverType="";
@@ -466,7 +465,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
 			else
 			{
 				cboEcoType.SelectedValue="999";
-				cboBalanceCyc.SelectedValue="0";
+				cboBalanceCyc.SelectedValue="1";
 				strAgentType="3";
 				strPsnAcctManageStateOfCorp="";
 				//广电附加单位
