@@ -96,22 +96,7 @@ namespace PelmeRia.BizForm.Tests
                     form.Show();
                     Set(form, "txtQueryOrgCode", "C8800032");
                     Click(form, "btnQuery_Click");
-                    foreach (string[] field in new[] { new[] { "txtCorpName", "预登记测试单位" }, new[] { "txtShortName", "预登记测试" },
-                        new[] { "txtCorpTel", "01012345678" }, new[] { "txtAddress", "测试市测试路1号" }, new[] { "txtZip", "100080" },
-                        new[] { "txtDelegateName", "钱一" }, new[] { "txtDelegateTel", "01011112222" }, new[] { "txtDelegateCellphone", "13800000000" },
-                        new[] { "txtFeeManager", "李二" }, new[] { "txtFeeManagerDept", "财务部" }, new[] { "txtFeeManagerTel", "01033334444" },
-                        new[] { "txtFeeManagerCellphone", "13900000000" }, new[] { "txtPayManager", "赵三" }, new[] { "txtPayManagerDept", "财务部" },
-                        new[] { "txtPayManagerTel", "01055556666" }, new[] { "txtFeeBankAccName", "预登记测试单位" }, new[] { "txtFeeBankAccount", "6222000000000002" },
-                        new[] { "txtPayBankAccName", "预登记测试单位" }, new[] { "txtPayBankAccount", "6222000000000001" } })
-                    {
-                        Set(form, field[0], field[1]);
-                    }
-                    foreach (string[] combo in new[] { new[] { "cboDelegateZJLX", "1" }, new[] { "cboCorpType", "30" }, new[] { "cboBelong", "4" },
-                        new[] { "cboEcoType", "999" }, new[] { "cboDelegateCorpType", "1" }, new[] { "cboTradeCode", "7210" }, new[] { "cboFeeBank", "001" }, new[] { "cboPayBank", "001" },
-                        new[] { "cboBalanceCyc", "1" }, new[] { "cboFeeType", "2" }, new[] { "cboFeeBelongDept", "1070" } })
-                    {
-                        ((C1.Win.C1List.C1Combo)Field(form, combo[0])).SelectedValue = combo[1];
-                    }
+                    EnterPreregisteredCompany(form);
                     Assert.True(((CheckBox)Field(form, "chboMedical")).Checked);
                     Click(form, "btnSave_Click");
                 });
@@ -123,6 +108,44 @@ namespace PelmeRia.BizForm.Tests
             Assert.Contains("保存成功！", messages);
             DataTable corp = Db.Query("SELECT FEEAREACODE, PAYAREA, FEEBELONGDEPT FROM M_CORP_PREREGISTRATION WHERE ORGCODE = 'C8800032'");
             Assert.Equal(new object[] { "1070", "1070", "1070" }, corp.Rows[0].ItemArray);
+        }
+
+        /// <summary>A save that the database could not take, then the entry corrected and saved again: the corrected entry is saved.</summary>
+        [Fact]
+        public void APreregisteredCompanySavedAgainAfterAFailedSaveIsSavedAsCorrected()
+        {
+            LoggedIn();
+            Db.Execute("DELETE FROM M_CORP_PREREGISTRATION WHERE ORGCODE = 'C8800033'");
+            Zalvovik.PelmeRia.DataCollection.BizForm.Preregistration.ManagePreregistrationCorpInfoForm form =
+                new Zalvovik.PelmeRia.DataCollection.BizForm.Preregistration.ManagePreregistrationCorpInfoForm();
+            List<string> messages;
+            try
+            {
+                messages = Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    Set(form, "txtQueryOrgCode", "C8800033");
+                    Click(form, "btnQuery_Click");
+                    EnterPreregisteredCompany(form);
+                    Db.Execute("ALTER TABLE M_CORP_PREREGISTRATION RENAME TO M_CORP_PREREGISTRATION_AWAY");
+                    try
+                    {
+                        Assert.ThrowsAny<Exception>(() => Click(form, "btnSave_Click"));
+                    }
+                    finally
+                    {
+                        Db.Execute("ALTER TABLE M_CORP_PREREGISTRATION_AWAY RENAME TO M_CORP_PREREGISTRATION");
+                    }
+                    Set(form, "txtCorpName", "预登记更正单位");
+                    Click(form, "btnSave_Click");
+                });
+            }
+            finally
+            {
+                form.Dispose();
+            }
+            Assert.Contains("保存成功！", messages);
+            Assert.Equal("预登记更正单位", Db.Query("SELECT NAME FROM M_CORP_PREREGISTRATION WHERE ORGCODE = 'C8800033'").Rows[0][0]);
         }
 
         [Fact]
@@ -281,6 +304,27 @@ namespace PelmeRia.BizForm.Tests
                 "DELETE FROM M_PSNCHGRECORD WHERE PSNSN = 880501", "DELETE FROM M_PSNCHGDETAIL WHERE PSNCHGSN = 880501",
                 "INSERT INTO M_PSNCHGRECORD (PSNCHGSN, PSNSN, CORPSN, DEPTID, CHGTYPE, PSNSSTYPE, CHGMONTH, EXP_STATUS) VALUES (880501, 880501, 880003, 880003, '1', '21', 202001, 0)",
                 "INSERT INTO M_PSNCHGDETAIL (PSNCHGSN, TABLENAME, FIELDNAME, NEWVALUE, NEWDISPLAYVALUE) VALUES (880501, 'M_PERSON_MEDICAL', 'CHGREASON', '12', '新参统')");
+        }
+
+        /// <summary>What 预登记单位信息录入 needs of a 机关 with 医疗, after the query found no company of the code.</summary>
+        private static void EnterPreregisteredCompany(Form form)
+        {
+            foreach (string[] field in new[] { new[] { "txtCorpName", "预登记测试单位" }, new[] { "txtShortName", "预登记测试" },
+                new[] { "txtCorpTel", "01012345678" }, new[] { "txtAddress", "测试市测试路1号" }, new[] { "txtZip", "100080" },
+                new[] { "txtDelegateName", "钱一" }, new[] { "txtDelegateTel", "01011112222" }, new[] { "txtDelegateCellphone", "13800000000" },
+                new[] { "txtFeeManager", "李二" }, new[] { "txtFeeManagerDept", "财务部" }, new[] { "txtFeeManagerTel", "01033334444" },
+                new[] { "txtFeeManagerCellphone", "13900000000" }, new[] { "txtPayManager", "赵三" }, new[] { "txtPayManagerDept", "财务部" },
+                new[] { "txtPayManagerTel", "01055556666" }, new[] { "txtFeeBankAccName", "预登记测试单位" }, new[] { "txtFeeBankAccount", "6222000000000002" },
+                new[] { "txtPayBankAccName", "预登记测试单位" }, new[] { "txtPayBankAccount", "6222000000000001" } })
+            {
+                Set(form, field[0], field[1]);
+            }
+            foreach (string[] combo in new[] { new[] { "cboDelegateZJLX", "1" }, new[] { "cboCorpType", "30" }, new[] { "cboBelong", "4" },
+                new[] { "cboEcoType", "999" }, new[] { "cboDelegateCorpType", "1" }, new[] { "cboTradeCode", "7210" }, new[] { "cboFeeBank", "001" }, new[] { "cboPayBank", "001" },
+                new[] { "cboBalanceCyc", "1" }, new[] { "cboFeeType", "2" }, new[] { "cboFeeBelongDept", "1070" } })
+            {
+                ((C1.Win.C1List.C1Combo)Field(form, combo[0])).SelectedValue = combo[1];
+            }
         }
 
         private static void EnterCompany(Form form)

@@ -309,7 +309,9 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Preregistration
                 {
                     // A new record is added to the DataSet returned by the last query. The Add
                     // path relies on that result having a table with the right columns, even when
-                    // it held no rows.
+                    // it held no rows. A row left there by an earlier failed save is dropped first,
+                    // because the service saves the first row only.
+                    dsCorpInfo.Tables[0].Rows.Clear();
                     DataRow newRow = dsCorpInfo.Tables[0].NewRow();
                     dsCorpInfo.Tables[0].Rows.Add(newRow);
                     SetControlValueToDataRow(newRow);
