@@ -212,7 +212,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.Query
                 ControlCommon.FillGrid(gridCorpChgDetail, ds.Tables[0]);
                 for (int i = gridCorpChgDetail.Rows.Fixed; i < gridCorpChgDetail.Rows.Count; i++)
                 {
-                    if (ds.Tables[0].Rows[i - gridCorpChgDetail.Rows.Fixed].ToString().ToUpper() == "DATE")
+                    if (ds.Tables[0].Rows[i - gridCorpChgDetail.Rows.Fixed]["FIELDTYPE"].ToString().ToUpper() == "DATE")
                     {
                         gridCorpChgDetail[i, "OLDDISPLAYVALUE"] = DataConvert.GetDisplayDatetimeEx(gridCorpChgDetail[i, "OLDDISPLAYVALUE"]);
                         gridCorpChgDetail[i, "NEWDISPLAYVALUE"] = DataConvert.GetDisplayDatetimeEx(gridCorpChgDetail[i, "NEWDISPLAYVALUE"]);
