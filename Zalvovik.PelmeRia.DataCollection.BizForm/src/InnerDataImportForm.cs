@@ -51,6 +51,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 this.txtFile.Value = openFileDialog1.FileName;
+                btnImport.Enabled = false;
             }
             else
                 return;

@@ -468,7 +468,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                 ShowMessage("正在查询要导入的数据，请稍候 ......");
                 Cursor.Current = Cursors.WaitCursor;
                 this.txtFile.Text = this.dlgOpenFile.FileName;
-                cmdImport.Enabled = true;
+                cmdImport.Enabled = false;
                 ///上面代码实现“浏览”按钮的功能。
                 string sFileName = dlgOpenFile.FileName;
                 // The package is unpacked into its own folder, which is why the XML is expected
@@ -584,6 +584,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                         c1FlexGridPsn.Rows[i + c1FlexGridPsn.Rows.Fixed]["NAME"] = psnxmlNodeList[i].SelectSingleNode("NAME").InnerText;
                     }
                     txtPsnCount.Text = Convert.ToString(c1FlexGridPsn.Rows.Count - c1FlexGridPsn.Rows.Fixed);
+                    cmdImport.Enabled = true;
                     Cursor.Current = Cursors.Default;
                 }
                 catch (Exception ex)

@@ -88,6 +88,30 @@ namespace PelmeRia.BizForm.Tests
             Assert.Equal(new[] { "数据不符合接口规范，必填项存在空数据，请核对后重新操作！" }, messages.ToArray());
         }
 
+        /// <summary>A package listed, then a refused one browsed: 导入 stays off, as it is the refused package that it would read.</summary>
+        [Fact]
+        public void AfterARefusedPackageImportIsOff()
+        {
+            Ptdw();
+            string good = SxPackage(SxSsn), refused = SxPackage("");
+            SXDataImportForm form = new SXDataImportForm();
+            try
+            {
+                WithTemplate("BASE_SX_IMPORT.xsd", () => Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    FileDialogAnswer(good, () => Click(form, "cmdBrowse_Click"));
+                    Assert.True(((Button)Field(form, "cmdImport")).Enabled);
+                    FileDialogAnswer(refused, () => Click(form, "cmdBrowse_Click"));
+                }));
+                Assert.False(((Button)Field(form, "cmdImport")).Enabled);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
         [Fact]
         public void AnImportedHandedOverPersonIsShownWithTheReasonAndSavedByTheManagementForm()
         {

@@ -312,6 +312,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.PCSHH
                             {
                                 MessageBox.Show(this, string.Format("文件中单位数据表的{0}列中存在空数据！", colname), "提示",
                                                   MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                this.dsImportInfo = null;
                                 return;
                             }
                         }
@@ -338,6 +339,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm.PCSHH
                             {
                                 MessageBox.Show(this, string.Format("文件中个人数据的{0}列中存在空数据！", colname), "提示",
                                                   MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                this.dsImportInfo = null;
                                 return;
                             }
                         }

@@ -70,6 +70,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.DataExchange
             {
                 return;
             }
+            ClearAllData();
             txtFile.Text = openFileDialog.FileName;
 
             FileStream fileStream = null;
