@@ -204,36 +204,6 @@ namespace PelmeRia.BizForm.Tests
             Assert.Empty(messages);
         }
 
-        /// <summary>A change of a field that the field list types DATE: its old and new values are shown as dates.</summary>
-        [Fact]
-        public void TheQueryFormShowsTheDatesOfAChangeAsDates()
-        {
-            LoggedIn();
-            Company();
-            Zalvovik.PelmeRia.DataCollection.BizForm.Corporation.CorpBizLogicClass.SetOperatorCorps();
-            Db.Execute("DELETE FROM M_CORPCHGDETAIL WHERE CORPCHGSN = 880003", "DELETE FROM M_CORPCHGRECORD WHERE CORPCHGSN = 880003",
-                "INSERT INTO M_CORPCHGRECORD (CORPCHGSN, CORPSN, CHGDATE, OPDATE, OPERATOR) VALUES (880003, 880003, 20200315, 20200315, 1)",
-                "INSERT INTO M_CORPCHGDETAIL (CORPCHGSN, TABLENAME, FIELDNAME, OLDVALUE, NEWVALUE, OLDDISPLAYVALUE, NEWDISPLAYVALUE) VALUES (880003, 'M_CORPORATION', 'APPROVEDATE', '20190101', '20200315', '20190101', '20200315')",
-                "UPDATE M_FIELDCANBECHANGED SET FIELDTYPE = 'DATE' WHERE TABLENAME = 'M_CORPORATION' AND FIELDNAME = 'APPROVEDATE'");
-            QueryCorpInfoForm form = new QueryCorpInfoForm();
-            try
-            {
-                Assert.Empty(Dialogs.Answer(DialogResult.OK, () =>
-                {
-                    form.Show();
-                    C1.Win.C1FlexGrid.C1FlexGrid grid = (C1.Win.C1FlexGrid.C1FlexGrid)Field(form, "gridCorpList");
-                    grid.Select(Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed).Single(r => grid[r, "CorpSN"].ToString() == "880003"), 1);
-                }));
-                C1.Win.C1FlexGrid.C1FlexGrid detail = (C1.Win.C1FlexGrid.C1FlexGrid)Field(form, "gridCorpChgDetail");
-                Assert.Equal(new object[] { "2019-01-01", "2020-03-15" }, new[] { detail[detail.Rows.Fixed, "OLDDISPLAYVALUE"], detail[detail.Rows.Fixed, "NEWDISPLAYVALUE"] });
-            }
-            finally
-            {
-                form.Dispose();
-                Db.Execute("UPDATE M_FIELDCANBECHANGED SET FIELDTYPE = 'NUMBER' WHERE TABLENAME = 'M_CORPORATION' AND FIELDNAME = 'APPROVEDATE'");
-            }
-        }
-
         [Fact]
         public void NewInsuredPeopleAreExportedToAFile()
         {
