@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using C1.C1Zip;
 using C1.Win.C1FlexGrid;
 using Zalvovik.Zalrilin.DataCollection.BizForm.Common;
+using Zalvovik.Zalrilin.DataCollection.ClientCommon.Common;
 using Zalvovik.Zalrilin.DataCollection.ClientCommon.FormCommon;
 using Zalvovik.Zalrilin.DataCollection.Facade;
 
@@ -130,7 +131,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
             using (FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
             {
                 C1ZStreamReader zipStream = new C1ZStreamReader(fileStream);
-                DataSet sourceDs = (DataSet)new BinaryFormatter().Deserialize(zipStream);
+                DataSet sourceDs = (DataSet)new BinaryFormatter { Binder = new DataSetFileBinder() }.Deserialize(zipStream);
                 return sourceDs.Tables.Contains("VIEW_AREA") ? sourceDs.Tables["VIEW_AREA"] : null;
             }
         }

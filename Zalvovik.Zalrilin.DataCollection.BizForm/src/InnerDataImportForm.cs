@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using C1.C1Zip;
 using C1.Win.C1FlexGrid;
 using Zalvovik.Zalrilin.DataCollection.BizForm.Common;
+using Zalvovik.Zalrilin.DataCollection.ClientCommon.Common;
 using Zalvovik.Zalrilin.DataCollection.ClientCommon.FormCommon;
 using Zalvovik.Zalrilin.DataCollection.Facade;
 
@@ -143,7 +144,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm
             {
                 using (FileStream fileStream = new FileStream(txtFile.Text, FileMode.Open, FileAccess.Read))
                 {
-                    importDs = (DataSet)new BinaryFormatter().Deserialize(new C1ZStreamReader(fileStream));
+                    importDs = (DataSet)new BinaryFormatter { Binder = new DataSetFileBinder() }.Deserialize(new C1ZStreamReader(fileStream));
                 }
                 ControlCommon.FillGrid(c1FlexGridCorp, importDs.Tables["m_corporation"]);
                 ControlCommon.FillGrid(c1FlexGridPsn, importDs.Tables["m_person"]);

@@ -69,7 +69,7 @@ namespace Zalrilin.Forms.Tests
 
         /// <summary>A 基础数据 file as the insurance agency hands it out (zipped DataSet): the corporation and persons of the database,
         /// each person with its corporation's SSN and department name.</summary>
-        private static string MakeBasicDataFile(string corpWhere = "", string personSsn = "'110112000070'")
+        private static string MakeBasicDataFile(string corpWhere = "", string personSsn = "'110112000070'", object note = null)
         {
             DataSet ds = new DataSet();
             foreach (KeyValuePair<string, string> table in new Dictionary<string, string> {
@@ -83,6 +83,12 @@ namespace Zalrilin.Forms.Tests
             }
             ds.Tables.Add("VER").Columns.Add("VER");
             ds.Tables["VER"].Rows.Add(CommandInfo.VerString);
+            if (note != null)
+            {
+                // In binary remoting format the property is written as the object itself, not as its text.
+                ds.RemotingFormat = SerializationFormat.Binary;
+                ds.ExtendedProperties["NOTE"] = note;
+            }
             string file = Path.Combine(Path.GetTempPath(), "Zalrilin.Forms.Tests.basic.dat");
             using (FileStream stream = new FileStream(file, FileMode.Create))
             using (C1ZStreamWriter zip = new C1ZStreamWriter(stream))
@@ -147,6 +153,18 @@ namespace Zalrilin.Forms.Tests
                 "WHERE M_PERSON.DEPT_ID = M_DEPARTMENT.ID AND M_DEPARTMENT.CORP_BELONG = M_CORPORATION.CORPSN ORDER BY M_PERSON.IDCARD");
             Assert.Equal(new object[] { "张三", "潞源街道" }, persons.Rows[0].ItemArray);
             Assert.Equal(new object[] { "李四", "永顺街道" }, persons.Rows[1].ItemArray);
+        }
+
+        [Fact]
+        public void DataImportRefusesAFileHoldingATypeThatDataFilesDoNotHold()
+        {
+            string file = MakeBasicDataFile(note: new List<string> { "外来类型" });
+            DataImportForm form = FormJob.Open(new DataImportForm());
+
+            List<string> messages = Dialogs.Answer(DialogResult.OK, () => FileDialogAnswer(file, () => FormJob.Click(form, "cmdBrowse_Click")));
+            form.Close();
+
+            Assert.Equal(new[] { "选择文件格式不正确！" }, messages);
         }
 
         [Fact]

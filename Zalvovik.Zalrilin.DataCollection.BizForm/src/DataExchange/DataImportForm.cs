@@ -78,6 +78,7 @@ namespace Zalvovik.Zalrilin.DataCollection.BizForm.DataExchange
                 IsWorking = true;
 
                 BinaryFormatter binaryFormatter = new BinaryFormatter();
+                binaryFormatter.Binder = new DataSetFileBinder();
                 fileStream = new FileStream(txtFile.Text, FileMode.Open);
                 C1ZStreamReader zipStream = new C1ZStreamReader(fileStream);
                 sourceDs = ((System.Data.DataSet)(binaryFormatter.Deserialize(zipStream)));
