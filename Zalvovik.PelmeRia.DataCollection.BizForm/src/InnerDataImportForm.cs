@@ -63,6 +63,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
             try
             {
                 forMate = new BinaryFormatter();
+                forMate.Binder = new DataSetFileBinder();
                 fstream = new FileStream(openFileDialog1.FileName, FileMode.Open);
                 zr = new C1ZStreamReader(fstream);
                 this.sourceDs = (DataSet)forMate.Deserialize(zr);

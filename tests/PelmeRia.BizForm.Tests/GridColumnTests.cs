@@ -166,6 +166,36 @@ namespace PelmeRia.BizForm.Tests
         }
 
         [Fact]
+        public void TheInnerImportRefusesAFileHoldingATypeThatDataFilesDoNotHold()
+        {
+            // A file written as the inner export writes it, whose data set carries a list among its properties.
+            DataSet ds = new DataSet();
+            ds.RemotingFormat = SerializationFormat.Binary;
+            ds.ExtendedProperties["NOTE"] = new List<string> { "外来类型" };
+            string file = Path.Combine(Path.GetTempPath(), "BizFormTests-" + Guid.NewGuid().ToString("N") + ".sz");
+            using (FileStream stream = new FileStream(file, FileMode.Create))
+            using (C1.C1Zip.C1ZStreamWriter zip = new C1.C1Zip.C1ZStreamWriter(stream))
+            {
+                new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(zip, ds);
+            }
+            InnerDataImportForm import = new InnerDataImportForm();
+            List<string> messages;
+            try
+            {
+                messages = Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    import.Show();
+                    FileDialogAnswer(file, () => Click(import, "cmdBrowse_Click"));
+                });
+            }
+            finally
+            {
+                import.Dispose();
+            }
+            Assert.Equal(new[] { "选择文件格式不正确！" }, messages.ToArray());
+        }
+
+        [Fact]
         public void TheOfficialLateFeeRateFormListsANewRate()
         {
             Db.Execute("DELETE FROM P_OFFICORPLATEFEERATE WHERE STARTMONTH = 202407");
