@@ -1070,7 +1070,15 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
                 sqlCommand.Append(" And a.Status = '21' ");
             }
 
-            sqlCommand.Append(" And b.CorpSn In (").Append(queryDataTable.Rows[0]["CORPRANGE"].ToString()).Append(")");
+            //单位范围为逗号分隔的单位顺序号，逐个作为参数
+            ArrayList parameters = new ArrayList();
+            sqlCommand.Append(" And b.CorpSn In (");
+            foreach (string corpSN in queryDataTable.Rows[0]["CORPRANGE"].ToString().Split(','))
+            {
+                sqlCommand.Append(parameters.Count == 0 ? "?" : ",?");
+                parameters.Add(new OleDbParameter("?", Convert.ToDecimal(corpSN)));
+            }
+            sqlCommand.Append(")");
 
             if (queryDataTable.Rows[0]["NAME"] != null && !(queryDataTable.Rows[0]["NAME"].ToString().Trim()).Equals(""))
             {
@@ -1082,13 +1090,15 @@ namespace Zalvovik.Zalrilin.DataCollection.OleDbService
             }
             if (queryDataTable.Rows[0]["CORPSN"] != null && !(queryDataTable.Rows[0]["CORPSN"].ToString().Trim()).Equals(""))
             {
-                sqlCommand.Append(" and a.CORPsn=" + queryDataTable.Rows[0]["CORPSN"].ToString().Trim() + "");
+                sqlCommand.Append(" and a.CORPsn=?");
+                parameters.Add(new OleDbParameter("?", Convert.ToDecimal(queryDataTable.Rows[0]["CORPSN"].ToString().Trim())));
             }
             if (queryDataTable.Rows[0]["DEPT_ID"] != null && !(queryDataTable.Rows[0]["DEPT_ID"].ToString().Trim()).Equals(""))
             {
-                sqlCommand.Append(" and a.dept_id=" + queryDataTable.Rows[0]["DEPT_ID"].ToString().Trim() + "");
+                sqlCommand.Append(" and a.dept_id=?");
+                parameters.Add(new OleDbParameter("?", Convert.ToDecimal(queryDataTable.Rows[0]["DEPT_ID"].ToString().Trim())));
             }
-            return OleDbHelper.GetDataSet(sqlCommand.ToString());
+            return OleDbHelper.ExecuteDataSet(sqlCommand.ToString(), (OleDbParameter[])parameters.ToArray(typeof(OleDbParameter)));
         }
 
         #endregion
