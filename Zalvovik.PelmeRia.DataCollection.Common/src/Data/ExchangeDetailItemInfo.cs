@@ -90,6 +90,9 @@ namespace Zalvovik.PelmeRia.DataCollection.Common.Data
                 case "0300":
                     result = "CHINESE_ZHC_FEE";
                     break;
+                case "0700":
+                    result = "CHECK_JC_FEE";
+                    break;
                 case "0710":
                     result = "CHECK_CHG_FEE";
                     break;
@@ -114,6 +117,9 @@ namespace Zalvovik.PelmeRia.DataCollection.Common.Data
                 case "0900":
                     result = "CURE_SHSH_FEE";
                     break;
+                case "0930":
+                    result = "CURE_MZ_FEE";
+                    break;
                 case "0800":
                     result = "CURE_ZHL_FEE";
                     break;
@@ -122,6 +128,12 @@ namespace Zalvovik.PelmeRia.DataCollection.Common.Data
                     break;
                 case "0600":
                     result = "OTHER_GCH_FEE";
+                    break;
+                case "0601":
+                    result = "OTHER_MZZL_FEE";
+                    break;
+                case "0602":
+                    result = "OTHER_ZYZL_FEE";
                     break;
                 case "0500":
                     result = "OTHER_CHW_FEE";
@@ -135,8 +147,23 @@ namespace Zalvovik.PelmeRia.DataCollection.Common.Data
                 case "9990":
                     result = "MATERIAL_FEE";
                     break;
+                case "9991":
+                    result = "CURE_JS_FEE";
+                    break;
+                case "9992":
+                    result = "OTHER_YE_FEE";
+                    break;
+                case "9993":
+                    result = "OTHER_KT_FEE";
+                    break;
                 case "9900":
                     result = "OTHER_FEE";
+                    break;
+                case "9901":
+                    result = "OTHER_QN_FEE";
+                    break;
+                case "9902":
+                    result = "OTHER_PZ_FEE";
                     break;
                 case "9911":
                     result = "OTHER_OUTDIAG_FEE";
