@@ -114,10 +114,10 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
             // This picks the latest rate period starting at or before the report month. For
             // example, with periods 201801 and 201907 and a report month of 201905, the 201801
             // rate is used. This relies on months being yyyyMM numbers so they compare in order.
-            strSql.Append(" WHERE STARTMONTH IN( ");
+            strSql.Append(" AND P_BASELEVRATE.STARTMONTH IN( ");
             strSql.Append(" SELECT MAX(T1.STARTMONTH) FROM P_BASELEVRATE AS T1 WHERE T1.STARTMONTH <=" + reportMonth);
             strSql.Append(" AND T1.FEEPSNTYPE = R_FEEPSNTYPE_PARA_YANGLAO.PARAFEEPSNTYPE ) ");
-            strSql.Append(" AND (M_CORPORATION_COMMON.CORPSN = " + corpSN + " OR M_CORPORATION_COMMON.FEECORP = " + corpSN + ") ");
+            strSql.Append(" WHERE (M_CORPORATION_COMMON.CORPSN = " + corpSN + " OR M_CORPORATION_COMMON.FEECORP = " + corpSN + ") ");
             // Grouping leaves one row per category and rate pair, so many staff in one category
             // are checked only once.
             strSql.Append(" GROUP BY M_PERSON_COMMON.FEEPSNTYPE,RATEOFCORP,RATEOFPSN");
@@ -144,10 +144,10 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
             strSql.Append(" INNER JOIN M_CORPORATION_COMMON ON M_DEPARTMENT.CORP_BELONG = M_CORPORATION_COMMON.CORPSN ");
             strSql.Append(" LEFT JOIN R_FEEPSNTYPE_PARA_SHIYE ON R_FEEPSNTYPE_PARA_SHIYE.FEEPSNTYPE = M_PERSON_COMMON.FEEPSNTYPE ");
             strSql.Append(" LEFT JOIN P_UNEMPLOYMENTRATE ON R_FEEPSNTYPE_PARA_SHIYE.PARAFEEPSNTYPE = P_UNEMPLOYMENTRATE.FEEPSNTYPE ");
-            strSql.Append(" WHERE STARTMONTH IN( ");
+            strSql.Append(" AND P_UNEMPLOYMENTRATE.STARTMONTH IN( ");
             strSql.Append(" SELECT MAX(T1.STARTMONTH) FROM P_UNEMPLOYMENTRATE AS T1 WHERE T1.STARTMONTH <=" + reportMonth);
             strSql.Append(" AND T1.FEEPSNTYPE = R_FEEPSNTYPE_PARA_SHIYE.PARAFEEPSNTYPE ) ");
-            strSql.Append(" AND (M_CORPORATION_COMMON.CORPSN = " + corpSN + " OR M_CORPORATION_COMMON.FEECORP = " + corpSN + ") ");
+            strSql.Append(" WHERE (M_CORPORATION_COMMON.CORPSN = " + corpSN + " OR M_CORPORATION_COMMON.FEECORP = " + corpSN + ") ");
             strSql.Append(" GROUP BY M_PERSON_COMMON.FEEPSNTYPE,RATEOFCORP,RATEOFPSN");
             ds = db.GetDataSet(strSql.ToString());
             for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
@@ -167,10 +167,10 @@ namespace Zalvovik.PelmeRia.DataCollection.SqlCeService
             strSql.Append(" INNER JOIN M_CORPORATION_COMMON ON M_DEPARTMENT.CORP_BELONG = M_CORPORATION_COMMON.CORPSN ");
             strSql.Append(" LEFT JOIN R_FEEPSNTYPE_PARA_SHENGYU ON R_FEEPSNTYPE_PARA_SHENGYU.FEEPSNTYPE = M_PERSON_COMMON.FEEPSNTYPE ");
             strSql.Append(" LEFT JOIN P_SHENGYURATE ON R_FEEPSNTYPE_PARA_SHENGYU.PARAFEEPSNTYPE = P_SHENGYURATE.FEEPSNTYPE ");
-            strSql.Append(" WHERE STARTMONTH IN( ");
+            strSql.Append(" AND P_SHENGYURATE.STARTMONTH IN( ");
             strSql.Append(" SELECT MAX(T1.STARTMONTH) FROM P_SHENGYURATE AS T1 WHERE T1.STARTMONTH <=" + reportMonth);
             strSql.Append(" AND T1.FEEPSNTYPE = R_FEEPSNTYPE_PARA_SHENGYU.PARAFEEPSNTYPE ) ");
-            strSql.Append(" AND (M_CORPORATION_COMMON.CORPSN = " + corpSN + " OR M_CORPORATION_COMMON.FEECORP = " + corpSN + ") ");
+            strSql.Append(" WHERE (M_CORPORATION_COMMON.CORPSN = " + corpSN + " OR M_CORPORATION_COMMON.FEECORP = " + corpSN + ") ");
             strSql.Append(" GROUP BY M_PERSON_COMMON.FEEPSNTYPE,RATEOFCORP,RATEOFPSN");
             ds = db.GetDataSet(strSql.ToString());
             for (int i = 0; i < ds.Tables[0].Rows.Count; i++)

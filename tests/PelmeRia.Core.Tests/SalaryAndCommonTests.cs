@@ -127,6 +127,28 @@ namespace PelmeRia.Core.Tests
         }
 
         [Fact]
+        public void MakeSXMonthReportRefusesWhileAnInsuredPersonsFeeCategoryHasNoRate()
+        {
+            Execute("DELETE FROM M_CORPORATION_COMMON", "DELETE FROM M_CORPORATION_SIXIAN", "DELETE FROM M_DEPARTMENT", "DELETE FROM M_PERSON_COMMON",
+                "DELETE FROM M_PSNSSINFO", "DELETE FROM M_PSNSALARY", "DELETE FROM M_PSNMONTHACCOUNT_SX",
+                "INSERT INTO M_CORPORATION_COMMON (CORPSN, SSN, NAME, FEECORP, STATUS) VALUES (7, '1100007', '测试单位', 7, 1)",
+                "INSERT INTO M_DEPARTMENT (ID, NAME, CORP_BELONG) VALUES (7, '测试单位', 7)",
+                "INSERT INTO M_PERSON_COMMON (PSNSN, IDCARD, NAME, DEPT_ID, FEEPSNTYPE) VALUES (101, '110101199001011234', '张三', 7, '1')",
+                "INSERT INTO M_PSNSSINFO (PSNSN, SSTYPE, PSNSSSTATE, INPUTSSSTATE) VALUES (101, '10', '1', '1')",
+                "INSERT INTO M_PSNSSINFO (PSNSN, SSTYPE, PSNSSSTATE, INPUTSSSTATE) VALUES (101, '30', '1', '1')",
+                "INSERT INTO M_PSNSSINFO (PSNSN, SSTYPE, PSNSSSTATE, INPUTSSSTATE) VALUES (101, '40', '1', '1')",
+                "INSERT INTO M_PSNSSINFO (PSNSN, SSTYPE, PSNSSSTATE, INPUTSSSTATE) VALUES (101, '50', '1', '1')",
+                "INSERT INTO M_PSNSALARY (PSNSN, YEAR, AVGSALARY, FEEBASE, FEEBASE_YANGLAO, FEEBASE_SHIYE, FEEBASE_GONGSHANG, FEEBASE_SHENGYU) VALUES (101, 2015, 5000, 5000, 5000, 5000, 5000, 5000)");
+            ISalaryService service = Service<ISalaryService>(SalaryServiceType);
+
+            // No contribution rate is set for the person's category (本市城镇职工), so the report is refused instead of
+            // being made without the person.
+            string errorMessage;
+            Assert.False(service.MakeSXMonthReport("201505", "7", "1", out errorMessage));
+            Assert.Equal("单位中存在未进行缴费比例设定的人员，请先设定所有缴费人员类型的缴费比例再生成月报！", errorMessage);
+        }
+
+        [Fact]
         public void TheMedicalCentreFindsThePersonsOfItsSubordinateCorporations()
         {
             Execute("DELETE FROM M_CORPORATION_COMMON", "DELETE FROM M_DEPARTMENT", "DELETE FROM M_PERSON_COMMON", "DELETE FROM M_CORP_OFFI",
