@@ -424,16 +424,15 @@ WHERE
         private void SetExportFeeCountAndDate(string appTabNo, DataRow drExport)
         {
             StringBuilder strSql = new StringBuilder();
-            // Rows are grouped by WAIGOUFLAG, so with several flags there are several rows. Only
-            // the first row is copied below, and its count and date cover that flag alone.
-            strSql.Append("Select Sum(Bill_Count) As Bill_Count, Min(Start_Date) As Diag_Start_Date,Max(Fee_Date) As Diag_Fee_Date,WAIGOUFLAG ");
+            // One aggregate row over every record of the form, whatever its WAIGOUFLAG: the total
+            // bill count, the latest fee date and the largest flag.
+            strSql.Append("Select Sum(Bill_Count) As Bill_Count, Min(Start_Date) As Diag_Start_Date,Max(Fee_Date) As Diag_Fee_Date,Max(WAIGOUFLAG) As WAIGOUFLAG ");
             strSql.Append("From M_Exchange_Record ");
             strSql.Append("Where Approve_Tab_No = ").Append(ToSqlNumber(appTabNo));
-            strSql.Append(" group by waigouflag ");
 
             DataSet ds = db.GetDataSet(strSql.ToString());
-            // If no record carries this approval number, FEE_COUNT, DIAG_DATE and WAIGOUFLAG keep
-            // their previous values. HOS_CODE is set regardless.
+            // If no record carries this approval number, the aggregate row holds NULLs, so
+            // FEE_COUNT, DIAG_DATE and WAIGOUFLAG become DBNull. HOS_CODE is set regardless.
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
                 drExport["FEE_COUNT"] = ds.Tables[0].Rows[0]["Bill_Count"];
