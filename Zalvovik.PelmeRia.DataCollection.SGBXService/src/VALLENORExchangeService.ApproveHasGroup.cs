@@ -572,7 +572,7 @@ GROUP BY
                     // the form from picking up those changes.
                     if (isGS == "0")    //因为生成公示项目中，因物价关系会导致数据变更，在此也会变更，特此暂时屏蔽，以免混乱
                     {
-                        if (medicalType.Equals(Convert.ToInt32(HandCraftTypeEnum.Special).ToString()))
+                        if (Convert.ToInt32(HandCraftTypeEnum.Special).ToString().Equals(medicalType))
                         {
                             DataSet dsYiShiSummary = GetYiShiSummaryRecordByCondition(personSN, corpSN,
                                     medicalType, areaFlagCode, otherCityTypeCode, isGS);

@@ -390,7 +390,7 @@ GROUP BY
                 // not be null here, because Equals is called on it at the line above.
                 if (isGS == "0")
                 {
-                    if (medicalType.Equals(Convert.ToInt32(HandCraftTypeEnum.Special).ToString()))
+                    if (Convert.ToInt32(HandCraftTypeEnum.Special).ToString().Equals(medicalType))
                     {
                         //生成医事汇总表
                         DataSet dsYiShiSummary = GetYiShiSummaryRecordByCondition(personSN, corpSN, medicalType, "", "", isGS);
