@@ -560,7 +560,7 @@ GROUP BY
                         // VALLENORTypeEnum.SY) are flagged separately when category totals are
                         // filled. When the person query found nothing, rowApprove["Medical_Type"]
                         // holds DBNull and the group's medicalType filter is used.
-                        FillItemSummaryAmnt(rowApprove, dsItemSummary, Convert.ToString(rowApprove["Medical_Type"] != DBNull.Value ? rowApprove["Medical_Type"] : medicalType).Equals(Convert.ToInt32(HandCraftTypeEnum.InHospital).ToString()), isGS.Equals(Convert.ToInt32(VALLENORTypeEnum.SY).ToString()));
+                        FillItemSummaryAmnt(rowApprove, dsItemSummary, Convert.ToString(rowApprove["Medical_Type"] != DBNull.Value ? rowApprove["Medical_Type"] : medicalType).Equals(Convert.ToInt32(HandCraftTypeEnum.InHospital).ToString()), Convert.ToInt32(VALLENORTypeEnum.SY).ToString().Equals(isGS));
                     }
 
                     #endregion

@@ -420,7 +420,7 @@ WHERE  M_CORPORATION_COMMON.STATUS = 1
                     DataSet dsSummary = GetItemSummaryRecordByAppTabNo(sSN);
                     // The amount flag is true for InHospital and FamilyBed types. The last argument is
                     // true only when isGS equals the SY enum value as a string.
-                    FillItemSummaryAmnt(drAppoveRow, dsSummary, Convert.ToInt32(drAppoveRow["Medical_Type"]).Equals(Convert.ToInt32(HandCraftTypeEnum.InHospital)) || Convert.ToInt32(drAppoveRow["Medical_Type"]).Equals(Convert.ToInt32(HandCraftTypeEnum.FamilyBed)), isGS.Equals(Convert.ToInt32(Zalvovik.PelmeRia.DataCollection.Common.Data.Exchange.VALLENORTypeEnum.SY).ToString()));
+                    FillItemSummaryAmnt(drAppoveRow, dsSummary, Convert.ToInt32(drAppoveRow["Medical_Type"]).Equals(Convert.ToInt32(HandCraftTypeEnum.InHospital)) || Convert.ToInt32(drAppoveRow["Medical_Type"]).Equals(Convert.ToInt32(HandCraftTypeEnum.FamilyBed)), Convert.ToInt32(Zalvovik.PelmeRia.DataCollection.Common.Data.Exchange.VALLENORTypeEnum.SY).ToString().Equals(isGS));
                     //贯生
                     if (isGS == "0")
                     {

@@ -382,12 +382,11 @@ GROUP BY
                     // type. Convert.ToInt32 on Medical_Type needs a numeric code from
                     // the first row.
                     FillItemSummaryAmnt(drApprove, dsGSSItemSummary, Convert.ToInt32(drApprove["Medical_Type"]).Equals(Convert.ToInt32(HandCraftTypeEnum.Special)),
-                        isGS.Equals(Convert.ToInt32(VALLENORTypeEnum.SY).ToString()));
+                        Convert.ToInt32(VALLENORTypeEnum.SY).ToString().Equals(isGS));
 
                 }
 
-                // The 医事 summary is added only when isGS is "0" and the type is Special. isGS must
-                // not be null here, because Equals is called on it at the line above.
+                // The 医事 summary is added only when isGS is "0" and the type is Special.
                 if (isGS == "0")
                 {
                     if (Convert.ToInt32(HandCraftTypeEnum.Special).ToString().Equals(medicalType))
