@@ -394,7 +394,7 @@ WHERE
                             // The first flag is true only for the two HandCraftTypeEnum outpatient
                             // types named here; the second is true only when isGS equals the
                             // numeric code of VALLENORTypeEnum.SY as text.
-                            FillItemSummaryAmnt(dr, dsApproveDetail, Convert.ToInt32(dr["Medical_Type"]).Equals(Convert.ToInt32(HandCraftTypeEnum.Normal)) || Convert.ToInt32(dr["Medical_Type"]).Equals(Convert.ToInt32(HandCraftTypeEnum.Special)), isGS.Equals(Convert.ToInt32(VALLENORTypeEnum.SY).ToString()));
+                            FillItemSummaryAmnt(dr, dsApproveDetail, Convert.ToInt32(dr["Medical_Type"]).Equals(Convert.ToInt32(HandCraftTypeEnum.Normal)) || Convert.ToInt32(dr["Medical_Type"]).Equals(Convert.ToInt32(HandCraftTypeEnum.Special)), Convert.ToInt32(VALLENORTypeEnum.SY).ToString().Equals(isGS));
                         }
 
                         #endregion

@@ -220,7 +220,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBXService
                 }
                 if (medType == Convert.ToInt32(HandCraftTypeEnum.Normal).ToString()) //诊断类
                 {
-                    if (isGS.Equals(Convert.ToInt16(VALLENORTypeEnum.GS).ToString()))
+                    if (Convert.ToInt16(VALLENORTypeEnum.GS).ToString().Equals(isGS))
                     {
                         this.GSNormalCount(drTemp, ref drExport); //药品耗材明细
                     }
@@ -265,7 +265,7 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBXService
                     drExport["OUT_HOS_NAME"] = drTemp["NOMEDI_ORG"];
                     drExport["FEE_AMNT"] = drTemp["FEE_AMNT"];
                     drExport["Inh_Mode"] = drTemp["Inh_Mode"];
-                    if (isGS.Equals(Convert.ToInt16(VALLENORTypeEnum.GS).ToString()))
+                    if (Convert.ToInt16(VALLENORTypeEnum.GS).ToString().Equals(isGS))
                     {
                         this.GSInHCount(drTemp, ref drExport); //药品耗材
                     }

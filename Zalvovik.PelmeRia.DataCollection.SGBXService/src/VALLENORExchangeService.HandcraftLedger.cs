@@ -361,9 +361,7 @@ WHERE 1=1
                 if (medType == Convert.ToInt16(Zalvovik.PelmeRia.DataCollection.Common.Data.Exchange.HandCraftTypeEnum.Normal).ToString())
                 {
                     #region 公免救助
-                    // isGS is dereferenced here without a null check. Passing a null isGS throws
-                    // on the Normal path, even though the query tolerates it.
-                    if (isGS.Equals(Convert.ToInt16((VALLENORTypeEnum.GS)).ToString()))
+                    if (Convert.ToInt16((VALLENORTypeEnum.GS)).ToString().Equals(isGS))
                     {
                         GSNormalCount(dr, ref newRow);
                     }
@@ -428,7 +426,7 @@ WHERE 1=1
                         newRow["FEE_AMNT"] = dr["FEE_AMNT"];
                         newRow["Inh_Mode"] = dr["Inh_Mode"];
                         newRow["CASE_CODE"] = dr["DIAG_INH_NO"];
-                        if (isGS.Equals(Convert.ToInt16((VALLENORTypeEnum.GS)).ToString()))
+                        if (Convert.ToInt16((VALLENORTypeEnum.GS)).ToString().Equals(isGS))
                         {
                             GSInHCount(dr, ref newRow);
                         }
