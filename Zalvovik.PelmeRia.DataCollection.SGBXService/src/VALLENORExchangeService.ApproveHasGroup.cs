@@ -560,7 +560,7 @@ GROUP BY
                         // VALLENORTypeEnum.SY) are flagged separately when category totals are
                         // filled. When the person query found nothing, rowApprove["Medical_Type"]
                         // holds DBNull and the group's medicalType filter is used.
-                        FillItemSummaryAmnt(rowApprove, dsItemSummary, Convert.ToString(rowApprove["Medical_Type"] != DBNull.Value ? rowApprove["Medical_Type"] : medicalType).Equals(Convert.ToInt32(HandCraftTypeEnum.InHospital).ToString()), isGS.Equals(Convert.ToInt32(VALLENORTypeEnum.SY).ToString()));
+                        FillItemSummaryAmnt(rowApprove, dsItemSummary, Convert.ToString(rowApprove["Medical_Type"] != DBNull.Value ? rowApprove["Medical_Type"] : medicalType).Equals(Convert.ToInt32(HandCraftTypeEnum.InHospital).ToString()), Convert.ToInt32(VALLENORTypeEnum.SY).ToString().Equals(isGS));
                     }
 
                     #endregion
@@ -572,7 +572,7 @@ GROUP BY
                     // the form from picking up those changes.
                     if (isGS == "0")    //因为生成公示项目中，因物价关系会导致数据变更，在此也会变更，特此暂时屏蔽，以免混乱
                     {
-                        if (medicalType.Equals(Convert.ToInt32(HandCraftTypeEnum.Special).ToString()))
+                        if (Convert.ToInt32(HandCraftTypeEnum.Special).ToString().Equals(medicalType))
                         {
                             DataSet dsYiShiSummary = GetYiShiSummaryRecordByCondition(personSN, corpSN,
                                     medicalType, areaFlagCode, otherCityTypeCode, isGS);
