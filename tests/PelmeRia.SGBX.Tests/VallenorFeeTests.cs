@@ -120,6 +120,37 @@ namespace PelmeRia.SGBX.Tests
         }
 
         [Fact]
+        public void AMaternityInpatientFeeChangedThroughEditIsSaved()
+        {
+            SYInhExchangeInfoInputForm form = Open<SYInhExchangeInfoInputForm>(null, null);
+            Assert.Equal(new[] { "交易信息保存成功！" }, Answer(() =>
+            {
+                form.Show();
+                Set(form, "txtIDCard", IdCard);
+                Click(form, "btnQuery_Click");
+                Click(form, "btnNew_Click");
+                ((C1Combo)Field(form, "cboHospital")).SelectedValue = Hospital;
+                Set(form, "txtZhuYuanHao", "SYZY0301");
+                Set(form, "txtDanJuHao", "SYZYFP0301");
+                ((C1DateEdit)Field(form, "txtRuYuanRiQi")).Value = DateTime.Today.AddDays(-6);
+                ((C1DateEdit)Field(form, "txtChuYuanRiQi")).Value = DateTime.Today.AddDays(-2);
+                ((C1DateEdit)Field(form, "txtOccurDate")).Value = DateTime.Today.AddDays(-2);
+                ((C1NumericEdit)Field(form, "txtXiYaoFei")).Value = 300m;
+                ((C1NumericEdit)Field(form, "txtSummary")).Value = 300m;
+                Click(form, "btnSave_Click");
+            }));
+            Assert.Equal(new[] { "交易信息保存成功！" }, Answer(() =>
+            {
+                Click(form, "btnEdit_Click");
+                ((C1NumericEdit)Field(form, "txtXiYaoFei")).Value = 320m;
+                ((C1NumericEdit)Field(form, "txtSummary")).Value = 320m;
+                Click(form, "btnSave_Click");
+            }));
+            form.Dispose();
+            Assert.Equal(320m, Convert.ToDecimal(Db.Query("SELECT FEE_AMNT FROM M_VALLENOR_EXCHANGE_RECORD").Rows[0][0]));
+        }
+
+        [Fact]
         public void WorkInjuryInpatientFeeIsSavedApprovedAndExportedWithItsInjuryCertificateNumber()
         {
             GSInhExchangeInfoInputForm form = Open<GSInhExchangeInfoInputForm>(null, null);

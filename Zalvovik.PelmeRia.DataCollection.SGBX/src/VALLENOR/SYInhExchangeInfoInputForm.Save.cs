@@ -18,16 +18,17 @@ namespace Zalvovik.PelmeRia.DataCollection.SGBX.VALLENOR
     public partial class SYInhExchangeInfoInputForm : Form
     {
         /// <summary>
-        /// Saves a new maternity hospital-stay claim. Only the opAddNew state is handled; in any other
+        /// Saves a new or edited maternity hospital-stay claim (opAddNew or opEdit); in any other
         /// state the click does nothing. Every check below returns at the first failure, so the
         /// user sees one message at a time and nothing is written until all checks pass.
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
-            // Any status other than opAddNew falls through the switch with no effect.
+            // Any status other than opAddNew and opEdit falls through the switch with no effect.
             switch (this.opStatus)
             {
                 case enumOpStatus.opAddNew:
+                case enumOpStatus.opEdit:
                     {
                         string sMsg = string.Empty;
                         string checkWord = string.Empty;
