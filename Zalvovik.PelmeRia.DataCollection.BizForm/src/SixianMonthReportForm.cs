@@ -1310,8 +1310,8 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
 			// The month is stored without its dash, so "yyyy-MM" becomes "yyyyMM". The facade
 			// calls and the messages use this form.
 			reportMonth = txtReportMonth.Text.Trim().Replace("-", "");
-			// Convert.ToString returns an empty string when nothing is selected. In that case the
-			// lookup relies on the credit code entered in txtOrgCode.
+			// CheckData has selected the employer when only a credit code was entered, so an
+			// employer is always selected here.
 			corpSN = Convert.ToString(cboCorp.SelectedValue);
 		    
             try
@@ -1384,6 +1384,18 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
 			{
 				MessageBox.Show(this, "请选择单位或者输入统一社会信用代码（组织机构代码）！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
 				return false;
+			}
+			// A credit code entered alone selects the employer that holds it, as generation and
+			// query both need the employer's CORPSN.
+			if (cboCorp.SelectedIndex < 0)
+			{
+				DataRow[] corps = OperatorInfo.AllCorps.Tables[0].Select("ORGCODE = '" + txtOrgCode.Text.Trim().Replace("'", "''") + "'");
+				if (corps.Length == 0)
+				{
+					MessageBox.Show(this, "没有找到该统一社会信用代码（组织机构代码）的单位！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+					return false;
+				}
+				cboCorp.SelectedValue = corps[0]["CORPSN"];
 			}
 		 
 

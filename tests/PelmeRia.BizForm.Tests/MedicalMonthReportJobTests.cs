@@ -15,7 +15,7 @@ namespace PelmeRia.BizForm.Tests
 {
     /// <summary>
     /// A fresh PTDW database as the shipped scripts make it, nothing added by hand: companies and persons entered
-    /// through 单位资料录入 and 个人资料录入 (their own handlers, called as a click calls them), then 医疗月报生成.
+    /// through 单位资料录入 and 个人资料录入 (their own handlers, called as a click calls them), then 医疗月报生成 and 三险月报生成.
     /// </summary>
     [Collection("PelmeRia.BizForm database")]
     public class MedicalMonthReportJobTests
@@ -57,6 +57,38 @@ namespace PelmeRia.BizForm.Tests
             DataTable month = Db.Query("SELECT FEEBASE, BASE_CORP, BASE_PSN, VAST_CORP, VAST_PSN FROM M_PSNMONTHACCOUNT WHERE DEPT_ID = " + first);
             Assert.Equal(2, month.Rows.Count);
             Assert.Equal(new[] { 5000m, 500m, 100m, 50m, 3m }, month.Rows[0].ItemArray.Select(Convert.ToDecimal).ToArray());
+        }
+
+        /// <summary>三险月报生成 with no company picked and only the company's 统一社会信用代码 typed: the report is made for that company.</summary>
+        [Fact]
+        public void ACreditCodeAloneMakesTheSixianMonthReportOfItsCompany()
+        {
+            Db.Ensure();
+            AppVersionInfo.App_info = "ptdw";
+            OperatorInfo.CorpSn = "-1";
+            OperatorInfo.OperatorId = "1";
+            Db.Execute("DELETE FROM M_CORPORATION_COMMON WHERE SSN IN ('880000000053', '880000000054')");
+            string corp = EnterCompany("880000000053", "三险月报单位一");
+            EnterCompany("880000000054", "三险月报单位二");
+
+            Zalvovik.PelmeRia.DataCollection.BizForm.Corporation.CorpBizLogicClass.SetOperatorCorps();
+            SixianMonthReportForm form = new SixianMonthReportForm();
+            try
+            {
+                List<string> messages = Dialogs.Answer(DialogResult.Yes, () =>
+                {
+                    form.Show();
+                    Set(form, "txtOrgCode", "C0000053");
+                    Click(form, "cmdGenerate_Click");
+                });
+                Assert.Empty(messages);
+                Assert.Equal("三险月报单位一", Text(form, "cboCorp"));
+            }
+            finally
+            {
+                form.Dispose();
+            }
+            Assert.NotEqual(0, Convert.ToInt32(Db.Query("SELECT COUNT(*) FROM M_DEPTMONTHACCOUNT_SX WHERE CORPSN = " + corp).Rows[0][0]));
         }
 
         /// <summary>Enters a company through 单位资料录入 and returns its number.</summary>
