@@ -1060,6 +1060,8 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                 #endregion
                 //开始取数
                 iPsnSn = cycle * unitCount;
+                // ID cards of the persons saved in this batch. Skipped persons are left out.
+                List<string> savedIdCards = new List<string>();
 
                 // unitCount never ends this loop. The break at totalCount does.
                 for (int i = 0; i < unitCount; i++,iPsnSn++)
@@ -1465,7 +1467,7 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                             dsXMLPsn.Tables["M_PSNYANGLAODANGCI"].Rows.Add(foundRowYangLao);
                         }
                     }
-
+                    savedIdCards.Add(sIdCard);
                 }
                 // The last serial used, one below the counter, is passed so the facade can store
                 // it. If no new person was created, that is one below the starting value.
@@ -1473,11 +1475,11 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
 
                 if (bTransactionSuccess)
                 {
-                    // On success, a line is logged for every ID card in the batch, including
-                    // persons skipped above. On failure, nothing is logged for the batch.
-                    for (int i = 0; i < idCardArray.Length; i++)
+                    // On success, a line is logged for every person saved in the batch. Persons
+                    // skipped above get none. On failure, nothing is logged for the batch.
+                    for (int i = 0; i < savedIdCards.Count; i++)
                     {
-                        strLog.Append("公民身份号码为").Append(idCardArray[i]).Append("的人员信息导入成功！").Append("\n");
+                        strLog.Append("公民身份号码为").Append(savedIdCards[i]).Append("的人员信息导入成功！").Append("\n");
                     }
                 }
             }

@@ -88,6 +88,32 @@ namespace PelmeRia.BizForm.Tests
             Assert.Equal(new[] { "数据不符合接口规范，必填项存在空数据，请核对后重新操作！" }, messages.ToArray());
         }
 
+        /// <summary>A package whose person's company is neither in it nor in the database: the person is logged as skipped, not as imported.</summary>
+        [Fact]
+        public void APersonWithoutItsCompanyIsNotLoggedAsImported()
+        {
+            Ptdw();
+            Db.Execute("DELETE FROM M_CORPORATION_SIXIAN WHERE CORPSN IN (SELECT CORPSN FROM M_CORPORATION_COMMON WHERE SSN IN ('" + SxSsn + "', '880000000049'))",
+                "DELETE FROM M_CORPORATION_COMMON WHERE SSN IN ('" + SxSsn + "', '880000000049')");
+            string dat = SxPackage("880000000049");
+            SXDataImportForm form = new SXDataImportForm();
+            try
+            {
+                WithTemplate("BASE_SX_IMPORT.xsd", () => Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    form.Show();
+                    FileDialogAnswer(dat, () => Click(form, "cmdBrowse_Click"));
+                    Click(form, "cmdImport_Click");
+                }));
+                Assert.Contains("公民身份号码为110101199001010023的人员所在的单位不存在！", Text(form, "txtLog"));
+                Assert.DoesNotContain("公民身份号码为110101199001010023的人员信息导入成功！", Text(form, "txtLog"));
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
         /// <summary>A package listed, then a refused one browsed: 导入 stays off, as it is the refused package that it would read.</summary>
         [Fact]
         public void AfterARefusedPackageImportIsOff()
