@@ -1108,10 +1108,12 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                     if (foundRowSixian != null)
                     {
                         #region 强制导入
-                        // After "no to all", existing persons are not rewritten, but their salary
-                        // and pension rows are marked "2".
+                        // After "no to all", existing persons are not rewritten: their common,
+                        // sixian, salary and pension rows are marked "2".
                         if (bPersonCancel)
                         {
+                            foundRowCommon["INFOINSERT"] = "2";
+                            foundRowSixian["INFOINSERT"] = "2";
                             foundRowSalary = dsXMLPsn.Tables["M_PSNSALARY"].Rows.Find(iSn);
                             if (foundRowSalary != null)
                             {
@@ -1185,8 +1187,10 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                             }
                             else if (confirm.reShoose == UserChoose.No)
                             {
-                                // Declining still marks any existing salary or pension row "2"
-                                // before skipping this person.
+                                // Declining marks the person's common and sixian rows and any
+                                // existing salary or pension row "2" before skipping this person.
+                                foundRowCommon["INFOINSERT"] = "2";
+                                foundRowSixian["INFOINSERT"] = "2";
                                 foundRowSalary = dsXMLPsn.Tables["M_PSNSALARY"].Rows.Find(iSn);
                                 if (foundRowSalary != null)
                                 {
@@ -1202,6 +1206,8 @@ namespace Zalvovik.PelmeRia.DataCollection.BizForm
                             else if (confirm.reShoose == UserChoose.AllNo)
                             {
                                 bPersonCancel = true;
+                                foundRowCommon["INFOINSERT"] = "2";
+                                foundRowSixian["INFOINSERT"] = "2";
                                 foundRowSalary = dsXMLPsn.Tables["M_PSNSALARY"].Rows.Find(iSn);
                                 if (foundRowSalary != null)
                                 {

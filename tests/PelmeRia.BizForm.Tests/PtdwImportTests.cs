@@ -11,6 +11,7 @@ using Zalvovik.PelmeRia.DataCollection.BizForm.Corporation;
 using Zalvovik.PelmeRia.DataCollection.BizForm.DataExchange;
 using Zalvovik.PelmeRia.DataCollection.BizForm.PCSHH;
 using Zalvovik.PelmeRia.DataCollection.ClientCommon.Common;
+using Zalvovik.PelmeRia.DataCollection.ClientCommon.FormCommon;
 using static DataCollection.Tests.Dialogs;
 using static DataCollection.Tests.FormDriver;
 
@@ -112,6 +113,39 @@ namespace PelmeRia.BizForm.Tests
             {
                 form.Dispose();
             }
+        }
+
+        /// <summary>The package imported again and 否 answered for its stored company and person: the person keeps his insurances.</summary>
+        [Fact]
+        public void APersonWhoseOverwriteIsDeclinedKeepsHisInsurances()
+        {
+            Ptdw();
+            Db.Execute("DELETE FROM M_CORPORATION_SIXIAN WHERE CORPSN IN (SELECT CORPSN FROM M_CORPORATION_COMMON WHERE SSN = '" + SxSsn + "')",
+                "DELETE FROM M_CORPORATION_COMMON WHERE SSN = '" + SxSsn + "'",
+                "DELETE FROM M_PSNSSINFO WHERE PSNSN IN (SELECT PSNSN FROM M_PERSON_COMMON WHERE IDCARD = '110101199001010023')",
+                "DELETE FROM M_PERSON_SIXIAN WHERE PSNSN IN (SELECT PSNSN FROM M_PERSON_COMMON WHERE IDCARD = '110101199001010023')",
+                "DELETE FROM M_PSNSALARY WHERE PSNSN IN (SELECT PSNSN FROM M_PERSON_COMMON WHERE IDCARD = '110101199001010023')",
+                "DELETE FROM M_PERSON_COMMON WHERE IDCARD = '110101199001010023'");
+            foreach (int round in new[] { 1, 2 })
+            {
+                string dat = SxPackage(SxSsn);
+                SXDataImportForm form = new SXDataImportForm();
+                try
+                {
+                    AnswerQuestions("否", () => WithTemplate("BASE_SX_IMPORT.xsd", () => Dialogs.Answer(DialogResult.OK, () =>
+                    {
+                        form.Show();
+                        FileDialogAnswer(dat, () => Click(form, "cmdBrowse_Click"));
+                        Click(form, "cmdImport_Click");
+                    })));
+                }
+                finally
+                {
+                    form.Dispose();
+                }
+            }
+            DataTable states = Db.Query("SELECT SSTYPE, PSNSSSTATE FROM M_PSNSSINFO WHERE PSNSN IN (SELECT PSNSN FROM M_PERSON_COMMON WHERE IDCARD = '110101199001010023') ORDER BY SSTYPE");
+            Assert.Equal(new[] { "10=1", "21=0", "30=1", "40=1" }, states.Rows.Cast<DataRow>().Select(r => r[0] + "=" + r[1]).ToArray());
         }
 
         /// <summary>A package listed, then a refused one browsed: 导入 stays off, as it is the refused package that it would read.</summary>
@@ -292,7 +326,7 @@ namespace PelmeRia.BizForm.Tests
             OperatorInfo.OperatorId = "1";
         }
 
-        /// <summary>A 三险 base-data package: one company of the given SSN and one person of company SxSsn, in the format BASE_SX_IMPORT.xsd sets.</summary>
+        /// <summary>A 三险 base-data package: one company of the given SSN and one person of company SxSsn (insured for 10, 30 and 40), in the format BASE_SX_IMPORT.xsd sets.</summary>
         private static string SxPackage(string corpSsn)
         {
             return Package("SXBASE",
@@ -300,7 +334,23 @@ namespace PelmeRia.BizForm.Tests
                 "<TRADECODE>7210</TRADECODE><FEEBELONGDEPT>1010</FEEBELONGDEPT><DISTRICTCODE>110101</DISTRICTCODE><FEECORP_SSN></FEECORP_SSN>" +
                 "<INSURANCE>10,30,40</INSURANCE><ADDRESS>测试市测试路41号</ADDRESS></CORPINFO></CORPINFODATASET>" +
                 "<PERSONINFODATASET><PSNINFO><IDCARD>110101199001010023</IDCARD><NAME>三险甲</NAME><SSN>" + SxSsn + "</SSN><NATIONALITY>CHN</NATIONALITY>" +
-                "<LISTADDR>1</LISTADDR><SALARY>5000</SALARY><SEX>1</SEX><BIRTH>19900101</BIRTH><BXH>BX8841</BXH></PSNINFO></PERSONINFODATASET></ROOT>");
+                "<LISTADDR>1</LISTADDR><SALARY>5000</SALARY><SEX>1</SEX><BIRTH>19900101</BIRTH><BXH>BX8841</BXH><PERSONINSUR>10,30,40</PERSONINSUR></PSNINFO></PERSONINFODATASET></ROOT>");
+        }
+
+        /// <summary>Runs action; each 是/全部是/否/全部否 question it asks is answered with the button of the given caption.</summary>
+        private static void AnswerQuestions(string caption, Action action)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (QuestionWindowForm question in Application.OpenForms.OfType<QuestionWindowForm>().Where(f => f.Visible).ToArray())
+                {
+                    question.Controls.OfType<Button>().First(b => b.Text == caption).PerformClick();
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
         }
 
         /// <summary>
